@@ -1,0 +1,849 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using ValdaLor.Classes.Constants;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using ValdaLor.Code.SMS;
+
+namespace EasyGameClub.Data
+{
+    internal class DataAccess
+    {
+        public static bool ServerMode;
+        public static string SoftwareName;
+
+        /// <summary>
+        /// Both connections start on the same local database. Only Connection is redirected when
+        /// server mode is on.
+        /// </summary>
+        private static string ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + Spec.DBName + ";Jet OLEDB:Database Password=" + Spec.DBPass;
+        public static OleDbConnection Connection = new OleDbConnection(ConnectionString);
+        public static OleDbConnection LocalConnection = new OleDbConnection(ConnectionString);
+        public static string ServerPath = "";
+
+
+        public static DBField FindBySubID(int a, DBField[] b)
+        {
+            return Array.Find(b, c => c.SubID == a);
+        }
+
+        /// <summary>
+        /// Returns -1 when no field has the given SubID.
+        /// </summary>
+        public static int IndexOfSubID(int a, DBField[] b)
+        {
+            for (var i = 0; i < b.Length; i++)
+                if (b[i].SubID == a)
+                    return i;
+            return -1;
+        }
+
+
+        public static bool Exists(string a, string b, string c, string d, int e)
+        {
+            return Exists(a, b, c, null, null, d, e, false);
+        }
+
+        public static bool Exists(string a, string b, string c, string d, int e, bool g)
+        {
+            return Exists(a, b, c, null, null, d, e, g);
+        }
+
+        public static bool Exists(string a, string b, string c, string d, string e, string g, int h)
+        {
+            return Exists(a, b, c, d, e, null, null, g, h, false);
+        }
+
+        public static bool Exists(string a, string b, string c, string d, string e, string g, int h, bool m)
+        {
+            return Exists(a, b, c, d, e, null, null, g, h, m);
+        }
+
+        public static bool Exists(string a, string b, string c, string d, string e, string g, string h, string m,
+            int n)
+        {
+            return Exists(a, b, c, d, e, g, h, m, n, false);
+        }
+
+        /// <summary>
+        /// Returns true when at least one row in table a has b equal to c. Up to two more equality
+        /// filters apply when both their column and value are non-null, and rows whose column m
+        /// equals n are excluded when n is 0 or more, so an edited record is not counted against
+        /// itself. When o is true the caller owns the connection and it is neither opened nor
+        /// closed here.
+        /// </summary>
+        public static bool Exists(string a, string b, string c, string d, string e, string g, string h, string m, int n, bool o)
+        {
+            var flag = false;
+            var text = "Select * from " + a + " Where " + b + "= ? ";
+
+            if (d != null && e != null) text = text + " And " + d + " = ? ";
+            if (g != null && h != null) text = text + " And " + g + " = ? ";
+            // n is an int joined straight into the text, so this clause needs no parameter. OLE DB
+            // placeholders are positional, so the parameters below must be added in the same order
+            // as the question marks above.
+            if (n >= 0) text = text + " And " + m + " <> " + n;
+
+            if (!o) Utils.OpenConnection();
+            var oleDbCommand = new OleDbCommand(text, Connection);
+            oleDbCommand.Parameters.AddWithValue("@" + b, c);
+            if (d != null && e != null) oleDbCommand.Parameters.AddWithValue("@" + d, e);
+            if (g != null && h != null) oleDbCommand.Parameters.AddWithValue("@" + g, h);
+            var oleDbDataReader = oleDbCommand.ExecuteReader();
+            if (oleDbDataReader.HasRows) flag = true;
+            oleDbDataReader.Close();
+            if (!o) Connection.Close();
+            return flag;
+        }
+
+        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, int h)
+        {
+            return IsDuplicate(a, b, c, d, e, null, null, g, h, false);
+        }
+
+        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, int h, bool m)
+        {
+            return IsDuplicate(a, b, c, d, e, null, null, g, h, m);
+        }
+
+        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, string h, string m,
+            int n)
+        {
+            return IsDuplicate(a, b, c, d, e, g, h, m, n, false);
+        }
+
+        /// <summary>
+        /// Does the same query as Exists with the same arguments and the same connection rules.
+        /// </summary>
+        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, string h, string m,
+            int n, bool o)
+        {
+            var flag = false;
+            var text = "Select * from " + a + " Where " + b + "= ? ";
+
+            if (d != null && e != null) text = text + " And " + d + " = ? ";
+            if (g != null && h != null) text = text + " And " + g + " = ? ";
+            if (n >= 0) text = text + " And " + m + " <> " + n;
+
+            if (!o) Utils.OpenConnection();
+            var oleDbCommand = new OleDbCommand(text, Connection);
+            oleDbCommand.Parameters.AddWithValue("@" + b, c);
+            if (d != null && e != null) oleDbCommand.Parameters.AddWithValue("@" + d, e);
+            if (g != null && h != null) oleDbCommand.Parameters.AddWithValue("@" + g, h);
+            var oleDbDataReader = oleDbCommand.ExecuteReader();
+            if (oleDbDataReader.HasRows) flag = true;
+            oleDbDataReader.Close();
+            if (!o) Connection.Close();
+            return flag;
+        }
+
+        private static void AddParameter(OleDbCommand a, DBQueryField b)
+        {
+            // Null and DBNull both bind as DBNull. Types not listed in the switch add no
+            // parameter.
+            if (b.DataType == DBDataType.Ignore) return;
+            if (b.Value == DBNull.Value || b.Value == null)
+            {
+                a.Parameters.AddWithValue("@" + b.Name, DBNull.Value);
+                return;
+            }
+
+            switch (b.DataType)
+            {
+                case DBDataType.String:
+                case DBDataType.StringTrim:
+                    a.Parameters.AddWithValue("@" + b.Name, (string)b.Value);
+                    break;
+                case DBDataType.Integer:
+                    a.Parameters.AddWithValue("@" + b.Name, (int)b.Value);
+                    break;
+                case DBDataType.Double:
+                    a.Parameters.AddWithValue("@" + b.Name, (double)b.Value);
+                    break;
+                case DBDataType.Date:
+                    a.Parameters.AddWithValue("@" + b.Name, (DateTime)b.Value);
+                    break;
+                case DBDataType.Boolean:
+                    a.Parameters.AddWithValue("@" + b.Name, (bool)b.Value);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Gives a[0] the value of the column's maximum plus one and then inserts the row. If the
+        /// table is empty, Max returns DBNull, the cast throws, and the ID stays 1. The connection
+        /// is opened here and closed after the insert.
+        /// </summary>
+        public static int InsertWithNewID(List<DBQueryField> a, string b)
+        {
+            Utils.OpenConnection();
+            var oleDbCommand = new OleDbCommand("Select Max(" + a[0].Name + ") from " + b, Connection);
+            var num = 1;
+            try
+            {
+                num = (int)oleDbCommand.ExecuteScalar() + 1;
+            }
+            catch
+            {
+            }
+
+            a[0].Value = num;
+            Insert(a, b);
+            Connection.Close();
+            return num;
+        }
+
+        /// <summary>
+        /// Expects Connection to be open already. Columns whose type is Ignore are left out. The
+        /// leading ", " is trimmed with Substring(2), so at least one column must remain.
+        /// </summary>
+        public static void Insert(List<DBQueryField> a, string b)
+        {
+            var text = "";
+            var text2 = "";
+            foreach (var dbqueryField in a)
+            {
+                if (dbqueryField.DataType == DBDataType.Ignore) continue;
+                
+                if (dbqueryField.Value != DBNull.Value && dbqueryField.DataType == DBDataType.DateTime)
+                {
+                    text = text + ", " + dbqueryField.Name;
+                    text2 = text2 + ",'" + ((DateTime)dbqueryField.Value).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                }
+                else if (dbqueryField.Value != DBNull.Value && dbqueryField.DataType == DBDataType.Now)
+                {
+                    text = text + ", " + dbqueryField.Name;
+                    text2 = text2 + ",@";
+                }
+                else
+                {
+                    text = text + ", @" + dbqueryField.Name;
+                    text2 = text2 + ", @" + dbqueryField.Name;
+                }
+            }
+
+            var oleDbCommand = new OleDbCommand("INSERT INTO " + b + " (" + text.Substring(2) + ") VALUES (" + text2.Substring(2) + ")", Connection);
+            // Parameters are bound in list order, and AddParameter skips Ignore fields, matching
+            // the loop above.
+            foreach (var dbqueryField2 in a) AddParameter(oleDbCommand, dbqueryField2);
+            oleDbCommand.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// Opens the connection, runs UpdateOpen, closes the connection, and returns the number of
+        /// affected rows.
+        /// </summary>
+        public static int Update(List<DBQueryField> a, string b)
+        {
+            Utils.OpenConnection();
+            var result = UpdateOpen(a, b);
+            Connection.Close();
+            return result;
+        }
+
+        /// <summary>
+        /// a[0] is the key column used in the WHERE clause, and the fields after it are the ones
+        /// updated. The caller must have Connection open.
+        /// </summary>
+        public static int UpdateOpen(List<DBQueryField> a, string b)
+        {
+            var text = "";
+            for (var i = 1; i < a.Count; i++)
+                if (a[i].DataType != DBDataType.Ignore)
+                {
+                    if (a[i].Value != DBNull.Value && a[i].DataType == DBDataType.DateTime)
+                    {
+                        var text2 = ((DateTime)a[i].Value).ToString("yyyy-MM-dd HH:mm:ss");
+                        text = text + ", " + a[i].Name + "='" + text2 + "'";
+                    }
+                    else if (a[i].Value != DBNull.Value && a[i].DataType == DBDataType.Now)
+                    {
+                        text = text + ", " + a[i].Name + "= @";
+                    }
+                    else
+                    {
+                        text = text + ", " + a[i].Name + "= @" + a[i].Name;
+                    }
+                }
+
+            var oleDbCommand = new OleDbCommand("UPDATE " + b + " SET " + text.Substring(2) + " WHERE " + a[0].Name + "= @" + a[0].Name, Connection);
+            // The key parameter is added last because its placeholder comes after all the SET
+            // placeholders, and OLE DB binds by position.
+            for (var j = 1; j < a.Count; j++) AddParameter(oleDbCommand, a[j]);
+            AddParameter(oleDbCommand, a[0]);
+            return oleDbCommand.ExecuteNonQuery();
+        }
+
+        public static int UpdateAll(string a, List<DBQueryField> b)
+        {
+            var text = "";
+            foreach (var dbqueryField in b)
+                text = text + ", " + dbqueryField.Name + "= @" + dbqueryField.Name;
+            var cmd = "UPDATE " + a + " SET " + text.Substring(4);
+            Utils.OpenConnection();
+            var oleDbCommand = new OleDbCommand(cmd, Connection);
+            foreach (var dbqueryField2 in b)
+                AddParameter(oleDbCommand, dbqueryField2);
+            var result = oleDbCommand.ExecuteNonQuery();
+            Connection.Close();
+            return result;
+        }
+
+        public static int ExecuteNonQuery(string a)
+        {
+            return new OleDbCommand(a, Connection).ExecuteNonQuery();
+        }
+
+        public static int ExecuteNonQueryLocal(string a)
+        {
+            return new OleDbCommand(a, LocalConnection).ExecuteNonQuery();
+        }
+
+        public static object ExecuteScalar(string a)
+        {
+            return new OleDbCommand(a, Connection).ExecuteScalar();
+        }
+
+        /// <summary>
+        /// Builds the next invoice number for the pattern whose ID equals e. b is the table, a is a
+        /// filter clause placed straight into the WHERE text, c is the value bound to it, and d is
+        /// the column that holds the number text.
+        /// </summary>
+        public static string GetNewFactorNumber(string a, string b, string c, string d, FactorPatterns e)
+        {
+            DateTime? date = null;
+            DateTime? date2 = null;
+            var num = 0;
+            // If no pattern has a matching ID, num stays 0 and the first pattern in the list is
+            // used.
+            for (var i = 0; i < Spec.FactorPatternsList.Length; i++)
+                if (Spec.FactorPatternsList[i].ID == (int)e)
+                {
+                    num = i;
+                    break;
+                }
+
+            var num2 = 1;
+            var resetID = Pattern.GetResetID(Spec.FactorPatternsList[num].ResetCode);
+            // Reset IDs below 4 and those of 4 or more share a date-range kind in pairs (1 and 4,
+            // 2 and 5, 3 and 6). This flag tells SetDates which variant of the pair to use.
+            var flag = resetID < 4;
+            var num3 = 0;
+            switch (resetID)
+            {
+                case 0:
+                    num3 = 1;
+                    break;
+                case 1:
+                case 4:
+                    num3 = 2;
+                    break;
+                case 2:
+                case 5:
+                    num3 = 3;
+                    break;
+                case 3:
+                case 6:
+                    num3 = 4;
+                    break;
+                case 7:
+                    num3 = 7;
+                    break;
+            }
+
+            Utils.SetDates(num3, ref date, ref date2, flag);
+            var pattern = Spec.FactorPatternsList[num];
+            // TempNumber begins at MaxNumber and is overwritten below with the counter before the
+            // loop's first increment.
+            pattern.TempNumber = pattern.MaxNumber;
+            // A negative MaxNumber means there is no stored counter, so the count of matching rows
+            // in the current date range becomes the last used number. If the count fails, the last
+            // used number is 0.
+            if (pattern.MaxNumber < 0)
+            {
+                var dateCmd = Utils.GetDateCmd("Select Count(*) from " + b + " Where " + a + " = ?", c, date, date2);
+                try
+                {
+                    num2 = (int)dateCmd.ExecuteScalar();
+                }
+                catch
+                {
+                    num2 = 0;
+                }
+            }
+            else
+            {
+                var flag2 = true;
+                // A stored counter only carries on when its date lies inside the current reset
+                // range. Otherwise num2 keeps its initial 1, so numbering starts again near the
+                // bottom.
+                if (date != null && Spec.FactorPatternsList[num].MaxDate < date.Value)
+                    flag2 = false;
+                else if (date2 != null && Spec.FactorPatternsList[num].MaxDate > date2.Value) flag2 = false;
+                if (flag2) num2 = Spec.FactorPatternsList[num].MaxNumber + 1;
+            }
+
+            // Moves the counter up to one below Start, so the first number tried is at least
+            // Start. For example, with Start 100 and 5 rows counted, num2 becomes 99 and 100 is
+            // tried first.
+            if (num2 < Spec.FactorPatternsList[num].Start - 1)
+                num2 = Spec.FactorPatternsList[num].Start - 1;
+            pattern.TempNumber = num2;
+            var text = "";
+            string text3;
+            int num4;
+            // Tries successive numbers until no row with the same number text exists. If the
+            // pattern gives the same text for two counters in a row, it cannot produce anything
+            // new, so the loop stops and returns that text even if it is taken.
+            do
+            {
+                num2++;
+                text3 = Pattern.GetFactorNumber(DateTime.Today, num2, Spec.FactorPatternsList[num].PatternCode);
+                if (text == text3) break;
+                text = text3;
+                var oleDbCommand = new OleDbCommand("Select Count(*) From " + b + " Where " + a + " And " + d + " = ?", Connection);
+                oleDbCommand.Parameters.AddWithValue("@" + d, text3);
+                num4 = 0;
+                try
+                {
+                    // A failed count leaves num4 at 0, which ends the loop with the current
+                    // candidate.
+                    num4 = (int)oleDbCommand.ExecuteScalar();
+                }
+                catch
+                {
+                }
+            } while (num4 != 0);
+
+            return text3;
+        }
+
+        public static bool IsDuplicateValue(string a, string b, int c)
+        {
+            return IsDuplicateValue(a, b, c, "");
+        }
+
+        public static bool IsDuplicateValue(string a, string b, int c, string d)
+        {
+            Utils.OpenConnection();
+            var flag = "Select Count(*) From " + a + " Where " + a + " = ?" + b + " <> " + c;
+            var num = (int)ExecuteScalar(flag + d);
+            Connection.Close();
+            return num > 0;
+        }
+
+        public static bool IsOlderVersion(string a, string b)
+        {
+            var version = new Version(b);
+            return new Version(a).CompareTo(version) < 0;
+        }
+
+        /// <summary>
+        /// Writes the assembly version into Info when it is newer than the stored one. Any error,
+        /// such as a missing table or an unparsable version, returns false.
+        /// </summary>
+        public static bool UpgradeDbVersion()
+        {
+            try
+            {
+                var version = new Version((string)ExecuteScalar("Select Version from Info"));
+                var version2 = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+                if (version2 > version)
+                {
+                    ExecuteNonQuery("UPDATE Info SET Version='" + version2 + "'");
+                    return true;
+                }
+            }
+            catch
+            {
+            }
+
+            return false;
+        }
+
+
+        /// <summary>
+        /// Returns false when the program and the database versions differ. The message about a
+        /// newer database offers to check for updates and exits the application on Yes. Errors
+        /// count as a match and return true.
+        /// </summary>
+        public static bool CheckVersion()
+        {
+            try
+            {
+                Utils.OpenConnection();
+                var version = new Version((string)ExecuteScalar("Select Version from Info"));
+                var version2 = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+                if (version2 > version)
+                {
+// باید حتما کد اسمبلی و ویرایش بانک با هم یکی باشند تا برنامه به درستی عمل کند
+                    Connection.Close();
+                    MessageBoxFa.Show("کد برنامه: " + version2 + " و کد ویرایش بانک اطلاعاتی " + version, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+
+                    return false;
+                }
+
+                if (version2 < version)
+                {
+// باید حتما کد اسمبلی و ویرایش بانک با هم یکی باشند تا برنامه به درستی عمل کند
+                    Connection.Close();
+                    if (MessageBoxFa.Show("کد برنامه: " + version2 + " و کد ویرایش بانک اطلاعاتی " + version, "تغییر نسخه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
+                    {
+                        Utils.CheckUpdatesNet();
+                        Application.Exit();
+                    }
+
+                    return false;
+                }
+            }
+            catch
+            {
+                // ignored
+            }
+            finally
+            {
+                Connection.Close();
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Compares the database version with a minimum chosen by SoftwareName. An unknown name
+        /// leaves the text empty, new Version then throws, and the catch makes the method return
+        /// true.
+        /// </summary>
+        public static bool CheckSoftwareVersion()
+        {
+            try
+            {
+                var text = "";
+                switch (SoftwareName)
+                {
+                    case "Bluefield":
+                        text = "2.3.0.0";
+                        break;
+                    case "glass-test":
+                        text = "2.3.0.0";
+                        break;
+                    case "Halden":
+                        text = "2.2.0.0";
+                        break;
+                    case "Roadmap":
+                        text = "2.3.2.2";
+                        break;
+                    case "Sorrento":
+                        text = "2.3.0.0";
+                        break;
+                    case "Westmark":
+                        text = "2.4.0.0";
+                        break;
+                }
+
+                Utils.OpenConnection();
+                var version = new Version((string)ExecuteScalar("Select Version from Info"));
+                var version2 = new Version(text);
+                if (version2 > version)
+                {
+// باید حتما کد اسمبلی و ویرایش بانک با هم یکی باشند تا برنامه به درستی عمل کند
+                    Connection.Close();
+                    MessageBoxFa.Show("کد برنامه: " + version2 + " و کد ویرایش بانک اطلاعاتی " + version, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    return false;
+                }
+            }
+            catch
+            {
+                // ignored
+            }
+            finally
+            {
+                Connection.Close();
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Returns "0" when the Info version cannot be read.
+        /// </summary>
+        public static string GetDbVersion()
+        {
+            Utils.OpenConnection();
+            var oleDbCommand = new OleDbCommand("Select Version from Info", Connection);
+            var result = "0";
+            try
+            {
+                result = oleDbCommand.ExecuteScalar().ToString();
+            }
+            catch
+            {
+            }
+
+            Connection.Close();
+            return result;
+        }
+
+        /// <summary>
+        /// Probes for the Struct2 column by selecting it. Only a failed select leads to adding the
+        /// column, so running this again leaves an existing column alone. The caller must have
+        /// Connection open.
+        /// </summary>
+        public static void EnsureStruct2Column()
+        {
+            var flag = true;
+            var oleDbCommand = new OleDbCommand("SELECT Struct2 FROM Factor", Connection);
+            try
+            {
+                oleDbCommand.ExecuteReader().Close();
+                flag = false;
+            }
+            catch
+            {
+                flag = true;
+            }
+
+            if (flag) ExecuteNonQuery("ALTER TABLE Factor ADD Struct2 INTEGER");
+        }
+
+
+        /// <summary>
+        /// Document types with no finance equivalent map to Pay.
+        /// </summary>
+        public static FinanceTypes ToFinanceType(DocTypes a)
+        {
+            switch (a)
+            {
+                case DocTypes.Received:
+                    return FinanceTypes.Received;
+                case DocTypes.Pay:
+                    return FinanceTypes.Pay;
+                case DocTypes.Fund:
+                    return FinanceTypes.Fund;
+                case DocTypes.Harvest:
+                    return FinanceTypes.Harvest;
+                case DocTypes.Income:
+                    return FinanceTypes.Income;
+                case DocTypes.Cost:
+                    return FinanceTypes.Cost;
+                case DocTypes.BuyCheck:
+                    return FinanceTypes.BuyCheck;
+                case DocTypes.SellCheck:
+                    return FinanceTypes.SellCheck;
+                case DocTypes.Transfer:
+                    return FinanceTypes.Transfer;
+                case DocTypes.Wage:
+                    return FinanceTypes.Wage;
+                case DocTypes.Dealing:
+                    return FinanceTypes.Dealing;
+                default:
+                    return FinanceTypes.Pay;
+            }
+        }
+
+        /// <summary>
+        /// Document types without an SMS section map to Pay.
+        /// </summary>
+        public static SMSSections ToSmsSection(DocTypes a)
+        {
+            switch (a)
+            {
+                case DocTypes.Received:
+                    return SMSSections.Receive;
+                case DocTypes.Pay:
+                    return SMSSections.Pay;
+                case DocTypes.Fund:
+                    return SMSSections.Fund;
+                case DocTypes.Harvest:
+                    return SMSSections.Harvest;
+                case DocTypes.Income:
+                    return SMSSections.Income;
+                case DocTypes.Creditor:
+                    return SMSSections.AddCreditor;
+                case DocTypes.Debtor:
+                    return SMSSections.AddDebtor;
+                case DocTypes.Enter:
+                    return SMSSections.InvEntry;
+                case DocTypes.Exit:
+                    return SMSSections.InvExit;
+                case DocTypes.InBack:
+                    return SMSSections.InvInBack;
+                case DocTypes.OutBack:
+                    return SMSSections.InvOutBack;
+                case DocTypes.BuyFactor:
+                    return SMSSections.FactorBuy;
+                case DocTypes.SellFactor:
+                    return SMSSections.FactorSell;
+                case DocTypes.BackFactor:
+                    return SMSSections.FactorBack;
+                case DocTypes.ReturnFactor:
+                    return SMSSections.FactorReturn;
+                case DocTypes.PreSellFactor:
+                    return SMSSections.FactorPrv;
+                default:
+                    return SMSSections.Pay;
+            }
+        }
+
+        /// <summary>
+        /// Opens the connection only if it was closed and restores that state afterwards. The
+        /// scalar is the first matching row's value, not a count.
+        /// </summary>
+        public static bool HasOtherRecords(string a, string b, int c)
+        {
+            var dsd = OpenIfClosed();
+            var num = (int)ExecuteScalar(string.Format("Select {0} from {1} Where {0} <> {2}", a, b, c));
+            CloseIfOpened(dsd);
+            return num > 0;
+        }
+
+        /// <summary>
+        /// Returns 0 for a free licence or a recent registration, -1 when no registration date is
+        /// stored, and 1 when the date is more than 7 days old. Read errors return 0. Connection
+        /// must be open.
+        /// </summary>
+        public static int CheckRegistration()
+        {
+            try
+            {
+                var data = ExecuteScalar("Select LRNum from Info");
+                if (data != DBNull.Value && data.ToString().ToLower() == "free")
+                {
+                    return 0;
+                }
+
+                var data2 = ExecuteScalar("Select LRDate from Info");
+                if (data2 == DBNull.Value)
+                    return -1;
+                // For example, on the 20th of a month a date of the 12th returns 1, while the 13th
+                // still returns 0.
+                if (((DateTime)data2).Date < DateTime.Today.AddDays(-7.0))
+                    return 1;
+            }
+            catch
+            {
+                // ignored
+            }
+            return 0;
+        }
+
+        public static bool CheckDbFileExists()
+        {
+            var text = Spec.CurrentDirectory + "\\" + Spec.DBName + ".accdb";
+            if (!System.IO.File.Exists(text))
+            {
+                MessageBoxFa.Show("بانک اطلاعاتی سال جدید تنظیم نشده است" + text, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Reads the first row of the local Server table into ServerPath and ServerMode. On any
+        /// failure both keep their previous values.
+        /// </summary>
+        private static void LoadServerSettings()
+        {
+            try
+            {
+                Utils.OpenConnectionLocal();
+                var oleDbDataReader = new OleDbCommand("Select * from Server", LocalConnection).ExecuteReader();
+                oleDbDataReader.Read();
+                ServerPath = oleDbDataReader["Path"].ToString();
+                ServerMode = bool.Parse(oleDbDataReader["State"].ToString());
+                oleDbDataReader.Close();
+            }
+            catch
+            {
+                // ignored
+            }
+            finally
+            {
+                LocalConnection.Close();
+            }
+        }
+
+        /// <summary>
+        /// Only a non-server install can switch. It does so by replacing Connection with one to the
+        /// shared database at ServerPath, and from then on CurrentDirectory points there. It
+        /// returns false only when server mode is on and the file is missing.
+        /// </summary>
+        public static bool ConnectToServer()
+        {
+            if (!Spec.IsServer)
+            {
+                LoadServerSettings();
+                if (ServerMode)
+                {
+                    // ServerPath is joined directly to the database name, so it must already end
+                    // with a separator.
+                    Connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + ServerPath + Spec.DBNameServer + ";Jet OLEDB:Database Password=" + Spec.DBPassServer);
+                    Spec.CurrentDirectory = ServerPath;
+                    var text = ServerPath + Spec.DBNameServer + ".accdb";
+                    if (!System.IO.File.Exists(text))
+                    {
+                        var text2 = text;
+                        if (text.StartsWith("ftp://"))
+                            text2 = text.Replace("ftp://", "") + "/";
+                        MessageBoxFa.Show("بانک اطلاعاتی جدید تنظیم نشده است" + text2, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                        return false;
+                    }
+                }
+            }
+
+            return true;
+        }
+
+        public static void ResetServerSettings()
+        {
+            if (MessageBoxFa.Show("آیا تمایل به انجام این کار را دارید؟", "تو خطر", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
+            {
+                ClearLocalServer();
+                Utils.RestartApp();
+            }
+        }
+
+        /// <summary>
+        /// Uses LocalConnection, which always points at the local database even after
+        /// ConnectToServer has replaced Connection.
+        /// </summary>
+        public static void ClearLocalServer()
+        {
+            Utils.OpenConnectionLocal();
+            ExecuteNonQueryLocal("DELETE FROM LocalServer");
+            LocalConnection.Close();
+        }
+
+        public static List<string> GetTableNames(OleDbConnection a)
+        {
+            // The restriction array filters on the fourth column, the table type, so only user
+            // tables are listed. The table name is in column 2 of each schema row.
+            var array = new string[4];
+            array[3] = "TABLE";
+            a.Open();
+            var schema = a.GetSchema("Tables", array);
+            a.Close();
+            var list = new List<string>();
+            for (var i = 0; i < schema.Rows.Count; i++) list.Add(schema.Rows[i][2].ToString());
+            return list;
+        }
+
+        /// <summary>
+        /// Returns true only if this call opened the connection. Pass that value to CloseIfOpened
+        /// so that a connection opened by a caller stays open.
+        /// </summary>
+        public static bool OpenIfClosed()
+        {
+            var flag = Connection.State != System.Data.ConnectionState.Open;
+            if (flag) Utils.OpenConnection();
+            return flag;
+        }
+
+        public static void CloseIfOpened(bool a)
+        {
+            if (a) Connection.Close();
+        }
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Linq;
+using pKrAg7xLCupKuN1c9Xq;
+
+namespace yu4nkXx4NaeBZSi5RKn
+{
+    using System;
+    /// <summary>
+    /// A labelled field on a printed receipt. It holds the text, the kind, a value, a %s template
+    /// in mBqxJvEoJX, and TOhxFiJ23v, which is 4 or 3 depending on the kind.
+    /// </summary>
+    class l8tEtXx9QKVFyYLkXeR
+    {
+        public string QiyxxdacGA;
+        public cwB12Hx0qjQZ6G3d1yR ilrx2cDvkM;
+        public int KtJxpeVDD7;
+        public int edyx7HftwX;
+
+        /// <summary>
+        /// Same as the four-argument constructor with an empty suffix, so nothing is appended to
+        /// the template.
+        /// </summary>
+        public l8tEtXx9QKVFyYLkXeR(string text, cwB12Hx0qjQZ6G3d1yR kind, int value)
+            : this(text, kind, value, "")
+        {
+
+
+        }
+
+        public string mBqxJvEoJX="";
+        public int TOhxFiJ23v = 4;
+        public string YOwxHvUSYF = "";
+
+        public l8tEtXx9QKVFyYLkXeR(string text, cwB12Hx0qjQZ6G3d1yR kind, int value, string suffix)
+        {
+            QiyxxdacGA = text;
+            ilrx2cDvkM = kind;
+            KtJxpeVDD7 = value;
+            YOwxHvUSYF = suffix;
+            // A kind not listed here keeps the field defaults: an empty template and 4.
+            switch (kind)
+            {
+                case cwB12Hx0qjQZ6G3d1yR.Session:
+                    mBqxJvEoJX = "%s午别";
+                    TOhxFiJ23v = 4;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.VoucherNumber:
+                    mBqxJvEoJX = "%s凭证号";
+                    TOhxFiJ23v = 4;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.PaymentItem:
+                    mBqxJvEoJX = "%s代缴项目";
+                    TOhxFiJ23v = 4;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.Blank:
+                    mBqxJvEoJX = "";
+                    TOhxFiJ23v = 4;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.UserName:
+                    mBqxJvEoJX = "%s用户名称";
+                    TOhxFiJ23v = 4;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.MachineNumber:
+                    mBqxJvEoJX = "%s机号";
+                    TOhxFiJ23v = 4;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.Address:
+                    mBqxJvEoJX = "%s地址";
+                    TOhxFiJ23v = 4;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.CardNumber:
+                    mBqxJvEoJX = "%s卡号";
+                    TOhxFiJ23v = 3;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.Branch:
+                    mBqxJvEoJX = "%s网点";
+                    TOhxFiJ23v = 3;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.CardBalance:
+                    mBqxJvEoJX = "%s卡余额";
+                    TOhxFiJ23v = 3;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.AmountDue:
+                    mBqxJvEoJX = "%s应收金额";
+                    TOhxFiJ23v = 3;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.RefundAmount:
+                    mBqxJvEoJX = "%s应退金额";
+                    TOhxFiJ23v = 3;
+                    break;
+                case cwB12Hx0qjQZ6G3d1yR.PreviousBalance:
+                    mBqxJvEoJX = "%s上月余额";
+                    TOhxFiJ23v = 3;
+                    break;
+            }
+            // suffix must not be null, because Trim is called on it. A suffix that is only
+            // whitespace is ignored.
+            if (!string.IsNullOrEmpty(YOwxHvUSYF.Trim()))
+            {
+                // When the template has no <br>, two non-breaking spaces, the suffix and a
+                // trailing %s are appended. Example: Blank with suffix "X" gives
+                // "&nbsp;&nbsp;X%s".
+                if (!mBqxJvEoJX.ToLower().Contains("<br>"))
+                {
+                    mBqxJvEoJX = mBqxJvEoJX + "&nbsp;&nbsp;" + YOwxHvUSYF + "%s";
+                    return;
+                }
+                // When the template has a <br>, its last character is removed first and the result
+                // ends with %s</FONT>.
+                mBqxJvEoJX = (mBqxJvEoJX.Substring(0, mBqxJvEoJX.Length - 1) + "&nbsp;&nbsp;") + YOwxHvUSYF + "%s</FONT>";
+            }
+        }
+    }
+}
