@@ -115,7 +115,7 @@ namespace ValdaLor.Classes
             }
             dr.Close();
 
-            AppCode.Connection.Close();
+            Utils.Connection.Close();
 
             return list;
         }
@@ -126,25 +126,25 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
 
             // The id fills placeholder {2}. Returns null when no row matches.
-            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT [Log].*, [User].UserName FROM [Log], [User] AND [Log].ID = {2}", "[Log]", "[User]", id), AppCode.Connection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT [Log].*, [User].UserName FROM [Log], [User] AND [Log].ID = {2}", "[Log]", "[User]", id), Utils.Connection).ExecuteReader();
 
             if (dr.Read())
             {
                 item = ReadDR(dr);
             }
             dr.Close();
-            AppCode.Connection.Close();
+            Utils.Connection.Close();
             return item;
         }
 
         public static int Insert(Log item)
         {
-            return AppCode.InsertDBQuery(QueryFields(item, false), "Log");
+            return Utils.Insert(QueryFields(item, false), "Log");
         }
 
         public static int Update(Log item)
         {
-            return AppCode.UpdateDBQuery(QueryFields(item, true), "Log");
+            return Utils.Update(QueryFields(item, true), "Log");
         }
 
         static Log ReadDR(OleDbDataReader dr)

@@ -1,7 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.Globalization;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 
 namespace ValdaLor.Code
 {
@@ -60,10 +60,10 @@ namespace ValdaLor.Code
         public static void ReadDB()
         {
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand("Select txtPatterns From Users Where txtUsername = 'wali'", CostCenterMdi.conn).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("Select txtPatterns From Users Where txtUsername = 'wali'", Utils.Connection).ExecuteReader();
             dr.Read();
             string pts = dr["txtPatterns"].ToString();
-            dr.Close(); CostCenterMdi.conn.Close();
+            dr.Close(); Utils.Connection.Close();
             // Each row is "id sep code sep reset [sep start [sep max sep date]]", the layout
             // SaveDB writes.
             string[] s = pts.Split(Utils.SepRows, StringSplitOptions.RemoveEmptyEntries);
@@ -120,10 +120,10 @@ namespace ValdaLor.Code
                 // ReadDB reads this back with DateTime.Parse under the current culture.
                 l += pat.MaxDate.ToString(@"d/M/yyyy");
             }
-            OleDbCommand cmd = new OleDbCommand("UPDATE Users Set txtPatterns = @l Where txtUsername = 'wali'", CostCenterMdi.conn);
+            OleDbCommand cmd = new OleDbCommand("UPDATE Users Set txtPatterns = @l Where txtUsername = 'wali'", Utils.Connection);
             cmd.Parameters.AddWithValue("@l", l);
             cmd.ExecuteNonQuery();
-            CostCenterMdi.conn.Close();
+            Utils.Connection.Close();
         }
 
         public static string GetFactorNumber(DateTime dt, int number, string pat)

@@ -2,11 +2,11 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using DBManager;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 
 namespace ValdaLor.Code
 {
-    public class Spec
+    public partial class Spec
     {
         #region Fields
         #region مشخصات نرم افزار
@@ -45,6 +45,7 @@ namespace ValdaLor.Code
         public static bool programUserDec = false;
 
         public static bool IsServer;
+        public static System.DateTime DCTE;
         public static string SoftwareNameServer;
         public static string DBNameServer;
         public static string DBPassServer;
