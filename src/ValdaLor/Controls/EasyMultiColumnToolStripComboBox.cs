@@ -1,0 +1,7 @@
+namespace ValdaLor.Controls
+{
+    /// <summary>An EasyMultiColumnComboBox that sits on a tool strip.</summary>
+    public class EasyMultiColumnToolStripComboBox : ToolStripComboBoxHost<EasyMultiColumnComboBox>
+    {
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Windows.Forms;
+
+namespace ValdaLor.Controls
+{
+    /// <summary>
+    /// Puts a combo box of type T on a tool strip. (Mono's ToolStripComboBox cannot host a
+    /// combo box of another type.)
+    /// </summary>
+    public abstract class ToolStripComboBoxHost<T> : ToolStripControlHost where T : ComboBox, new()
+    {
+        protected ToolStripComboBoxHost()
+            : base(new T())
+        {
+            ComboBox.SelectedIndexChanged += (sender, e) => SelectedIndexChanged?.Invoke(this, e);
+        }
+
+        public T ComboBox
+        {
+            get { return (T)Control; }
+        }
+
+        public ComboBox.ObjectCollection Items
+        {
+            get { return ComboBox.Items; }
+        }
+
+        public int SelectedIndex
+        {
+            get { return ComboBox.SelectedIndex; }
+            set { ComboBox.SelectedIndex = value; }
+        }
+
+        public object SelectedItem
+        {
+            get { return ComboBox.SelectedItem; }
+            set { ComboBox.SelectedItem = value; }
+        }
+
+        public FlatStyle FlatStyle
+        {
+            get { return ComboBox.FlatStyle; }
+            set { ComboBox.FlatStyle = value; }
+        }
+
+        public event EventHandler SelectedIndexChanged;
+    }
+}
