@@ -13,6 +13,20 @@ namespace ValdaLor.Controls
             : base(new T())
         {
             ComboBox.SelectedIndexChanged += (sender, e) => SelectedIndexChanged?.Invoke(this, e);
+            // Mono's host does not pass the combo box's TextChanged on; .NET's does, hence the check.
+            ComboBox.TextChanged += (sender, e) => OnTextChanged(e);
+        }
+
+        private string raisedText = "";
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (ComboBox.Text == raisedText)
+            {
+                return;
+            }
+            raisedText = ComboBox.Text;
+            base.OnTextChanged(e);
         }
 
         public T ComboBox
