@@ -12,6 +12,15 @@ namespace ValdaLor.Forms
             this.statusSum = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblSearch = new System.Windows.Forms.ToolStripStatusLabel();
             this.txtSearch = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStrip3 = new System.Windows.Forms.ToolStrip();
+            this.lblDateFrom = new System.Windows.Forms.ToolStripLabel();
+            this.faDateFrom = new ValdaLor.EasyDateTime();
+            this.hostDateFrom = new System.Windows.Forms.ToolStripControlHost(this.faDateFrom);
+            this.lblDateTo = new System.Windows.Forms.ToolStripLabel();
+            this.faDateTo = new ValdaLor.EasyDateTime();
+            this.hostDateTo = new System.Windows.Forms.ToolStripControlHost(this.faDateTo);
+            this.cmbInterval = new System.Windows.Forms.ToolStripComboBox();
+            this.btnShow = new System.Windows.Forms.ToolStripButton();
             this.panel1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -72,6 +81,33 @@ namespace ValdaLor.Forms
             this.txtSearch.Size = new System.Drawing.Size(150, 24);
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
             // 
+            // toolStrip3
+            // 
+            this.toolStrip3.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.lblDateFrom,
+            this.hostDateFrom,
+            this.lblDateTo,
+            this.hostDateTo,
+            this.cmbInterval,
+            this.btnShow});
+            this.toolStrip3.Name = "toolStrip3";
+            this.toolStrip3.Visible = false;
+            this.toolStrip3.TabIndex = 4;
+            this.lblDateFrom.Text = "از تاریخ:";
+            this.faDateFrom.Size = new System.Drawing.Size(110, 21);
+            this.hostDateFrom.AutoSize = false;
+            this.hostDateFrom.Size = new System.Drawing.Size(110, 21);
+            this.lblDateTo.Text = "تا تاریخ:";
+            this.faDateTo.Size = new System.Drawing.Size(110, 21);
+            this.hostDateTo.AutoSize = false;
+            this.hostDateTo.Size = new System.Drawing.Size(110, 21);
+            this.cmbInterval.Name = "cmbInterval";
+            this.cmbInterval.Size = new System.Drawing.Size(100, 25);
+            this.cmbInterval.SelectedIndexChanged += new System.EventHandler(this.cmbInterval_SelectedIndexChanged);
+            this.btnShow.Name = "btnShow";
+            this.btnShow.Text = "نمایش";
+            this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
+            // 
             // ListForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -79,6 +115,7 @@ namespace ValdaLor.Forms
             this.ClientSize = new System.Drawing.Size(925, 379);
             this.Controls.Add(this.listView1);
             this.Controls.Add(this.panel2);
+            this.Controls.Add(this.toolStrip3);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.statusStrip1);
             this.KeyPreview = true;
@@ -97,6 +134,15 @@ namespace ValdaLor.Forms
         protected System.Windows.Forms.StatusStrip statusStrip1;
         protected System.Windows.Forms.ToolStripStatusLabel statusCount;
         protected System.Windows.Forms.ToolStripStatusLabel statusSum;
+        protected System.Windows.Forms.ToolStrip toolStrip3;
+        protected ValdaLor.EasyDateTime faDateFrom;
+        protected ValdaLor.EasyDateTime faDateTo;
+        protected System.Windows.Forms.ToolStripComboBox cmbInterval;
+        private System.Windows.Forms.ToolStripLabel lblDateFrom;
+        private System.Windows.Forms.ToolStripLabel lblDateTo;
+        private System.Windows.Forms.ToolStripControlHost hostDateFrom;
+        private System.Windows.Forms.ToolStripControlHost hostDateTo;
+        private System.Windows.Forms.ToolStripButton btnShow;
         private System.Windows.Forms.ToolStripStatusLabel lblSearch;
         private System.Windows.Forms.ToolStripTextBox txtSearch;
     }

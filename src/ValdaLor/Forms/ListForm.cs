@@ -18,6 +18,7 @@ namespace ValdaLor.Forms
         public ListForm()
         {
             InitializeComponent();
+            DateInterval.Fill(cmbInterval);
         }
 
         /// <summary>
@@ -37,6 +38,7 @@ namespace ValdaLor.Forms
         protected void Init(ListForm form)
         {
             KeyPreview = true;
+            toolStrip3.Visible = DisplayDate;
             FillFilters();
             FillMethod();
             ControlsEnable(listView1.SelectedIndices.Count > 0);
@@ -131,6 +133,16 @@ namespace ValdaLor.Forms
         private void txtSearch_TextChanged(object sender, EventArgs e)
         {
             listView1.FilterText = txtSearch.Text.Trim();
+        }
+
+        private void cmbInterval_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DateInterval.Apply(cmbInterval.SelectedIndex, faDateFrom, faDateTo);
+        }
+
+        private void btnShow_Click(object sender, EventArgs e)
+        {
+            FillMethod();
         }
 
         private void ListForm_Activated(object sender, EventArgs e)
