@@ -1,0 +1,137 @@
+-- The program's database, in SQLite form (the System.Data.OleDb stand-in in stubs/OleDb runs this
+-- script when it opens a database file that does not exist yet). Declared types give the .NET
+-- types the code casts to: INTEGER -> Int32, DOUBLE -> Double, BIT -> Boolean, DATETIME ->
+-- DateTime, TEXT -> String. IDs are given by the program (Max + 1), never by the engine.
+-- Where one table stands under several names, the entity class that writes it names it.
+
+CREATE TABLE Users (ID INTEGER PRIMARY KEY, UserName TEXT, Password TEXT, Name TEXT, txtUsername TEXT, txtPatterns TEXT,
+  Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+INSERT INTO Users (ID, UserName, Password) VALUES (1, 'admin', '');
+
+CREATE TABLE Config (ID INTEGER PRIMARY KEY, UserName TEXT, Password TEXT, URL TEXT, Company TEXT, CompanySlogan TEXT, Picture TEXT);
+INSERT INTO Config (ID, UserName, Password) VALUES (1, 'admin', '');
+
+CREATE TABLE Info (Version TEXT, LRNum TEXT DEFAULT 'free', LRDate DATETIME);
+INSERT INTO Info (Version) VALUES ('1.0.0.0');
+
+CREATE TABLE Display (ID INTEGER PRIMARY KEY, Field1 TEXT, Field2 TEXT, Field3 TEXT);
+INSERT INTO Display (ID, Field1, Field2) VALUES (1, 'Name', ''), (2, 'Tel', ''), (3, 'Address', ''), (4, 'Font', ''),
+  (5, 'Backup', 'False#3#'), (6, 'Round', ''), (7, 'Currency', ''), (8, 'ConstDesc', ''), (9, 'Line', ''),
+  (10, 'ShowValue', ''), (11, 'Tax', ''), (12, 'Signs', ''), (13, 'Back', '0#123#210#215#0'), (14, 'LastCheckUpdate', ''),
+  (15, 'SoftwareFontIndex', '0'), (16, 'SearchCount', '0'), (17, 'TaxText', ''), (18, 'ExtraFont', ''),
+  (19, 'ManualBackupPath', ''), (20, 'PrivateKey', '');
+
+CREATE TABLE Server (Path TEXT, State BIT DEFAULT 0);
+CREATE TABLE LocalServer (Path TEXT, State BIT DEFAULT 0);
+CREATE TABLE Software_Version (ID INTEGER PRIMARY KEY, Version TEXT);
+CREATE TABLE MonetaryUnit (ID INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE Class_CodingDate (ID INTEGER PRIMARY KEY, Description TEXT);
+CREATE TABLE App (HS TEXT);
+INSERT INTO App (HS) VALUES ('');
+CREATE TABLE GeneralHolidays (Name TEXT, BeginDate DATETIME, EndDate DATETIME);
+CREATE TABLE Hoquq_Masdud (ArzeshID TEXT, Active BIT DEFAULT 0, KarbarID INTEGER);
+CREATE TABLE Pos (ID INTEGER PRIMARY KEY, Name TEXT, Method INTEGER, PSPID INTEGER, DeviceID INTEGER, ConType INTEGER, Com TEXT,
+  IP TEXT, Bank INTEGER, Terminal TEXT, [Default] INTEGER DEFAULT 0, Status BIT DEFAULT 1);
+CREATE TABLE Log (ID INTEGER PRIMARY KEY, Name TEXT, Type INTEGER, [Desc] TEXT, UserID INTEGER, DateAndTime DATETIME);
+CREATE TABLE Periods (ID INTEGER PRIMARY KEY, TimeBegin INTEGER, TimeEnd TEXT);
+CREATE TABLE PersonSessions (ID INTEGER PRIMARY KEY, AdvancedHostingExpense DOUBLE);
+
+CREATE TABLE Banks (ID INTEGER PRIMARY KEY, Name TEXT, FirstAmount DOUBLE DEFAULT 0, Amount DOUBLE DEFAULT 0, No TEXT, Cart TEXT,
+  Shaba TEXT, [Desc] TEXT, [Default] INTEGER, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0,
+  RegTime DATETIME DEFAULT (datetime('now','localtime')));
+INSERT INTO Banks (ID, Name, [Default], UserID) VALUES (0, '%', 1, 1);
+CREATE TABLE Payments (ID INTEGER PRIMARY KEY, BankID INTEGER, TransType INTEGER, Name TEXT, Pay DOUBLE DEFAULT 0,
+  Receive DOUBLE DEFAULT 0, Cost DOUBLE DEFAULT 0, Income DOUBLE DEFAULT 0, Factor DOUBLE DEFAULT 0, Stock BIT DEFAULT 0);
+CREATE TABLE PaymentDetails (PaymentID INTEGER, BankID INTEGER, FirstAmount DOUBLE DEFAULT 0, Receive DOUBLE DEFAULT 0,
+  Pay DOUBLE DEFAULT 0, Cost DOUBLE DEFAULT 0, Income DOUBLE DEFAULT 0, Factor DOUBLE DEFAULT 0);
+CREATE TABLE Transfers (ID INTEGER PRIMARY KEY, Amount DOUBLE, SourBankID INTEGER, DesBankID INTEGER);
+
+CREATE TABLE Persons (ID INTEGER PRIMARY KEY, Code TEXT, Name TEXT, FirstName TEXT, LastName TEXT, Sex TEXT, Tel TEXT, Mobile TEXT,
+  Address TEXT, PersonGroupID INTEGER DEFAULT 1, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
+  Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, [User] INTEGER, Status BIT DEFAULT 1,
+  RegTime DATETIME DEFAULT (datetime('now','localtime')));
+INSERT INTO tbl_PersonGroup (ID, Name, [User]) VALUES (1, 'التصنيف الافتراضي', 1);
+
+CREATE TABLE Tb_Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
+  SumPrice DOUBLE, Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
+  [User] INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), Struct2 INTEGER);
+CREATE TABLE Tb_FactorTemp (ID INTEGER PRIMARY KEY);
+CREATE TABLE tb_FactorPlayedTableNo (FactorTemp INTEGER, PlayedTableNo INTEGER);
+CREATE TABLE FactorInfo (Factor INTEGER);
+CREATE TABLE FactorInfoTemp (Factor INTEGER);
+CREATE TABLE FactorNosheh (Factor INTEGER);
+CREATE TABLE FactorNoshehTemp (Factor INTEGER);
+CREATE TABLE FactorDayan (Factor INTEGER);
+CREATE TABLE FactorDayanTemp (Factor INTEGER);
+CREATE TABLE Numbers (ID INTEGER PRIMARY KEY);
+
+CREATE TABLE GameType (ID INTEGER PRIMARY KEY, Name TEXT, ComputeType TEXT, ComputeByPlayer BIT DEFAULT 0, BasePrice DOUBLE DEFAULT 0,
+  MinTime INTEGER DEFAULT 0, MinPlayerCount INTEGER DEFAULT 0, IncreasePercent DOUBLE DEFAULT 0, SpecPrice DOUBLE, SpecFrom INTEGER,
+  SpecTo INTEGER, HolidayPrice DOUBLE, HolidaySpecPrice DOUBLE, HolidaySpecFrom INTEGER, HolidaySpecTo INTEGER, [Desc] TEXT,
+  EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE GameAccount (ID INTEGER PRIMARY KEY, GameTypeID INTEGER);
+CREATE TABLE gameTypePrice (id INTEGER PRIMARY KEY, gameTypeID INTEGER, personCount INTEGER, price DOUBLE, name TEXT, [desc] TEXT,
+  regTime DATETIME, editTime DATETIME DEFAULT (datetime('now','localtime')), userID INTEGER);
+CREATE TABLE games (ID INTEGER PRIMARY KEY, Name TEXT, GameTypeID INTEGER, GameName TEXT, MaxPlayerCount INTEGER, PlayerCount INTEGER,
+  UseType TEXT, [order] INTEGER, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, FactorID INTEGER, IsPlaying BIT DEFAULT 0,
+  DeActive BIT DEFAULT 0, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE FactorGame (ID INTEGER PRIMARY KEY, FactorID INTEGER, GameID INTEGER, C_ComputeType TEXT, C_MinPlayerCount INTEGER,
+  C_MinTime INTEGER, C_IncreasePercent DOUBLE, C_BasePrice DOUBLE, IsHollyday BIT DEFAULT 0, StartDate DATETIME, StartTime INTEGER,
+  EndDate DATETIME, EndTime INTEGER, EndCondition TEXT, Time DOUBLE DEFAULT 0, Count DOUBLE DEFAULT 0, GamePrice DOUBLE DEFAULT 0,
+  IncreasePrice DOUBLE DEFAULT 0, Price DOUBLE DEFAULT 0, PlayerCount INTEGER, IsFinished BIT DEFAULT 0,
+  EditTime DATETIME DEFAULT (datetime('now','localtime')), RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  UserID INTEGER, Deleted BIT DEFAULT 0);
+CREATE VIEW VW_FactorGame AS SELECT fg.*, f.Date AS G_FactorDate, f.Person AS F_PersonID, p.Name AS F_PersonName,
+  f.Person AS PersonID, g.Name AS GameName, g.GameName AS GameNameForeign, g.IsPlaying AS IsPlaying,
+  g.MaxPlayerCount AS MaxPlayerCount, g.UseType AS TypeUse, g.GameTypeID AS G_GameID, t.Name AS GT_GameName,
+  t.ComputeType AS GT_ComputeType, t.ComputeByPlayer AS GT_ComputeByPlayer, t.BasePrice AS GT_BasePrice, t.MinTime AS GT_MinTime,
+  t.MinPlayerCount AS GT_MinPlayerCount, t.IncreasePercent AS GT_IncreasePercent, t.SpecPrice AS GT_SpecPrice,
+  t.SpecFrom AS GT_SpecFrom, t.SpecTo AS GT_SpecTo, t.HolidayPrice AS GT_HolidayPrice, t.HolidaySpecPrice AS GT_HolidaySpecPrice,
+  t.HolidaySpecFrom AS GT_HolidaySpecFrom, t.HolidaySpecTo AS GT_HolidaySpecTo, t.[Desc] AS GT_Desc
+  FROM FactorGame fg LEFT JOIN Tb_Factor f ON f.ID = fg.FactorID LEFT JOIN Persons p ON p.ID = f.Person
+  LEFT JOIN games g ON g.ID = fg.GameID LEFT JOIN GameType t ON t.ID = g.GameTypeID;
+
+CREATE TABLE ServiceGames (ID INTEGER PRIMARY KEY, Name TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT, PC TEXT, EditTime DATETIME,
+  UserInfo INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE FactorService (ID INTEGER PRIMARY KEY, FactorID INTEGER, ServiceID INTEGER, Count DOUBLE, UnitPrice DOUBLE,
+  EditTime DATETIME, UserID INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE Units (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, EditUserID INTEGER, Status BIT DEFAULT 1,
+  RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE Products (Id INTEGER PRIMARY KEY, Name TEXT, UnitId INTEGER, Serial TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT,
+  EditTime DATETIME, UserId INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, regtime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE FactorProducts (FTP_ID INTEGER PRIMARY KEY, FTP_FCT_ID INTEGER, FTP_PDT_ID INTEGER, FTP_UNT_ID INTEGER, FTP_NAM TEXT,
+  FTP_CNT DOUBLE, FTP_UNT_PRC DOUBLE, FTP_EDT_TIM DATETIME, FTP_USR_ID INTEGER, FTP_DEL BIT DEFAULT 0,
+  FTP_RGT_TIM DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE Reserves (ID INTEGER PRIMARY KEY, GameID INTEGER, PersonID INTEGER, Date DATETIME, Time INTEGER, [Desc] TEXT,
+  EditDate DATETIME, EditUser INTEGER, Status BIT DEFAULT 1, RegDate DATETIME DEFAULT (datetime('now','localtime')),
+  RegUser INTEGER, DelDate DATETIME);
+
+CREATE TABLE tbl_incomeTypes (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
+  RegTime DATETIME DEFAULT (datetime('now','localtime')));
+INSERT INTO tbl_incomeTypes (ID, Name, UserID) VALUES (1, '', 1);
+CREATE TABLE incomes (ID INTEGER PRIMARY KEY, Type INTEGER, Date DATETIME, Price DOUBLE, IncomeType INTEGER, BankInfo INTEGER,
+  IncomeDesc TEXT, EditTime DATETIME, RegUser INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE ct_CostType (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, OperUserID INTEGER, Status BIT DEFAULT 1,
+  Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE Cost (ID INTEGER PRIMARY KEY, CostTypeID INTEGER, Date DATETIME, Price DOUBLE, Type INTEGER, BankID INTEGER,
+  [Desc] TEXT, EditTime DATETIME, EditUserID INTEGER, UserID INTEGER, Deleted BIT DEFAULT 0,
+  RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_PRC DOUBLE, Pay_TYP INTEGER, BnkLoc_ID INTEGER,
+  Pay_DSC TEXT, Pay_TME DATETIME, Pay_USR INTEGER, Pay_DEL BIT DEFAULT 0, Pay_TRG DATETIME DEFAULT (datetime('now','localtime')));
+-- Receive.cs reads "select * from Receive" by column position, so the columns stand in that order.
+CREATE TABLE Receive (ReceiveID INTEGER PRIMARY KEY, ReceiveNo TEXT, PersonInfoId INTEGER, ReceiveDate DATETIME, ReceivePrice DOUBLE,
+  ReceiveDesc TEXT, ReceiveType INTEGER, PersonCode TEXT, PersonName TEXT, PersonMobile TEXT, PersonGroupInfoId INTEGER,
+  PersonGroupName TEXT, BankInfoId INTEGER, BankName TEXT, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  ReceiveEditTime DATETIME, UserInfoId INTEGER);
+
+-- Saved queries read by the reports whose sources the code does not name: their shape only.
+CREATE VIEW v_Finance_all AS SELECT '' AS Name, '' AS Code, '' AS OperationType, NULL AS Date, '' AS f_Date, '' AS Brief,
+  0 AS PayType, '' AS [Desc], 0.0 AS Price, NULL AS RegTime, '' AS Type, 0 AS TypeID, '' AS FullName, 0.0 AS Total,
+  '' AS BankName, NULL AS BankDate, NULL AS InsuranceDate, NULL AS SendDate WHERE 0;
+CREATE VIEW V_Bronze_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
+CREATE VIEW V_Silver_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
+CREATE VIEW V_Gold_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
+CREATE VIEW V_Club_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
+CREATE VIEW V_GameClub_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
+CREATE VIEW V_Academy_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS Date WHERE 0;

@@ -1,0 +1,49 @@
+// Part of the stand-in for the Access engine (see OleDbConnection.cs): rewrites the few pieces of
+// Access SQL that the program writes and SQLite does not take - TOP n, two-argument isnull, N''
+// prefixes, DELETE * / DELETE f.* ... INNER JOIN, '+' joining text - and turns every parameter
+// placeholder (?, @name, @[name], a bare @) into '?', so values bind by position as in OLE DB.
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace System.Data.OleDb
+{
+    internal static class AccessSql
+    {
+        private const RegexOptions I = RegexOptions.IgnoreCase;
+
+        private static readonly Regex DeleteJoin = new Regex(
+            @"^\s*DELETE\s+(\w+)\.\*\s+FROM\s+(\S+)\s+AS\s+\1\s+INNER\s+JOIN\s+(\S+)\s+AS\s+(\w+)\s+ON\s+\1\.(\w+)\s*=\s*\4\.(\w+)\s*;?\s*$", I);
+
+        public static string Translate(string sql, out int marks)
+        {
+            var m = DeleteJoin.Match(sql);
+            if (m.Success)
+                sql = "DELETE FROM " + m.Groups[2].Value + " WHERE " + m.Groups[5].Value + " IN (SELECT " + m.Groups[6].Value + " FROM " + m.Groups[3].Value + ")";
+
+            // Split into text outside string literals (even parts) and literals (odd parts).
+            var parts = Regex.Split(sql, "('(?:[^']|'')*')");
+            marks = 0;
+            for (var i = 0; i < parts.Length; i += 2)
+            {
+                var p = parts[i];
+                p = Regex.Replace(p, @"(\?|@(\[[^\]]*\]|\w+)?)", "?");
+                foreach (var c in p) if (c == '?') marks++;
+                p = Regex.Replace(p, @"\bisnull\s*\(", "ifnull(", I);
+                p = Regex.Replace(p, @"^(\s*DELETE)\s+\*", "$1", I);
+                if (i + 1 < parts.Length)
+                {
+                    p = Regex.Replace(p, @"(^|\W)N$", "$1");      // N'...' -> '...'
+                    p = Regex.Replace(p, @"\+(\s*)$", "||$1");    // x + '...'
+                }
+                if (i > 0) p = Regex.Replace(p, @"^(\s*)\+", "$1||"); // '...' + x
+                parts[i] = p;
+            }
+            sql = string.Concat(parts);
+
+            var top = Regex.Match(sql, @"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s+(\d+)\s+", I);
+            if (top.Success)
+                sql = top.Groups[1].Value + sql.Substring(top.Length).TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[2].Value;
+            return sql;
+        }
+    }
+}
