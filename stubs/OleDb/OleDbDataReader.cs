@@ -21,9 +21,10 @@ namespace System.Data.OleDb
             names = new string[r.FieldCount];
             var schema = names.Length > 0 ? r.GetSchemaTable() : null;
             for (var i = 0; i < names.Length; i++) names[i] = r.GetName(i);
+            var bare = (string[])names.Clone();
             for (var i = 0; i < names.Length; i++)
             {
-                if (Array.FindAll(names, n => string.Equals(n, r.GetName(i), StringComparison.OrdinalIgnoreCase)).Length < 2) continue;
+                if (Array.FindAll(bare, n => string.Equals(n, bare[i], StringComparison.OrdinalIgnoreCase)).Length < 2) continue;
                 var table = schema.Rows[i]["BaseTableName"] as string;
                 if (string.IsNullOrEmpty(table)) continue;
                 var alias = Regex.Match(sql, @"\[?\b" + Regex.Escape(table) + @"\]?\s+(?:AS\s+)?\[?(\w+)\]?", RegexOptions.IgnoreCase);
