@@ -20,9 +20,9 @@ namespace EasyGameClub.Tests
             Directory.CreateDirectory(dir);
             var file = Path.Combine(dir, "EasyGameClub.accdb");
             var cs = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + file + ";Jet OLEDB:Database Password=";
-            //Data.DataAccess.Connection?.Close();
-            //Data.DataAccess.Connection = new OleDbConnection(cs);
-            //Data.DataAccess.LocalConnection = new OleDbConnection(cs);
+            Data.DataAccess.Connection?.Close();
+            Data.DataAccess.Connection = new OleDbConnection(cs);
+            Data.DataAccess.LocalConnection = new OleDbConnection(cs);
             return file;
         }
     }
