@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.IO;
 using Xunit;
 
@@ -21,9 +20,12 @@ namespace EasyGameClub.Tests
             var file = Path.Combine(dir, "EasyGameClub.accdb");
             var cs = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + file + ";Jet OLEDB:Database Password=";
             Data.DataAccess.Connection?.Close();
-            Data.DataAccess.Connection = new OleDbConnection(cs);
-            Data.DataAccess.LocalConnection = new OleDbConnection(cs);
+            Data.DataAccess.Connection = New(Data.DataAccess.Connection, cs);
+            Data.DataAccess.LocalConnection = New(Data.DataAccess.LocalConnection, cs);
             return file;
         }
+
+        // The connection type is named through the field: System.Data has one of the same name.
+        private static T New<T>(T like, string connectionString) => (T)Activator.CreateInstance(typeof(T), connectionString);
     }
 }
