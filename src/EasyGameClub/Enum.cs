@@ -20,7 +20,22 @@ namespace EasyGameClub
         CostError = 8,
         TransferError = 16,
         IncomeError = 32,
-        FactorError = 64
+        FactorError = 64,
+        CanDelete = OK,
+        Default = IDError,
+        HasPay = PayError,
+        HasRec = ReceiveError,
+        HasCost = CostError,
+        HasTrans = TransferError,
+        HasIncome = IncomeError,
+        HasFactor = FactorError,
+        ChildExists = PayError | ReceiveError | CostError | TransferError | IncomeError | FactorError,
+        InBankPayment = PayError,
+        InBankReceive = ReceiveError,
+        InPayment = CostError,
+        InTransfer = TransferError,
+        InBanks = IncomeError,
+        InReceive = FactorError
     }
 
     public struct BloodTypes
@@ -47,7 +62,11 @@ namespace EasyGameClub
     {
         OK = 0,
         IDError = 1,
-        CostError = 2
+        CostError = 2,
+        ChildCostTypeError = 4,
+        None = OK,
+        HasCost = CostError,
+        ChildCostType = ChildCostTypeError
     }
 
     /// <summary>
@@ -116,8 +135,9 @@ namespace EasyGameClub
     }
 
     /// <summary>
-    /// Values are distinct powers of two up to 16384, so all fifteen reasons fit together in one
-    /// int; a new reason needs the next unused power, 32768.
+    /// Values are distinct powers of two up to 1 << 24, so all the reasons fit together in one
+    /// int; a new reason needs the next unused power, 1 << 25. The names below OK's group that
+    /// share a number are other names of the same reason.
     /// </summary>
     [Flags]
     public enum PersonDeleteState
@@ -137,7 +157,19 @@ namespace EasyGameClub
         CoachClassError = 2048,
         ReminderError = 4096,
         SectionError = 8192,
-        ScheduleError = 16384
+        ScheduleError = 16384,
+        IsMainFamilyMember = 1 << 15,
+        HasFamily = 1 << 16,
+        HasGroup = 1 << 17,
+        HasReservedSeatInEvent = 1 << 18,
+        HasReservedSeatInEventHistory = 1 << 19,
+        HasReturn = 1 << 20,
+        HasSessionSell = 1 << 21,
+        HasPermission = 1 << 22,
+        HasReservedSeatInMeetingLog = 1 << 23,
+        HasMapDefects = 1 << 24,
+        None = OK,
+        HasSale = FactorError
     }
 
     [Flags]
@@ -145,7 +177,9 @@ namespace EasyGameClub
     {
         OK = 0,
         IDError = 1,
-        PersonError = 2
+        PersonError = 2,
+        NOT_ALLOWED = IDError,
+        HAS_PERSON = PersonError
     }
 
     public struct PersonTypes
@@ -167,7 +201,12 @@ namespace EasyGameClub
     {
         OK = 0,
         IDError = 1,
-        FactorError = 2
+        FactorError = 2,
+        StockError = 4,
+        Success = OK,
+        Factor = FactorError,
+        HaveSale = FactorError,
+        HaveStock = StockError
     }
 
     [Flags]
@@ -177,7 +216,10 @@ namespace EasyGameClub
         IDError = 1,
         FactorError = 2,
         ServiceError = 4,
-        PersonClassDetailError = 8
+        PersonClassDetailError = 8,
+        Factor = FactorError,
+        Service = ServiceError,
+        ClassInstalment = PersonClassDetailError
     }
 
     public struct ReminderTypes
@@ -224,7 +266,12 @@ namespace EasyGameClub
     {
         OK = 0,
         IDError = 1,
-        FactorError = 2
+        FactorError = 2,
+        ReportError = 4,
+        Disable = OK,
+        UsedInFactor = FactorError,
+        StockUse = FactorError,
+        RptUse = ReportError
     }
 
     public struct SexTypes
@@ -240,7 +287,9 @@ namespace EasyGameClub
     {
         OK = 0,
         IDError = 1,
-        ProductError = 2
+        ProductError = 2,
+        Unknown = IDError,
+        HasProduct = ProductError
     }
 
     public struct UseTypes
@@ -261,6 +310,7 @@ namespace EasyGameClub.Management
         FactorAdd,
         FactorEdit,
         FactorDelete,
-        ReserveChange
+        ReserveChange,
+        GameStart
     }
 }
