@@ -133,11 +133,11 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
             var list = new List<Bank>();
             Utils.OpenConnection();
             OleDbDataReader rdr = new OleDbCommand("SELECT a.* FROM Banks a " +
-                (!sf.Status.HasValue ? "" : String.Format("WHERE a.{0} = {1}", "Status", sf.Status)) + Code.SqlHelper.SortExpression("Default", true, sf), Code.Utils.Cnn).ExecuteReader();
+                (!sf.Status.HasValue ? "" : String.Format("WHERE a.{0} = {1}", "Status", sf.Status)) + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), ValdaLor.Code.Utils.Cnn).ExecuteReader();
             while (rdr.Read())
                 list.Add(GetData(rdr));
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return list;
         }
 
@@ -148,9 +148,9 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
         public static void SetDefault(int id)
         {
             Utils.OpenConnection();
-            Code.Utils.Execute("UPDATE Banks SET [Default] = 0");
-            Code.Utils.Execute("UPDATE Banks SET [Default] = 1 WHERE ID = " + id);
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Execute("UPDATE Banks SET [Default] = 0");
+            ValdaLor.Code.Utils.Execute("UPDATE Banks SET [Default] = 1 WHERE ID = " + id);
+            ValdaLor.Code.Utils.Cnn.Close();
         }
 
         public static List<Bank> GetPaySumList(SearchFilter sf)
@@ -160,7 +160,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
             OleDbDataReader rdr = Utils.GetDateCmd(@"SELECT ID, Name " + (!sf.BankID.HasValue ? "" : String.Format("AND ID = {0}", sf.BankID)) + 
                 ", (SELECT SUM(Pay) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + @" AND ID = BankID " +
                 " ) - (SELECT SUM(Receive) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + @" AND ID = BankID " +
-                @" ) PaySum" + Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
+                @" ) PaySum" + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rdr.Read())
             {
                 list.Add(new Bank((int)rdr["ID"], rdr["Name"].ToString())
@@ -169,7 +169,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
                 });
             }
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return list;
         }
 
@@ -180,7 +180,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
             OleDbDataReader rdr = Utils.GetDateCmd(@"SELECT ID, Name " + (!sf.BankID.HasValue ? "" : String.Format("AND ID = {0}", sf.BankID)) +
                 ", (SELECT SUM(Receive) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + " AND ID = BankID " +
                 " ) - (SELECT SUM(Pay) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + @" AND ID = BankID " +
-                @" ) RecieveSum" + Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
+                @" ) RecieveSum" + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rdr.Read())
             {
                 list.Add(new Bank((int)rdr["ID"], rdr["Name"].ToString())
@@ -189,7 +189,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
                 });
             }
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return list;
         }
 
@@ -202,7 +202,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
                 query += ", (SELECT SUM(Income) FROM Payments WHERE TransType = 0 AND '%' <> Name  ";
             query += !sf.BankID.HasValue ? "" : String.Format("AND ID = {0}", sf.BankID);            
             query += @") CostSum";
-            query += Code.SqlHelper.SortExpression("Default", true, sf);
+            query += ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf);
             OleDbDataReader rdr = Utils.GetDateCmd(query, @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rdr.Read())
             {
@@ -212,7 +212,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
                 });
             }
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return list;
         }
 
@@ -221,7 +221,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
             var list = new List<Bank>();
             Utils.OpenConnection();
             OleDbDataReader rdr = Utils.GetDateCmd(@"SELECT ID, Name " + (!sf.BankID.HasValue ? "" : String.Format("AND ID = {0}", sf.BankID)) +                
-                @") IncomeSum" + Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
+                @") IncomeSum" + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rdr.Read())
             {
                 list.Add(new Bank((int)rdr["ID"], rdr["Name"].ToString())
@@ -230,7 +230,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
                 });
             }
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return list;
         }
 
@@ -239,7 +239,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
             var list = new List<Bank>();
             Utils.OpenConnection();
             OleDbDataReader rdr = Utils.GetDateCmd(@"SELECT ID, Name " + (!sf.BankID.HasValue ? "" : String.Format("AND ID = {0}", sf.BankID)) +
-                ") ServiceSum" + Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
+                ") ServiceSum" + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rdr.Read())
             {
                 list.Add(new Bank((int)rdr["ID"], rdr["Name"].ToString())
@@ -248,7 +248,7 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
                 });
             }
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return list;
         }
 
@@ -256,13 +256,13 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
         {
             Bank bank = null;
             Utils.OpenConnection();
-            OleDbDataReader rdr = new OleDbCommand(String.Format(Query.SelectAll, "Banks", "ID", id), Code.Utils.Cnn).ExecuteReader();
+            OleDbDataReader rdr = new OleDbCommand(String.Format(Query.SelectAll, "Banks", "ID", id), ValdaLor.Code.Utils.Cnn).ExecuteReader();
             if (rdr.Read())
             {
                 bank = GetData(rdr);
             }
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return bank;
         }
 
@@ -273,13 +273,13 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
         {
             Bank bank = null;
             Utils.OpenConnection();
-            OleDbDataReader rdr = new OleDbCommand("SELECT * FROM Banks WHERE [Default] = 1", Code.Utils.Cnn).ExecuteReader();
+            OleDbDataReader rdr = new OleDbCommand("SELECT * FROM Banks WHERE [Default] = 1", ValdaLor.Code.Utils.Cnn).ExecuteReader();
             if (rdr.Read())
             {
                 bank = GetData(rdr);
             }
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return bank;
         }
 
@@ -303,17 +303,17 @@ FROM PaymentDetails a
 INNER JOIN Payments b ON a.PaymentID = b.ID
 WHERE b.TransType <> 3
 GROUP BY b.BankID) BB ON AA.ID = BB.BankID
-WHERE AA.ID = @ID", Code.Utils.Cnn);
+WHERE AA.ID = @ID", ValdaLor.Code.Utils.Cnn);
             // The ID is passed as a parameter rather than concatenated into the SQL text.
             cmd.Parameters.AddWithValue("@ID", id);
             double amount = (double)cmd.ExecuteScalar();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return amount;
         }
 
         public static int Insert(Bank item)
         {
-            return Code.Utils.ExecuteInsert(GetInsertFields(item), "Banks");
+            return ValdaLor.Code.Utils.ExecuteInsert(GetInsertFields(item), "Banks");
         }
 
         /// <summary>
@@ -321,17 +321,17 @@ WHERE AA.ID = @ID", Code.Utils.Cnn);
         /// </summary>
         public static void InsertPartial(Bank item)
         {
-            Code.Utils.InsertPartial(GetInsertFields(item), "Banks");
+            ValdaLor.Code.Utils.InsertPartial(GetInsertFields(item), "Banks");
         }
 
         public static int Update(Bank item)
         {
-            return Code.Utils.ExecuteUpdate(GetInsertFields(item, true), "Banks");
+            return ValdaLor.Code.Utils.ExecuteUpdate(GetInsertFields(item, true), "Banks");
         }
 
         public static void UpdatePartial(Bank item)
         {
-            Code.Utils.UpdatePartial(GetInsertFields(item, true), "Banks");
+            ValdaLor.Code.Utils.UpdatePartial(GetInsertFields(item, true), "Banks");
         }
 
         /// <summary>
@@ -355,9 +355,9 @@ WHERE AA.ID = @ID", Code.Utils.Cnn);
                 result = CanDelete(id);
             if (result == BankDeleteState.OK)
             {
-                Code.Utils.Execute(Query.Delete + " Banks WHERE ID = " + id);
+                ValdaLor.Code.Utils.Execute(Query.Delete + " Banks WHERE ID = " + id);
             }
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return result;
         }
 
@@ -367,7 +367,7 @@ WHERE AA.ID = @ID", Code.Utils.Cnn);
         /// </summary>
         public static bool CheckDuplicate(int id, string name)
         {
-            return Code.Utils.DupCheck("Banks", "Name", name.Trim(), "ID", id);
+            return ValdaLor.Code.Utils.DupCheck("Banks", "Name", name.Trim(), "ID", id);
         }
 
         /// <summary>
@@ -386,13 +386,13 @@ WHERE AA.ID = @ID", Code.Utils.Cnn);
         {
             var list = new List<Bank>();
             Utils.OpenConnection();
-            OleDbDataReader rdr = new OleDbCommand(GetAmountField() + Code.SqlHelper.SortExpression("Default", true, sf), Code.Utils.Cnn).ExecuteReader();
+            OleDbDataReader rdr = new OleDbCommand(GetAmountField() + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), ValdaLor.Code.Utils.Cnn).ExecuteReader();
             while (rdr.Read())
             {
                 list.Add(GetData(rdr));
             }
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return list;
         }
 
@@ -400,21 +400,21 @@ WHERE AA.ID = @ID", Code.Utils.Cnn);
         {
             Bank bank = null;
             Utils.OpenConnection();
-            OleDbDataReader rdr = new OleDbCommand(GetAmountField() + " FROM Banks c WHERE c.ID = " + id, Code.Utils.Cnn).ExecuteReader();
+            OleDbDataReader rdr = new OleDbCommand(GetAmountField() + " FROM Banks c WHERE c.ID = " + id, ValdaLor.Code.Utils.Cnn).ExecuteReader();
             if (rdr.Read())
             {
                 bank = GetData(rdr);
             }
             rdr.Close();
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Cnn.Close();
             return bank;
         }
 
         public static void ChangeStatus(int id)
         {
             Utils.OpenConnection();
-            Code.Utils.Execute(String.Format(Query.ChangeStatus, "Banks", "Status", "ID", id));
-            Code.Utils.Cnn.Close();
+            ValdaLor.Code.Utils.Execute(String.Format(Query.ChangeStatus, "Banks", "Status", "ID", id));
+            ValdaLor.Code.Utils.Cnn.Close();
         }
 
         /// <summary>
@@ -475,7 +475,7 @@ WHERE AA.ID = @ID", Code.Utils.Cnn);
         {
             // The lock taken here is released before returning. Every path reaches the Release
             // call, because there is no early return.
-            bool para = Code.DbLock.NoParaLock();
+            bool para = ValdaLor.Code.DbLock.NoParaLock();
             var result = id == 0 ? BankDeleteState.Default : BankDeleteState.OK;
             result |= HasPay(id) ? BankDeleteState.HasPay : 0;
             result |= HasReceive(id) ? BankDeleteState.HasRec : 0;
@@ -495,7 +495,7 @@ WHERE AA.ID = @ID", Code.Utils.Cnn);
                     result |= HasFactor(id) ? BankDeleteState.HasFactor : 0;
                     break;
             }
-            Code.DbLock.Release(para);
+            ValdaLor.Code.DbLock.Release(para);
             return result;
         }
 
@@ -505,17 +505,17 @@ WHERE AA.ID = @ID", Code.Utils.Cnn);
         /// </summary>
         public static bool HasPay(int id)
         {
-            return Code.Utils.IsIdUsed("Payments", "Pay > 0 AND BankID", id);
+            return ValdaLor.Code.Utils.IsIdUsed("Payments", "Pay > 0 AND BankID", id);
         }
 
         public static bool HasReceive(int id)
         {
-            return Code.Utils.IsIdUsed("Payments", "Receive > 0 AND BankID", id);
+            return ValdaLor.Code.Utils.IsIdUsed("Payments", "Receive > 0 AND BankID", id);
         }
 
         public static bool HasCost(int id)
         {
-            return Code.Utils.IsIdUsed("Payments", "Cost > 0 AND BankID", id);
+            return ValdaLor.Code.Utils.IsIdUsed("Payments", "Cost > 0 AND BankID", id);
         }
 
         /// <summary>
@@ -524,20 +524,20 @@ WHERE AA.ID = @ID", Code.Utils.Cnn);
         /// </summary>
         public static bool HasTransfer(int id)
         {
-            bool para = Code.DbLock.NoParaLock();
-            int count = (int)Code.Utils.ExecuteScalar(string.Format("SELECT COUNT(*) FROM {0} WHERE SourBankID = {1} OR DesBankID = {1}", "Transfers", id));
-            Code.DbLock.Release(para);
+            bool para = ValdaLor.Code.DbLock.NoParaLock();
+            int count = (int)ValdaLor.Code.Utils.ExecuteScalar(string.Format("SELECT COUNT(*) FROM {0} WHERE SourBankID = {1} OR DesBankID = {1}", "Transfers", id));
+            ValdaLor.Code.DbLock.Release(para);
             return count > 0;
         }
 
         public static bool HasIncome(int id)
         {
-            return Code.Utils.IsIdUsed("Payments", "Income > 0 AND BankID", id);
+            return ValdaLor.Code.Utils.IsIdUsed("Payments", "Income > 0 AND BankID", id);
         }
 
         public static bool HasFactor(int id)
         {
-            return Code.Utils.IsIdUsed("Payments", "Factor > 0 AND BankID", id);
+            return ValdaLor.Code.Utils.IsIdUsed("Payments", "Factor > 0 AND BankID", id);
         }
 
         /// <summary>

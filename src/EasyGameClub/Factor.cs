@@ -6,6 +6,8 @@ using ValdaLor.Classes;
 
 namespace EasyGameClub
 {
+    using DataAccess = EasyGameClub.Data.DataAccess;
+
     public class Factor : IEntity
     {
         #region Variables And Properties
@@ -147,6 +149,8 @@ namespace EasyGameClub
         #endregion
 
         public Factor() { }
+
+        public Factor(int id) : this(id, "") { }
 
         public Factor(int id, string name)
         {

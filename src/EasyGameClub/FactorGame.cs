@@ -139,6 +139,8 @@ namespace EasyGameClub
         {
         }
 
+        public FactorGame(int id) : this(id, "") { }
+
         public FactorGame(int id, string name)
         {
             ID = id;

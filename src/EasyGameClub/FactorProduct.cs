@@ -36,12 +36,12 @@ namespace EasyGameClub
         public static List<FactorProduct> GetList(SearchFilter sf)
         {
             List<FactorProduct> retVal = new List<FactorProduct>();
-            Code.Utils.OpenConnection();
+            ValdaLor.Code.Utils.OpenConnection();
             // The optional clauses start with AND, so a person, product or invoice-type filter
             // only yields valid SQL when FactorID is also set, because only that filter emits the
             // WHERE. The type filter applies only for "B" or "S"; any other value lists both
             // kinds.
-            OleDbDataReader dr = Code.Utils.GetDateCmd(@"
+            OleDbDataReader dr = ValdaLor.Code.Utils.GetDateCmd(@"
 SELECT FP.FTP_ID,F.FCT_ID,F.FCT_DAT,F.FCT_PRS_ID,PRS.PRS_NAM,PC.PDT_ID,PC.PDT_NAM,U.UNT_ID,U.UNT_NAM,FP.FTP_CNT,FP.FTP_UNT_PRC,FP.FTP_DEL,FP.FTP_RGT_TIM,FP.FTP_EDT_TIM,USR.USR_ID,USR.USR_NAM
 FROM FactorProducts AS FP INNER JOIN Products AS PC ON FP.FTP_PDT_ID=PC.PDT_ID
 INNER JOIN Units U ON FP.FTP_UNT_ID=U.UNT_ID
@@ -50,19 +50,19 @@ LEFT JOIN Users AS USR ON FP.FTP_USR_ID=USR.USR_ID
 " + (!sf.FactorID.HasValue ? "" : string.Format("\r\nWHERE F.FCT_ID={0}", sf.FactorID))
 + (sf.FactorType == "B" || sf.FactorType == "S" ? " AND F.FCT_TYP='" + sf.FactorType + "'" : "") + (!sf.PersonID.HasValue ? "" : string.Format(" AND Prs.PRS_ID={0}", sf.PersonID))
 + (!sf.ProductID.HasValue ? "" : string.Format(" AND PC.PDT_ID={0}", sf.ProductID))
-+ " ORDER BY " + Code.Utils.GetOrderBy("FP.FTP_ID", false, sf), "F.FCT_DAT", sf.DateFrom, sf.DateTo).ExecuteReader();
++ " ORDER BY " + ValdaLor.Code.Utils.GetOrderBy("FP.FTP_ID", false, sf), "F.FCT_DAT", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (dr.Read())
             {
                 retVal.Add(parse(dr));
             }
             dr.Close();
-            Code.Utils.Connection.Close();
+            ValdaLor.Code.Utils.Connection.Close();
             return retVal;
         }
         public static FactorProduct Get(int id)
         {
             FactorProduct retVal = null;
-            Code.Utils.OpenConnection();
+            ValdaLor.Code.Utils.OpenConnection();
             // Only placeholder {2} is used; the two nulls fill the unused slots so that id lands
             // in position 2.
             OleDbDataReader dr = new OleDbCommand(string.Format(@"
@@ -70,30 +70,30 @@ SELECT FP.FTP_ID,F.FCT_ID,F.FCT_DAT,F.FCT_PRS_ID,PRS.PRS_NAM,PC.PDT_ID,PC.PDT_NA
 FROM FactorProducts AS FP INNER JOIN Products AS PC ON FP.FTP_PDT_ID=PC.PDT_ID
 INNER JOIN Units U ON FP.FTP_UNT_ID=U.UNT_ID
 INNER JOIN Factors AS F ON FP.FTP_FCT_ID=F.FCT_ID LEFT JOIN Persons AS PRS ON F.FCT_PRS_ID=PRS.PRS_ID
-LEFT JOIN Users AS USR ON FP.FTP_USR_ID=USR.USR_ID WHERE FP.FTP_ID={2}", null, null, id), Code.Utils.Connection).ExecuteReader();
+LEFT JOIN Users AS USR ON FP.FTP_USR_ID=USR.USR_ID WHERE FP.FTP_ID={2}", null, null, id), ValdaLor.Code.Utils.Connection).ExecuteReader();
             if (dr.Read())
             {
                 retVal = parse(dr);
             }
             dr.Close();
-            Code.Utils.Connection.Close();
+            ValdaLor.Code.Utils.Connection.Close();
             return retVal;
         }
         public static int Insert(FactorProduct item)
         {
-            return Code.Utils.GetIntegerScalarValue(getQueryFields(item, false), "FactorProducts");
+            return ValdaLor.Code.Utils.GetIntegerScalarValue(getQueryFields(item, false), "FactorProducts");
         }
         public static void InsertPartial(FactorProduct item)
         {
-            Code.Utils.InsertPartial(getQueryFields(item, false), "FactorProducts");
+            ValdaLor.Code.Utils.InsertPartial(getQueryFields(item, false), "FactorProducts");
         }
         public static int Update(FactorProduct item)
         {
-            return Code.Utils.Update(getQueryFields(item, true), "FactorProducts");
+            return ValdaLor.Code.Utils.Update(getQueryFields(item, true), "FactorProducts");
         }
         public static void UpdatePartial(FactorProduct item)
         {
-            Code.Utils.UpdatePartial(getQueryFields(item, true), "FactorProducts");
+            ValdaLor.Code.Utils.UpdatePartial(getQueryFields(item, true), "FactorProducts");
         }
         /// <summary>
         /// Removes every line item of the invoice in one statement and always reports OK, even when
@@ -101,9 +101,9 @@ LEFT JOIN Users AS USR ON FP.FTP_USR_ID=USR.USR_ID WHERE FP.FTP_ID={2}", null, n
         /// </summary>
         public static DeleteStates DeleteByFactor(int factorID)
         {
-            Code.Utils.OpenConnection();
-            Code.Utils.ExecuteCmd(String.Format("DELETE FROM FactorProducts WHERE FTP_FCT_ID={0}", factorID));
-            Code.Utils.Connection.Close();
+            ValdaLor.Code.Utils.OpenConnection();
+            ValdaLor.Code.Utils.ExecuteCmd(String.Format("DELETE FROM FactorProducts WHERE FTP_FCT_ID={0}", factorID));
+            ValdaLor.Code.Utils.Connection.Close();
             return DeleteStates.OK;
         }
         public static DeleteStates Delete(int id) { return Delete(id, true); }
@@ -112,16 +112,16 @@ LEFT JOIN Users AS USR ON FP.FTP_USR_ID=USR.USR_ID WHERE FP.FTP_ID={2}", null, n
         /// </summary>
         public static DeleteStates Delete(int id, bool check)
         {
-            Code.Utils.OpenConnection();
+            ValdaLor.Code.Utils.OpenConnection();
             DeleteStates ds = DeleteStates.OK;
             // CanDelete is called while the connection is open, so any check added there may use
             // it before it is closed below.
             if (check) ds = CanDelete(id);
             if (ds == DeleteStates.OK)
             {
-                Code.Utils.ExecuteCmd(String.Format("DELETE FROM FactorProducts WHERE FTP_ID={0}", id));
+                ValdaLor.Code.Utils.ExecuteCmd(String.Format("DELETE FROM FactorProducts WHERE FTP_ID={0}", id));
             }
-            Code.Utils.Connection.Close();
+            ValdaLor.Code.Utils.Connection.Close();
             return ds;
         }
         /// <summary>
@@ -130,7 +130,7 @@ LEFT JOIN Users AS USR ON FP.FTP_USR_ID=USR.USR_ID WHERE FP.FTP_ID={2}", null, n
         /// </summary>
         public static bool CheckDuplicate(int id, string name)
         {
-            return Code.Utils.Duplicate("FactorProducts", "", name.Trim(), "FTP_NAM", id);
+            return ValdaLor.Code.Utils.Duplicate("FactorProducts", "", name.Trim(), "FTP_NAM", id);
         }
         static FactorProduct parse(OleDbDataReader dr)
         {
@@ -157,18 +157,18 @@ LEFT JOIN Users AS USR ON FP.FTP_USR_ID=USR.USR_ID WHERE FP.FTP_ID={2}", null, n
         /// The edit time and user are always set to now and the current user, so every insert or
         /// update stamps the editor. RegTime is never written here.
         /// </summary>
-        static List<Code.DBQueryField> getQueryFields(FactorProduct item, bool forUpdate)
+        static List<ValdaLor.Code.DBQueryField> getQueryFields(FactorProduct item, bool forUpdate)
         {
             // User.CurrentUser must be set before any save, or building this list fails.
-            return new List<Code.DBQueryField>()
+            return new List<ValdaLor.Code.DBQueryField>()
             {
-                new Code.DBQueryField("FTP_ID",item.ID,ValdaLor.Code.DBDataType.Integer),
-                new Code.DBQueryField("FTP_FCT_ID",item.FactorInfo .ID,ValdaLor.Code.DBDataType.Integer),
-                new Code.DBQueryField("FTP_PDT_ID",item.ProductInfo .ID,ValdaLor.Code.DBDataType.Integer),
-                new Code.DBQueryField("FTP_CNT",item.Count , ValdaLor.Code.DBDataType.Double),
-                new Code.DBQueryField("FTP_UNT_PRC",item.UnitPrice , ValdaLor.Code.DBDataType.Double),
-                new Code.DBQueryField("FTP_EDT_TIM",DateTime.Now,ValdaLor.Code.DBDataType.Now),
-                new Code.DBQueryField("FTP_USR_ID",User.CurrentUser.ID,ValdaLor.Code.DBDataType.Integer)
+                new ValdaLor.Code.DBQueryField("FTP_ID",item.ID,ValdaLor.Code.DBDataType.Integer),
+                new ValdaLor.Code.DBQueryField("FTP_FCT_ID",item.FactorInfo .ID,ValdaLor.Code.DBDataType.Integer),
+                new ValdaLor.Code.DBQueryField("FTP_PDT_ID",item.ProductInfo .ID,ValdaLor.Code.DBDataType.Integer),
+                new ValdaLor.Code.DBQueryField("FTP_CNT",item.Count , ValdaLor.Code.DBDataType.Double),
+                new ValdaLor.Code.DBQueryField("FTP_UNT_PRC",item.UnitPrice , ValdaLor.Code.DBDataType.Double),
+                new ValdaLor.Code.DBQueryField("FTP_EDT_TIM",DateTime.Now,ValdaLor.Code.DBDataType.Now),
+                new ValdaLor.Code.DBQueryField("FTP_USR_ID",User.CurrentUser.ID,ValdaLor.Code.DBDataType.Integer)
             };
         }
 

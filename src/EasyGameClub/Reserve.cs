@@ -83,6 +83,11 @@ namespace EasyGameClub
             return GetList("ID", true, from, to, null, null, null);
         }
 
+        public static List<Reserve> GetList(DateTime from, DateTime to, bool status)
+        {
+            return GetList(from, to, status, null, null);
+        }
+
         public static List<Reserve> GetList(DateTime? from, DateTime? to, bool? status, int? gameID, int? personID)
         {
             return GetList("ID", true, from, to, status, gameID, personID);
