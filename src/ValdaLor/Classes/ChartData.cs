@@ -3,26 +3,25 @@ using ValdaLor.Code;
 
 namespace ValdaLor.Classes
 {
-	/// <summary>
-	/// One point of a finance chart: its date, the same date's Persian month, season and year,
-	/// the amount, and the label chosen for the chart's period.
-	/// </summary>
-	public class ChartData
-	{
-		public DateTime date;
-		public MonthOfYear month;
-		public SeasonOfYear season;
-		public int year;
-		public double amount;
-		public string text;
-	}
+    /// <summary>
+    /// One point of a chart: its date (also as Persian month, season and year), amount and label.
+    /// </summary>
+    public class ChartData
+    {
+        public DateTime date;
+        public double amount;
+        public MonthOfYear month;
+        public SeasonOfYear season;
+        public int year;
+        public string text;
+    }
 }
 
 namespace ValdaLor.Classes.Chart
 {
-	public enum ChartModel
-	{
-		Pie,
-		Pie3D
-	}
+    public enum ChartModel
+    {
+        Pie,
+        Pie3D
+    }
 }
