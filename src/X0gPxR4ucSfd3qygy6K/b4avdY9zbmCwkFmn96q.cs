@@ -1,0 +1,33 @@
+using System;
+using ValdaLor.Code;
+
+namespace X0gPxR4ucSfd3qygy6K
+{
+	/// <summary>
+	/// Display text for the report builder (laRM1N4ORjdir68EgsR), from the Persian helpers of
+	/// Utils: digits in Persian, and dates, months and seasons in the Persian calendar.
+	/// </summary>
+	internal static class b4avdY9zbmCwkFmn96q
+	{
+		/// <summary>Latin digits become Persian digits; a null cell becomes an empty text.</summary>
+		public static string lOm4UVM945(string text)
+		{
+			return text == null ? "" : text.ToPersianDigits();
+		}
+
+		public static string xCF43JVuqb(DateTime date)
+		{
+			return Utils.MiladiToShamsi(date);
+		}
+
+		public static string f2c4dCPAev(MonthOfYear month)
+		{
+			return month.FormatMonth();
+		}
+
+		public static string xQo4RTeNNH(SeasonOfYear season)
+		{
+			return season.FormatSeason();
+		}
+	}
+}
