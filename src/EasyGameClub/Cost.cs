@@ -169,21 +169,21 @@ namespace EasyGameClub
 
         public static int Insert(Cost item)
         {
-            return Utils.CurrentDatabase.Insert(GetQueryFields(item, false), "Cost");
+            return Utils.Insert(GetQueryFields(item, false), "Cost");
         }
         public static void InsertPartial(Cost item)
         {
-            Utils.CurrentDatabase.InsertPartial(GetQueryFields(item, false), "Cost");
+            Utils.InsertPartial(GetQueryFields(item, false), "Cost");
         }
 
         public static int Update(Cost item) {
-            return Utils.CurrentDatabase.Update(GetQueryFields(item,true), "Cost"); 
+            return Utils.Update(GetQueryFields(item,true), "Cost"); 
         }
 
 
         public static void UpdatePartial(Cost item)
         {
-            Utils.CurrentDatabase.UpdatePartial(GetQueryFields(item, true), "Cost");
+            Utils.UpdatePartial(GetQueryFields(item, true), "Cost");
         }
 
         public static void Delete(int id)
@@ -204,7 +204,7 @@ namespace EasyGameClub
             {
                 // The delete condition names only the ID; the table is chosen by the database
                 // helper, not passed here.
-                Utils.CurrentDatabase.Delete("ID=" + id.ToString());
+                Utils.Delete("Cost.ID=" + id.ToString());
             }
             Utils.CurrentConnection.Close();
             return ds;
@@ -215,7 +215,7 @@ namespace EasyGameClub
             // The name is trimmed before comparison, so values differing only in surrounding
             // spaces count as duplicates; id lets the record being edited be excluded from its own
             // match. A null name throws.
-            return Utils.CurrentDatabase.CheckDuplicate("Cost", "", name.Trim(), "Name", id);
+            return Utils.CheckDuplicate("Cost", "", name.Trim(), "Name", id);
         }
 
 

@@ -66,7 +66,7 @@ namespace EasyGameClub
             var rd = new System.Data.OleDb.OleDbCommand(
                 "SELECT * FROM ct_CostType" +
                 (sf.Status.HasValue ? string.Format(" WHERE {0} = {1}", "Status", sf.Status) : "") +
-                ValdaLor.Code.SqlBuilder.BuildOrderClause("ID", true, sf),
+                ValdaLor.Code.Utils.BuildOrderClause("ID", true, sf),
                 ValdaLor.Code.Utils.Conn).ExecuteReader();
             while (rd.Read())
                 list.Add(FillEntity(rd));
@@ -90,7 +90,7 @@ namespace EasyGameClub
                 "FROM ct_Cost c, ct_CostType t WHERE c.CostTypeID = t.ID" +
                 (sf.CostTypeID.HasValue ? string.Format(" AND c.CostTypeID = {0}", sf.CostTypeID) : "") +
                 " GROUP BY c.CostTypeID, t.Name" +
-                ValdaLor.Code.SqlBuilder.BuildOrderClause("ID", true, sf),
+                ValdaLor.Code.Utils.BuildOrderClause("ID", true, sf),
                 "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rd.Read())
                 list.Add(new CostType((int)rd["CostTypeID"], rd["Name"].ToString()) { SumPrice = (double)rd["PayPriceSum"] });

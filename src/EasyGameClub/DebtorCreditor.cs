@@ -3,6 +3,7 @@ using System.Data.OleDb;
 using System.Dynamic;
 using System.Linq;
 using System.Windows.Forms;
+using UtilsProg = ValdaLor.Code.Utils;
 
 namespace EasyGameClub
 {

@@ -7,6 +7,8 @@ using ValdaLor.Classes;
 namespace EasyGameClub
 {
     using DataAccess = EasyGameClub.Data.DataAccess;
+    using DB = ValdaLor.Code.Utils;
+    using SearchQuery = ValdaLor.Code.Utils;
 
     public class Factor : IEntity
     {

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using ITI.Util;
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using DBUtil = ValdaLor.Code.Utils;
+using SqlUtil = ValdaLor.Code.Utils;
 
 
 

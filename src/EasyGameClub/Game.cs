@@ -5,6 +5,8 @@ using ValdaLor;
 using ValdaLor.Code;
 using ValdaLor.Classes;
 using System.Data.OleDb;
+using DBHelper = ValdaLor.Code.Utils;
+using SortHelper = ValdaLor.Code.Utils;
 
 namespace EasyGameClub
 {

@@ -8,6 +8,9 @@ using System.Xml.Serialization;
 
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using DBHelper = ValdaLor.Code.Utils;
+using FilterHelper = ValdaLor.Code.Utils;
+using Authorization = ValdaLor.Code.Utils;
 
 #endregion
 

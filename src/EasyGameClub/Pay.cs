@@ -8,6 +8,7 @@ using ValdaLor.Code;
 using ValdaLor.Forms;
 using EasyGameClub.Code;
 using ValdaLor.Classes;
+using SortHelper = ValdaLor.Code.Utils;
 
 namespace EasyGameClub
 {

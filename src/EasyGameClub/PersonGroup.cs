@@ -8,6 +8,8 @@ namespace EasyGameClub
 
     using System.Data.OleDb;
     using System.Data.SqlClient;
+    using DBSql = ValdaLor.Code.Utils;
+    using FilterUtils = ValdaLor.Code.Utils;
 
     /// <summary>
     /// گروه های شخص

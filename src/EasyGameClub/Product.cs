@@ -6,6 +6,8 @@ using ValdaLor.Classes;
 using System.Linq;
 using System.Windows.Forms;
 using ValdaLor.Forms;
+using Helper = ValdaLor.Code.Utils;
+using Payment = ValdaLor.Code.Utils;
 
 namespace EasyGameClub
 {

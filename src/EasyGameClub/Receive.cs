@@ -4,9 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using ValdaLor.Classes;
 using System.Data.OleDb;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Forms;
+using App = ValdaLor.Code.Utils;
+using SortHelper = ValdaLor.Code.Utils;
 
 namespace EasyGameClub
 {

@@ -257,20 +257,20 @@ namespace EasyGameClub
         {
             // The UseTransaction setting is captured and written back around the delete so that
             // whatever the call changes is restored afterwards.
-            bool trans = UserCenterApp.Setting.UseTransaction;
+            bool trans = Utils.UseTransaction;
 
             Utils.conn.Execute("DELETE FROM Reserves WHERE PersonID=" + personID.ToString());
 
-            UserCenterApp.Setting.UseTransaction = trans;
+            Utils.UseTransaction = trans;
         }
 
         public static void DeleteByGameTable(int gameID)
         {
-            bool trans = UserCenterApp.Setting.UseTransaction;
+            bool trans = Utils.UseTransaction;
 
             Utils.conn.Execute("DELETE FROM Reserves WHERE GameID=" + gameID.ToString());
 
-            UserCenterApp.Setting.UseTransaction = trans;
+            Utils.UseTransaction = trans;
         }
 
         #endregion

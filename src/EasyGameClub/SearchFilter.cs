@@ -38,7 +38,7 @@ namespace EasyGameClub
         /// <summary>
         /// Only the game tables that are not playing now.
         /// </summary>
-        public bool GameAvailable { get; set; }
+        public bool? GameAvailable { get; set; }
 
         public string Sort1 { get; set; }
         public bool SortAsc1 { get; set; } = true;

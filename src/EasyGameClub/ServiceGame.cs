@@ -8,6 +8,9 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using ValdaLor.Model;
 using System.Windows.Forms;
+using DC = ValdaLor.Code.Utils;
+using ConnectionHelper = ValdaLor.Code.Utils;
+using SqlFunctions = ValdaLor.Code.Utils;
 namespace EasyGameClub
 {
     public class ServiceGame : IEntity 
