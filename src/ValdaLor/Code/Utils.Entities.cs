@@ -170,6 +170,10 @@ namespace ValdaLor.Code
             return value == DBNull.Value ? 0 : Convert.ToInt32(value);
         }
 
+        // The first value of a query, on the shared connection.
+        public static object GetScalarCmd(string sql) => Scalar(sql);
+        public static object DLookUp(string sql) => Scalar(sql);
+
         private static object Scalar(string sql)
         {
             var opened = DataAccess.OpenIfClosed();
@@ -270,6 +274,29 @@ namespace ValdaLor.Code
         public static string GenerateFilterCmdPart(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
         public static string GetStringFilterExpress(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
         public static string GetMabnaWhereClause(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
+
+        /// <summary>
+        /// The condition that opens a WHERE on the given reg-time column: every row that has one,
+        /// then the order (the filter's sort fields, or that column). GetDateCmd adds the date
+        /// range before the ORDER BY.
+        /// </summary>
+        public static string GetBetweenForRegTimeAndDate(string regTimeColumn, bool asc, EasyGameClub.SearchFilter sf)
+        {
+            return " " + regTimeColumn + " IS NOT NULL" + OrderBy(regTimeColumn, asc, sf);
+        }
+
+        /// <summary>
+        /// The name of a payment's type: 1 cash, 2 through a bank.
+        /// </summary>
+        public static string GetPayType(int type)
+        {
+            switch (type)
+            {
+                case 1: return "نقدی";
+                case 2: return "بانکی";
+                default: return "";
+            }
+        }
         #endregion
 
         #region Extension names on the connection (Utils.conn.X)
