@@ -163,6 +163,7 @@ namespace EasyGameClub.Data
                     a.Parameters.AddWithValue("@" + b.Name, (double)b.Value);
                     break;
                 case DBDataType.Date:
+                case DBDataType.Now:
                     a.Parameters.AddWithValue("@" + b.Name, (DateTime)b.Value);
                     break;
                 case DBDataType.Boolean:
@@ -219,7 +220,7 @@ namespace EasyGameClub.Data
                 }
                 else
                 {
-                    text = text + ", @" + dbqueryField.Name;
+                    text = text + ", " + dbqueryField.Name;
                     text2 = text2 + ", @" + dbqueryField.Name;
                 }
             }
