@@ -15,6 +15,7 @@ using ValdaLor.Code;
 using Sadad.PcPos.Core;
 using SSP1126.PcPos.BaseClasses;
 using SSP1126.PcPos.Infrastructure;
+using DBEngine = EasyGameClub.Data.DataAccess;
 
 namespace ValdaLor.Classes
 {
@@ -1032,12 +1033,12 @@ namespace ValdaLor.Classes
 
         public static int Insert(Pos item)
         {
-            return DBEngine.saveItem(GetFieldList(item, false), "Pos");
+            return DBEngine.InsertWithNewID(GetFieldList(item, false), "Pos");
         }
 
         public static int Update(Pos item)
         {
-            return DBEngine.updateItem(GetFieldList(item, true), "Pos");
+            return DBEngine.Update(GetFieldList(item, true), "Pos");
         }
 
         public static void Delete(int id)
@@ -1050,7 +1051,7 @@ namespace ValdaLor.Classes
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return DBEngine.checkDuplicate("Pos", "Name", name.Trim(), "ID", id);
+            return DBEngine.Exists("Pos", "Name", name.Trim(), "ID", id);
         }
 
         /// <summary>
