@@ -29,6 +29,7 @@ namespace System.Data.OleDb
                 p = Regex.Replace(p, @"(\?|@(\[[^\]]*\]|\w+)?)", "?");
                 foreach (var c in p) if (c == '?') marks++;
                 p = Regex.Replace(p, @"\bisnull\s*\(", "ifnull(", I);
+                p = Regex.Replace(p, @"(?<![\[\w])(Default|Order)\b(?!\s+BY\b|\])", "[$1]", I); // column names that are keywords in SQLite
                 p = Regex.Replace(p, @"^(\s*DELETE)\s+\*", "$1", I);
                 if (i + 1 < parts.Length)
                 {
