@@ -6,6 +6,10 @@ using ValdaLor.Classes;
 
 namespace EasyGameClub
 {
+    using DataAccess = EasyGameClub.Data.DataAccess;
+    using DB = ValdaLor.Code.Utils;
+    using SearchQuery = ValdaLor.Code.Utils;
+
     public class Factor : IEntity
     {
         #region Variables And Properties
@@ -147,6 +151,8 @@ namespace EasyGameClub
         #endregion
 
         public Factor() { }
+
+        public Factor(int id) : this(id, "") { }
 
         public Factor(int id, string name)
         {
