@@ -11,6 +11,7 @@ using ValdaLor.EasyLock;
 using XvgmDmGOA2k2vLxX9KF;
 using sKPPN43GCPAEMdRnBvj;
 using b6FWYswpCaAakTY5OKY4;
+using Int128 = System.Numerics.BigInteger;
 
 namespace EasyGameClub
 {
@@ -117,7 +118,8 @@ namespace EasyGameClub
         {
             // This throws if the hardware id, after the Replace, is not valid hex. The fixed
             // fallback from GetHardwareId must therefore also parse as hex.
-            string code = ToBase(Int128.Parse(MapDigits(Int128.Parse(GetHardwareId().Replace(nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-20407689 + 1776991443 ^ 1756518082), ""), System.Globalization.NumberStyles.HexNumber))), 37);
+            // The leading "0" keeps the value positive: BigInteger, unlike Int128, reads hex with a high first digit as negative.
+            string code = ToBase(Int128.Parse(MapDigits(Int128.Parse("0" + GetHardwareId().Replace(nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-20407689 + 1776991443 ^ 1756518082), ""), System.Globalization.NumberStyles.HexNumber))), 37);
             while (code.Length < 25)
             {
                 code += nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1390685122 ^ -1390750288);

@@ -1,5 +1,4 @@
 using System;
-using fThKtA3UVGC1Bp2SGJB;
 using b6FWYswpCaAakTY5OKY4;
 using ValdaLor.Forms;
 using ValdaLor.Code;
@@ -21,7 +20,7 @@ namespace EasyGameClub
         /// <summary>
         /// Built in the static initializer, so the licence object exists before Main runs.
         /// </summary>
-        public static FkQrhs3NhMiVpjHA9Px License = new FkQrhs3NhMiVpjHA9Px(Spec.SetData());
+        public static LicenseManager License = new LicenseManager(Spec.SetData());
         public static EasyGameClub.MainForm MainWindow;
 
         [STAThread]
@@ -84,7 +83,7 @@ namespace EasyGameClub
 
                 // This check takes a value from the object used in the calls above, so keep this
                 // call after them.
-                if (!License.WBA3pn2eZb(y41GkWL6CHjbhkNsAEO.KBS92lvdcK))
+                if (!License.CheckLicense(y41GkWL6CHjbhkNsAEO.KBS92lvdcK))
                     return;
 
                 // Only these editions get the extra checks. Every other edition goes straight to
@@ -105,7 +104,7 @@ namespace EasyGameClub
                     }
                     if (y41GkWL6CHjbhkNsAEO.waw9pnrkgZ)
                     {
-                        if (!FkQrhs3NhMiVpjHA9Px.gA137QMB8i(y41GkWL6CHjbhkNsAEO.TMg9xwH0Fu, Spec.EncPassServer))
+                        if (!LicenseManager.VerifyLicense(y41GkWL6CHjbhkNsAEO.TMg9xwH0Fu, Spec.EncPassServer))
                         {
                             y41GkWL6CHjbhkNsAEO.Rhm9Pfdkef();
                             return;
