@@ -4,7 +4,7 @@ using ValdaLor.Forms;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ewZTIb9HhNcyPs1lP5N;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using o4r2XbLgovwvTrKaZ6m;
 using VxWG7OwJZOZNjBktc9so;
 using System.Globalization;
