@@ -9,7 +9,7 @@ using ValdaLor.Code.SMS;
 
 namespace EasyGameClub.Data
 {
-    internal class DataAccess
+    internal partial class DataAccess
     {
         public static bool ServerMode;
         public static string SoftwareName;
