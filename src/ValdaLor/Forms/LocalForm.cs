@@ -14,5 +14,15 @@ namespace ValdaLor.Forms
             RightToLeftLayout = true;
             Font = new Font("Tahoma", 8.25F);
         }
+
+        /// <summary>
+        /// Gives the form and the controls under it the software font chosen in the settings.
+        /// </summary>
+        protected void SetFormFont(Form form)
+        {
+            Font font = Code.Utils.DisplayData?.SoftwareFont;
+            if (font != null)
+                form.Font = font;
+        }
     }
 }
