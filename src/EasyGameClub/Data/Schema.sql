@@ -14,12 +14,17 @@ INSERT INTO Config (ID, UserName, Password) VALUES (1, 'admin', '');
 CREATE TABLE Info (Version TEXT, LRNum TEXT DEFAULT 'free', LRDate DATETIME);
 INSERT INTO Info (Version) VALUES ('1.0.0.0');
 
-CREATE TABLE Display (ID INTEGER PRIMARY KEY, Field1 TEXT, Field2 TEXT, Field3 TEXT);
-INSERT INTO Display (ID, Field1, Field2) VALUES (1, 'Name', ''), (2, 'Tel', ''), (3, 'Address', ''), (4, 'Font', ''),
-  (5, 'Backup', 'False#3#'), (6, 'Round', ''), (7, 'Currency', ''), (8, 'ConstDesc', ''), (9, 'Line', ''),
-  (10, 'ShowValue', ''), (11, 'Tax', ''), (12, 'Signs', ''), (13, 'Back', '0#123#210#215#0'), (14, 'LastCheckUpdate', ''),
-  (15, 'SoftwareFontIndex', '0'), (16, 'SearchCount', '0'), (17, 'TaxText', ''), (18, 'ExtraFont', ''),
-  (19, 'ManualBackupPath', ''), (20, 'PrivateKey', '');
+-- DisplayInfo.Read reads every row by its position, the value in column 1 (Field2) and the last backup date in column 2;
+-- the Tax and Signs rows split on Utils.SepRows (a line break).
+CREATE TABLE Display (Field1 TEXT, Field2 TEXT, Field3 TEXT);
+INSERT INTO Display (Field1, Field2) VALUES ('Name', ''), ('Tel', ''), ('Address', ''),
+  ('Font', 'Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#35/35#25/25#20/15#220'),
+  ('Backup', 'False#3#'), ('Round', '1000#1000'), ('Currency', ''), ('ConstDesc', ''), ('Line', '1 1 1 #7b9ebd #deeaff #ffffff #fefefe'),
+  ('ShowValue', '2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2##################################################'),
+  ('Tax', char(13,10,13,10,13,10)),
+  ('Signs', '2' || char(13,10,13,10,13,10,13,10,13,10,13,10,13,10,13,10)), ('Back', '0#123#210#215#0'), ('LastCheckUpdate', '1400/01/01'),
+  ('SoftwareFontIndex', '0'), ('SearchCount', '0'), ('TaxText', ''), ('ExtraFont', ''),
+  ('ManualBackupPath', ''), ('PrivateKey', '');
 
 CREATE TABLE Server (Path TEXT, State BIT DEFAULT 0);
 CREATE TABLE LocalServer (Path TEXT, State BIT DEFAULT 0);
