@@ -173,6 +173,7 @@ namespace ValdaLor.Code
         // The first value of a query, on the shared connection.
         public static object GetScalarCmd(string sql) => Scalar(sql);
         public static object DLookUp(string sql) => Scalar(sql);
+        public static object GetConnectionCmd(string sql) => Scalar(sql);
 
         private static object Scalar(string sql)
         {
@@ -274,6 +275,22 @@ namespace ValdaLor.Code
         public static string GenerateFilterCmdPart(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
         public static string GetStringFilterExpress(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
         public static string GetMabnaWhereClause(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
+
+        /// <summary>
+        /// The body of an ORDER BY: the sort fields that name one of the list's sort items, each in
+        /// its direction, or else the first sort item in its own direction. With bracket the
+        /// column names are bracketed (Desc and the like are keywords).
+        /// </summary>
+        public static string ConvertSortItems(SortItem[] items, List<KeyValuePair<string, bool>> sorts, bool bracket)
+        {
+            var parts = new List<string>();
+            foreach (var sort in sorts)
+                if (Array.Exists(items, i => i.DBName == sort.Key))
+                    parts.Add((bracket ? "[" + sort.Key + "]" : sort.Key) + (sort.Value ? " ASC" : " DESC"));
+            if (parts.Count == 0)
+                parts.Add((bracket ? "[" + items[0].DBName + "]" : items[0].DBName) + (items[0].Asc ? " ASC" : " DESC"));
+            return string.Join(", ", parts);
+        }
 
         /// <summary>
         /// The condition that opens a WHERE on the given reg-time column: every row that has one,
