@@ -96,26 +96,7 @@ namespace ValdaLor.Forms
         /// </summary>
         protected bool DeleteF(IList items, Func<int, string> canDelete, Action<int> delete)
         {
-            if (items == null || items.Count == 0) return false;
-            string question = items.Count == 1 ? "آیا از حذف مورد انتخاب شده اطمینان دارید؟"
-                : "آیا از حذف " + items.Count + " مورد انتخاب شده اطمینان دارید؟";
-            if (MessageBoxFa.Show(question, "حذف", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) != MBFDialogResult.Yes)
-                return false;
-
-            bool deleted = false;
-            foreach (object item in items)
-            {
-                int id = (int)item.GetType().GetProperty("ID").GetValue(item, null);
-                string reason = canDelete == null ? "" : canDelete(id);
-                if (string.IsNullOrEmpty(reason))
-                {
-                    delete(id);
-                    deleted = true;
-                }
-                else
-                    MessageBoxFa.Show("'" + item + "' حذف نشد: " + reason, "حذف", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
-            }
-            return deleted;
+            return ValdaLor.Code.Utils.DeleteObjects(items, canDelete, delete);
         }
 
         private void listView1_SelectedIndexChanged(object sender, EventArgs e)

@@ -1,0 +1,7 @@
+namespace ValdaLor.Classes
+{
+    /// <summary>Imported by FinancialPrintForm with using static.</summary>
+    public static class ControlTools
+    {
+    }
+}
