@@ -310,7 +310,7 @@ namespace EasyGameClub
         /// </summary>
         private static GameTypePrice GetFromRecord(OleDbDataReader dr)
         {
-            return new GameTypePrice((int)dr["id"], "") { GameTypeInfo = new GameType((int)dr["gameTypeID"],dr["gameType.name"].ToString()), PersonCount = (int)dr["personCount"], Price = (double)dr["price"], Desc = dr["desc"].ToString(), RegTime = (DateTime)dr["regTime"], EditTime = (DateTime)dr["editTime"], UserInfo = new ValdaLor.Classes.User((int)dr["userID"],"") };
+            return new GameTypePrice((int)dr["price.id"], "") { GameTypeInfo = new GameType((int)dr["gameTypeID"],dr["gameType.name"].ToString()), PersonCount = (int)dr["personCount"], Price = (double)dr["price"], Desc = dr["price.desc"].ToString(), RegTime = (DateTime)dr["price.regTime"], EditTime = (DateTime)dr["price.editTime"], UserInfo = new ValdaLor.Classes.User((int)dr["price.userID"],"") };
         }
 
         /// <summary>

@@ -34,12 +34,12 @@ namespace EasyGameClub
             public const string ID = "ID";
             public const string Name = "Name";
             public const string Price = "Price";
-            public const string Desc = "[Desc]";
+            public const string Desc = "Desc";
             public const string Status = "Status";
             public const string Deleted = "Deleted";
             public const string RegTime = "RegTime";
             public const string EditTime = "EditTime";
-            public const string UserInfo = "UserID";
+            public const string UserInfo = "UserInfo";
         }
     }
 

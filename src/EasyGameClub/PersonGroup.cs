@@ -270,8 +270,7 @@ namespace EasyGameClub
 
         public static bool HasPerson(int id)
         {
-            // This looks up tbl_Person by its own ID column, not by a group column.
-            return Utils.RecordExist("tbl_Person", Field.ID, id);
+            return Utils.RecordExist("tbl_Person", "PersonGroupID", id);
         }
         #endregion
 

@@ -44,19 +44,21 @@ CREATE TABLE PersonSessions (ID INTEGER PRIMARY KEY, AdvancedHostingExpense DOUB
 CREATE TABLE Banks (ID INTEGER PRIMARY KEY, Name TEXT, FirstAmount DOUBLE DEFAULT 0, Amount DOUBLE DEFAULT 0, No TEXT, Cart TEXT,
   Shaba TEXT, [Desc] TEXT, [Default] INTEGER, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
-INSERT INTO Banks (ID, Name, [Default], UserID) VALUES (0, '%', 1, 1);
+INSERT INTO Banks (ID, Name, [Default], EditTime, UserID) VALUES (0, '%', 1, datetime('now','localtime'), 1);
 CREATE TABLE Payments (ID INTEGER PRIMARY KEY, BankID INTEGER, TransType INTEGER, Name TEXT, Pay DOUBLE DEFAULT 0,
   Receive DOUBLE DEFAULT 0, Cost DOUBLE DEFAULT 0, Income DOUBLE DEFAULT 0, Factor DOUBLE DEFAULT 0, Stock BIT DEFAULT 0);
 CREATE TABLE PaymentDetails (PaymentID INTEGER, BankID INTEGER, FirstAmount DOUBLE DEFAULT 0, Receive DOUBLE DEFAULT 0,
   Pay DOUBLE DEFAULT 0, Cost DOUBLE DEFAULT 0, Income DOUBLE DEFAULT 0, Factor DOUBLE DEFAULT 0);
-CREATE TABLE Transfers (ID INTEGER PRIMARY KEY, Amount DOUBLE, SourBankID INTEGER, DesBankID INTEGER);
+CREATE TABLE Transfers (ID INTEGER PRIMARY KEY, Name TEXT, [Date] DATETIME, Amount DOUBLE, SourBankID INTEGER, DesBankID INTEGER,
+  [Desc] TEXT, EditTime DATETIME, UserID INTEGER, RegTime DATETIME DEFAULT (datetime('now','localtime')));
 
 CREATE TABLE Persons (ID INTEGER PRIMARY KEY, Code TEXT, Name TEXT, FirstName TEXT, LastName TEXT, Sex TEXT, Tel TEXT, Mobile TEXT,
-  Address TEXT, PersonGroupID INTEGER DEFAULT 1, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
+  Address TEXT, Birthday DATETIME, PersonType TEXT, PersonGroupID INTEGER DEFAULT 1, PreDebt DOUBLE DEFAULT 0, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
   Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
-CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, [User] INTEGER, Status BIT DEFAULT 1,
+CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
-INSERT INTO tbl_PersonGroup (ID, Name, [User]) VALUES (1, 'التصنيف الافتراضي', 1);
+INSERT INTO tbl_PersonGroup (ID, Name, EditTime, UserID) VALUES (1, 'التصنيف الافتراضي', datetime('now','localtime'), 1);
+CREATE TABLE Reminders (ID INTEGER PRIMARY KEY, Name TEXT, PersonID INTEGER, [Date] DATETIME, [Desc] TEXT, Status BIT DEFAULT 1);
 
 CREATE TABLE Tb_Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
   SumPrice DOUBLE, Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
@@ -75,7 +77,6 @@ CREATE TABLE GameType (ID INTEGER PRIMARY KEY, Name TEXT, ComputeType TEXT, Comp
   MinTime INTEGER DEFAULT 0, MinPlayerCount INTEGER DEFAULT 0, IncreasePercent DOUBLE DEFAULT 0, SpecPrice DOUBLE, SpecFrom INTEGER,
   SpecTo INTEGER, HolidayPrice DOUBLE, HolidaySpecPrice DOUBLE, HolidaySpecFrom INTEGER, HolidaySpecTo INTEGER, [Desc] TEXT,
   EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1, RegTime DATETIME DEFAULT (datetime('now','localtime')));
-CREATE TABLE GameAccount (ID INTEGER PRIMARY KEY, GameTypeID INTEGER);
 CREATE TABLE gameTypePrice (id INTEGER PRIMARY KEY, gameTypeID INTEGER, personCount INTEGER, price DOUBLE, name TEXT, [desc] TEXT,
   regTime DATETIME, editTime DATETIME DEFAULT (datetime('now','localtime')), userID INTEGER);
 CREATE TABLE games (ID INTEGER PRIMARY KEY, Name TEXT, GameTypeID INTEGER, GameName TEXT, MaxPlayerCount INTEGER, PlayerCount INTEGER,
@@ -104,24 +105,44 @@ CREATE TABLE FactorService (ID INTEGER PRIMARY KEY, FactorID INTEGER, ServiceID 
 CREATE TABLE Units (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, EditUserID INTEGER, Status BIT DEFAULT 1,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE Products (Id INTEGER PRIMARY KEY, Name TEXT, UnitId INTEGER, Serial TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT,
-  EditTime DATETIME, UserId INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, regtime DATETIME DEFAULT (datetime('now','localtime')));
+  EditTime DATETIME, UserId INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, regtime DATETIME DEFAULT (datetime('now','localtime')),
+  UnitName TEXT);
+-- A product is read with the name of its unit.
+CREATE TRIGGER Products_UnitName AFTER INSERT ON Products
+  BEGIN UPDATE Products SET UnitName = (SELECT Name FROM Units WHERE ID = NEW.UnitId) WHERE Id = NEW.Id; END;
+CREATE TRIGGER Products_UnitName_Edit AFTER UPDATE OF UnitId ON Products
+  BEGIN UPDATE Products SET UnitName = (SELECT Name FROM Units WHERE ID = NEW.UnitId) WHERE Id = NEW.Id; END;
+CREATE TRIGGER Units_Name AFTER UPDATE OF Name ON Units BEGIN UPDATE Products SET UnitName = NEW.Name WHERE UnitId = NEW.ID; END;
 CREATE TABLE FactorProducts (FTP_ID INTEGER PRIMARY KEY, FTP_FCT_ID INTEGER, FTP_PDT_ID INTEGER, FTP_UNT_ID INTEGER, FTP_NAM TEXT,
   FTP_CNT DOUBLE, FTP_UNT_PRC DOUBLE, FTP_EDT_TIM DATETIME, FTP_USR_ID INTEGER, FTP_DEL BIT DEFAULT 0,
   FTP_RGT_TIM DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE Reserves (ID INTEGER PRIMARY KEY, GameID INTEGER, PersonID INTEGER, Date DATETIME, Time INTEGER, [Desc] TEXT,
   EditDate DATETIME, EditUser INTEGER, Status BIT DEFAULT 1, RegDate DATETIME DEFAULT (datetime('now','localtime')),
   RegUser INTEGER, DelDate DATETIME);
+-- The one who registers a reservation is the one who writes it first.
+CREATE TRIGGER Reserves_RegUser AFTER INSERT ON Reserves WHEN NEW.RegUser IS NULL
+  BEGIN UPDATE Reserves SET RegUser = NEW.EditUser WHERE ID = NEW.ID; END;
 
 CREATE TABLE tbl_incomeTypes (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
-INSERT INTO tbl_incomeTypes (ID, Name, UserID) VALUES (1, '', 1);
+INSERT INTO tbl_incomeTypes (ID, Name, EditTime, UserID) VALUES (1, '', datetime('now','localtime'), 1);
 CREATE TABLE incomes (ID INTEGER PRIMARY KEY, Type INTEGER, Date DATETIME, Price DOUBLE, IncomeType INTEGER, BankInfo INTEGER,
-  IncomeDesc TEXT, EditTime DATETIME, RegUser INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  IncomeDesc TEXT, EditTime DATETIME, RegUser INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  Title TEXT, BankTitle TEXT);
+-- An income is read with the names of its type and bank.
+CREATE TRIGGER incomes_Titles AFTER INSERT ON incomes BEGIN UPDATE incomes SET Title = (SELECT Name FROM tbl_incomeTypes WHERE ID = NEW.Type),
+  BankTitle = (SELECT Name FROM Banks WHERE ID = NEW.BankInfo) WHERE ID = NEW.ID; END;
+CREATE TRIGGER incomes_Titles_Edit AFTER UPDATE OF Type, BankInfo ON incomes BEGIN UPDATE incomes SET Title = (SELECT Name FROM tbl_incomeTypes WHERE ID = NEW.Type),
+  BankTitle = (SELECT Name FROM Banks WHERE ID = NEW.BankInfo) WHERE ID = NEW.ID; END;
+CREATE TRIGGER tbl_incomeTypes_Name AFTER UPDATE OF Name ON tbl_incomeTypes BEGIN UPDATE incomes SET Title = NEW.Name WHERE Type = NEW.ID; END;
+CREATE TRIGGER Banks_Name AFTER UPDATE OF Name ON Banks BEGIN UPDATE incomes SET BankTitle = NEW.Name WHERE BankInfo = NEW.ID; END;
 CREATE TABLE ct_CostType (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, OperUserID INTEGER, Status BIT DEFAULT 1,
   Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE Cost (ID INTEGER PRIMARY KEY, CostTypeID INTEGER, Date DATETIME, Price DOUBLE, Type INTEGER, BankID INTEGER,
   [Desc] TEXT, EditTime DATETIME, EditUserID INTEGER, UserID INTEGER, Deleted BIT DEFAULT 0,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
+-- A cost is read with the user who registered it: the one who writes it first.
+CREATE TRIGGER Cost_UserID AFTER INSERT ON Cost WHEN NEW.UserID IS NULL BEGIN UPDATE Cost SET UserID = NEW.EditUserID WHERE ID = NEW.ID; END;
 CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_PRC DOUBLE, Pay_TYP INTEGER, BnkLoc_ID INTEGER,
   Pay_DSC TEXT, Pay_TME DATETIME, Pay_USR INTEGER, Pay_DEL BIT DEFAULT 0, Pay_TRG DATETIME DEFAULT (datetime('now','localtime')));
 -- Receive.cs reads "select * from Receive" by column position, so the columns stand in that order.
@@ -129,6 +150,22 @@ CREATE TABLE Receive (ReceiveID INTEGER PRIMARY KEY, ReceiveNo TEXT, PersonInfoI
   ReceiveDesc TEXT, ReceiveType INTEGER, PersonCode TEXT, PersonName TEXT, PersonMobile TEXT, PersonGroupInfoId INTEGER,
   PersonGroupName TEXT, BankInfoId INTEGER, BankName TEXT, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
   ReceiveEditTime DATETIME, UserInfoId INTEGER);
+
+-- Other names of the tables above, as their readers name them (the table has the name its writer uses).
+CREATE VIEW [user] AS SELECT * FROM Users;
+CREATE VIEW tbl_Person AS SELECT * FROM Persons;
+CREATE VIEW tbl_incomes AS SELECT ID, Type AS IncomeTypeID, Date, Price, BankInfo, Deleted FROM incomes;
+CREATE VIEW tblCost AS SELECT * FROM Cost;
+CREATE VIEW ct_Cost AS SELECT ID, CostTypeID, Price AS PayPrice, Date, BankID FROM Cost;
+CREATE VIEW tblCostType AS SELECT ID, Name, OperUserID AS UserID, Deleted FROM ct_CostType;
+CREATE VIEW tblBank AS SELECT ID, Name, Deleted FROM Banks;
+-- The cost list joins the bank of a cost through the user of its cost type: here any user works with any bank.
+CREATE VIEW tblUser AS SELECT u.ID, b.ID AS BankID, u.UserName AS Username, u.Deleted FROM Users u, Banks b;
+CREATE VIEW game_types AS SELECT *, ComputeByPlayer AS ComputeByPerson, SpecPrice IS NOT NULL AS HaveSpec,
+  HolidayPrice IS NOT NULL AS HaveHoliday, HolidaySpecPrice IS NOT NULL AS HaveHolidaySpec FROM GameType;
+CREATE VIEW GameAccount AS SELECT ID, GameTypeID FROM games WHERE Deleted = 0;
+CREATE VIEW FactorDetails AS SELECT FTP_ID AS ID, FTP_FCT_ID AS FactorID, FTP_PDT_ID AS ProductId FROM FactorProducts;
+CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
 
 -- Saved queries read by the reports whose sources the code does not name: their shape only.
 CREATE VIEW v_Finance_all AS SELECT '' AS Name, '' AS Code, '' AS OperationType, NULL AS Date, '' AS f_Date, '' AS Brief,
