@@ -357,7 +357,7 @@ namespace EasyGameClub.Backup
             }
             else
             {
-                String dbPath = Path.Combine(this.paath.Text, ValdaLor.Code.Spec.DBName + ".mdb");
+                String dbPath = Path.Combine(this.paath.Text, ValdaLor.Code.Utils.DBFileName);
                 if (!File.Exists(dbPath))
                 {
                     ValdaLor.Controls.MessageBoxFa.Show("فایل بانک اطلاعات وجود ندارد", "بازیابی");
@@ -372,25 +372,21 @@ namespace EasyGameClub.Backup
                         // Config is read from the live database before the file copy, because the
                         // copy below overwrites it.
                         ValdaLor.Code.Utils.OpenConnection();
-                        OleDbCommand configCommand = new OleDbCommand("Select `UserName` From `Config` Where `ID`=1", ValdaLor.Code.Utils.ConnectionDB);
+                        OleDbCommand configCommand = new OleDbCommand("Select * From `Config` Where `ID`=1", ValdaLor.Code.Utils.ConnectionDB);
                         OleDbDataReader reader = configCommand.ExecuteReader();
                         reader.Read();
                         String userName = reader["UserName"].ToString();
-                        reader.Read();
                         String password = reader["Password"].ToString();
-                        reader.Read();
                         String url = reader["URL"].ToString();
-                        reader.Read();
                         String company = reader["Company"].ToString();
                         String companySlogan = reader["CompanySlogan"].ToString();
-                        reader.Read();
                         String picture = reader["Picture"].ToString();
                         reader.Close();
                         ValdaLor.Code.Utils.ConnectionDB.Close();
                         // A copy of the live database is made before it is overwritten.
                         ValdaLor.Code.Utils.CopyDB(ValdaLor.Code.Utils.CopyDBTypes.Restore);
-                        String sourceFile = Path.Combine(this.paath.Text, ValdaLor.Code.Spec.DBName + ".mdb");
-                        String targetFile = Path.Combine(ValdaLor.Code.Spec.CurrentDirectory, ValdaLor.Code.Spec.DBName + ".mdb");
+                        String sourceFile = Path.Combine(this.paath.Text, ValdaLor.Code.Utils.DBFileName);
+                        String targetFile = Path.Combine(ValdaLor.Code.Spec.CurrentDirectory, ValdaLor.Code.Utils.DBFileName);
                         // The third argument allows overwriting the existing live file.
                         File.Copy(sourceFile, targetFile, true);
                         // Pictures are replaced only when a picture folder is configured and the
