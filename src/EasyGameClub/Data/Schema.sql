@@ -59,6 +59,9 @@ CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETI
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
 INSERT INTO tbl_PersonGroup (ID, Name, EditTime, UserID) VALUES (1, 'التصنيف الافتراضي', datetime('now','localtime'), 1);
 CREATE TABLE Reminders (ID INTEGER PRIMARY KEY, Name TEXT, PersonID INTEGER, [Date] DATETIME, [Desc] TEXT, Status BIT DEFAULT 1);
+-- The phone book (TellListForm) and the SMS patterns of Spec.SMSSectionList (EasyGameClub.SMS).
+CREATE TABLE Tells (ID INTEGER PRIMARY KEY, Name TEXT, Tel TEXT, Mobile TEXT, Address TEXT, [Desc] TEXT);
+CREATE TABLE SMSSections (ID INTEGER PRIMARY KEY, [Text] TEXT, AutoSend BIT DEFAULT 0);
 
 CREATE TABLE Tb_Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
   SumPrice DOUBLE, Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
