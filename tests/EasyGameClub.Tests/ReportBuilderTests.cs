@@ -47,7 +47,7 @@ namespace EasyGameClub.Tests
                 new List<Helper.Box> { new Helper.Box("مانده قبل", FontStyle.Bold, 2), new Helper.Box("70", FontStyle.Bold, 1) },
                 new List<Helper.Box> { new Helper.Box("شرح", FontStyle.Bold, 1), new Helper.Box("بدهکار", FontStyle.Bold, 1), new Helper.Box("مانده", FontStyle.Bold, 1) },
             };
-            string html = ReportHelper.MakeReport(lines, false);
+            string html = ReportHelper.MakeReport(lines, PaperSize.A5);
 
             Assert.Contains("<TD align=center width=\"10\">مانده قبل</TD><TD align=center width=\"10\"></TD><TD align=center width=\"10\">۷۰</TD>", html);
         }

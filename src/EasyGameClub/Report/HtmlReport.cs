@@ -54,23 +54,28 @@ namespace EasyGameClub.Report
             }
             return ExcelTool.HTMLTable(title, headers ?? new List<string>(), rows, totals, a4);
         }
+
+        public static string GetHtml(IEnumerable<IEnumerable<ReportCell>> lines, PaperSize paper)
+        {
+            return GetHtml(lines, paper == PaperSize.A4);
+        }
     }
 
     /// <summary>The ledger report's name for HtmlReport.GetHtml.</summary>
     public static class ReportHelper
     {
-        public static string MakeReport(List<List<Helper.Box>> rows, bool a4)
+        public static string MakeReport(List<List<Helper.Box>> rows, PaperSize paper)
         {
-            return HtmlReport.GetHtml(rows, a4);
+            return HtmlReport.GetHtml(rows, paper);
         }
     }
 
     /// <summary>The performance reports' name for HtmlReport.GetHtml.</summary>
     public static class PerformanceReport
     {
-        public static string ToHTML(List<List<ReportItem>> rows, bool a4)
+        public static string ToHTML(List<List<ReportItem>> rows, PaperSize paper)
         {
-            return HtmlReport.GetHtml(rows, a4);
+            return HtmlReport.GetHtml(rows, paper);
         }
     }
 

@@ -1,0 +1,3 @@
+// Namespaces that the report forms import and take nothing from.
+namespace ValdaLor.Classes.Doc { }
+namespace EasyGameClub.Process { }
