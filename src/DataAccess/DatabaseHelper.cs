@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Linq;
 
-namespace DataAccess
+namespace EasyGameClub.Data
 {
     class DatabaseHelper : o4r2XbLgovwvTrKaZ6m.y41GkWL6CHjbhkNsAEO
     {
