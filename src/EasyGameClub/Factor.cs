@@ -307,8 +307,8 @@ namespace EasyGameClub
 
             Utils.OpenConnection();
 
-            var rd = new OleDbCommand(string.Format("Select tb_Factor.*,{1}.{0},{1}.Tel,{1}.Mobile,{1}.[Address] From tb_Factor " +
-                                                 "Left Join {1} On {1}.ID=tb_Factor.Person Where tb_Factor.ID={2}", "Name", Constants.TableNames.Person, id), DataAccess.Connection).ExecuteReader();
+            var rd = new OleDbCommand(string.Format("Select * From tb_Factor " +
+                                                 "Where tb_Factor.ID={2}", "Name", Constants.TableNames.Person, id), DataAccess.Connection).ExecuteReader();
             if (rd.Read())
             {
                 factorInfo = CreateInstance(rd);
@@ -573,7 +573,7 @@ namespace EasyGameClub
             var f = new Factor((int)rd["ID"], rd["Name"].ToString())
             {
                 PersonInfo = rd["Person"] != DBNull.Value
-                    ? new Person((int)rd["Person"], rd["Name"].ToString())
+                    ? new Person((int)rd["Person"], rd["PersonName"].ToString())
                     {
                         Tel = rd["Tel"].ToString(),
                         Mobile = rd["Mobile"].ToString(),

@@ -201,5 +201,53 @@ namespace EasyGameClub.Tests
             Assert.Equal(ServiceDeleteState.OK, ServiceGame.Delete(s, true));
             Assert.True(ServiceGame.GetList((bool?)null).Single().Deleted);
         }
+
+        [Fact]
+        public void FactorWithItsLines_InsertEditListDelete()
+        {
+            var person = Person.Insert(new Person(0, "5", "رضا", "رضا", "کریمی", ""));
+            var type = GameType.Insert(new GameType(0, "ایکس باکس") { ComputeType = "time", BasePrice = 100 });
+            var game = Game.Insert(new Game(0, "میز 3") { GameTypeInfo = new GameType(type, ""), MaxPlayerCount = 2 });
+            var unit = Unit.Insert(new Unit(0, "عدد"));
+            var product = Product.Insert(new Product(0, "کیک") { UnitInfo = new Unit(unit, ""), Price = 30 });
+            var service = ServiceGame.Insert(new ServiceGame(0, "شارژ دسته") { Price = 20 });
+
+            var id = Factor.Insert(new Factor(0, "1001") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Type = ValdaLor.Classes.Constants.FactorPatterns.Sell.ToString(), Desc = "", BankInfo = new Bank(0, "") });
+            var factor = new Factor(id, "");
+            var gameInfo = Game.Get(game);
+            var fg = FactorGame.StartGame(new FactorGame(0, "") { FactorInfo = factor, GameInfo = gameInfo, StartDate = DateTime.Today, StartTime = 600, PlayerCount = 2 });
+            Assert.True(Game.GameIsPlaying(game));
+            var session = FactorGame.Get(fg);
+            Assert.Equal("میز 3", session.GameInfo.Name);
+            session.EndDate = DateTime.Today;
+            session.EndTime = 660;
+            session.Time = 60;
+            session.GamePrice = session.Price = 100;
+            session.IsFinished = true;
+            FactorGame.EndGame(session);
+            Assert.False(Game.GameIsPlaying(game));
+            Assert.Equal(100, FactorGame.GetList(id).Single().Price);
+
+            var fp = FactorProduct.Insert(new FactorProduct(0, "") { FactorInfo = factor, ProductInfo = new Product(product, ""), Count = 2, UnitPrice = 30 });
+            Assert.Equal("عدد", FactorProduct.Get(fp).ProductInfo.UnitInfo.Name);
+            var fs = FactorService.Insert(new FactorService(0, "") { FactorInfo = factor, ServiceInfo = new ServiceGame(service, ""), Count = 1, UnitPrice = 20 });
+            Assert.Equal("رضا", FactorService.Get(fs).FactorInfo.PersonInfo.Name);
+            Assert.Equal(ProductDeleteState.HaveSale, Product.CanDelete(product));
+            Assert.Equal(GameDeleteState.FactorError, Game.CanDelete(game));
+
+            Factor.Update(new Factor(id, "1001") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Discount = 10, Tax = 9, Price = 179, Type = ValdaLor.Classes.Constants.FactorPatterns.Sell.ToString(), Desc = "", BankInfo = new Bank(0, "") });
+            var read = Factor.Get(id);
+            Assert.Equal("رضا", read.PersonInfo.Name);
+            Assert.Equal(179, read.Price);
+            Assert.Contains(Factor.GetList(), f => f.ID == id);
+            Assert.Equal(PersonDeleteState.HasSale, Person.CanDelete(person));
+
+            FactorService.Delete(fs);
+            FactorProduct.DeleteByFactor(id);
+            FactorGame.Delete(fg);
+            Assert.Equal(DeleteStates.OK, Factor.Delete(id, true));
+            Assert.Null(Factor.Get(id));
+            Assert.Empty(FactorGame.GetList(id));
+        }
     }
 }

@@ -5,7 +5,8 @@
 -- Where one table stands under several names, the entity class that writes it names it.
 
 CREATE TABLE Users (ID INTEGER PRIMARY KEY, UserName TEXT, Password TEXT, Name TEXT, txtUsername TEXT, txtPatterns TEXT,
-  Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  USR_ID INTEGER AS (ID), USR_NAM TEXT AS (UserName));
 INSERT INTO Users (ID, UserName, Password) VALUES (1, 'admin', '');
 
 CREATE TABLE Config (ID INTEGER PRIMARY KEY, UserName TEXT, Password TEXT, URL TEXT, Company TEXT, CompanySlogan TEXT, Picture TEXT);
@@ -54,15 +55,19 @@ CREATE TABLE Transfers (ID INTEGER PRIMARY KEY, Name TEXT, [Date] DATETIME, Amou
 
 CREATE TABLE Persons (ID INTEGER PRIMARY KEY, Code TEXT, Name TEXT, FirstName TEXT, LastName TEXT, Sex TEXT, Tel TEXT, Mobile TEXT,
   Address TEXT, Birthday DATETIME, PersonType TEXT, PersonGroupID INTEGER DEFAULT 1, PreDebt DOUBLE DEFAULT 0, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
-  Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), PRS_ID INTEGER AS (ID), PRS_NAM TEXT AS (Name));
 CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
 INSERT INTO tbl_PersonGroup (ID, Name, EditTime, UserID) VALUES (1, 'التصنيف الافتراضي', datetime('now','localtime'), 1);
 CREATE TABLE Reminders (ID INTEGER PRIMARY KEY, Name TEXT, PersonID INTEGER, [Date] DATETIME, [Desc] TEXT, Status BIT DEFAULT 1);
 
-CREATE TABLE Tb_Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
+CREATE TABLE Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
   SumPrice DOUBLE, Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
   [User] INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), Struct2 INTEGER);
+-- The invoices are read with their person and bank.
+CREATE VIEW Tb_Factor AS SELECT f.*, p.Name AS PersonName, p.Tel, p.Mobile, p.Address, b.Name AS [Bank.Name]
+  FROM Factor f LEFT JOIN Persons p ON p.ID = f.Person LEFT JOIN Banks b ON b.ID = f.Bank;
+CREATE TRIGGER Tb_Factor_Type INSTEAD OF UPDATE OF Type ON Tb_Factor BEGIN UPDATE Factor SET Type = NEW.Type WHERE ID = OLD.ID; END;
 CREATE TABLE Tb_FactorTemp (ID INTEGER PRIMARY KEY);
 CREATE TABLE tb_FactorPlayedTableNo (FactorTemp INTEGER, PlayedTableNo INTEGER);
 CREATE TABLE FactorInfo (Factor INTEGER);
@@ -101,12 +106,25 @@ CREATE VIEW VW_FactorGame AS SELECT fg.*, f.Date AS G_FactorDate, f.Person AS F_
 CREATE TABLE ServiceGames (ID INTEGER PRIMARY KEY, Name TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT, PC TEXT, EditTime DATETIME,
   UserInfo INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE FactorService (ID INTEGER PRIMARY KEY, FactorID INTEGER, ServiceID INTEGER, Count DOUBLE, UnitPrice DOUBLE,
-  EditTime DATETIME, UserID INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  EditTime DATETIME, UserID INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  FactorName TEXT, Date DATETIME, PersonID INTEGER, PersonName TEXT, ServiceName TEXT);
+-- A service line is read with its invoice's number, date and person, and its service's name.
+CREATE TRIGGER FactorService_Names AFTER INSERT ON FactorService BEGIN UPDATE FactorService SET
+  FactorName = (SELECT Name FROM Factor WHERE ID = NEW.FactorID), Date = (SELECT Date FROM Factor WHERE ID = NEW.FactorID),
+  PersonID = (SELECT Person FROM Factor WHERE ID = NEW.FactorID), PersonName = (SELECT PersonName FROM Tb_Factor WHERE ID = NEW.FactorID),
+  ServiceName = (SELECT Name FROM ServiceGames WHERE ID = NEW.ServiceID) WHERE ID = NEW.ID; END;
+CREATE TRIGGER FactorService_Names_Edit AFTER UPDATE OF FactorID, ServiceID ON FactorService BEGIN UPDATE FactorService SET
+  FactorName = (SELECT Name FROM Factor WHERE ID = NEW.FactorID), Date = (SELECT Date FROM Factor WHERE ID = NEW.FactorID),
+  PersonID = (SELECT Person FROM Factor WHERE ID = NEW.FactorID), PersonName = (SELECT PersonName FROM Tb_Factor WHERE ID = NEW.FactorID),
+  ServiceName = (SELECT Name FROM ServiceGames WHERE ID = NEW.ServiceID) WHERE ID = NEW.ID; END;
+CREATE TRIGGER Factor_ServiceLines AFTER UPDATE ON Factor BEGIN UPDATE FactorService SET FactorName = NEW.Name, Date = NEW.Date,
+  PersonID = NEW.Person, PersonName = (SELECT Name FROM Persons WHERE ID = NEW.Person) WHERE FactorID = NEW.ID; END;
+CREATE TRIGGER ServiceGames_Name AFTER UPDATE OF Name ON ServiceGames BEGIN UPDATE FactorService SET ServiceName = NEW.Name WHERE ServiceID = NEW.ID; END;
 CREATE TABLE Units (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, EditUserID INTEGER, Status BIT DEFAULT 1,
-  RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  RegTime DATETIME DEFAULT (datetime('now','localtime')), UNT_ID INTEGER AS (ID), UNT_NAM TEXT AS (Name));
 CREATE TABLE Products (Id INTEGER PRIMARY KEY, Name TEXT, UnitId INTEGER, Serial TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT,
   EditTime DATETIME, UserId INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, regtime DATETIME DEFAULT (datetime('now','localtime')),
-  UnitName TEXT);
+  UnitName TEXT, PDT_ID INTEGER AS (Id), PDT_NAM TEXT AS (Name));
 -- A product is read with the name of its unit.
 CREATE TRIGGER Products_UnitName AFTER INSERT ON Products
   BEGIN UPDATE Products SET UnitName = (SELECT Name FROM Units WHERE ID = NEW.UnitId) WHERE Id = NEW.Id; END;
@@ -116,6 +134,9 @@ CREATE TRIGGER Units_Name AFTER UPDATE OF Name ON Units BEGIN UPDATE Products SE
 CREATE TABLE FactorProducts (FTP_ID INTEGER PRIMARY KEY, FTP_FCT_ID INTEGER, FTP_PDT_ID INTEGER, FTP_UNT_ID INTEGER, FTP_NAM TEXT,
   FTP_CNT DOUBLE, FTP_UNT_PRC DOUBLE, FTP_EDT_TIM DATETIME, FTP_USR_ID INTEGER, FTP_DEL BIT DEFAULT 0,
   FTP_RGT_TIM DATETIME DEFAULT (datetime('now','localtime')));
+-- A product line is in the unit of its product.
+CREATE TRIGGER FactorProducts_Unit AFTER INSERT ON FactorProducts WHEN NEW.FTP_UNT_ID IS NULL
+  BEGIN UPDATE FactorProducts SET FTP_UNT_ID = (SELECT UnitId FROM Products WHERE Id = NEW.FTP_PDT_ID) WHERE FTP_ID = NEW.FTP_ID; END;
 CREATE TABLE Reserves (ID INTEGER PRIMARY KEY, GameID INTEGER, PersonID INTEGER, Date DATETIME, Time INTEGER, [Desc] TEXT,
   EditDate DATETIME, EditUser INTEGER, Status BIT DEFAULT 1, RegDate DATETIME DEFAULT (datetime('now','localtime')),
   RegUser INTEGER, DelDate DATETIME);
@@ -149,7 +170,7 @@ CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_
 CREATE TABLE Receive (ReceiveID INTEGER PRIMARY KEY, ReceiveNo TEXT, PersonInfoId INTEGER, ReceiveDate DATETIME, ReceivePrice DOUBLE,
   ReceiveDesc TEXT, ReceiveType INTEGER, PersonCode TEXT, PersonName TEXT, PersonMobile TEXT, PersonGroupInfoId INTEGER,
   PersonGroupName TEXT, BankInfoId INTEGER, BankName TEXT, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
-  ReceiveEditTime DATETIME, UserInfoId INTEGER);
+  ReceiveEditTime DATETIME, UserInfoId INTEGER, FactorID INTEGER, ID INTEGER AS (ReceiveID));
 
 -- Other names of the tables above, as their readers name them (the table has the name its writer uses).
 CREATE VIEW [user] AS SELECT * FROM Users;
@@ -163,8 +184,12 @@ CREATE VIEW tblBank AS SELECT ID, Name, Deleted FROM Banks;
 CREATE VIEW tblUser AS SELECT u.ID, b.ID AS BankID, u.UserName AS Username, u.Deleted FROM Users u, Banks b;
 CREATE VIEW game_types AS SELECT *, ComputeByPlayer AS ComputeByPerson, SpecPrice IS NOT NULL AS HaveSpec,
   HolidayPrice IS NOT NULL AS HaveHoliday, HolidaySpecPrice IS NOT NULL AS HaveHolidaySpec FROM GameType;
+CREATE VIEW tb_Receive AS SELECT * FROM Receive;
+CREATE VIEW Game AS SELECT * FROM games;
+CREATE TRIGGER Game_DeActive INSTEAD OF UPDATE OF DeActive ON Game BEGIN UPDATE games SET DeActive = NEW.DeActive WHERE ID = OLD.ID; END;
 CREATE VIEW GameAccount AS SELECT ID, GameTypeID FROM games WHERE Deleted = 0;
 CREATE VIEW FactorDetails AS SELECT FTP_ID AS ID, FTP_FCT_ID AS FactorID, FTP_PDT_ID AS ProductId FROM FactorProducts;
+CREATE VIEW Factors AS SELECT ID AS FCT_ID, Date AS FCT_DAT, Person AS FCT_PRS_ID, Type AS FCT_TYP FROM Factor;
 CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
 
 -- Saved queries read by the reports whose sources the code does not name: their shape only.

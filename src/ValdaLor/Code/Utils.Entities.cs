@@ -271,10 +271,18 @@ namespace ValdaLor.Code
         public static string BuildOrderClause(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
         public static string GetFilterString(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
         public static string GetWhere(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
-        public static string GetCondition(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
         public static string GenerateFilterCmdPart(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
         public static string GetStringFilterExpress(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
         public static string GetMabnaWhereClause(string defaultSort, bool asc, EasyGameClub.SearchFilter sf) => OrderBy(defaultSort, asc, sf);
+
+        /// <summary>
+        /// A query's date condition: with use false it is left out (GetDateCmd binds the date
+        /// range itself); with use true the format's {0} and {1} become the two parameters.
+        /// </summary>
+        public static string GetCondition(string format, bool use, EasyGameClub.SearchFilter sf)
+        {
+            return EasyGameClub.Reports.Utils.GetCondition(format, use, sf);
+        }
 
         /// <summary>
         /// The body of an ORDER BY: the sort fields that name one of the list's sort items, each in
