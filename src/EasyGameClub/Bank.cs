@@ -298,7 +298,7 @@ IIF(b.Receive, a.Receive, 0) +
 IIF(b.Pay, a.Pay, 0) +
 IIF(b.Cost, a.Cost, 0) +
 IIF(b.Income, a.Income, 0) + 
-IIF(Factor, a.Factor, 0)) Amount
+IIF(b.Factor, a.Factor, 0)) Amount
 FROM PaymentDetails a
 INNER JOIN Payments b ON a.PaymentID = b.ID
 WHERE b.TransType <> 3

@@ -131,7 +131,7 @@ namespace EasyGameClub.Tests
             Assert.Equal(3, Bank.GetList().Count);
             var t = Transfer.Insert(new Transfer(0, "") { Date = DateTime.Today, Amount = 200, SourceBank = new Bank(a, ""), DestinationBank = new Bank(b, "") });
             Assert.Single(Transfer.GetList(new SearchFilter { BankID = b }));
-            Assert.Equal(BankDeleteState.HasTrans, Bank.Delete(a, true));
+            Assert.Equal(BankDeleteState.HasTrans | BankDeleteState.HasPay, Bank.Delete(a, true));
             Transfer.Delete(t);
             Assert.Equal(BankDeleteState.OK, Bank.Delete(a, true));
             Assert.Null(Bank.Get(a));

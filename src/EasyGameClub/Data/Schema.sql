@@ -46,10 +46,6 @@ CREATE TABLE Banks (ID INTEGER PRIMARY KEY, Name TEXT, FirstAmount DOUBLE DEFAUL
   Shaba TEXT, [Desc] TEXT, [Default] INTEGER, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
 INSERT INTO Banks (ID, Name, [Default], EditTime, UserID) VALUES (0, '%', 1, datetime('now','localtime'), 1);
-CREATE TABLE Payments (ID INTEGER PRIMARY KEY, BankID INTEGER, TransType INTEGER, Name TEXT, Pay DOUBLE DEFAULT 0,
-  Receive DOUBLE DEFAULT 0, Cost DOUBLE DEFAULT 0, Income DOUBLE DEFAULT 0, Factor DOUBLE DEFAULT 0, Stock BIT DEFAULT 0);
-CREATE TABLE PaymentDetails (PaymentID INTEGER, BankID INTEGER, FirstAmount DOUBLE DEFAULT 0, Receive DOUBLE DEFAULT 0,
-  Pay DOUBLE DEFAULT 0, Cost DOUBLE DEFAULT 0, Income DOUBLE DEFAULT 0, Factor DOUBLE DEFAULT 0);
 CREATE TABLE Transfers (ID INTEGER PRIMARY KEY, Name TEXT, [Date] DATETIME, Amount DOUBLE, SourBankID INTEGER, DesBankID INTEGER,
   [Desc] TEXT, EditTime DATETIME, UserID INTEGER, RegTime DATETIME DEFAULT (datetime('now','localtime')));
 
@@ -62,10 +58,17 @@ INSERT INTO tbl_PersonGroup (ID, Name, EditTime, UserID) VALUES (1, 'التصن�
 CREATE TABLE Reminders (ID INTEGER PRIMARY KEY, Name TEXT, PersonID INTEGER, [Date] DATETIME, [Desc] TEXT, Status BIT DEFAULT 1);
 
 CREATE TABLE Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
-  SumPrice DOUBLE, Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
+  Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
   [User] INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), Struct2 INTEGER);
 -- The invoices are read with their person and bank.
-CREATE VIEW Tb_Factor AS SELECT f.*, p.Name AS PersonName, p.Tel, p.Mobile, p.Address, b.Name AS [Bank.Name]
+-- SumPrice is the bill's total: its game, product and service lines, less the discount, plus the tax.
+CREATE VIEW Tb_Factor AS SELECT f.ID, f.Name, f.Person, f.Date, f.Discount, f.Tax, f.Price,
+  ifnull((SELECT SUM(Price) FROM FactorGame WHERE FactorID = f.ID AND Deleted = 0), 0.0)
+  + ifnull((SELECT SUM(FTP_CNT * FTP_UNT_PRC) FROM FactorProducts WHERE FTP_FCT_ID = f.ID AND FTP_DEL = 0), 0.0)
+  + ifnull((SELECT SUM(Count * UnitPrice) FROM FactorService WHERE FactorID = f.ID AND Deleted = 0), 0.0)
+  - ifnull(f.Discount, 0.0) + ifnull(f.Tax, 0.0) AS SumPrice,
+  f.Type, f.FactorType, f.Description, f.PayType, f.Bank, f.ReceiveID, f.EditTime, f.[User], f.Deleted, f.RegTime, f.Struct2,
+  p.Name AS PersonName, p.Tel, p.Mobile, p.Address, b.Name AS [Bank.Name]
   FROM Factor f LEFT JOIN Persons p ON p.ID = f.Person LEFT JOIN Banks b ON b.ID = f.Bank;
 CREATE TRIGGER Tb_Factor_Type INSTEAD OF UPDATE OF Type ON Tb_Factor BEGIN UPDATE Factor SET Type = NEW.Type WHERE ID = OLD.ID; END;
 CREATE TABLE Tb_FactorTemp (ID INTEGER PRIMARY KEY);
@@ -191,6 +194,41 @@ CREATE VIEW GameAccount AS SELECT ID, GameTypeID FROM games WHERE Deleted = 0;
 CREATE VIEW FactorDetails AS SELECT FTP_ID AS ID, FTP_FCT_ID AS FactorID, FTP_PDT_ID AS ProductId FROM FactorProducts;
 CREATE VIEW Factors AS SELECT ID AS FCT_ID, Date AS FCT_DAT, Person AS FCT_PRS_ID, Type AS FCT_TYP FROM Factor;
 CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
+
+-- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
+-- income, a sale, either side of a transfer), with its amount in the column of its kind; a transfer has TransType 1
+-- (Constants.TransTypes.BankTransfer). In PaymentDetails the amounts that leave the account are negative.
+CREATE VIEW Payments AS
+  SELECT ID, ID AS BankID, 0 AS TransType, Name, 0.0 AS Pay, 0.0 AS Receive, 0.0 AS Cost, 0.0 AS Income, 0.0 AS Factor,
+    1 AS Stock, FirstAmount FROM Banks
+  UNION ALL SELECT 1000000 + ReceiveID, BankInfoId, 0, PersonName, 0.0, ReceivePrice, 0.0, 0.0, 0.0, 0, 0.0 FROM Receive WHERE Deleted = 0
+  UNION ALL SELECT 2000000 + ID, BnkLoc_ID, 0, Pay_DSC, Pay_PRC, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Pay WHERE Pay_DEL = 0
+  UNION ALL SELECT 3000000 + ID, BankID, 0, [Desc], 0.0, 0.0, Price, 0.0, 0.0, 0, 0.0 FROM Cost WHERE Deleted = 0
+  UNION ALL SELECT 4000000 + ID, BankInfo, 0, IncomeDesc, 0.0, 0.0, 0.0, Price, 0.0, 0, 0.0 FROM incomes WHERE Deleted = 0
+  UNION ALL SELECT 5000000 + ID, Bank, 0, Name, 0.0, 0.0, 0.0, 0.0, Price, 0, 0.0 FROM Factor WHERE Deleted = 0
+  UNION ALL SELECT 6000000 + ID, SourBankID, 1, Name, Amount, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers
+  UNION ALL SELECT 7000000 + ID, DesBankID, 1, Name, 0.0, Amount, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers;
+CREATE VIEW PaymentDetails AS SELECT ID AS PaymentID, BankID, FirstAmount, Receive, -Pay AS Pay, -Cost AS Cost, Income, Factor
+  FROM Payments;
+
+-- The persons' accounts as the debtors and creditors list reads them: money received from a person (kind 1), paid
+-- to him (kind 2), and his bills (kind 3). Each person has a zero row of every kind, so that his sums are
+-- money (a Double) even when he has no movement.
+CREATE VIEW TbPersons AS SELECT ID, Code AS PersonCode, PersonType, Name, FirstName, LastName, Sex, Tel, Mobile, '' AS Fax,
+  '' AS Email, Address, [Desc], PreDebt, PersonGroupID, Status AS State, RegTime AS RecordTime FROM Persons WHERE Deleted = 0;
+CREATE VIEW TbPersonGroups AS SELECT ID, Name FROM tbl_PersonGroup;
+CREATE VIEW TbPersonPayments AS
+  SELECT PersonInfoId AS PersonID, ReceivePrice AS SumAmount, 1 AS FactorKind FROM Receive WHERE Deleted = 0
+  UNION ALL SELECT Per_ID, Pay_PRC, 2 FROM Pay WHERE Pay_DEL = 0
+  UNION ALL SELECT Person, Price, 3 FROM Factor WHERE Deleted = 0
+  UNION ALL SELECT ID, 0.0, 1 FROM Persons UNION ALL SELECT ID, 0.0, 2 FROM Persons UNION ALL SELECT ID, 0.0, 3 FROM Persons;
+CREATE VIEW TbClassPersons AS SELECT ID AS PersonID, 0.0 AS ClassPrice FROM Persons;
+CREATE VIEW TbPersonCommerces AS SELECT ID AS PersonID, 0.0 AS QuantityValue, 0.0 AS MoneyValue, 0 AS FactorKind FROM Persons
+  UNION ALL SELECT ID, 0.0, 0.0, 1 FROM Persons;
+
+-- The book of another edition that the profit lists read; the game club writes none of it.
+CREATE TABLE tbl_Footpath (ID INTEGER PRIMARY KEY, Title TEXT);
+CREATE TABLE tbl_BookKeeper (ID INTEGER PRIMARY KEY, FootpathID INTEGER, Debit DOUBLE, Note TEXT, RegTime DATETIME);
 
 -- Saved queries read by the reports whose sources the code does not name: their shape only.
 CREATE VIEW v_Finance_all AS SELECT '' AS Name, '' AS Code, '' AS OperationType, NULL AS Date, '' AS f_Date, '' AS Brief,
