@@ -249,5 +249,31 @@ namespace EasyGameClub.Tests
             Assert.Null(Factor.Get(id));
             Assert.Empty(FactorGame.GetList(id));
         }
+
+        [Fact]
+        public void PanelSettingsAndReminder_SaveAndReadBack()
+        {
+            PanelSettings.Read();
+            Assert.Equal(3, PanelSettings.Rows);
+            PanelSettings.Rows = 5;
+            PanelSettings.BackColor = System.Drawing.Color.FromArgb(30, 60, 90);
+            PanelSettings.AlarmEnable = true;
+            PanelSettings.Save();
+            PanelSettings.Rows = 0;
+            PanelSettings.Read();
+            Assert.Equal(5, PanelSettings.Rows);
+            Assert.Equal(90, PanelSettings.BackColor.B);
+            Assert.True(PanelSettings.AlarmEnable);
+
+            var person = Person.Insert(new Person(0, "9", "کاوه", "کاوه", "", ""));
+            Assert.False(Reminder.HasReminder());
+            var id = Reminder.Insert(new Reminder { PersonID = person, Name = "تولد", Date = DateTime.Today.AddDays(2), Status = true });
+            Assert.False(Reminder.HasReminder());
+            var reminder = Reminder.Get(person, "تولد");
+            reminder.Date = DateTime.Today;
+            Reminder.Update(reminder);
+            Assert.True(Reminder.HasReminder());
+            Assert.Equal(PersonDeleteState.ReminderError, Person.CanDelete(person));
+        }
     }
 }
