@@ -127,7 +127,7 @@ namespace EasyGameClub.Tests
             Assert.Equal(2, rows.Count);
             Assert.Contains(rows, r => r.Contains("۱۰۰۱") && r.Contains("رضا کریمی") && r.Contains("۱۰,۰۰۰") && r.Contains("۹,۰۰۰"));
             Assert.Contains(rows, r => r.Contains("۱۰۰۲") && r.Contains("۶,۰۰۰"));
-            // Discount, tax and price totals (the sum before them is not stored by Factor.Insert).
+            // Discount, tax and price totals (these invoices have no lines, so their line sum is 0).
             string[] totals = Totals(page);
             Assert.Equal("جمع کل", totals[0]);
             Assert.Equal(new[] { "۱۰,۰۰۰", "۱۵,۰۰۰", "۲۰۵,۰۰۰" }, totals.Skip(2));
