@@ -185,53 +185,21 @@ namespace ValdaLor.Code
         #endregion
 
         #region Duplicate and use checks
-        /// <summary>
-        /// Whether another row of table has this value in column col (the row with key id left out).
-        /// An empty col means the value column is given in place of the key column, and the key is ID.
-        /// A key column that begins with "and" is a condition that the id completes.
-        /// </summary>
-        private static bool Dup(string table, string col, string value, string idCol, int id)
-        {
-            if (string.IsNullOrEmpty(col))
-            {
-                col = idCol;
-                idCol = "ID";
-            }
-            var opened = DataAccess.OpenIfClosed();
-            var cond = idCol.TrimStart().StartsWith("and", StringComparison.OrdinalIgnoreCase) ? " " + idCol + " ?" : " AND " + idCol + " <> ?";
-            var cmd = new OleDbCommand("SELECT COUNT(*) FROM " + table + " WHERE " + col + " = ?" + cond, DataAccess.Connection);
-            cmd.Parameters.AddWithValue("@" + col, value);
-            cmd.Parameters.AddWithValue("@ID", id);
-            var found = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
-            DataAccess.CloseIfOpened(opened);
-            return found;
-        }
+        // Whether another row of the table has the value in the column (the row with key id left out).
+        public static bool DupCheck(string table, string col, string value, string idCol, int id) => CheckDuplicate(table, col, value, idCol, id);
+        public static bool Duplicate(string table, string col, string value, string idCol, int id) => CheckDuplicate(table, col, value, idCol, id);
+        public static bool Exist(string table, string col, string value, string idCol, int id) => CheckDuplicate(table, col, value, idCol, id);
+        public static bool IsDuplicatedRow(string table, string col, string value, string idCol, int id) => CheckDuplicate(table, col, value, idCol, id);
+        public static bool CheckDuplicationString(string table, string col, string value, string idCol, int id) => CheckDuplicate(table, col, value, idCol, id);
 
-        public static bool DupCheck(string table, string col, string value, string idCol, int id) => Dup(table, col, value, idCol, id);
-        public static bool Duplicate(string table, string col, string value, string idCol, int id) => Dup(table, col, value, idCol, id);
-        public static bool Exist(string table, string col, string value, string idCol, int id) => Dup(table, col, value, idCol, id);
-        public static bool IsDuplicatedRow(string table, string col, string value, string idCol, int id) => Dup(table, col, value, idCol, id);
-        public static bool CheckDuplicationString(string table, string col, string value, string idCol, int id) => Dup(table, col, value, idCol, id);
-
-        /// <summary>
-        /// Whether a row of table has id in column col (col may begin with a condition, such as
-        /// "Pay > 0 AND BankID").
-        /// </summary>
-        public static bool IsIdUsed(string table, string col, int id)
-        {
-            var opened = DataAccess.OpenIfClosed();
-            var cmd = new OleDbCommand("SELECT COUNT(*) FROM " + table + " WHERE " + col + " = ?", DataAccess.Connection);
-            cmd.Parameters.AddWithValue("@ID", id);
-            var found = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
-            DataAccess.CloseIfOpened(opened);
-            return found;
-        }
-
-        public static bool ExistsValue(string table, string col, int id) => IsIdUsed(table, col, id);
-        public static bool Exist(string table, string col, int id) => IsIdUsed(table, col, id);
-        public static bool RecordExist(string table, string col, int id) => IsIdUsed(table, col, id);
-        public static bool IsExistRow(string table, string col, int id) => IsIdUsed(table, col, id);
-        public static bool HasRecord(string table, string col, int id) => IsIdUsed(table, col, id);
+        // Whether a row of the table has the id in the column (the column may follow a condition, such as
+        // "Pay > 0 AND BankID").
+        public static bool IsIdUsed(string table, string col, int id) => CheckDuplicate(table, col, id);
+        public static bool ExistsValue(string table, string col, int id) => CheckDuplicate(table, col, id);
+        public static bool Exist(string table, string col, int id) => CheckDuplicate(table, col, id);
+        public static bool RecordExist(string table, string col, int id) => CheckDuplicate(table, col, id);
+        public static bool IsExistRow(string table, string col, int id) => CheckDuplicate(table, col, id);
+        public static bool HasRecord(string table, string col, int id) => CheckDuplicate(table, col, id);
 
         /// <summary>
         /// Whether the query (a format: {0} the table, {1} the id) gives a row.
