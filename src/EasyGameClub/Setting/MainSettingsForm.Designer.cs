@@ -253,8 +253,9 @@ namespace EasyGameClub.Setting
             this.tabGeneral.Controls.Add(this.lblRoundMoney);
             this.numRoundMoney.Location = new System.Drawing.Point(180, 159);
             this.numRoundMoney.Name = "numRoundMoney";
-            this.numRoundMoney.Size = new System.Drawing.Size(100, 21);
+            this.numRoundMoney.Size = new System.Drawing.Size(120, 21);
             this.numRoundMoney.TabIndex = 4;
+            this.numRoundMoney.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.numRoundMoney.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.numRoundMoney.Minimum = new decimal(new int[] { 100000, 0, 0, -2147483648 });
             this.tabGeneral.Controls.Add(this.numRoundMoney);
@@ -265,8 +266,9 @@ namespace EasyGameClub.Setting
             this.tabGeneral.Controls.Add(this.lblRoundValue);
             this.numRoundValue.Location = new System.Drawing.Point(180, 189);
             this.numRoundValue.Name = "numRoundValue";
-            this.numRoundValue.Size = new System.Drawing.Size(100, 21);
+            this.numRoundValue.Size = new System.Drawing.Size(120, 21);
             this.numRoundValue.TabIndex = 5;
+            this.numRoundValue.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.numRoundValue.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.numRoundValue.Minimum = new decimal(new int[] { 100000, 0, 0, -2147483648 });
             this.tabGeneral.Controls.Add(this.numRoundValue);
@@ -384,6 +386,7 @@ namespace EasyGameClub.Setting
             this.numBackupDays.Name = "numBackupDays";
             this.numBackupDays.Size = new System.Drawing.Size(100, 21);
             this.numBackupDays.TabIndex = 1;
+            this.numBackupDays.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.numBackupDays.Maximum = new decimal(new int[] { 365, 0, 0, 0 });
             this.numBackupDays.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.tabBackup.Controls.Add(this.numBackupDays);
@@ -605,6 +608,7 @@ namespace EasyGameClub.Setting
             this.numSearchCount.Name = "numSearchCount";
             this.numSearchCount.Size = new System.Drawing.Size(100, 21);
             this.numSearchCount.TabIndex = 4;
+            this.numSearchCount.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.numSearchCount.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.numSearchCount.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.tabLocal.Controls.Add(this.numSearchCount);

@@ -73,7 +73,7 @@ namespace EasyGameClub.Setting
 
             gridSms.Rows.Clear();
             foreach (var section in Spec.SMSSectionList)
-                gridSms.Rows.Add(section.Title, section.Text, section.AutoSend);
+                gridSms.Rows.Add((section.ID + " " + section.Title).Trim(), section.Text, section.AutoSend);
 
             var line = d.Line.Split(new[] { ", " }, StringSplitOptions.None);
             txtLine.Text = string.Join(" ", line);

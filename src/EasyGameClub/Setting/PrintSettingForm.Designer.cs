@@ -92,6 +92,9 @@ namespace EasyGameClub.Setting
             this.lstFields.Size = new System.Drawing.Size(560, 330);
             this.lstFields.TabIndex = 0;
             this.lstFields.CheckOnClick = true;
+            this.lstFields.ColumnWidth = 180;
+            this.lstFields.MultiColumn = true;
+            this.lstFields.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.tabFields.Controls.Add(this.lstFields);
             // 
             // tabPaper
@@ -193,6 +196,7 @@ namespace EasyGameClub.Setting
             this.numSignCount.Name = "numSignCount";
             this.numSignCount.Size = new System.Drawing.Size(80, 21);
             this.numSignCount.TabIndex = 0;
+            this.numSignCount.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.numSignCount.Maximum = new decimal(new int[] { 8, 0, 0, 0 });
             this.numSignCount.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.tabSigns.Controls.Add(this.numSignCount);
