@@ -18,7 +18,7 @@ namespace EasyGameClub.Backup
             this._groupBox = new System.Windows.Forms.GroupBox();
             this._autoCheckBox = new System.Windows.Forms.CheckBox();
             this._daysLabel = new System.Windows.Forms.Label();
-            this._daysNumeric = new System.Windows.Forms.NumericUpDown();
+            this._daysTextBox = new ValdaLor.Controls.NumericTextBox();
             this._pathLabel = new System.Windows.Forms.Label();
             this._pathTextBox = new System.Windows.Forms.TextBox();
             this._browseButton = new System.Windows.Forms.Button();
@@ -26,14 +26,13 @@ namespace EasyGameClub.Backup
             this._cancelButton = new System.Windows.Forms.Button();
             this._folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
             this._groupBox.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this._daysNumeric)).BeginInit();
             this.SuspendLayout();
             // 
             // _groupBox
             // 
             this._groupBox.Controls.Add(this._autoCheckBox);
             this._groupBox.Controls.Add(this._daysLabel);
-            this._groupBox.Controls.Add(this._daysNumeric);
+            this._groupBox.Controls.Add(this._daysTextBox);
             this._groupBox.Controls.Add(this._pathLabel);
             this._groupBox.Controls.Add(this._pathTextBox);
             this._groupBox.Controls.Add(this._browseButton);
@@ -57,15 +56,14 @@ namespace EasyGameClub.Backup
             this._daysLabel.Name = "_daysLabel";
             this._daysLabel.Text = "هر چند روز یک بار";
             // 
-            // _daysNumeric
+            // _daysTextBox
             // 
-            this._daysNumeric.Location = new System.Drawing.Point(150, 56);
-            this._daysNumeric.Maximum = new decimal(new int[] { 365, 0, 0, 0 });
-            this._daysNumeric.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this._daysNumeric.Name = "_daysNumeric";
-            this._daysNumeric.Size = new System.Drawing.Size(60, 21);
-            this._daysNumeric.TabIndex = 1;
-            this._daysNumeric.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this._daysTextBox.Location = new System.Drawing.Point(150, 56);
+            this._daysTextBox.MaxLength = 3;
+            this._daysTextBox.Name = "_daysTextBox";
+            this._daysTextBox.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this._daysTextBox.Size = new System.Drawing.Size(60, 21);
+            this._daysTextBox.TabIndex = 1;
             // 
             // _pathLabel
             // 
@@ -125,14 +123,13 @@ namespace EasyGameClub.Backup
             this.Text = "تنظیمات پشتیبان گیری خودکار";
             this._groupBox.ResumeLayout(false);
             this._groupBox.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this._daysNumeric)).EndInit();
             this.ResumeLayout(false);
         }
 
         private System.Windows.Forms.GroupBox _groupBox;
         internal System.Windows.Forms.CheckBox _autoCheckBox;
         private System.Windows.Forms.Label _daysLabel;
-        internal System.Windows.Forms.NumericUpDown _daysNumeric;
+        internal ValdaLor.Controls.NumericTextBox _daysTextBox;
         private System.Windows.Forms.Label _pathLabel;
         internal System.Windows.Forms.TextBox _pathTextBox;
         private System.Windows.Forms.Button _browseButton;

@@ -17,7 +17,7 @@ namespace EasyGameClub.Backup
         {
             InitializeComponent();
             _autoCheckBox.Checked = Utils.DisplayData.BackupAuto;
-            _daysNumeric.Value = Math.Max(_daysNumeric.Minimum, Math.Min(_daysNumeric.Maximum, Utils.DisplayData.BackupDays));
+            _daysTextBox.Text = Utils.DisplayData.BackupDays.ToString();
             _pathTextBox.Text = Path.IsPathRooted(Utils.DisplayData.BackupPath) ? Utils.DisplayData.BackupPath : "";
         }
 
@@ -30,12 +30,17 @@ namespace EasyGameClub.Backup
         private void _saveButton_Click(object sender, EventArgs e)
         {
             var path = _pathTextBox.Text.Trim();
+            int days;
+            if (!int.TryParse(_daysTextBox.Text, out days) || days < 1)
+            {
+                MessageBoxFa.Show("تعداد روزها را وارد کنید", "پشتیبان گیری خودکار", MessageBoxFaButtons.OK, MessageBoxFaIcon.Warning);
+                return;
+            }
             if ((path != "" && !Path.IsPathRooted(path)) || path.Contains("#"))
             {
                 MessageBoxFa.Show("مسیر پوشه پشتیبان درست نیست", "پشتیبان گیری خودکار", MessageBoxFaButtons.OK, MessageBoxFaIcon.Warning);
                 return;
             }
-            var days = (int)_daysNumeric.Value;
             Utils.SetDisplayField("Backup", "Field2", _autoCheckBox.Checked + "#" + days + "#" + path);
             Utils.DisplayData.BackupAuto = _autoCheckBox.Checked;
             Utils.DisplayData.BackupDays = days;
