@@ -55,7 +55,7 @@ namespace EasyGameClub
         /// </summary>
         private static string GetAmountField()
         {
-            string field = @", (SELECT SUM( IIF(b.Stock, a.FirstAmount, 0) +
+            string field = @"SELECT c.*, (SELECT SUM( IIF(b.Stock, a.FirstAmount, 0) +
 IIF(b.Receive, a.Receive, 0) +
 IIF(b.Pay, a.Pay, 0) +
 IIF(b.Cost, a.Cost, 0) +
@@ -386,7 +386,7 @@ WHERE AA.ID = @ID", ValdaLor.Code.Utils.Cnn);
         {
             var list = new List<Bank>();
             Utils.OpenConnection();
-            OleDbDataReader rdr = new OleDbCommand(GetAmountField() + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), ValdaLor.Code.Utils.Cnn).ExecuteReader();
+            OleDbDataReader rdr = new OleDbCommand(GetAmountField() + " FROM Banks c" + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), ValdaLor.Code.Utils.Cnn).ExecuteReader();
             while (rdr.Read())
             {
                 list.Add(GetData(rdr));

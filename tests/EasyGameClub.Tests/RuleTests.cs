@@ -93,6 +93,8 @@ namespace EasyGameClub.Tests
             Assert.Equal(1000 + 200 - 150 - 300 + 179, Bank.GetAmount(a));
             Assert.Equal(300, Bank.GetAmount(b));
             Assert.Equal(0, Bank.GetAmount(0));
+            Assert.Equal(new double[] { 0, 929, 300 }, Bank.GetListWithAmount().Select(x => x.Amount));
+            Assert.Equal(929, Bank.GetWithAmount(a).Amount);
             // Money leaving by a transfer counts as paid out of the account.
             Assert.Equal(BankDeleteState.HasPay | BankDeleteState.HasCost | BankDeleteState.HasTrans | BankDeleteState.HasIncome | BankDeleteState.HasFactor, Bank.CanDelete(a));
             Assert.Equal(BankDeleteState.HasTrans | BankDeleteState.HasRec, Bank.Delete(b, true));

@@ -176,20 +176,28 @@ CREATE TABLE Receive (ReceiveID INTEGER PRIMARY KEY, ReceiveNo TEXT, PersonInfoI
   ReceiveDesc TEXT, ReceiveType INTEGER, PersonCode TEXT, PersonName TEXT, PersonMobile TEXT, PersonGroupInfoId INTEGER,
   PersonGroupName TEXT, BankInfoId INTEGER, BankName TEXT, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
   ReceiveEditTime DATETIME, UserInfoId INTEGER, FactorID INTEGER, ID INTEGER AS (ReceiveID));
+-- The cash-box receipts of the invoices (Factor.cs), and those of the temporary invoices, in the same column order.
+CREATE TABLE tb_Receive (ID INTEGER PRIMARY KEY, AccountID INTEGER, KasriID INTEGER, Type INTEGER, PersonID INTEGER,
+  PersonAccount INTEGER, TotalPrice DOUBLE, PlusOrMinus INTEGER, Num1 DOUBLE, Num2 DOUBLE, Num3 DOUBLE, Num4 DOUBLE, Text1 TEXT,
+  Text2 TEXT, Text3 TEXT, Text4 TEXT, Date DATETIME, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME,
+  [User] INTEGER, FactorID INTEGER, Deleted BIT DEFAULT 0, BankName TEXT, BranchName TEXT, ReceiveDate DATETIME);
+CREATE TABLE ReceiveTemp (ID INTEGER PRIMARY KEY, AccountID INTEGER, KasriID INTEGER, Type INTEGER, PersonID INTEGER,
+  PersonAccount INTEGER, TotalPrice DOUBLE, PlusOrMinus INTEGER, Num1 DOUBLE, Num2 DOUBLE, Num3 DOUBLE, Num4 DOUBLE, Text1 TEXT,
+  Text2 TEXT, Text3 TEXT, Text4 TEXT, Date DATETIME, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME,
+  [User] INTEGER, FactorID INTEGER, Deleted BIT DEFAULT 0, BankName TEXT, BranchName TEXT, ReceiveDate DATETIME);
 
 -- Other names of the tables above, as their readers name them (the table has the name its writer uses).
 CREATE VIEW [user] AS SELECT * FROM Users;
 CREATE VIEW tbl_Person AS SELECT * FROM Persons;
 CREATE VIEW tbl_incomes AS SELECT ID, Type AS IncomeTypeID, Date, Price, BankInfo, Deleted FROM incomes;
 CREATE VIEW tblCost AS SELECT * FROM Cost;
-CREATE VIEW ct_Cost AS SELECT ID, CostTypeID, Price AS PayPrice, Date, BankID FROM Cost;
+CREATE VIEW ct_Cost AS SELECT CostTypeID, Price AS PayPrice, Date FROM Cost;
 CREATE VIEW tblCostType AS SELECT ID, Name, OperUserID AS UserID, Deleted FROM ct_CostType;
 CREATE VIEW tblBank AS SELECT ID, Name, Deleted FROM Banks;
 -- The cost list joins the bank of a cost through the user of its cost type: here any user works with any bank.
 CREATE VIEW tblUser AS SELECT u.ID, b.ID AS BankID, u.UserName AS Username, u.Deleted FROM Users u, Banks b;
 CREATE VIEW game_types AS SELECT *, ComputeByPlayer AS ComputeByPerson, SpecPrice IS NOT NULL AS HaveSpec,
   HolidayPrice IS NOT NULL AS HaveHoliday, HolidaySpecPrice IS NOT NULL AS HaveHolidaySpec FROM GameType;
-CREATE VIEW tb_Receive AS SELECT * FROM Receive;
 CREATE VIEW Game AS SELECT * FROM games;
 CREATE TRIGGER Game_DeActive INSTEAD OF UPDATE OF DeActive ON Game BEGIN UPDATE games SET DeActive = NEW.DeActive WHERE ID = OLD.ID; END;
 CREATE VIEW GameAccount AS SELECT ID, GameTypeID FROM games WHERE Deleted = 0;
@@ -198,8 +206,8 @@ CREATE VIEW Factors AS SELECT ID AS FCT_ID, Date AS FCT_DAT, Person AS FCT_PRS_I
 CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
 
 -- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
--- income, a sale, either side of a transfer), with its amount in the column of its kind; a transfer has TransType 1
--- (Constants.TransTypes.BankTransfer). In PaymentDetails the amounts that leave the account are negative.
+-- income, a sale, either side of a transfer), with its amount in the column of its kind (a transfer is paid out of
+-- one account and received by the other). In PaymentDetails the amounts that leave the account are negative.
 CREATE VIEW Payments AS
   SELECT ID, ID AS BankID, 0 AS TransType, Name, 0.0 AS Pay, 0.0 AS Receive, 0.0 AS Cost, 0.0 AS Income, 0.0 AS Factor,
     1 AS Stock, FirstAmount FROM Banks
@@ -208,8 +216,8 @@ CREATE VIEW Payments AS
   UNION ALL SELECT 3000000 + ID, BankID, 0, [Desc], 0.0, 0.0, Price, 0.0, 0.0, 0, 0.0 FROM Cost WHERE Deleted = 0
   UNION ALL SELECT 4000000 + ID, BankInfo, 0, IncomeDesc, 0.0, 0.0, 0.0, Price, 0.0, 0, 0.0 FROM incomes WHERE Deleted = 0
   UNION ALL SELECT 5000000 + ID, Bank, 0, Name, 0.0, 0.0, 0.0, 0.0, Price, 0, 0.0 FROM Factor WHERE Deleted = 0
-  UNION ALL SELECT 6000000 + ID, SourBankID, 1, Name, Amount, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers
-  UNION ALL SELECT 7000000 + ID, DesBankID, 1, Name, 0.0, Amount, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers;
+  UNION ALL SELECT 6000000 + ID, SourBankID, 0, Name, Amount, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers
+  UNION ALL SELECT 7000000 + ID, DesBankID, 0, Name, 0.0, Amount, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers;
 CREATE VIEW PaymentDetails AS SELECT ID AS PaymentID, BankID, FirstAmount, Receive, -Pay AS Pay, -Cost AS Cost, Income, Factor
   FROM Payments;
 
