@@ -26,7 +26,7 @@ namespace EasyGameClub.Framework
 
         protected override void FillMethod()
         {
-            this.list = CostType.GetList(null);
+            this.list = CostType.GetList((bool?)null);
             this.listView1.SetObjects(this.list);
             this.statusCount.Text = this.list.Count.ToString().ToDisplayText();
             this.listView1.DeselectAll();

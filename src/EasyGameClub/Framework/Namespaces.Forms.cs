@@ -1,0 +1,2 @@
+// Namespaces that the master-data forms import and take nothing from.
+namespace ValdaLor.Screens { }
