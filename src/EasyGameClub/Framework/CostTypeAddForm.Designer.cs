@@ -35,7 +35,6 @@ namespace EasyGameClub.Framework
             // txtName
             // 
             this.txtName.Location = new System.Drawing.Point(110, 15);
-            this.txtName.MaxLength = 100;
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(220, 21);
             this.txtName.TabIndex = 0;
@@ -43,7 +42,7 @@ namespace EasyGameClub.Framework
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(174, 52);
+            this.btnSave.Location = new System.Drawing.Point(174, 51);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 25);
             this.btnSave.TabIndex = 1;
@@ -53,7 +52,7 @@ namespace EasyGameClub.Framework
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(255, 52);
+            this.btnCancel.Location = new System.Drawing.Point(255, 51);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 25);
             this.btnCancel.TabIndex = 2;
@@ -67,7 +66,7 @@ namespace EasyGameClub.Framework
             // 
             this.AcceptButton = this.btnSave;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(344, 90);
+            this.ClientSize = new System.Drawing.Size(344, 88);
             this.Controls.Add(this.lblName);
             this.Controls.Add(this.txtName);
             this.Controls.Add(this.btnSave);

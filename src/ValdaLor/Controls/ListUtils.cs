@@ -29,7 +29,8 @@ namespace ValdaLor.Controls
             bool deleted = false;
             foreach (object item in new ArrayList(items))
             {
-                int id = (int)item.GetType().GetProperty("ID").GetValue(item, null);
+                var prop = item.GetType().GetProperty("ID");
+                int id = (int)(prop != null ? prop.GetValue(item, null) : item.GetType().GetField("ID").GetValue(item));
                 string reason = canDelete == null ? "" : canDelete(id);
                 if (string.IsNullOrEmpty(reason))
                 {
