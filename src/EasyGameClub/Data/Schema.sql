@@ -39,7 +39,7 @@ CREATE TABLE PersonSessions (ID INTEGER PRIMARY KEY, AdvancedHostingExpense DOUB
 CREATE TABLE Banks (ID INTEGER PRIMARY KEY, Name TEXT, FirstAmount DOUBLE DEFAULT 0, Amount DOUBLE DEFAULT 0, No TEXT, Cart TEXT,
   Shaba TEXT, [Desc] TEXT, [Default] INTEGER, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
-INSERT INTO Banks (ID, Name, [Default], UserID) VALUES (0, '%', 1, 1);
+INSERT INTO Banks (ID, Name, [Default], UserID, EditTime) VALUES (0, '%', 1, 1, datetime('now','localtime'));
 CREATE TABLE Payments (ID INTEGER PRIMARY KEY, BankID INTEGER, TransType INTEGER, Name TEXT, Pay DOUBLE DEFAULT 0,
   Receive DOUBLE DEFAULT 0, Cost DOUBLE DEFAULT 0, Income DOUBLE DEFAULT 0, Factor DOUBLE DEFAULT 0, Stock BIT DEFAULT 0);
 CREATE TABLE PaymentDetails (PaymentID INTEGER, BankID INTEGER, FirstAmount DOUBLE DEFAULT 0, Receive DOUBLE DEFAULT 0,
@@ -49,9 +49,9 @@ CREATE TABLE Transfers (ID INTEGER PRIMARY KEY, Amount DOUBLE, SourBankID INTEGE
 CREATE TABLE Persons (ID INTEGER PRIMARY KEY, Code TEXT, Name TEXT, FirstName TEXT, LastName TEXT, Sex TEXT, Tel TEXT, Mobile TEXT,
   Address TEXT, PersonGroupID INTEGER DEFAULT 1, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
   Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
-CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, [User] INTEGER, Status BIT DEFAULT 1,
+CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
-INSERT INTO tbl_PersonGroup (ID, Name, [User]) VALUES (1, 'التصنيف الافتراضي', 1);
+INSERT INTO tbl_PersonGroup (ID, Name, UserID, EditTime) VALUES (1, 'التصنيف الافتراضي', 1, datetime('now','localtime'));
 
 CREATE TABLE Tb_Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
   SumPrice DOUBLE, Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
@@ -109,7 +109,7 @@ CREATE TABLE Reserves (ID INTEGER PRIMARY KEY, GameID INTEGER, PersonID INTEGER,
 
 CREATE TABLE tbl_incomeTypes (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
-INSERT INTO tbl_incomeTypes (ID, Name, UserID) VALUES (1, '', 1);
+INSERT INTO tbl_incomeTypes (ID, Name, UserID, EditTime) VALUES (1, '', 1, datetime('now','localtime'));
 CREATE TABLE incomes (ID INTEGER PRIMARY KEY, Type INTEGER, Date DATETIME, Price DOUBLE, IncomeType INTEGER, BankInfo INTEGER,
   IncomeDesc TEXT, EditTime DATETIME, RegUser INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE ct_CostType (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, OperUserID INTEGER, Status BIT DEFAULT 1,
