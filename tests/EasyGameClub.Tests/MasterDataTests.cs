@@ -325,10 +325,9 @@ namespace EasyGameClub.Tests
             Assert.Equal("باشگاه نمونه", new ProfileForm().Controls.OfType<TextBox>().First(t => t.Name == "txtCompany").Text);
         }
 
-        private static ExcelData PersonSheet(List<ExcelRow> imported)
+        private static ExcelData PersonSheet()
         {
-            return new ExcelData(new string[,] { { "کد", "نام", "مانده", "تاریخ" }, { "0100", "علی", "0", "1402/01/01" } },
-                (rows, update) => { imported.AddRange(rows); rows.ForEach(r => r.AddResult = AddDBResult.Insert); return true; })
+            return new ExcelData(new string[,] { { "کد", "نام", "مانده", "تاریخ" }, { "0100", "علی", "0", "1402/01/01" } }, (rows, update) => true)
             {
                 Fields =
                 {
@@ -338,24 +337,6 @@ namespace EasyGameClub.Tests
                     new ExcelField("تاریخ", true, "", null, ExcelDataType.Date, DateTime.Today)
                 }
             };
-        }
-
-        [Fact]
-        public void ExcelRows_RequiredCellsAndTypesAreChecked_EmptyOptionalCellsTakeTheDefault()
-        {
-            ExcelData data = PersonSheet(new List<ExcelRow>());
-            ExcelRow row = data.ParseRow(new object[] { "0100", "علی", "1,500", "1402/01/01" }, 2);
-            Assert.True(row.IsValid);
-            Assert.Equal(1500d, row.Values[2]);
-            Assert.Equal(new DateTime(2023, 3, 21), row.Values[3]);
-            row = data.ParseRow(new object[] { "0101", null, 20d, null }, 3);
-            Assert.True(row.IsValid);
-            Assert.Equal("", row.Values[1]);
-            Assert.Equal(DateTime.Today, row.Values[3]);
-            Assert.False(data.ParseRow(new object[] { "", "علی", "1", null }, 4).IsValid);
-            row = data.ParseRow(new object[] { "0102", "علی", "یک", null }, 5);
-            Assert.False(row.IsValid);
-            Assert.Contains("مانده", row.Desc);
         }
 
         /// <summary>Writes a one-sheet workbook whose cells are inline strings.</summary>
@@ -377,23 +358,20 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void ExcelImportWizard_ReadsAWorkbook_AndImportsOnlyItsValidRows()
+        public void ExcelImport_ReadsAWorkbook_CheckingRequiredCellsAndTypes()
         {
-            var imported = new List<ExcelRow>();
             string path = Workbook(new[] { "کد", "نام", "مانده", "تاریخ" },
-                new[] { "0100", "علی", "1000", "1402/01/01" },
+                new[] { "0100", "علی", "1,500", "1402/01/01" },
                 new[] { "", "بی کد", "0", "" },
-                new[] { "0101", "سارا", "2000", "" });
-            using (var wizard = new ExcelImportWizardForm(PersonSheet(imported), false))
-            {
-                wizard.Show();
-                wizard.OpenFile(path);
-                Assert.Equal(3, F<DataGridView>(wizard, "grid").Rows.Count);
-                Run(() => Click(wizard, "btnImport"));
-                Assert.Equal(new[] { "علی", "سارا" }, imported.Select(r => r.Values[1]));
-                Assert.Equal(new[] { 2, 4 }, imported.Select(r => r.Number));
-                Assert.False(F<CheckBox>(wizard, "chkUpdate").Visible);
-            }
+                new[] { "0101", "سارا", "یک", "" },
+                new[] { "", "", "", "" },
+                new[] { "0102", "", "2000", "" });
+            List<ExcelRow> rows = ExcelImportWizardForm.ReadRows(path, PersonSheet().Fields);
+            Assert.Equal(new[] { 2, 3, 4, 6 }, rows.Select(r => r.Number));
+            Assert.Equal(new[] { true, false, false, true }, rows.Select(r => r.IsValid));
+            Assert.Equal(new object[] { "0100", "علی", 1500d, new DateTime(2023, 3, 21) }, rows[0].Values);
+            Assert.Equal(DateTime.Today, rows[3].Values[3]);
+            Assert.Contains("مانده", rows[2].Desc);
         }
     }
 }

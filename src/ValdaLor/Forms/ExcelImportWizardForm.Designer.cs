@@ -7,112 +7,129 @@ namespace ValdaLor.Forms
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
-            {
                 components.Dispose();
-            }
             base.Dispose(disposing);
         }
 
-        #region Windows Form Designer generated code
-
         private void InitializeComponent()
         {
-            this.btnOpen = new System.Windows.Forms.Button();
-            this.lblFile = new System.Windows.Forms.Label();
-            this.grid = new System.Windows.Forms.DataGridView();
+            this.lblSample = new System.Windows.Forms.Label();
+            this.lvSample = new System.Windows.Forms.ListView();
             this.chkUpdate = new System.Windows.Forms.CheckBox();
             this.btnImport = new System.Windows.Forms.Button();
+            this.lvResult = new System.Windows.Forms.ListView();
+            this.colRow = new System.Windows.Forms.ColumnHeader();
+            this.colResult = new System.Windows.Forms.ColumnHeader();
+            this.colDesc = new System.Windows.Forms.ColumnHeader();
+            this.colValues = new System.Windows.Forms.ColumnHeader();
+            this.lblSummary = new System.Windows.Forms.Label();
             this.btnClose = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
+            this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.SuspendLayout();
             // 
-            // btnOpen
+            // lblSample
             // 
-            this.btnOpen.Location = new System.Drawing.Point(12, 12);
-            this.btnOpen.Name = "btnOpen";
-            this.btnOpen.Size = new System.Drawing.Size(130, 25);
-            this.btnOpen.TabIndex = 0;
-            this.btnOpen.Text = "انتخاب فایل اکسل";
-            this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
+            this.lblSample.AutoSize = true;
+            this.lblSample.Location = new System.Drawing.Point(12, 9);
+            this.lblSample.Name = "lblSample";
+            this.lblSample.Text = "سطر اول برگه عنوان ستون هاست و ستون ها به این ترتیب خوانده می شوند:";
             // 
-            // lblFile
+            // lvSample
             // 
-            this.lblFile.AutoSize = true;
-            this.lblFile.Location = new System.Drawing.Point(150, 18);
-            this.lblFile.Name = "lblFile";
-            // 
-            // grid
-            // 
-            this.grid.AllowUserToAddRows = false;
-            this.grid.AllowUserToDeleteRows = false;
-            this.grid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.grid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.grid.Location = new System.Drawing.Point(12, 45);
-            this.grid.Name = "grid";
-            this.grid.ReadOnly = true;
-            this.grid.RowHeadersVisible = false;
-            this.grid.Size = new System.Drawing.Size(660, 300);
-            this.grid.TabIndex = 1;
+            this.lvSample.FullRowSelect = true;
+            this.lvSample.GridLines = true;
+            this.lvSample.Location = new System.Drawing.Point(12, 30);
+            this.lvSample.Name = "lvSample";
+            this.lvSample.Size = new System.Drawing.Size(660, 90);
+            this.lvSample.TabIndex = 0;
+            this.lvSample.View = System.Windows.Forms.View.Details;
             // 
             // chkUpdate
             // 
-            this.chkUpdate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.chkUpdate.AutoSize = true;
-            this.chkUpdate.Location = new System.Drawing.Point(12, 357);
+            this.chkUpdate.Location = new System.Drawing.Point(12, 132);
             this.chkUpdate.Name = "chkUpdate";
-            this.chkUpdate.TabIndex = 2;
-            this.chkUpdate.Text = "موارد موجود به روز شوند";
+            this.chkUpdate.TabIndex = 1;
+            this.chkUpdate.Text = "موارد تکراری ویرایش شوند";
             // 
             // btnImport
             // 
-            this.btnImport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnImport.Enabled = false;
-            this.btnImport.Location = new System.Drawing.Point(486, 353);
+            this.btnImport.Location = new System.Drawing.Point(512, 128);
             this.btnImport.Name = "btnImport";
-            this.btnImport.Size = new System.Drawing.Size(100, 25);
-            this.btnImport.TabIndex = 3;
-            this.btnImport.Text = "ورود اطلاعات";
+            this.btnImport.Size = new System.Drawing.Size(160, 26);
+            this.btnImport.TabIndex = 2;
+            this.btnImport.Text = "انتخاب فایل و ورود اطلاعات";
             this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
+            // 
+            // lvResult
+            // 
+            this.lvResult.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.colRow, this.colResult, this.colDesc, this.colValues });
+            this.lvResult.FullRowSelect = true;
+            this.lvResult.GridLines = true;
+            this.lvResult.Location = new System.Drawing.Point(12, 162);
+            this.lvResult.Name = "lvResult";
+            this.lvResult.Size = new System.Drawing.Size(660, 220);
+            this.lvResult.TabIndex = 3;
+            this.lvResult.View = System.Windows.Forms.View.Details;
+            this.colRow.Text = "سطر";
+            this.colRow.Width = 50;
+            this.colResult.Text = "نتیجه";
+            this.colResult.Width = 110;
+            this.colDesc.Text = "توضیحات";
+            this.colDesc.Width = 160;
+            this.colValues.Text = "مقادیر";
+            this.colValues.Width = 330;
+            // 
+            // lblSummary
+            // 
+            this.lblSummary.AutoSize = true;
+            this.lblSummary.Location = new System.Drawing.Point(12, 394);
+            this.lblSummary.Name = "lblSummary";
             // 
             // btnClose
             // 
-            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnClose.Location = new System.Drawing.Point(592, 353);
+            this.btnClose.Location = new System.Drawing.Point(592, 390);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(80, 25);
+            this.btnClose.Size = new System.Drawing.Size(80, 26);
             this.btnClose.TabIndex = 4;
             this.btnClose.Text = "بستن";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // openFileDialog
+            // 
+            this.openFileDialog.Filter = "Excel (*.xlsx;*.xls)|*.xlsx;*.xls";
             // 
             // ExcelImportWizardForm
             // 
-            this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(684, 390);
-            this.Controls.Add(this.btnOpen);
-            this.Controls.Add(this.lblFile);
-            this.Controls.Add(this.grid);
+            this.ClientSize = new System.Drawing.Size(684, 428);
+            this.Controls.Add(this.lblSample);
+            this.Controls.Add(this.lvSample);
             this.Controls.Add(this.chkUpdate);
             this.Controls.Add(this.btnImport);
+            this.Controls.Add(this.lvResult);
+            this.Controls.Add(this.lblSummary);
             this.Controls.Add(this.btnClose);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ExcelImportWizardForm";
-            this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "ورود اطلاعات از اکسل";
-            ((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        #endregion
-
-        private System.Windows.Forms.Button btnOpen;
-        private System.Windows.Forms.Label lblFile;
-        private System.Windows.Forms.DataGridView grid;
+        private System.Windows.Forms.Label lblSample;
+        private System.Windows.Forms.ListView lvSample;
         private System.Windows.Forms.CheckBox chkUpdate;
         private System.Windows.Forms.Button btnImport;
+        private System.Windows.Forms.ListView lvResult;
+        private System.Windows.Forms.ColumnHeader colRow;
+        private System.Windows.Forms.ColumnHeader colResult;
+        private System.Windows.Forms.ColumnHeader colDesc;
+        private System.Windows.Forms.ColumnHeader colValues;
+        private System.Windows.Forms.Label lblSummary;
         private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
     }
 }
