@@ -145,6 +145,23 @@ namespace EasyGameClub.Tests
             Assert.Equal("اجاره", F<TextBox>(form, "txtName").Text);
             Name("اجاره سالن")(form);
             Assert.Equal("اجاره سالن", CostType.Get(id).Name);
+
+            CostType.Insert(new CostType(0, "برق"));
+            Utils.OpenConnection();
+            Data.DataAccess.ExecuteNonQuery("INSERT INTO Cost (ID, CostTypeID, Price) VALUES (1, " + id + ", 1000)");
+            Data.DataAccess.Connection.Close();
+            using (var list = new CostTypeListForm())
+            {
+                list.Show();
+                List<string> messages = new List<string>();
+                foreach (int row in new[] { 1, 0 })
+                {
+                    Select(list, row);
+                    messages.AddRange(Run(() => Click(list, "btnDelete")));
+                }
+                Assert.Contains(messages, m => m.Contains("اجاره سالن"));
+                Assert.Equal(new[] { "اجاره سالن" }, CostType.GetList((bool?)null).Select(c => c.Name));
+            }
         }
 
         [Fact]
@@ -212,6 +229,21 @@ namespace EasyGameClub.Tests
             Assert.Equal("09350000000", Person.Get(person.ID).Mobile);
             using (var card = new ShowPersonForm(person.ID))
                 Assert.Equal("اعضای ویژه", F<TextBox>(card, "txtGroup").Text);
+
+            using (var list = new PersonGroupListForm())
+            {
+                list.Show();
+                Run(() => Click(list, "btnAdd"), Name("مهمان"));
+                var messages = new List<string>();
+                foreach (int row in new[] { 2, 1, 0 })
+                {
+                    Select(list, row);
+                    messages.AddRange(Run(() => Click(list, "btnDelete")));
+                }
+                Assert.Contains(messages, m => m.Contains("عضو دارد"));
+                Assert.Contains(messages, m => m.Contains("گروه پیش فرض"));
+                Assert.Equal(new[] { 1, vip.ID }, PersonGroup.GetList().Select(g => g.ID));
+            }
         }
 
         [Fact]
