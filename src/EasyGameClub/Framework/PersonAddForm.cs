@@ -74,7 +74,7 @@ namespace EasyGameClub.Framework
             return Spec.CurrentDirectory + @"\" + Spec.PicDir + @"\" + id + ".jpg";
         }
 
-        private static System.Drawing.Image LoadImage(string path)
+        internal static System.Drawing.Image LoadImage(string path)
         {
             return System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
         }

@@ -24,7 +24,7 @@ namespace EasyGameClub.Framework
                 : Utils.ToNumberString(person.PreDebt, true);
             txtDesc.Text = person.Desc;
             if (File.Exists(PersonAddForm.PhotoPath(id)))
-                picPhoto.ImageLocation = PersonAddForm.PhotoPath(id);
+                picPhoto.Image = PersonAddForm.LoadImage(PersonAddForm.PhotoPath(id));
         }
     }
 }
