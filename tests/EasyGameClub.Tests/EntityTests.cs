@@ -131,7 +131,7 @@ namespace EasyGameClub.Tests
             Assert.Equal(3, Bank.GetList().Count);
             var t = Transfer.Insert(new Transfer(0, "") { Date = DateTime.Today, Amount = 200, SourceBank = new Bank(a, ""), DestinationBank = new Bank(b, "") });
             Assert.Single(Transfer.GetList(new SearchFilter { BankID = b }));
-            Assert.Equal(BankDeleteState.HasTrans, Bank.Delete(a, true));
+            Assert.Equal(BankDeleteState.HasTrans | BankDeleteState.HasPay, Bank.Delete(a, true));
             Transfer.Delete(t);
             Assert.Equal(BankDeleteState.OK, Bank.Delete(a, true));
             Assert.Null(Bank.Get(a));
@@ -248,6 +248,32 @@ namespace EasyGameClub.Tests
             Assert.Equal(DeleteStates.OK, Factor.Delete(id, true));
             Assert.Null(Factor.Get(id));
             Assert.Empty(FactorGame.GetList(id));
+        }
+
+        [Fact]
+        public void PanelSettingsAndReminder_SaveAndReadBack()
+        {
+            PanelSettings.Read();
+            Assert.Equal(3, PanelSettings.Rows);
+            PanelSettings.Rows = 5;
+            PanelSettings.BackColor = System.Drawing.Color.FromArgb(30, 60, 90);
+            PanelSettings.AlarmEnable = true;
+            PanelSettings.Save();
+            PanelSettings.Rows = 0;
+            PanelSettings.Read();
+            Assert.Equal(5, PanelSettings.Rows);
+            Assert.Equal(90, PanelSettings.BackColor.B);
+            Assert.True(PanelSettings.AlarmEnable);
+
+            var person = Person.Insert(new Person(0, "9", "کاوه", "کاوه", "", ""));
+            Assert.False(Reminder.HasReminder());
+            var id = Reminder.Insert(new Reminder { PersonID = person, Name = "تولد", Date = DateTime.Today.AddDays(2), Status = true });
+            Assert.False(Reminder.HasReminder());
+            var reminder = Reminder.Get(person, "تولد");
+            reminder.Date = DateTime.Today;
+            Reminder.Update(reminder);
+            Assert.True(Reminder.HasReminder());
+            Assert.Equal(PersonDeleteState.ReminderError, Person.CanDelete(person));
         }
     }
 }
