@@ -5,7 +5,8 @@
 -- Where one table stands under several names, the entity class that writes it names it.
 
 CREATE TABLE Users (ID INTEGER PRIMARY KEY, UserName TEXT, Password TEXT, Name TEXT, txtUsername TEXT, txtPatterns TEXT,
-  Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  USR_ID INTEGER AS (ID), USR_NAM TEXT AS (UserName));
 INSERT INTO Users (ID, UserName, Password) VALUES (1, 'admin', '');
 
 CREATE TABLE Config (ID INTEGER PRIMARY KEY, UserName TEXT, Password TEXT, URL TEXT, Company TEXT, CompanySlogan TEXT, Picture TEXT);
@@ -31,6 +32,8 @@ CREATE TABLE LocalServer (Path TEXT, State BIT DEFAULT 0);
 CREATE TABLE Software_Version (ID INTEGER PRIMARY KEY, Version TEXT);
 CREATE TABLE MonetaryUnit (ID INTEGER PRIMARY KEY, Name TEXT);
 CREATE TABLE Class_CodingDate (ID INTEGER PRIMARY KEY, Description TEXT);
+-- The game panel's settings (PanelSettings): rows#cols#red#green#blue#back image#image layout#alarm.
+INSERT INTO Class_CodingDate (ID, Description) VALUES (4, '3#4#255#255#255#False#0#False');
 CREATE TABLE App (HS TEXT);
 INSERT INTO App (HS) VALUES ('');
 CREATE TABLE GeneralHolidays (Name TEXT, BeginDate DATETIME, EndDate DATETIME);
@@ -44,23 +47,32 @@ CREATE TABLE PersonSessions (ID INTEGER PRIMARY KEY, AdvancedHostingExpense DOUB
 CREATE TABLE Banks (ID INTEGER PRIMARY KEY, Name TEXT, FirstAmount DOUBLE DEFAULT 0, Amount DOUBLE DEFAULT 0, No TEXT, Cart TEXT,
   Shaba TEXT, [Desc] TEXT, [Default] INTEGER, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
-INSERT INTO Banks (ID, Name, [Default], UserID) VALUES (0, '%', 1, 1);
-CREATE TABLE Payments (ID INTEGER PRIMARY KEY, BankID INTEGER, TransType INTEGER, Name TEXT, Pay DOUBLE DEFAULT 0,
-  Receive DOUBLE DEFAULT 0, Cost DOUBLE DEFAULT 0, Income DOUBLE DEFAULT 0, Factor DOUBLE DEFAULT 0, Stock BIT DEFAULT 0);
-CREATE TABLE PaymentDetails (PaymentID INTEGER, BankID INTEGER, FirstAmount DOUBLE DEFAULT 0, Receive DOUBLE DEFAULT 0,
-  Pay DOUBLE DEFAULT 0, Cost DOUBLE DEFAULT 0, Income DOUBLE DEFAULT 0, Factor DOUBLE DEFAULT 0);
-CREATE TABLE Transfers (ID INTEGER PRIMARY KEY, Amount DOUBLE, SourBankID INTEGER, DesBankID INTEGER);
+INSERT INTO Banks (ID, Name, [Default], EditTime, UserID) VALUES (0, '%', 1, datetime('now','localtime'), 1);
+CREATE TABLE Transfers (ID INTEGER PRIMARY KEY, Name TEXT, [Date] DATETIME, Amount DOUBLE, SourBankID INTEGER, DesBankID INTEGER,
+  [Desc] TEXT, EditTime DATETIME, UserID INTEGER, RegTime DATETIME DEFAULT (datetime('now','localtime')));
 
 CREATE TABLE Persons (ID INTEGER PRIMARY KEY, Code TEXT, Name TEXT, FirstName TEXT, LastName TEXT, Sex TEXT, Tel TEXT, Mobile TEXT,
-  Address TEXT, PersonGroupID INTEGER DEFAULT 1, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
-  Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
-CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, [User] INTEGER, Status BIT DEFAULT 1,
+  Address TEXT, Birthday DATETIME, PersonType TEXT, PersonGroupID INTEGER DEFAULT 1, PreDebt DOUBLE DEFAULT 0, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
+  Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), PRS_ID INTEGER AS (ID), PRS_NAM TEXT AS (Name));
+CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
-INSERT INTO tbl_PersonGroup (ID, Name, [User]) VALUES (1, 'التصنيف الافتراضي', 1);
+INSERT INTO tbl_PersonGroup (ID, Name, EditTime, UserID) VALUES (1, 'التصنيف الافتراضي', datetime('now','localtime'), 1);
+CREATE TABLE Reminders (ID INTEGER PRIMARY KEY, Name TEXT, PersonID INTEGER, [Date] DATETIME, [Desc] TEXT, Status BIT DEFAULT 1);
 
-CREATE TABLE Tb_Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
-  SumPrice DOUBLE, Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
+CREATE TABLE Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
+  Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
   [User] INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), Struct2 INTEGER);
+-- The invoices are read with their person and bank.
+-- SumPrice is the bill's total: its game, product and service lines, less the discount, plus the tax.
+CREATE VIEW Tb_Factor AS SELECT f.ID, f.Name, f.Person, f.Date, f.Discount, f.Tax, f.Price,
+  ifnull((SELECT SUM(Price) FROM FactorGame WHERE FactorID = f.ID AND Deleted = 0), 0.0)
+  + ifnull((SELECT SUM(FTP_CNT * FTP_UNT_PRC) FROM FactorProducts WHERE FTP_FCT_ID = f.ID AND FTP_DEL = 0), 0.0)
+  + ifnull((SELECT SUM(Count * UnitPrice) FROM FactorService WHERE FactorID = f.ID AND Deleted = 0), 0.0)
+  - ifnull(f.Discount, 0.0) + ifnull(f.Tax, 0.0) AS SumPrice,
+  f.Type, f.FactorType, f.Description, f.PayType, f.Bank, f.ReceiveID, f.EditTime, f.[User], f.Deleted, f.RegTime, f.Struct2,
+  p.Name AS PersonName, p.Tel, p.Mobile, p.Address, b.Name AS [Bank.Name]
+  FROM Factor f LEFT JOIN Persons p ON p.ID = f.Person LEFT JOIN Banks b ON b.ID = f.Bank;
+CREATE TRIGGER Tb_Factor_Type INSTEAD OF UPDATE OF Type ON Tb_Factor BEGIN UPDATE Factor SET Type = NEW.Type WHERE ID = OLD.ID; END;
 CREATE TABLE Tb_FactorTemp (ID INTEGER PRIMARY KEY);
 CREATE TABLE tb_FactorPlayedTableNo (FactorTemp INTEGER, PlayedTableNo INTEGER);
 CREATE TABLE FactorInfo (Factor INTEGER);
@@ -75,7 +87,6 @@ CREATE TABLE GameType (ID INTEGER PRIMARY KEY, Name TEXT, ComputeType TEXT, Comp
   MinTime INTEGER DEFAULT 0, MinPlayerCount INTEGER DEFAULT 0, IncreasePercent DOUBLE DEFAULT 0, SpecPrice DOUBLE, SpecFrom INTEGER,
   SpecTo INTEGER, HolidayPrice DOUBLE, HolidaySpecPrice DOUBLE, HolidaySpecFrom INTEGER, HolidaySpecTo INTEGER, [Desc] TEXT,
   EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1, RegTime DATETIME DEFAULT (datetime('now','localtime')));
-CREATE TABLE GameAccount (ID INTEGER PRIMARY KEY, GameTypeID INTEGER);
 CREATE TABLE gameTypePrice (id INTEGER PRIMARY KEY, gameTypeID INTEGER, personCount INTEGER, price DOUBLE, name TEXT, [desc] TEXT,
   regTime DATETIME, editTime DATETIME DEFAULT (datetime('now','localtime')), userID INTEGER);
 CREATE TABLE games (ID INTEGER PRIMARY KEY, Name TEXT, GameTypeID INTEGER, GameName TEXT, MaxPlayerCount INTEGER, PlayerCount INTEGER,
@@ -100,35 +111,134 @@ CREATE VIEW VW_FactorGame AS SELECT fg.*, f.Date AS G_FactorDate, f.Person AS F_
 CREATE TABLE ServiceGames (ID INTEGER PRIMARY KEY, Name TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT, PC TEXT, EditTime DATETIME,
   UserInfo INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE FactorService (ID INTEGER PRIMARY KEY, FactorID INTEGER, ServiceID INTEGER, Count DOUBLE, UnitPrice DOUBLE,
-  EditTime DATETIME, UserID INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  EditTime DATETIME, UserID INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  FactorName TEXT, Date DATETIME, PersonID INTEGER, PersonName TEXT, ServiceName TEXT);
+-- A service line is read with its invoice's number, date and person, and its service's name.
+CREATE TRIGGER FactorService_Names AFTER INSERT ON FactorService BEGIN UPDATE FactorService SET
+  FactorName = (SELECT Name FROM Factor WHERE ID = NEW.FactorID), Date = (SELECT Date FROM Factor WHERE ID = NEW.FactorID),
+  PersonID = (SELECT Person FROM Factor WHERE ID = NEW.FactorID), PersonName = (SELECT PersonName FROM Tb_Factor WHERE ID = NEW.FactorID),
+  ServiceName = (SELECT Name FROM ServiceGames WHERE ID = NEW.ServiceID) WHERE ID = NEW.ID; END;
+CREATE TRIGGER FactorService_Names_Edit AFTER UPDATE OF FactorID, ServiceID ON FactorService BEGIN UPDATE FactorService SET
+  FactorName = (SELECT Name FROM Factor WHERE ID = NEW.FactorID), Date = (SELECT Date FROM Factor WHERE ID = NEW.FactorID),
+  PersonID = (SELECT Person FROM Factor WHERE ID = NEW.FactorID), PersonName = (SELECT PersonName FROM Tb_Factor WHERE ID = NEW.FactorID),
+  ServiceName = (SELECT Name FROM ServiceGames WHERE ID = NEW.ServiceID) WHERE ID = NEW.ID; END;
+CREATE TRIGGER Factor_ServiceLines AFTER UPDATE ON Factor BEGIN UPDATE FactorService SET FactorName = NEW.Name, Date = NEW.Date,
+  PersonID = NEW.Person, PersonName = (SELECT Name FROM Persons WHERE ID = NEW.Person) WHERE FactorID = NEW.ID; END;
+CREATE TRIGGER ServiceGames_Name AFTER UPDATE OF Name ON ServiceGames BEGIN UPDATE FactorService SET ServiceName = NEW.Name WHERE ServiceID = NEW.ID; END;
 CREATE TABLE Units (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, EditUserID INTEGER, Status BIT DEFAULT 1,
-  RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  RegTime DATETIME DEFAULT (datetime('now','localtime')), UNT_ID INTEGER AS (ID), UNT_NAM TEXT AS (Name));
 CREATE TABLE Products (Id INTEGER PRIMARY KEY, Name TEXT, UnitId INTEGER, Serial TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT,
-  EditTime DATETIME, UserId INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, regtime DATETIME DEFAULT (datetime('now','localtime')));
+  EditTime DATETIME, UserId INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, regtime DATETIME DEFAULT (datetime('now','localtime')),
+  UnitName TEXT, PDT_ID INTEGER AS (Id), PDT_NAM TEXT AS (Name));
+-- A product is read with the name of its unit.
+CREATE TRIGGER Products_UnitName AFTER INSERT ON Products
+  BEGIN UPDATE Products SET UnitName = (SELECT Name FROM Units WHERE ID = NEW.UnitId) WHERE Id = NEW.Id; END;
+CREATE TRIGGER Products_UnitName_Edit AFTER UPDATE OF UnitId ON Products
+  BEGIN UPDATE Products SET UnitName = (SELECT Name FROM Units WHERE ID = NEW.UnitId) WHERE Id = NEW.Id; END;
+CREATE TRIGGER Units_Name AFTER UPDATE OF Name ON Units BEGIN UPDATE Products SET UnitName = NEW.Name WHERE UnitId = NEW.ID; END;
 CREATE TABLE FactorProducts (FTP_ID INTEGER PRIMARY KEY, FTP_FCT_ID INTEGER, FTP_PDT_ID INTEGER, FTP_UNT_ID INTEGER, FTP_NAM TEXT,
   FTP_CNT DOUBLE, FTP_UNT_PRC DOUBLE, FTP_EDT_TIM DATETIME, FTP_USR_ID INTEGER, FTP_DEL BIT DEFAULT 0,
   FTP_RGT_TIM DATETIME DEFAULT (datetime('now','localtime')));
+-- A product line is in the unit of its product.
+CREATE TRIGGER FactorProducts_Unit AFTER INSERT ON FactorProducts WHEN NEW.FTP_UNT_ID IS NULL
+  BEGIN UPDATE FactorProducts SET FTP_UNT_ID = (SELECT UnitId FROM Products WHERE Id = NEW.FTP_PDT_ID) WHERE FTP_ID = NEW.FTP_ID; END;
 CREATE TABLE Reserves (ID INTEGER PRIMARY KEY, GameID INTEGER, PersonID INTEGER, Date DATETIME, Time INTEGER, [Desc] TEXT,
   EditDate DATETIME, EditUser INTEGER, Status BIT DEFAULT 1, RegDate DATETIME DEFAULT (datetime('now','localtime')),
   RegUser INTEGER, DelDate DATETIME);
+-- The one who registers a reservation is the one who writes it first.
+CREATE TRIGGER Reserves_RegUser AFTER INSERT ON Reserves WHEN NEW.RegUser IS NULL
+  BEGIN UPDATE Reserves SET RegUser = NEW.EditUser WHERE ID = NEW.ID; END;
 
 CREATE TABLE tbl_incomeTypes (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
-INSERT INTO tbl_incomeTypes (ID, Name, UserID) VALUES (1, '', 1);
+INSERT INTO tbl_incomeTypes (ID, Name, EditTime, UserID) VALUES (1, '', datetime('now','localtime'), 1);
 CREATE TABLE incomes (ID INTEGER PRIMARY KEY, Type INTEGER, Date DATETIME, Price DOUBLE, IncomeType INTEGER, BankInfo INTEGER,
-  IncomeDesc TEXT, EditTime DATETIME, RegUser INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  IncomeDesc TEXT, EditTime DATETIME, RegUser INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  Title TEXT, BankTitle TEXT);
+-- An income is read with the names of its type and bank.
+CREATE TRIGGER incomes_Titles AFTER INSERT ON incomes BEGIN UPDATE incomes SET Title = (SELECT Name FROM tbl_incomeTypes WHERE ID = NEW.Type),
+  BankTitle = (SELECT Name FROM Banks WHERE ID = NEW.BankInfo) WHERE ID = NEW.ID; END;
+CREATE TRIGGER incomes_Titles_Edit AFTER UPDATE OF Type, BankInfo ON incomes BEGIN UPDATE incomes SET Title = (SELECT Name FROM tbl_incomeTypes WHERE ID = NEW.Type),
+  BankTitle = (SELECT Name FROM Banks WHERE ID = NEW.BankInfo) WHERE ID = NEW.ID; END;
+CREATE TRIGGER tbl_incomeTypes_Name AFTER UPDATE OF Name ON tbl_incomeTypes BEGIN UPDATE incomes SET Title = NEW.Name WHERE Type = NEW.ID; END;
+CREATE TRIGGER Banks_Name AFTER UPDATE OF Name ON Banks BEGIN UPDATE incomes SET BankTitle = NEW.Name WHERE BankInfo = NEW.ID; END;
 CREATE TABLE ct_CostType (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, OperUserID INTEGER, Status BIT DEFAULT 1,
   Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE Cost (ID INTEGER PRIMARY KEY, CostTypeID INTEGER, Date DATETIME, Price DOUBLE, Type INTEGER, BankID INTEGER,
   [Desc] TEXT, EditTime DATETIME, EditUserID INTEGER, UserID INTEGER, Deleted BIT DEFAULT 0,
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
+-- A cost is read with the user who registered it: the one who writes it first.
+CREATE TRIGGER Cost_UserID AFTER INSERT ON Cost WHEN NEW.UserID IS NULL BEGIN UPDATE Cost SET UserID = NEW.EditUserID WHERE ID = NEW.ID; END;
 CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_PRC DOUBLE, Pay_TYP INTEGER, BnkLoc_ID INTEGER,
   Pay_DSC TEXT, Pay_TME DATETIME, Pay_USR INTEGER, Pay_DEL BIT DEFAULT 0, Pay_TRG DATETIME DEFAULT (datetime('now','localtime')));
 -- Receive.cs reads "select * from Receive" by column position, so the columns stand in that order.
 CREATE TABLE Receive (ReceiveID INTEGER PRIMARY KEY, ReceiveNo TEXT, PersonInfoId INTEGER, ReceiveDate DATETIME, ReceivePrice DOUBLE,
   ReceiveDesc TEXT, ReceiveType INTEGER, PersonCode TEXT, PersonName TEXT, PersonMobile TEXT, PersonGroupInfoId INTEGER,
   PersonGroupName TEXT, BankInfoId INTEGER, BankName TEXT, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
-  ReceiveEditTime DATETIME, UserInfoId INTEGER);
+  ReceiveEditTime DATETIME, UserInfoId INTEGER, FactorID INTEGER, ID INTEGER AS (ReceiveID));
+-- The cash-box receipts of the invoices (Factor.cs), and those of the temporary invoices, in the same column order.
+CREATE TABLE tb_Receive (ID INTEGER PRIMARY KEY, AccountID INTEGER, KasriID INTEGER, Type INTEGER, PersonID INTEGER,
+  PersonAccount INTEGER, TotalPrice DOUBLE, PlusOrMinus INTEGER, Num1 DOUBLE, Num2 DOUBLE, Num3 DOUBLE, Num4 DOUBLE, Text1 TEXT,
+  Text2 TEXT, Text3 TEXT, Text4 TEXT, Date DATETIME, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME,
+  [User] INTEGER, FactorID INTEGER, Deleted BIT DEFAULT 0, BankName TEXT, BranchName TEXT, ReceiveDate DATETIME);
+CREATE TABLE ReceiveTemp (ID INTEGER PRIMARY KEY, AccountID INTEGER, KasriID INTEGER, Type INTEGER, PersonID INTEGER,
+  PersonAccount INTEGER, TotalPrice DOUBLE, PlusOrMinus INTEGER, Num1 DOUBLE, Num2 DOUBLE, Num3 DOUBLE, Num4 DOUBLE, Text1 TEXT,
+  Text2 TEXT, Text3 TEXT, Text4 TEXT, Date DATETIME, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME,
+  [User] INTEGER, FactorID INTEGER, Deleted BIT DEFAULT 0, BankName TEXT, BranchName TEXT, ReceiveDate DATETIME);
+
+-- Other names of the tables above, as their readers name them (the table has the name its writer uses).
+CREATE VIEW [user] AS SELECT * FROM Users;
+CREATE VIEW tbl_Person AS SELECT * FROM Persons;
+CREATE VIEW tbl_incomes AS SELECT ID, Type AS IncomeTypeID, Date, Price, BankInfo, Deleted FROM incomes;
+CREATE VIEW tblCost AS SELECT * FROM Cost;
+CREATE VIEW ct_Cost AS SELECT CostTypeID, Price AS PayPrice, Date FROM Cost;
+CREATE VIEW tblCostType AS SELECT ID, Name, OperUserID AS UserID, Deleted FROM ct_CostType;
+CREATE VIEW tblBank AS SELECT ID, Name, Deleted FROM Banks;
+-- The cost list joins the bank of a cost through the user of its cost type: here any user works with any bank.
+CREATE VIEW tblUser AS SELECT u.ID, b.ID AS BankID, u.UserName AS Username, u.Deleted FROM Users u, Banks b;
+CREATE VIEW game_types AS SELECT *, ComputeByPlayer AS ComputeByPerson, SpecPrice IS NOT NULL AS HaveSpec,
+  HolidayPrice IS NOT NULL AS HaveHoliday, HolidaySpecPrice IS NOT NULL AS HaveHolidaySpec FROM GameType;
+CREATE VIEW Game AS SELECT * FROM games;
+CREATE TRIGGER Game_DeActive INSTEAD OF UPDATE OF DeActive ON Game BEGIN UPDATE games SET DeActive = NEW.DeActive WHERE ID = OLD.ID; END;
+CREATE VIEW GameAccount AS SELECT ID, GameTypeID FROM games WHERE Deleted = 0;
+CREATE VIEW FactorDetails AS SELECT FTP_ID AS ID, FTP_FCT_ID AS FactorID, FTP_PDT_ID AS ProductId FROM FactorProducts;
+CREATE VIEW Factors AS SELECT ID AS FCT_ID, Date AS FCT_DAT, Person AS FCT_PRS_ID, Type AS FCT_TYP FROM Factor;
+CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
+
+-- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
+-- income, a sale, either side of a transfer), with its amount in the column of its kind (a transfer is paid out of
+-- one account and received by the other). In PaymentDetails the amounts that leave the account are negative.
+CREATE VIEW Payments AS
+  SELECT ID, ID AS BankID, 0 AS TransType, Name, 0.0 AS Pay, 0.0 AS Receive, 0.0 AS Cost, 0.0 AS Income, 0.0 AS Factor,
+    1 AS Stock, FirstAmount FROM Banks
+  UNION ALL SELECT 1000000 + ReceiveID, BankInfoId, 0, PersonName, 0.0, ReceivePrice, 0.0, 0.0, 0.0, 0, 0.0 FROM Receive WHERE Deleted = 0
+  UNION ALL SELECT 2000000 + ID, BnkLoc_ID, 0, Pay_DSC, Pay_PRC, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Pay WHERE Pay_DEL = 0
+  UNION ALL SELECT 3000000 + ID, BankID, 0, [Desc], 0.0, 0.0, Price, 0.0, 0.0, 0, 0.0 FROM Cost WHERE Deleted = 0
+  UNION ALL SELECT 4000000 + ID, BankInfo, 0, IncomeDesc, 0.0, 0.0, 0.0, Price, 0.0, 0, 0.0 FROM incomes WHERE Deleted = 0
+  UNION ALL SELECT 5000000 + ID, Bank, 0, Name, 0.0, 0.0, 0.0, 0.0, Price, 0, 0.0 FROM Factor WHERE Deleted = 0
+  UNION ALL SELECT 6000000 + ID, SourBankID, 0, Name, Amount, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers
+  UNION ALL SELECT 7000000 + ID, DesBankID, 0, Name, 0.0, Amount, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers;
+CREATE VIEW PaymentDetails AS SELECT ID AS PaymentID, BankID, FirstAmount, Receive, -Pay AS Pay, -Cost AS Cost, Income, Factor
+  FROM Payments;
+
+-- The persons' accounts as the debtors and creditors list reads them: money received from a person (kind 1), paid
+-- to him (kind 2), and his bills (kind 3). Each person has a zero row of every kind, so that his sums are
+-- money (a Double) even when he has no movement.
+CREATE VIEW TbPersons AS SELECT ID, Code AS PersonCode, PersonType, Name, FirstName, LastName, Sex, Tel, Mobile, '' AS Fax,
+  '' AS Email, Address, [Desc], PreDebt, PersonGroupID, Status AS State, RegTime AS RecordTime FROM Persons WHERE Deleted = 0;
+CREATE VIEW TbPersonGroups AS SELECT ID, Name FROM tbl_PersonGroup;
+CREATE VIEW TbPersonPayments AS
+  SELECT PersonInfoId AS PersonID, ReceivePrice AS SumAmount, 1 AS FactorKind FROM Receive WHERE Deleted = 0
+  UNION ALL SELECT Per_ID, Pay_PRC, 2 FROM Pay WHERE Pay_DEL = 0
+  UNION ALL SELECT Person, Price, 3 FROM Factor WHERE Deleted = 0
+  UNION ALL SELECT ID, 0.0, 1 FROM Persons UNION ALL SELECT ID, 0.0, 2 FROM Persons UNION ALL SELECT ID, 0.0, 3 FROM Persons;
+CREATE VIEW TbClassPersons AS SELECT ID AS PersonID, 0.0 AS ClassPrice FROM Persons;
+CREATE VIEW TbPersonCommerces AS SELECT ID AS PersonID, 0.0 AS QuantityValue, 0.0 AS MoneyValue, 0 AS FactorKind FROM Persons
+  UNION ALL SELECT ID, 0.0, 0.0, 1 FROM Persons;
+
+-- The book of another edition that the profit lists read; the game club writes none of it.
+CREATE TABLE tbl_Footpath (ID INTEGER PRIMARY KEY, Title TEXT);
+CREATE TABLE tbl_BookKeeper (ID INTEGER PRIMARY KEY, FootpathID INTEGER, Debit DOUBLE, Note TEXT, RegTime DATETIME);
 
 -- Saved queries read by the reports whose sources the code does not name: their shape only.
 CREATE VIEW v_Finance_all AS SELECT '' AS Name, '' AS Code, '' AS OperationType, NULL AS Date, '' AS f_Date, '' AS Brief,
