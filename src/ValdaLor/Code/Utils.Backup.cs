@@ -117,16 +117,20 @@ namespace ValdaLor.Code
         }
 
         /// <summary>
-        /// Compacts the database file (SQLite's VACUUM, as the Access engine's compaction) on a
-        /// connection of its own; the shared connection is closed first.
+        /// Compacts the database file (SQLite's VACUUM, as the Access engine's compaction). The
+        /// shared connection is closed first and after.
         /// </summary>
         public static void CompactAccessDB()
         {
             DataAccess.Connection.Close();
-            using (var connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + Spec.DBName + ";Jet OLEDB:Database Password=" + Spec.DBPass))
+            DataAccess.Connection.Open();
+            try
             {
-                connection.Open();
-                new OleDbCommand("VACUUM", connection).ExecuteNonQuery();
+                new OleDbCommand("VACUUM", DataAccess.Connection).ExecuteNonQuery();
+            }
+            finally
+            {
+                DataAccess.Connection.Close();
             }
         }
 
