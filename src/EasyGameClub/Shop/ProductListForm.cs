@@ -62,7 +62,7 @@ namespace EasyGameClub.Shop
             {
                 return;
             }
-            if (new ProductAddForm().ShowDialog() == DialogResult.OK)
+            if (new ProductAddForm(0).ShowDialog() == DialogResult.OK)
 
             {
                 FillMethod();

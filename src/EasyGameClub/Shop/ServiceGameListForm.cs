@@ -29,7 +29,7 @@ namespace EasyGameClub.Shop
         /// </summary>
         protected override void FillMethod()		//重写
         {
-            myItems = ServiceGame.GetList(null);
+            myItems = ServiceGame.GetList((bool?)null);
             listView1.SetObjects(myItems);
 			// The count is taken after SetObjects, so it matches the rows shown.
 			statusCount.Text = myItems.Count.ToString().ChineseToTradition();
