@@ -159,5 +159,13 @@ namespace EasyGameClub.Tests
             Assert.Contains(CostType.GetList(true), x => x.ID == cost);
             Assert.Contains(Game.GetList(true), x => x.ID == game);
         }
+
+        [Fact]
+        public void GameName_TakenByAnotherTable_IsADuplicate()
+        {
+            var game = Game.Insert(new Game(0, "میز 7") { GameTypeInfo = new GameType(GameType.Insert(new GameType(0, "پینگ پنگ")), "") });
+            Assert.True(Game.CheckDuplicate(0, " میز 7"));
+            Assert.False(Game.CheckDuplicate(game, "میز 7"));
+        }
     }
 }

@@ -130,7 +130,8 @@ namespace ValdaLor.Code
 
         /// <summary>
         /// True when another row of the table (its idColumn not equal to id) has value in column.
-        /// An empty column name checks nothing and gives false.
+        /// An empty column name checks nothing and gives false. idColumn may also be a condition that
+        /// the id completes ("and Deleted=False and ID!=").
         /// </summary>
         public static bool CheckDuplicate(string table, string column, string value, string idColumn, int id)
         {
@@ -139,6 +140,12 @@ namespace ValdaLor.Code
             var opened = DataAccess.OpenIfClosed();
             try
             {
+                if (idColumn.TrimStart().StartsWith("and ", StringComparison.OrdinalIgnoreCase))
+                {
+                    var cmd = new OleDbCommand("SELECT COUNT(*) FROM " + table + " WHERE " + column + " = ? " + idColumn + id, DataAccess.Connection);
+                    cmd.Parameters.AddWithValue("@" + column, value);
+                    return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+                }
                 return DataAccess.Exists(table, column, value, idColumn, id, true);
             }
             finally
