@@ -167,12 +167,12 @@ namespace EasyGameClub
 
         public static List<Factor> GetList()
         {
-            return GetList(new SearchFilter() { FactorType = Constants.FactorPatterns.Sell.ToString() });
+            return GetList(new SearchFilter() { FactorType = Constants.FactorPatterns.Sell.Text() });
         }
 
         public static List<Factor> GetList(DateTime? from, DateTime? to)
         {
-            return GetList(new SearchFilter() { DateFrom = from, DateTo = to, FactorType = Constants.FactorPatterns.Sell.ToString() });
+            return GetList(new SearchFilter() { DateFrom = from, DateTo = to, FactorType = Constants.FactorPatterns.Sell.Text() });
         }
 
         public static List<Factor> GetList(DateTime? from, DateTime? to, string factorType)
@@ -213,8 +213,8 @@ namespace EasyGameClub
             // filters always begin with " And". The date condition is added after Order By and
             // gets its parameters from DateFrom and DateTo.
             var rd = Utils.GetDateCmd("Select * From Tb_Factor" +
-                                      ((sf.FactorType == Constants.FactorPatterns.Sell.ToString() ||
-                                        sf.FactorType == Constants.FactorPatterns.Buy.ToString())
+                                      ((sf.FactorType == Constants.FactorPatterns.Sell.Text() ||
+                                        sf.FactorType == Constants.FactorPatterns.Buy.Text())
                                            ? " Where Type='" + sf.FactorType + "'"
                                            : "") +
                                       (!sf.PersonID.HasValue
@@ -409,7 +409,7 @@ namespace EasyGameClub
 
             // A factor that is missing, or has no FactorType, also counts as temporary, because ""
             // is not Sell.
-            return factorType != Constants.FactorPatterns.Sell.ToString();
+            return factorType != Constants.FactorPatterns.Sell.Text();
         }
 
         public static void SetFactorType(int id, string type)

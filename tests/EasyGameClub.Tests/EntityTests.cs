@@ -212,7 +212,7 @@ namespace EasyGameClub.Tests
             var product = Product.Insert(new Product(0, "کیک") { UnitInfo = new Unit(unit, ""), Price = 30 });
             var service = ServiceGame.Insert(new ServiceGame(0, "شارژ دسته") { Price = 20 });
 
-            var id = Factor.Insert(new Factor(0, "1001") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Type = ValdaLor.Classes.Constants.FactorPatterns.Sell.ToString(), Desc = "", BankInfo = new Bank(0, "") });
+            var id = Factor.Insert(new Factor(0, "1001") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Type = "فاکتور فروش", Desc = "", BankInfo = new Bank(0, "") });
             var factor = new Factor(id, "");
             var gameInfo = Game.Get(game);
             var fg = FactorGame.StartGame(new FactorGame(0, "") { FactorInfo = factor, GameInfo = gameInfo, StartDate = DateTime.Today, StartTime = 600, PlayerCount = 2 });
@@ -235,7 +235,7 @@ namespace EasyGameClub.Tests
             Assert.Equal(ProductDeleteState.HaveSale, Product.CanDelete(product));
             Assert.Equal(GameDeleteState.FactorError, Game.CanDelete(game));
 
-            Factor.Update(new Factor(id, "1001") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Discount = 10, Tax = 9, Price = 179, Type = ValdaLor.Classes.Constants.FactorPatterns.Sell.ToString(), Desc = "", BankInfo = new Bank(0, "") });
+            Factor.Update(new Factor(id, "1001") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Discount = 10, Tax = 9, Price = 179, Type = "فاکتور فروش", Desc = "", BankInfo = new Bank(0, "") });
             var read = Factor.Get(id);
             Assert.Equal("رضا", read.PersonInfo.Name);
             Assert.Equal(179, read.Price);

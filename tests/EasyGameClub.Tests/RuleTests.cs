@@ -167,5 +167,17 @@ namespace EasyGameClub.Tests
             Assert.True(Game.CheckDuplicate(0, " میز 7"));
             Assert.False(Game.CheckDuplicate(game, "میز 7"));
         }
+
+        [Fact]
+        public void Invoice_FinishedSaleIsListedAsSell_AnOrderStaysTemporary()
+        {
+            var order = Bill(Person.Insert(new Person(0, "1", "علی", "علی", "", "")), -1, 0, 0);
+            var sale = Bill(Person.Insert(new Person(0, "2", "رضا", "رضا", "", "")), -1, 0, 0);
+            Factor.SetFactorType(order, "سفارش فروش");
+            Factor.SetFactorType(sale, "فاکتور فروش");
+            Assert.True(Factor.IsTemp(order));
+            Assert.False(Factor.IsTemp(sale));
+            Assert.Equal(new[] { sale }, Factor.GetList().Select(f => f.ID));
+        }
     }
 }

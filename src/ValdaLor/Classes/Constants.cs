@@ -76,4 +76,16 @@ namespace ValdaLor.Classes
             Taxpayer
         }
     }
+
+    public static class FactorPatternsText
+    {
+        /// <summary>
+        /// The text the invoice's Type column holds for a pattern: FactorAddForm writes a finished
+        /// sale as "فاکتور فروش" (an unfinished one stays "سفارش فروش", an order).
+        /// </summary>
+        public static string Text(this Constants.FactorPatterns pattern)
+        {
+            return pattern == Constants.FactorPatterns.Buy ? "فاکتور خرید" : "فاکتور فروش";
+        }
+    }
 }
