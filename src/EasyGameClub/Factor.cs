@@ -497,7 +497,7 @@ namespace EasyGameClub
             {
                 //حذف رسید صندوق مربوط به فاکتور
                 DataAccess.ExecuteNonQuery(string.Format("Delete From " + Constants.TableNames.Receive + " Where FactorID={0}", id));
-                DataAccess.ExecuteNonQuery(string.Format("Delete From " + Constants.TableNames.Receive + " Where ID={0}", o.ReceiveID));
+                DataAccess.ExecuteNonQuery(string.Format("Delete From Receive Where ID={0}", o.ReceiveID));
                 // This runs after the receipts for this FactorID have been deleted, so it reads
                 // from a table where those rows no longer exist.
                 var rd = new OleDbCommand(string.Format("Select ID From tb_Receive Where FactorID={0}", id), DataAccess.Connection).ExecuteReader();

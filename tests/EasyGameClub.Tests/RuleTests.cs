@@ -179,5 +179,26 @@ namespace EasyGameClub.Tests
             Assert.False(Factor.IsTemp(sale));
             Assert.Equal(new[] { sale }, Factor.GetList().Select(f => f.ID));
         }
+
+        [Fact]
+        public void Invoice_TempReceiptsTurnPermanent_AndLeaveWithTheirInvoice()
+        {
+            Spec.DBName = TestDb.Fresh();
+            Spec.CurrentDirectory = Spec.CurrentDirectoryLocal = System.IO.Path.GetDirectoryName(Spec.DBName);
+            var bill = Bill(Person.Insert(new Person(0, "1", "علی", "علی", "", "")), -1, 0, 0);
+            Sql("INSERT INTO ReceiveTemp (ID, TotalPrice, FactorID) VALUES (5, 100, " + bill + ")");
+            Sql("INSERT INTO Receive (ReceiveID, ReceivePrice) VALUES (9, 100)");
+            Sql("UPDATE Factor SET ReceiveID = 9 WHERE ID = " + bill);
+
+            Factor.ConvertAllTempToPermanent();
+            Factor.ConvertAllTempToPermanent();
+            Assert.Equal(1, Count("tb_Receive WHERE FactorID = " + bill));
+
+            Factor.Delete(bill, false);
+            Assert.Equal(0, Count("tb_Receive"));
+            Assert.Equal(0, Count("Receive"));
+        }
+
+        private static int Count(string from) => Convert.ToInt32(Utils.ExecuteScalar("SELECT COUNT(*) FROM " + from));
     }
 }

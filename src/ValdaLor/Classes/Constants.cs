@@ -26,7 +26,7 @@ namespace ValdaLor.Classes
             public const string FactorNoshehTemp = "FactorNoshehTemp";
             public const string Numbers = "Numbers";
             public const string Person = "Persons";
-            public const string Receive = "Receive";
+            public const string Receive = "tb_Receive";
             public const string ReceiveTemp = "ReceiveTemp";
         }
 
