@@ -55,8 +55,7 @@ namespace EasyGameClub.Financial
         protected override void btnDelete_Click(object sender, EventArgs e)
         {
             if (!btnDelete.Enabled) return;
-            // Pos keeps its ID in a field, and the delete helper reads an ID property.
-            if (listView1.SelectedObjects.Cast<Pos>().Select(p => new { p.ID, p.Name }).ToList().Delete(null, Pos.Delete))
+            if (listView1.SelectedObjects.Delete(null, Pos.Delete))
             {
                 Pos.CurrentPos = null;
                 FillMethod();

@@ -30,7 +30,7 @@ namespace ValdaLor.Code
         public static bool ManyDelete(IList items, Func<int, string> name, Action<int> delete)
         {
             if (items == null || items.Count == 0) return false;
-            var names = items.Cast<object>().Select(item => name((int)item.GetType().GetProperty("ID").GetValue(item, null)));
+            var names = items.Cast<object>().Select(item => name(Utils.IdOf(item)));
             return Utils.DeleteObjects(items, null, delete, "آیا از حذف " + string.Join("، ", names) + " اطمینان دارید؟");
         }
     }

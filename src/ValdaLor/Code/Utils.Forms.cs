@@ -35,7 +35,7 @@ namespace ValdaLor.Code
             bool deleted = false;
             foreach (object item in items)
             {
-                int id = (int)item.GetType().GetProperty("ID").GetValue(item, null);
+                int id = IdOf(item);
                 string reason = canDelete == null ? "" : canDelete(id);
                 if (string.IsNullOrEmpty(reason))
                 {
@@ -46,6 +46,13 @@ namespace ValdaLor.Code
                     MessageBoxFa.Show("'" + item + "' حذف نشد: " + reason, "حذف", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
             }
             return deleted;
+        }
+
+        /// <summary>The object's ID, from its ID property or, as Pos keeps it, its ID field.</summary>
+        public static int IdOf(object item)
+        {
+            var type = item.GetType();
+            return (int)(type.GetProperty("ID")?.GetValue(item, null) ?? type.GetField("ID").GetValue(item));
         }
 
         /// <summary>
