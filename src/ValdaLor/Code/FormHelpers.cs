@@ -4,23 +4,24 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using EasyGameClub;
+using EasyGameClub.Helpers;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
 
-// The names under which the forms call the shared combo, lookup and delete helpers of
-// ValdaLor.Code.Utils (Utils.Forms.cs).
+// The names under which the forms call the shared combo and lookup helpers of CommonHelpers and
+// the delete of ValdaLor.Code.Utils (Utils.Forms.cs).
 namespace ValdaLor.Code
 {
     public static class EntityUtils
     {
         public static void FillEntityCombo<T>(List<T> list, ref EasyCompletionToolStripComboBox comboBox)
         {
-            Utils.FillEntities(comboBox.ComboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
 
         public static void FillPersonCombo(ref EasyMultiColumnToolStripComboBox comboBox, List<Person> persons)
         {
-            Utils.FillPersons(comboBox.ComboBox, persons);
+            CommonHelpers.FillPersonComboBox(ref comboBox, persons);
         }
 
         /// <summary>
@@ -39,22 +40,22 @@ namespace ValdaLor.Code
     {
         public static void FillCombo<T>(List<T> list, ref EasyCompletionToolStripComboBox comboBox)
         {
-            Utils.FillEntities(comboBox.ComboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
 
         public static void FillComboBox<T>(List<T> list, ref ComboBox comboBox)
         {
-            Utils.FillEntities(comboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
 
         public static void FillPersonCombo(ref EasyMultiColumnComboBox comboBox, List<Person> persons)
         {
-            Utils.FillPersons(comboBox, persons);
+            CommonHelpers.FillPersonComboBox(ref comboBox, persons);
         }
 
         public static int IndexOfID(int id, IEntity[] items)
         {
-            return Utils.IndexOfID(id, items);
+            return CommonHelpers.IndexOfId(id, items);
         }
     }
 
@@ -62,12 +63,12 @@ namespace ValdaLor.Code
     {
         public static void FillCombo<T>(List<T> list, ref ComboBox comboBox)
         {
-            Utils.FillEntities(comboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
 
         public static int GetIndex(int id, IEntity[] items)
         {
-            return Utils.IndexOfID(id, items);
+            return CommonHelpers.IndexOfId(id, items);
         }
     }
 
@@ -75,12 +76,12 @@ namespace ValdaLor.Code
     {
         public static void FillCombo<T>(List<T> list, ref EasyCompletionComboBox comboBox)
         {
-            Utils.FillEntities(comboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
 
         public static int IndexOf(int id, IEntity[] items)
         {
-            return Utils.IndexOfID(id, items);
+            return CommonHelpers.IndexOfId(id, items);
         }
     }
 }
@@ -91,7 +92,7 @@ namespace ValdaLor.Classes
     {
         public static int ListIndexOf(int id, IEntity[] items)
         {
-            return ValdaLor.Code.Utils.IndexOfID(id, items);
+            return CommonHelpers.IndexOfId(id, items);
         }
     }
 }
@@ -102,12 +103,12 @@ namespace EasyGameClub.Classes
     {
         public static void FillByPerson(ref EasyMultiColumnToolStripComboBox comboBox, List<Person> persons)
         {
-            ValdaLor.Code.Utils.FillPersons(comboBox.ComboBox, persons);
+            CommonHelpers.FillPersonComboBox(ref comboBox, persons);
         }
 
         public static void FillCompletionList<T>(List<T> list, ref EasyCompletionToolStripComboBox comboBox)
         {
-            ValdaLor.Code.Utils.FillEntities(comboBox.ComboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
     }
 }

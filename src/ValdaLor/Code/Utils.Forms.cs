@@ -5,15 +5,15 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using EasyGameClub;
+using EasyGameClub.Helpers;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
 
 namespace ValdaLor.Code
 {
     /// <summary>
-    /// The helpers the forms share: deleting the selected rows, filling the entity and person
-    /// combo boxes (a combo position is the position in the list it was filled from), finding a
-    /// position by ID, and small display edits.
+    /// The helpers the forms share: deleting the selected rows, the names under which forms fill
+    /// combo boxes and find a position by ID (CommonHelpers does the work), and small display edits.
     /// </summary>
     public static partial class Utils
     {
@@ -55,72 +55,24 @@ namespace ValdaLor.Code
             return (int)(type.GetProperty("ID")?.GetValue(item, null) ?? type.GetField("ID").GetValue(item));
         }
 
-        /// <summary>
-        /// Refills the combo with an ID-and-name item per entity, in the list's order, and keeps the
-        /// entity that was selected before selected when it is still there.
-        /// </summary>
-        public static void FillEntities(ComboBox comboBox, IEnumerable list)
-        {
-            int selectedId = (comboBox.SelectedItem as IEntity)?.ID ?? -1000, index = -1;
-            comboBox.Text = "";
-            comboBox.Items.Clear();
-            foreach (IEntity entity in list)
-            {
-                comboBox.Items.Add(new Entity(entity.ID, entity.ToString()));
-                if (entity.ID == selectedId) index = comboBox.Items.Count - 1;
-            }
-            comboBox.SelectedIndex = index;
-        }
-
-        /// <summary>
-        /// Refills the multi-column person combo: name, group, points (debt for Club, Fitness and
-        /// Academy), code and mobile; the person selected before stays selected.
-        /// </summary>
-        public static void FillPersons(EasyMultiColumnComboBox comboBox, List<Person> persons)
-        {
-            int selectedId = comboBox.SelectedItem != null ? int.Parse(comboBox.SelectedItem.Value) : -1000, index = -1;
-            string[,] data = new string[persons.Count, 5];
-            for (int i = 0; i < persons.Count; i++)
-            {
-                data[i, 0] = persons[i].ID.ToString();
-                data[i, 1] = persons[i].Name;
-                data[i, 2] = persons[i].GroupInfo == null ? "" : persons[i].GroupInfo.Name;
-                data[i, 3] = persons[i].Code;
-                data[i, 4] = persons[i].Mobile;
-                if (persons[i].ID == selectedId) index = i;
-            }
-            bool debt = Spec.Software == Constants.Softwares.Club || Spec.Software == Constants.Softwares.Fitness || Spec.Software == Constants.Softwares.Academy;
-            comboBox.SetData(new[] { "نام و نام خانوادگی", "گروه", debt ? "بدهی" : "امتیاز", "کد", "شماره موبایل" },
-                new[] { "NameProperty", "GroupProperty", debt ? "StaticsProperty" : "PointProperty", "CodeProperty", "MobileProperty" }, data);
-            comboBox.SelectedIndex = index;
-        }
-
-        /// <summary>The position of the first item with the ID, or -1.</summary>
-        public static int IndexOfID(int id, IEntity[] items)
-        {
-            for (int i = 0; i < items.Length; i++)
-                if (items[i].ID == id) return i;
-            return -1;
-        }
-
         public static void FillEasyCompletionComboBoxAll<T>(List<T> list, ref EasyCompletionToolStripComboBox comboBox)
         {
-            FillEntities(comboBox.ComboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
 
         public static void SetItems<T>(this List<T> list, ref EasyCompletionToolStripComboBox comboBox)
         {
-            FillEntities(comboBox.ComboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
 
         public static void LoadFromData<T>(this List<T> list, ref EasyCompletionComboBox comboBox)
         {
-            FillEntities(comboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
 
         public static int xGetIndexByID(this int id, IEntity[] items)
         {
-            return IndexOfID(id, items);
+            return CommonHelpers.IndexOfId(id, items);
         }
 
         /// <summary>
