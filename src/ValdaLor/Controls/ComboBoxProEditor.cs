@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ValdaLor.Code;
+using EasyGameClub.Helpers;
 
 namespace ValdaLor.Controls
 {
@@ -9,7 +9,7 @@ namespace ValdaLor.Controls
     {
         public static void SetValue<T>(List<T> list, ref ComboBox comboBox)
         {
-            Utils.FillEntities(comboBox, list);
+            CommonHelpers.FillEntityComboBox(list, ref comboBox);
         }
     }
 }
