@@ -20,11 +20,11 @@ namespace EasyGameClub.Tools
             InitializeComponent();
             cmbName.Items.AddRange(new object[] { ReminderTypes.BirthdayText, ReminderTypes.ValidateText, ReminderTypes.MembershipText,
                 ReminderTypes.InsuranceText, ReminderTypes.OtherText });
-            Utils.FillEntities(cmbPerson, Person.GetList());
+            cmbPerson.Items.AddRange(Person.GetList().ToArray());
             this.item = item ?? new Reminder { Date = DateTime.Today, Status = true };
             cmbName.Text = this.item.Name;
             for (int i = 0; i < cmbPerson.Items.Count; i++)
-                if (((Entity)cmbPerson.Items[i]).ID == this.item.PersonID)
+                if (((Person)cmbPerson.Items[i]).ID == this.item.PersonID)
                     cmbPerson.SelectedIndex = i;
             dateReminder.Value = this.item.Date;
             txtDesc.Text = this.item.Desc;
@@ -39,7 +39,7 @@ namespace EasyGameClub.Tools
                 return;
             }
             item.Name = cmbName.Text.Trim();
-            item.PersonID = cmbPerson.SelectedItem == null ? 0 : ((Entity)cmbPerson.SelectedItem).ID;
+            item.PersonID = cmbPerson.SelectedItem == null ? 0 : ((Person)cmbPerson.SelectedItem).ID;
             item.Date = dateReminder.Value.Value;
             item.Desc = txtDesc.Text;
             item.Status = chkStatus.Checked;
