@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ValdaLor.Classes;
-using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 
