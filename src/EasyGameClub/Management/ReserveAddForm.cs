@@ -6,7 +6,7 @@ using EasyGameClub.Framework;
 using EasyGameClub.Framework.Utils;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.EasyMaskedTextBox;
 using ValdaLor.Forms;
