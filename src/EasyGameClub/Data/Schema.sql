@@ -83,7 +83,8 @@ CREATE TABLE gameTypePrice (id INTEGER PRIMARY KEY, gameTypeID INTEGER, personCo
   regTime DATETIME, editTime DATETIME DEFAULT (datetime('now','localtime')), userID INTEGER);
 CREATE TABLE games (ID INTEGER PRIMARY KEY, Name TEXT, GameTypeID INTEGER, GameName TEXT, MaxPlayerCount INTEGER, PlayerCount INTEGER,
   UseType TEXT, [order] INTEGER, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, FactorID INTEGER, IsPlaying BIT DEFAULT 0,
-  DeActive BIT DEFAULT 0, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  DeActive BIT DEFAULT 0, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  ZoneID INTEGER DEFAULT 0);
 CREATE TABLE FactorGame (ID INTEGER PRIMARY KEY, FactorID INTEGER, GameID INTEGER, C_ComputeType TEXT, C_MinPlayerCount INTEGER,
   C_MinTime INTEGER, C_IncreasePercent DOUBLE, C_BasePrice DOUBLE, IsHollyday BIT DEFAULT 0, StartDate DATETIME, StartTime INTEGER,
   EndDate DATETIME, EndTime INTEGER, EndCondition TEXT, Time DOUBLE DEFAULT 0, Count DOUBLE DEFAULT 0, GamePrice DOUBLE DEFAULT 0,

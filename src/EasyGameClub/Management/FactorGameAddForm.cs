@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
+using DbHelper = EasyGameClub.Data.DataAccess;
 
 namespace EasyGameClub.Management
 {

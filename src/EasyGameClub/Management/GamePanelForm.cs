@@ -16,7 +16,7 @@ using WMPLib;
 
 namespace EasyGameClub.Management
 {
-    public class GamePanelForm : LocalForm
+    public partial class GamePanelForm : LocalForm
     {
         private static List<Game> _games;
         private static List<Reserve> _reserves;

@@ -163,7 +163,7 @@ namespace EasyGameClub.Management
             this.reserverName = this.fg.PersonInfo.Name;
             this.lblReserver.Text = this.reserverName;
             // The button caption depends on the bill type.
-            this.btnTime.Text = ((this.fg.FactorInfo.Type == (-1060618354 ^ -1060605250)) ? "قطع زمان" : "دادن زمان");
+            this.btnTime.Text = ((this.fg.FactorInfo.Type == (-1060618354 ^ -1060605250).ToString()) ? "قطع زمان" : "دادن زمان");
         }
         public void ReadData(int id, ActionType type)
         {
@@ -468,7 +468,7 @@ namespace EasyGameClub.Management
                 this.EndTime = 0;
                 string factorNumber = Factor.GetFactorNumber();
                 Factor factor = new Factor(0, factorNumber);
-                factor.Type = 6;
+                factor.Type = "6";
                 factor.Date = System.DateTime.Today;
                 // A temporary bill is inserted before the dialog opens so the dialog has a bill ID
                 // to attach the game to. If the dialog is cancelled, that bill is deleted.
