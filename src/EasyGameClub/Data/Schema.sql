@@ -32,8 +32,8 @@ CREATE TABLE LocalServer (Path TEXT, State BIT DEFAULT 0);
 CREATE TABLE Software_Version (ID INTEGER PRIMARY KEY, Version TEXT);
 CREATE TABLE MonetaryUnit (ID INTEGER PRIMARY KEY, Name TEXT);
 CREATE TABLE Class_CodingDate (ID INTEGER PRIMARY KEY, Description TEXT);
--- Row 4: the game panel's settings (PanelSettings: rows#cols#red#green#blue#back image#layout#alarm).
-INSERT INTO Class_CodingDate (ID, Description) VALUES (4, '3#6#240#240#240#False#1#True');
+-- The game panel's settings (PanelSettings): rows#cols#red#green#blue#back image#image layout#alarm.
+INSERT INTO Class_CodingDate (ID, Description) VALUES (4, '3#4#255#255#255#False#0#False');
 CREATE TABLE App (HS TEXT);
 INSERT INTO App (HS) VALUES ('');
 CREATE TABLE GeneralHolidays (Name TEXT, BeginDate DATETIME, EndDate DATETIME);

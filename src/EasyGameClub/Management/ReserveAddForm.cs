@@ -110,11 +110,8 @@ namespace EasyGameClub.Management
                 {
                     str += "  -  " + item.Time.TimeOfDayToStringHM() + " " + item.PersonInfo.Name + "\n";
                 }
-                // Each entry ends with "\n", so cutting the last 3 characters also removes the two
-                // characters before it. With a name ending in "ab", "  -  20:00 Nab\n" becomes "
-                // -  20:00 N". This assumes at least three characters, which the loop's "  -  "
-                // prefix guarantees.
-                str = str.Substring(0, str.Length - 3) +
+                // The last entry's "\n" is cut before the question.
+                str = str.Substring(0, str.Length - 1) +
                       "\n\nآیا مطمئن هستید که می خواهید رزرو زمان مشابه را ثبت نمائید؟";
 
                 if (MessageBoxFa.Show(str, "اخطار", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question)
