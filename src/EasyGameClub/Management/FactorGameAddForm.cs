@@ -290,6 +290,7 @@ namespace EasyGameClub.Management
                 gm.GamePrice = txtGamePrice.GetValue();
                 gm.IncreasePrice = txtIncPrice.GetValue();
                 gm.Price = txtPrice.GetValue();
+                gm.BasePrice = txtBasePrice.GetValue();
                 gm.IsFinished = true;
 
                 FactorGame.EndGame(gm);

@@ -74,6 +74,7 @@ namespace EasyGameClub.Management
             this.numRows.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numRows.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
             this.numRows.Name = "numRows";
+            this.numRows.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.numRows.Size = new System.Drawing.Size(100, 21);
             this.numRows.TabIndex = 1;
             this.numRows.Value = new decimal(new int[] { 1, 0, 0, 0 });
@@ -91,6 +92,7 @@ namespace EasyGameClub.Management
             this.numCols.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numCols.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
             this.numCols.Name = "numCols";
+            this.numCols.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.numCols.Size = new System.Drawing.Size(100, 21);
             this.numCols.TabIndex = 2;
             this.numCols.Value = new decimal(new int[] { 1, 0, 0, 0 });

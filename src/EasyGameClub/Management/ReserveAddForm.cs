@@ -100,9 +100,8 @@ namespace EasyGameClub.Management
         {
             if (!bizLogc.Validate()) return;
 
-            // _Id is passed so an edit can be excluded from its own near-time warning. For a new
-            // booking it is 0.
-            List<Reserve> nList = Reserve.GetNearTimes(_Id, EntDate.Value.Value, EntTime.GetTime());
+            // The warning lists the chosen table's other bookings within half an hour of this one.
+            List<Reserve> nList = Reserve.GetNearTimes(_GameList[CboGame.SelectedIndex].ID, EntDate.Value.Value, EntTime.GetTime()).FindAll(r => r.ID != _Id);
             if (nList != null && nList.Count > 0)
             {
                 string str = "رزروهای قبل و بعد از موعد مورد نظر وجود دارند:\n\n";
