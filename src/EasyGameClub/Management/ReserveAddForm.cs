@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using EasyGameClub.Framework;
-using EasyGameClub.Framework.Utils;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using static ValdaLor.Code.Utils;
