@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
+using DbHelper = EasyGameClub.Data.DataAccess;
 
 namespace EasyGameClub.Management
 {
@@ -289,6 +290,7 @@ namespace EasyGameClub.Management
                 gm.GamePrice = txtGamePrice.GetValue();
                 gm.IncreasePrice = txtIncPrice.GetValue();
                 gm.Price = txtPrice.GetValue();
+                gm.BasePrice = txtBasePrice.GetValue();
                 gm.IsFinished = true;
 
                 FactorGame.EndGame(gm);

@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using EasyGameClub.Framework;
-using EasyGameClub.Framework.Utils;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.EasyMaskedTextBox;
 using ValdaLor.Forms;
@@ -100,9 +99,8 @@ namespace EasyGameClub.Management
         {
             if (!bizLogc.Validate()) return;
 
-            // _Id is passed so an edit can be excluded from its own near-time warning. For a new
-            // booking it is 0.
-            List<Reserve> nList = Reserve.GetNearTimes(_Id, EntDate.Value.Value, EntTime.GetTime());
+            // The warning lists the chosen table's other bookings within half an hour of this one.
+            List<Reserve> nList = Reserve.GetNearTimes(_GameList[CboGame.SelectedIndex].ID, EntDate.Value.Value, EntTime.GetTime()).FindAll(r => r.ID != _Id);
             if (nList != null && nList.Count > 0)
             {
                 string str = "رزروهای قبل و بعد از موعد مورد نظر وجود دارند:\n\n";
@@ -110,11 +108,8 @@ namespace EasyGameClub.Management
                 {
                     str += "  -  " + item.Time.TimeOfDayToStringHM() + " " + item.PersonInfo.Name + "\n";
                 }
-                // Each entry ends with "\n", so cutting the last 3 characters also removes the two
-                // characters before it. With a name ending in "ab", "  -  20:00 Nab\n" becomes "
-                // -  20:00 N". This assumes at least three characters, which the loop's "  -  "
-                // prefix guarantees.
-                str = str.Substring(0, str.Length - 3) +
+                // The last entry's "\n" is cut before the question.
+                str = str.Substring(0, str.Length - 1) +
                       "\n\nآیا مطمئن هستید که می خواهید رزرو زمان مشابه را ثبت نمائید؟";
 
                 if (MessageBoxFa.Show(str, "اخطار", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question)
