@@ -341,18 +341,18 @@ namespace EasyGameClub.Financial
             switch (_ftype)
             {
                 case FinanceTypes.Pay:
-                    commandText = "SELECT case  length(PayDate) when 4 THEN PayDate when 1 THEN replace(PayDate,PayDate,'000'||PayDate) when 2 THEN replace(PayDate,PayDate,'00'||PayDate) when 3 THEN replace(PayDate,PayDate,'0'||PayDate) end as PayDate,YearName,CustomerName,AccountName,BankName,Branch,AccounntNo," + details + ",CostName,Description AS PayDescription,PayImage,Private AS PayPrivate,Amount AS PayAmount,PayFee" + bankDetails + "  FROM ((((Financial LEFT JOIN BankAccounts ON Financial.PayFromBankId = BankAccounts.Id)  LEFT JOIN Banks ON BankAccounts.BankId = Banks.Id)  LEFT JOIN Cost ON Financial.PayToBankId = Cost.Id)  LEFT JOIN Year on Financial.YearId=Year.Id)  LEFT JOIN Customer On Financial.CustomerId = Customer.Id left join users on Financial.UserId=users.id   WHERE (Financial.FnType = 1) AND PayId = " + _itemId;
+                    commandText = "SELECT p.Pay_DAT AS PayDate, s.Name AS AccountName, '' AS BankName, '' AS Branch, '' AS AccounntNo, b.Name AS JyChlName, p.Pay_DSC AS PayDescription, 0 AS PayPrivate, p.Pay_PRC AS PayAmount, 0 AS PayFee FROM (Pay p LEFT JOIN Persons s ON p.Per_ID = s.ID) LEFT JOIN Banks b ON p.BnkLoc_ID = b.ID WHERE p.ID = " + _itemId;
                     break;
                 case FinanceTypes.Received:
-                    commandText = "SELECT case  length(ReceivedDate) when 4 THEN ReceivedDate when 1 THEN replace(ReceivedDate,ReceivedDate,'000'||ReceivedDate) when 2 THEN replace(ReceivedDate,ReceivedDate,'00'||ReceivedDate) when 3 THEN replace(ReceivedDate,ReceivedDate,'0'||ReceivedDate) end as ReceivedDate,YearName,CustomerName,AccountName,BankName,Branch,AccounntNo," + details + ",CostName,Description AS ReceivedDescription,ReceivedImage,Private AS ReceivedPrivate,Amount AS ReceivedAmount,ReceivedFee" + bankDetails + "  FROM ((((Financial LEFT JOIN BankAccounts ON Financial.ReceivedFromBankId = BankAccounts.Id)  LEFT JOIN Banks ON BankAccounts.BankId = Banks.Id)  LEFT JOIN Cost ON Financial.ReceivedToBankId = Cost.Id)  LEFT JOIN Year on Financial.YearId=Year.Id)  LEFT JOIN Customer On Financial.CustomerId = Customer.Id left join users on Financial.UserId=users.id   WHERE (Financial.FnType = 2) AND ReceivedId = " + _itemId;
+                    commandText = "SELECT r.ReceiveDate AS ReceivedDate, s.Name AS AccountName, '' AS BankName, '' AS Branch, '' AS AccounntNo, b.Name AS JyChlName, r.ReceiveDesc AS ReceivedDescription, 0 AS ReceivedPrivate, r.ReceivePrice AS ReceivedAmount, 0 AS ReceivedFee FROM (Receive r LEFT JOIN Persons s ON r.PersonInfoId = s.ID) LEFT JOIN Banks b ON r.BankInfoId = b.ID WHERE r.ReceiveID = " + _itemId;
                     break;
                 case FinanceTypes.Cost:
-                    commandText = "SELECT case  length(CostDate) when 4 THEN CostDate when 1 THEN replace(CostDate,CostDate,'000'||CostDate) when 2 THEN replace(CostDate,CostDate,'00'||CostDate) when 3 THEN replace(CostDate,CostDate,'0'||CostDate) end as CostDate,YearName,CustomerName,CostName,Description AS CostDescription,CostImage,Private AS CostPrivate,Amount AS CostAmount,CostFee FROM (((Financial LEFT JOIN Cost ON Financial.CostFromBankId = Cost.Id) left join Year on Financial.YearId=Year.Id) LEFT JOIN Customer ON Financial.CustomerId = Customer.Id ) left join users on Financial.UserId=users.id  WHERE (Financial.FnType = 3) AND CostId = " + _itemId;
+                    commandText = "SELECT c.Date AS CostDate, t.Name AS CostName, b.Name AS JyChlName, c.[Desc] AS CostDescription, 0 AS CostPrivate, c.Price AS CostAmount, 0 AS CostFee FROM (Cost c LEFT JOIN ct_CostType t ON c.CostTypeID = t.ID) LEFT JOIN Banks b ON c.BankID = b.ID WHERE c.ID = " + _itemId;
                     break;
                 // Income reads the Cost-named columns but renames them to Income*, matching the
                 // "Income" prefix set in the constructor.
                 case FinanceTypes.Income:
-                    commandText = "SELECT case  length(CostDate) when 4 THEN CostDate when 1 THEN replace(CostDate,CostDate,'000'||CostDate) when 2 THEN replace(CostDate,CostDate,'00'||CostDate) when 3 THEN replace(CostDate,CostDate,'0'||CostDate) end as IncomeDate,YearName,CustomerName,CostName,Description AS IncomeDescription,CostImage,Private AS IncomePrivate,Amount AS IncomeAmount,CostFee AS IncomeFee FROM (((Financial LEFT JOIN Cost ON Financial.IncomeKol = Cost.Id) left join Year on Financial.YearId=Year.Id) LEFT JOIN Customer ON Financial.CustomerId = Customer.Id ) left join users on Financial.UserId=users.id WHERE (Financial.FnType = 4) AND CostId = " + _itemId;
+                    commandText = "SELECT i.Date AS IncomeDate, t.Name AS CostName, b.Name AS JyChlName, i.IncomeDesc AS IncomeDescription, 0 AS IncomePrivate, i.Price AS IncomeAmount, 0 AS IncomeFee FROM (incomes i LEFT JOIN tbl_incomeTypes t ON i.Type = t.ID) LEFT JOIN Banks b ON i.BankInfo = b.ID WHERE i.ID = " + _itemId;
                     break;
                 // Transfer and Dealing join CoinAccounts twice, once for the source account and
                 // once, aliased ToAccounts, for the destination account.
@@ -392,7 +392,7 @@ namespace EasyGameClub.Financial
 
             // Only the first row is read. The voucher id in the WHERE clause is expected to select
             // a single record.
-            OleDbDataReader dr = new OleDbCommand(commandText, EntranceForm.AdminConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(commandText, Utils.Connection).ExecuteReader();
             dr.Read();
 
             string account = "";
@@ -527,7 +527,7 @@ namespace EasyGameClub.Financial
             List<string> fa = null;
             List<string[]> editAct = null;
 
-            EntranceForm.AdminConnection.Close();
+            Utils.Connection.Close();
 
             // Thermal uses its own page builder, which takes no page-size flag.
             string htmlSrc = _printType == PrintTypes.Thermal ?

@@ -130,7 +130,7 @@ namespace EasyGameClub.Financial
         {
             // A4 paper prints the normal layout; any other paper size prints the half layout.
             if (tsbPrint.Enabled)
-                new FinancialPrintForm(((Income)listView1.SelectedObjects[0]).ID, (PrintTypes)(Utils.DisplayData.PaperSize == (int)PaperSize.A4 ? PrintTypes.Normal : PrintTypes.Half), FinanceTypes.Income).ShowDialog();
+                new FinancialPrintForm(((Income)listView1.SelectedObjects[0]).ID, (PrintTypes)(Utils.DisplayData.PaperSize == (int)PaperSize.A4 ? PrintTypes.A4 : PrintTypes.A5), FinanceTypes.Income).ShowDialog();
         }
 
         protected override void btnPrintRoll_Click(object sender, EventArgs e)
