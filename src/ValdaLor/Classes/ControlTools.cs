@@ -1,20 +1,10 @@
-using System.Windows.Forms;
-using ValdaLor.Code;
-
 namespace ValdaLor.Classes
 {
     /// <summary>
-    /// Helpers for a form's controls.
+    /// Helpers for a form's controls. FinancialPrintForm imports them with "using static"; the one
+    /// it calls, SetFormFont, binds to LocalForm's own, so this class holds nothing more.
     /// </summary>
     public static class ControlTools
     {
-        /// <summary>
-        /// Sets the form, and so the controls that take their font from it, in the program font
-        /// chosen in the settings.
-        /// </summary>
-        public static void SetFormFont(Form form)
-        {
-            form.Font = Utils.DisplayData.SoftwareFont;
-        }
     }
 }
