@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EasyGameClub.Financial;
+using ValdaLor;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using Xunit;
+
+namespace EasyGameClub.Tests
+{
+    /// <summary>
+    /// The money jobs through their lists and dialogs: costs, incomes, transfers, payments and
+    /// receipts, and the voucher.
+    /// </summary>
+    public class MoneyTests
+    {
+        private readonly int bank, bankIndex, cashIndex;
+
+        public MoneyTests()
+        {
+            TestDb.Fresh();
+            User.CurrentUser = new User(1, "admin");
+            CostType.Insert(new CostType(0, "قبض"));
+            IncomeType.Insert(new IncomeType(0, "اجاره"));
+            bank = Bank.Insert(new Bank(0, "") { Name = "ملت" });
+            var banks = Bank.GetList();
+            bankIndex = banks.FindIndex(b => b.ID == bank);
+            cashIndex = banks.FindIndex(b => b.ID == 0);
+        }
+
+        private static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Click(object form, string button)
+        {
+            Get<ToolStripItem>(form, button).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action; each modal window it opens goes to the handler once. A dialog the
+        /// handler leaves open (refused by its checks) is closed and its errors are returned.
+        /// </summary>
+        private static List<string> Drive(Action action, Action<Form> handler)
+        {
+            var seen = new HashSet<Form>();
+            var refused = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        if (form.Modal && seen.Add(form))
+                        {
+                            handler(form);
+                            if (!form.IsDisposed && form.Visible)
+                            {
+                                refused.Add(form.Name);
+                                form.Close();
+                            }
+                        }
+                };
+                timer.Start();
+                action();
+            }
+            return refused;
+        }
+
+        /// <summary>
+        /// Fills a money dialog (first combo, date, amount, second combo, description) and saves;
+        /// answers Yes to a question box.
+        /// </summary>
+        private static Action<Form> Save(string first, int firstIndex, double price, string second, int secondIndex, string desc = "")
+        {
+            return form =>
+            {
+                if (form is MessageBoxFa)
+                {
+                    Yes(form);
+                    return;
+                }
+                Get<ComboBox>(form, first).SelectedIndex = firstIndex;
+                Get<EasyDateTime>(form, "dtDate").Value = DateTime.Today;
+                Get<NumericTextBox>(form, "txtPrice").Text = price.ToString();
+                Get<ComboBox>(form, second).SelectedIndex = secondIndex;
+                Get<TextBox>(form, "txtDesc").Text = desc;
+                Get<Button>(form, "btnSave").PerformClick();
+            };
+        }
+
+        private static void Yes(Form form)
+        {
+            foreach (Button b in Buttons(form))
+                if (b.Text == "بله")
+                {
+                    b.PerformClick();
+                    return;
+                }
+        }
+
+        private static IEnumerable<Button> Buttons(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button b) yield return b;
+                foreach (Button inner in Buttons(c)) yield return inner;
+            }
+        }
+
+        private static List<T> Rows<T>(ListForm list)
+        {
+            return Get<ObjectListView>(list, "listView1").Objects.Cast<T>().ToList();
+        }
+
+        private static void Select(ListForm list, int index)
+        {
+            var view = Get<ObjectListView>(list, "listView1");
+            view.Items[index].Selected = true;
+        }
+
+        private static string Voucher(int id, FinanceTypes type, PrintTypes print)
+        {
+            using (var form = new FinancialPrintForm(id, print, type))
+            {
+                form.Show();
+                Application.DoEvents();
+                // The browser is the program's stand-in (System.Forms has one of the same name).
+                object browser = Get<object>(form, "Webview_chpa");
+                return (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+            }
+        }
+
+        [Fact]
+        public void Cost_RecordedEditedAndDeletedThroughItsList()
+        {
+            using (var list = new CostListForm())
+            {
+                list.Show();
+                Assert.Empty(Drive(() => Click(list, "tsbAdd"), Save("cbType", 0, 1250000, "cbBank", bankIndex, "قبض آب")));
+                var cost = Assert.Single(Rows<Cost>(list));
+                Assert.Equal(1250000, cost.Price);
+                Assert.Equal(bank, cost.BankInfo.ID);
+                Assert.Equal(2, cost.Type);
+
+                Select(list, 0);
+                Assert.Empty(Drive(() => Click(list, "tsbEdit"), Save("cbType", 0, 900, "cbBank", cashIndex)));
+                cost = Assert.Single(Rows<Cost>(list));
+                Assert.Equal(900, cost.Price);
+                Assert.Equal(1, cost.Type);
+
+                Select(list, 0);
+                Drive(() => Click(list, "tsbDelete"), Yes);
+                Assert.Empty(Rows<Cost>(list));
+                Assert.Null(Cost.Get(cost.ID));
+            }
+        }
+
+        [Fact]
+        public void Income_RecordedAndCopiedThroughItsList()
+        {
+            using (var list = new IncomeListForm())
+            {
+                list.Show();
+                Assert.Empty(Drive(() => Click(list, "tsbAdd"), Save("cbType", 0, 500, "cbBank", cashIndex, "اجاره سالن")));
+                Select(list, 0);
+                Assert.Empty(Drive(() => Click(list, "tsbCopy"), form => Get<Button>(form, "btnSave").PerformClick()));
+                var rows = Rows<Income>(list);
+                Assert.Equal(2, rows.Count);
+                Assert.All(rows, i => Assert.Equal("اجاره سالن", i.Desc));
+                Assert.Equal("مجموع 1,000 " + CurrencyLabel.Currency, Get<ToolStripStatusLabel>(list, "statusSum").Text);
+            }
+        }
+
+        [Fact]
+        public void Transfer_RecordedThroughItsList_AndOneBankToItselfIsRefused()
+        {
+            using (var list = new TransferListForm())
+            {
+                list.Show();
+                Assert.Equal(new[] { "TransferAddForm" }, Drive(() => Click(list, "tsbAdd"), Save("cbSource", bankIndex, 300, "cbDestination", bankIndex)));
+                Assert.Empty(Rows<Transfer>(list));
+                Assert.Empty(Drive(() => Click(list, "tsbAdd"), Save("cbSource", cashIndex, 300, "cbDestination", bankIndex, "واریز")));
+                var t = Assert.Single(Rows<Transfer>(list));
+                Assert.Equal(0, t.SourceBank.ID);
+                Assert.Equal(bank, t.DestinationBank.ID);
+                Assert.Equal(300, t.Amount);
+            }
+        }
+
+        [Fact]
+        public void Dialog_RefusesAZeroAmount()
+        {
+            using (var list = new CostListForm())
+            {
+                list.Show();
+                Assert.Equal(new[] { "CostAddForm" }, Drive(() => Click(list, "tsbAdd"), Save("cbType", 0, 0, "cbBank", cashIndex)));
+                Assert.Empty(Rows<Cost>(list));
+            }
+        }
+
+        [Fact]
+        public void Voucher_OfACost_ShowsItsAmountInFiguresAndWords()
+        {
+            int id = Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(1, ""), Date = new DateTime(2026, 3, 21), Price = 1250000, Type = 2, BankInfo = new Bank(bank, ""), Desc = "قبض آب" });
+            string html = Voucher(id, FinanceTypes.Cost, PrintTypes.A4);
+            Assert.Contains("فاکتور مخارج", html);
+            Assert.Contains("1405/01/01", html);
+            Assert.Contains("1,250,000", html);
+            Assert.Contains("یک میلیون و دویست و پنجاه هزار " + CurrencyLabel.Currency, html);
+            Assert.Contains("قبض آب", html);
+            Assert.Contains("ملت", html);
+        }
+
+        [Fact]
+        public void Voucher_OfAnIncome_OnARoll_JoinsTheAmountAndItsWords()
+        {
+            int id = Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(1, ""), Date = DateTime.Today, Price = 500, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+            string html = Voucher(id, FinanceTypes.Income, PrintTypes.Thermal);
+            Assert.Contains("width:72mm", html);
+            Assert.Contains("500 - پانصد " + CurrencyLabel.Currency, html);
+        }
+    }
+}
