@@ -280,30 +280,47 @@ namespace EasyGameClub.Financial
             // 
             // olvColumn1
             // 
+            olvColumn1.AspectName = "ID";
+            olvColumn1.Text = "کد";
             olvColumn1.Width = 80;
             // 
             // olvColumn2
             // 
+            olvColumn2.AspectName = "Date";
+            olvColumn2.AspectToStringConverter = x => Utils.ToPersian((DateTime)x);
+            olvColumn2.Text = "تاریخ";
             olvColumn2.Width = 132;
             // 
             // olvColumn3
             // 
+            olvColumn3.AspectName = "IncomeTypeInfo.Name";
+            olvColumn3.Text = "نوع درآمد";
             olvColumn3.Width = 113;
             // 
             // olvColumn4
             // 
+            olvColumn4.AspectName = "Price";
+            olvColumn4.AspectToStringConverter = x => Utils.ToNumberString((double)x, true);
+            olvColumn4.Text = "مبلغ";
             olvColumn4.Width = 118;
             // 
             // olvColumn5
             // 
+            olvColumn5.AspectName = "BankInfo.Name";
+            olvColumn5.Text = "بانک / صندوق";
             olvColumn5.Width = 100;
             // 
             // olvColumn6
             // 
+            olvColumn6.AspectName = "RegTime";
+            olvColumn6.AspectToStringConverter = x => Utils.ToPersian((DateTime)x);
+            olvColumn6.Text = "زمان ثبت";
             olvColumn6.Width = 100;
             // 
             // olvColumn7
             // 
+            olvColumn7.AspectName = "Desc";
+            olvColumn7.Text = "توضیحات";
             olvColumn7.Width = 240;
             // 
             // toolStripFilters
