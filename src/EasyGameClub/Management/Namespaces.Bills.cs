@@ -1,0 +1,2 @@
+// A namespace that the bill print form imports and takes no type from.
+namespace EasyGameClub.Management.Control { }
