@@ -84,7 +84,7 @@ namespace EasyGameClub.Kernel
             html.Append(".Small{font-size:" + (size - 1.5) + "pt;}.Bold{font-weight:bold;background:" + di.BackColorHeader + ";}");
             html.Append(".Large{font-size:" + (size + 3) + "pt;font-weight:bold;}.LargeTitle{font-size:" + (size + 3) + "pt;font-weight:bold;text-align:left;}");
             html.Append(".SumTitle{font-weight:bold;text-align:left;}.Highlight{font-weight:bold;color:#a00000;}");
-            html.Append(".HighlightTitle{font-weight:bold;color:#a00000;text-align:left;}.Description{font-style:italic;}");
+            html.Append(".HighlightTitle{font-weight:bold;color:#a00000;text-align:left;}.Description{color:#404040;}");
             html.Append(".Footer{border-top:1px solid #000;height:4px;}.None{height:" + size + "pt;}");
             html.Append(".head{text-align:center;border-bottom:1px solid #000;margin-bottom:4px;}</style></head><body><div class=\"page\">");
 
