@@ -109,7 +109,7 @@ namespace EasyGameClub.Management
                     // changed display format for these columns must still parse.
                     FactorService.Insert(new FactorService(0, "")
                     {
-                        FactorInfo = new EasyGameClub.Code.Factor(this._FactorID, ""),
+                        FactorInfo = new Factor(this._FactorID, ""),
                         ServiceInfo = new ServiceGame((int)ListSerivce.Items[i].Tag, ListSerivce.Items[i].SubItems[0].Text),
                         Count = double.Parse(TextHelper.ConvertToEnglish(ListSerivce.Items[i].SubItems[1].Text)),
                         UnitPrice = double.Parse(TextHelper.ConvertToEnglish(ListSerivce.Items[i].SubItems[2].Text))
@@ -122,7 +122,7 @@ namespace EasyGameClub.Management
                 // invoice IDs.
                 FactorService.Update(new FactorService(this._FSID, "")
                 {
-                    FactorInfo = new EasyGameClub.Code.Factor(this._FactorID, ""),
+                    FactorInfo = new Factor(this._FactorID, ""),
                     ServiceInfo = new ServiceGame(_ServiceGames[ComboService.SelectedIndex].ID, _ServiceGames[ComboService.SelectedIndex].Name),
                     Count = TextCount.GetValue(),
                     UnitPrice = TextPrice.GetValue()
