@@ -219,6 +219,7 @@ namespace EasyGameClub.Financial
             tsbAdd.Image = EasyGameClub.Properties.Resources.IncomeAdd_48;
             tsbAdd.ImageScaling = ToolStripItemImageScaling.None;
             tsbAdd.ImageTransparentColor = Color.Magenta;
+            tsbAdd.Text = "افزودن";
             tsbAdd.Size = new Size(52, 66);
             tsbAdd.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbAdd.Click += new EventHandler(btnAdd_Click);
@@ -229,6 +230,7 @@ namespace EasyGameClub.Financial
             tsbEdit.Image = EasyGameClub.Properties.Resources.IncomeEdit_48;
             tsbEdit.ImageScaling = ToolStripItemImageScaling.None;
             tsbEdit.ImageTransparentColor = Color.Magenta;
+            tsbEdit.Text = "ویرایش";
             tsbEdit.Size = new Size(52, 66);
             tsbEdit.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbEdit.Click += new EventHandler(btnEdit_Click);
@@ -239,6 +241,7 @@ namespace EasyGameClub.Financial
             tsbDelete.Image = EasyGameClub.Properties.Resources.IncomeDelete_48;
             tsbDelete.ImageScaling = ToolStripItemImageScaling.None;
             tsbDelete.ImageTransparentColor = Color.Magenta;
+            tsbDelete.Text = "حذف";
             tsbDelete.Size = new Size(52, 66);
             tsbDelete.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbDelete.Click += new EventHandler(btnDelete_Click);
@@ -249,6 +252,7 @@ namespace EasyGameClub.Financial
             tsbCopy.Image = EasyGameClub.Properties.Resources.IncomeCopy_48;
             tsbCopy.ImageScaling = ToolStripItemImageScaling.None;
             tsbCopy.ImageTransparentColor = Color.Magenta;
+            tsbCopy.Text = "کپی";
             tsbCopy.Size = new Size(52, 66);
             tsbCopy.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbCopy.Click += new EventHandler(btnCopy_Click);
@@ -264,6 +268,7 @@ namespace EasyGameClub.Financial
             tsbPrint.Image = EasyGameClub.Properties.Resources.IncomePrint_48;
             tsbPrint.ImageScaling = ToolStripItemImageScaling.None;
             tsbPrint.ImageTransparentColor = Color.Magenta;
+            tsbPrint.Text = "چاپ";
             tsbPrint.Size = new Size(52, 66);
             tsbPrint.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbPrint.Click += new EventHandler(btnPrint_Click);
@@ -274,6 +279,7 @@ namespace EasyGameClub.Financial
             tsbPrintRoll.Image = EasyGameClub.Properties.Resources.IncomeFishPrint_48;
             tsbPrintRoll.ImageScaling = ToolStripItemImageScaling.None;
             tsbPrintRoll.ImageTransparentColor = Color.Magenta;
+            tsbPrintRoll.Text = "چاپ فیش";
             tsbPrintRoll.Size = new Size(72, 66);
             tsbPrintRoll.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbPrintRoll.Click += new EventHandler(btnPrintRoll_Click);
@@ -335,6 +341,7 @@ namespace EasyGameClub.Financial
             // 
             // lblIncomeType
             // 
+            lblIncomeType.Text = "نوع درآمد:";
             lblIncomeType.Size = new Size(56, 22);
             // 
             // cbIncomeType
@@ -346,6 +353,7 @@ namespace EasyGameClub.Financial
             // 
             // lblBank
             // 
+            lblBank.Text = "بانک / صندوق:";
             lblBank.Size = new Size(64, 22);
             // 
             // cbBank
