@@ -225,5 +225,25 @@ namespace EasyGameClub.Tests
             Assert.Contains("width:72mm", html);
             Assert.Contains("500 - پانصد " + CurrencyLabel.Currency, html);
         }
+
+        [Fact]
+        public void Balance_FollowsEachMovement_AndADeleteTakesItBack()
+        {
+            int other = Bank.Insert(new Bank(0, "") { Name = "صادرات", FirstAmount = 1000 });
+            Func<int, double> balance = id => Bank.GetWithAmount(id).Amount;
+            Assert.Equal(1000, balance(other));
+            int cost = Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(1, ""), Date = DateTime.Today, Price = 300, Type = 2, BankInfo = new Bank(other, ""), Desc = "" });
+            Assert.Equal(700, balance(other));
+            Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(1, ""), Date = DateTime.Today, Price = 500, Type = 2, BankInfo = new Bank(other, ""), Desc = "" });
+            Assert.Equal(1200, balance(other));
+            int transfer = Transfer.Insert(new Transfer(0, "") { Date = DateTime.Today, Amount = 200, SourceBank = new Bank(other, ""), DestinationBank = new Bank(bank, ""), Desc = "" });
+            Assert.Equal(1000, balance(other));
+            Assert.Equal(200, balance(bank));
+            Transfer.Delete(transfer);
+            Assert.Equal(1200, balance(other));
+            Assert.Equal(0, balance(bank));
+            Cost.Delete(cost);
+            Assert.Equal(1500, balance(other));
+        }
     }
 }
