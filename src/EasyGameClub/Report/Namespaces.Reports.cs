@@ -1,3 +1,2 @@
 // Namespaces that the report forms import and take nothing from.
 namespace ValdaLor.Classes.Doc { }
-namespace EasyGameClub.Process { }
