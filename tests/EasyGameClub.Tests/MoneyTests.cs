@@ -19,6 +19,9 @@ namespace EasyGameClub.Tests
     /// </summary>
     public class MoneyTests
     {
+        // Pay.cs and Receive.cs compile, but their reads and writes do not run on the schema yet (issue B).
+        private const string Waiting = "Pay and Receive wait for their entity to run on the schema";
+
         private readonly int bank, bankIndex, cashIndex;
 
         public MoneyTests()
@@ -244,6 +247,75 @@ namespace EasyGameClub.Tests
             Assert.Equal(0, balance(bank));
             Cost.Delete(cost);
             Assert.Equal(1500, balance(other));
+        }
+
+        [Fact(Skip = Waiting)]
+        public void Pay_TwoForAPersonAndOneForHisGroup_ThroughItsList()
+        {
+            int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1", Mobile = "09120000000" });
+            int personIndex = Person.GetList().FindIndex(p => p.ID == person);
+            int groupIndex = PersonGroup.GetList().FindIndex(g => g.ID == 1);
+            using (var list = new PayListForm())
+            {
+                list.Show();
+                Assert.Empty(Drive(() => Click(list, "tsbAdd"), Save("cbPerson", personIndex, 1000, "cbBank", bankIndex, "پیش پرداخت")));
+                Assert.Empty(Drive(() => Click(list, "tsbAdd"), Save("cbPerson", personIndex, 2000, "cbBank", cashIndex)));
+                Assert.Empty(Drive(() => Click(list, "tsbGroup"), Save("cbPerson", groupIndex, 50, "cbBank", cashIndex)));
+                var rows = Rows<Pay>(list);
+                Assert.Equal(3, rows.Count);
+                Assert.All(rows, p => Assert.Equal(person, p.PersonInfo.ID));
+                Assert.Equal(new[] { 50d, 1000, 2000 }, rows.Select(p => p.Price).OrderBy(x => x));
+            }
+            Assert.Equal(-1000, Bank.GetWithAmount(bank).Amount);
+            Assert.Equal(-2050, Bank.GetWithAmount(0).Amount);
+        }
+
+        [Fact(Skip = Waiting)]
+        public void Receive_TwoForAPerson_ThroughItsList_AndOneDeleted()
+        {
+            int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1", Mobile = "09120000000" });
+            int personIndex = Person.GetList().FindIndex(p => p.ID == person);
+            using (var list = new ReceiveListForm())
+            {
+                list.Show();
+                Assert.Empty(Drive(() => Click(list, "tsbAdd"), Save("cbPerson", personIndex, 3000, "cbBank", bankIndex, "شهریه")));
+                Assert.Empty(Drive(() => Click(list, "tsbAdd"), Save("cbPerson", personIndex, 400, "cbBank", bankIndex)));
+                Assert.Equal(3400, Bank.GetWithAmount(bank).Amount);
+                Select(list, Rows<Receive>(list).FindIndex(r => r.Price == 400));
+                Drive(() => Click(list, "tsbDelete"), Yes);
+                var receipt = Assert.Single(Rows<Receive>(list));
+                Assert.Equal("شهریه", receipt.Desc);
+            }
+            Assert.Equal(3000, Bank.GetWithAmount(bank).Amount);
+        }
+
+        [Fact(Skip = Waiting)]
+        public void Receive_ThatABillWasSettledWith_IsNotDeleted()
+        {
+            int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1" });
+            int id = Receive.Insert(new Receive(0, "") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Price = 700, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+            Factor.Insert(new Factor(0, "1") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Type = "فاکتور فروش", PayType = 1, BankInfo = new Bank(0, ""), ReceiveID = id });
+            using (var list = new ReceiveListForm())
+            {
+                list.Show();
+                Select(list, 0);
+                Drive(() => Click(list, "tsbDelete"), form => Buttons(form).First().PerformClick());
+                Assert.Single(Rows<Receive>(list));
+            }
+            Assert.NotNull(Receive.Get(id));
+        }
+
+        [Fact(Skip = Waiting)]
+        public void Voucher_OfAPayment_NamesThePersonAndTheBank()
+        {
+            int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1" });
+            int id = Pay.Insert(new Pay(0, "") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Price = 2500, Type = 2, BankInfo = new Bank(bank, ""), Desc = "بیعانه" });
+            string html = Voucher(id, FinanceTypes.Pay, PrintTypes.A5);
+            Assert.Contains("فاکتور پرداخت", html);
+            Assert.Contains("<th>تحویل گیر :</th><td>علی رضایی</td>", html);
+            Assert.Contains("<th>پرداخت کننده : </th><td>ملت</td>", html);
+            Assert.Contains("width:148mm", html);
+            Assert.Contains("دو هزار و پانصد " + CurrencyLabel.Currency, html);
         }
     }
 }
