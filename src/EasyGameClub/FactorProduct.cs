@@ -50,7 +50,7 @@ LEFT JOIN Users AS USR ON FP.FTP_USR_ID=USR.USR_ID
 " + (!sf.FactorID.HasValue ? "" : string.Format("\r\nWHERE F.FCT_ID={0}", sf.FactorID))
 + (sf.FactorType == "B" || sf.FactorType == "S" ? " AND F.FCT_TYP='" + sf.FactorType + "'" : "") + (!sf.PersonID.HasValue ? "" : string.Format(" AND Prs.PRS_ID={0}", sf.PersonID))
 + (!sf.ProductID.HasValue ? "" : string.Format(" AND PC.PDT_ID={0}", sf.ProductID))
-+ " ORDER BY " + ValdaLor.Code.Utils.GetOrderBy("FP.FTP_ID", false, sf), "F.FCT_DAT", sf.DateFrom, sf.DateTo).ExecuteReader();
++ ValdaLor.Code.Utils.GetOrderBy("FP.FTP_ID", false, sf), "F.FCT_DAT", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (dr.Read())
             {
                 retVal.Add(parse(dr));

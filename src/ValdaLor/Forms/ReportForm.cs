@@ -64,8 +64,9 @@ namespace ValdaLor.Forms
         protected virtual void btnReport_Click(object sender, EventArgs e) { }
 
         /// <summary>
-        /// Lists the items as the columns to show, all checked, and as the two sort choices, with
-        /// the given sort columns and directions chosen.
+        /// Lists the row number and the items as the columns to show, all checked (a report's data
+        /// rows begin with the row number), and the items as the two sort choices, with the given
+        /// sort columns and directions chosen.
         /// </summary>
         protected void FillCheckedList(string title, SortItem[] items, int SortByIndex1, bool Sort1, int SortByIndex2, bool Sort2 = true)
         {
@@ -74,6 +75,7 @@ namespace ValdaLor.Forms
             chkListItems.Items.Clear();
             cmbSort1.Items.Clear();
             cmbSort2.Items.Clear();
+            chkListItems.Items.Add("ردیف", true);
             foreach (SortItem item in sortItems)
             {
                 chkListItems.Items.Add(item.FaName, true);
