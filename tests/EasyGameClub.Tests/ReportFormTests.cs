@@ -83,6 +83,23 @@ namespace EasyGameClub.Tests
 
         private static string Fa(double number) => number.ToNumberString(true).ToPersianNumbers();
 
+        private static string Fa(DateTime date) => date.ToPersian().ToPersianNumbers();
+
+        /// <summary>A bill of the given day with a game session, a product line and a service line.</summary>
+        private static void Bill(DateTime date, double game, double product, double service)
+        {
+            int person = Person.Insert(new Person(0, "7", "رضا کریمی", "رضا", "کریمی", ""));
+            var factor = new Factor(Factor.Insert(new Factor(0, "1001") { PersonInfo = new Person(person, ""), Date = date, Type = Constants.FactorPatterns.Sell.ToString(), Desc = "", BankInfo = new Bank(0, "") }), "");
+            int table = Game.Insert(new Game(0, "میز ۱") { GameTypeInfo = new GameType(GameType.Insert(new GameType(0, "پلی استیشن") { ComputeType = "time" }), "") });
+            var session = FactorGame.Get(FactorGame.StartGame(new FactorGame(0, "") { FactorInfo = factor, GameInfo = Game.Get(table), StartDate = date, StartTime = 600, PlayerCount = 2 }));
+            session.Price = game;
+            FactorGame.EndGame(session);
+            int cake = Product.Insert(new Product(0, "کیک") { UnitInfo = new Unit(Unit.Insert(new Unit(0, "عدد")), ""), Price = product / 2 });
+            FactorProduct.Insert(new FactorProduct(0, "") { FactorInfo = factor, ProductInfo = new Product(cake, ""), Count = 2, UnitPrice = product / 2 });
+            int charge = ServiceGame.Insert(new ServiceGame(0, "شارژ دسته") { Price = service });
+            FactorService.Insert(new FactorService(0, "") { FactorInfo = factor, ServiceInfo = new ServiceGame(charge, ""), Count = 1, UnitPrice = service });
+        }
+
         [Fact]
         public void PersonReport_ListsTheGroupsPersonsWithTheirOpeningBalances()
         {
@@ -126,6 +143,67 @@ namespace EasyGameClub.Tests
             List<string[]> rows = Rows(page);
             Assert.Equal(new[] { "۱", Today.ToPersian().ToPersianNumbers(), "اجاره", "ملت", "مهر" }, rows.Single().Take(5));
             Assert.Equal(new[] { "جمع کل", Fa(300) }, Totals(page));
+        }
+            [Fact]
+        public void IncomeReport_OfAPeriod_SumsItsIncomes()
+        {
+            int rent = IncomeType.Insert(new IncomeType(0, "اجاره"));
+            Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(rent, ""), Price = 70, Date = Today, BankInfo = new Bank(0, ""), Desc = "غرفه" });
+            Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(rent, ""), Price = 30, Date = Today.AddDays(-1), BankInfo = new Bank(0, ""), Desc = "غرفه" });
+
+            string page = Run(new IncomeReportForm(), Today, Today);
+            Assert.Equal(new[] { "۱", Fa(Today), "اجاره" }, Rows(page).Single().Take(3));
+            Assert.Equal(new[] { "جمع کل", Fa(70) }, Totals(page));
+        }
+
+        [Fact]
+        public void TransferReport_OfABank_ListsTheMoneyMovedFromItAndToIt()
+        {
+            int a = Bank.Insert(new Bank(0, "") { Name = "ملت" });
+            int b = Bank.Insert(new Bank(0, "") { Name = "صادرات" });
+            int c = Bank.Insert(new Bank(0, "") { Name = "تجارت" });
+            Transfer.Insert(new Transfer(0, "1") { Date = Today, Amount = 300, SourceBank = new Bank(a, ""), DestinationBank = new Bank(b, "") });
+            Transfer.Insert(new Transfer(0, "2") { Date = Today, Amount = 50, SourceBank = new Bank(b, ""), DestinationBank = new Bank(a, "") });
+            Transfer.Insert(new Transfer(0, "3") { Date = Today, Amount = 20, SourceBank = new Bank(b, ""), DestinationBank = new Bank(c, "") });
+
+            // The banks' combo lists the default account first, then ملت.
+            string page = Run(new TransferReportForm(), Today, Today, ("cmbBank", 2));
+            Assert.Equal(new[] { new[] { "ملت", "صادرات" }, new[] { "صادرات", "ملت" } }, Rows(page).OrderBy(r => r[2]).Select(r => new[] { r[3], r[4] }));
+            Assert.Equal(new[] { "جمع کل", Fa(350) }, Totals(page));
+        }
+
+        [Fact]
+        public void BriefReport_OfAPeriod_ListsTheBillsSessionsProductsAndServices()
+        {
+            Bill(Today, 100, 60, 20);
+            Bill(Today.AddDays(-1), 40, 10, 5);
+
+            string page = Run(new BriefReportForm(), Today, Today);
+            Assert.Equal(new[] { "میز ۱", "کیک", "شارژ دسته" }, Rows(page).Select(r => r[2]));
+            Assert.Equal(new[] { "جمع کل", Fa(180) }, Totals(page));
+        }
+
+        [Fact]
+        public void PerformanceReport_SumsEachServicesSalesOfThePeriod()
+        {
+            Bill(Today, 100, 60, 20);
+            Bill(Today.AddDays(-3), 40, 10, 5);
+
+            Assert.Equal(new[] { Fa(20), Fa(5) }.OrderBy(x => x), Rows(Run(new PerformanceReportForm(), null, null, ("cmbType", 2))).Select(r => r.Last()).OrderBy(x => x));
+            Assert.Equal(Fa(20), Rows(Run(new PerformanceReportForm(), Today.AddDays(-1), Today, ("cmbType", 2))).Single().Last());
+        }
+
+        [Fact]
+        public void ProfitReport_SumsEachBooksSalesOfThePeriod()
+        {
+            Utils.ExecuteNonQuery("INSERT INTO tbl_Footpath (ID, Title) VALUES (1, 'میز بیلیارد'), (2, 'میز فوتبال')");
+            Utils.ExecuteNonQuery("INSERT INTO tbl_BookKeeper (ID, FootpathID, Debit, Note, RegTime) VALUES " +
+                "(1, 1, 100, 'بازی', '" + Today.ToString("yyyy-MM-dd") + " 10:00:00'), (2, 2, 40, 'کافی نت', '" + Today.ToString("yyyy-MM-dd") + " 23:59:00'), " +
+                "(3, 1, 30, 'بازی', '" + Today.AddDays(-1).ToString("yyyy-MM-dd") + " 23:59:00')");
+
+            string page = Run(new ProfitReportForm(), Today, Today);
+            Assert.Equal(new[] { new[] { "میز بیلیارد", Fa(100) }, new[] { "میز فوتبال", Fa(40) } }, Rows(page).Select(r => r.Skip(1).ToArray()));
+            Assert.Equal(new[] { "جمع کل", Fa(140) }, Totals(page));
         }
     }
 }

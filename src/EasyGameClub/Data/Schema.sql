@@ -109,7 +109,10 @@ CREATE VIEW VW_FactorGame AS SELECT fg.*, f.Date AS G_FactorDate, f.Person AS F_
   LEFT JOIN games g ON g.ID = fg.GameID LEFT JOIN GameType t ON t.ID = g.GameTypeID;
 
 CREATE TABLE ServiceGames (ID INTEGER PRIMARY KEY, Name TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT, PC TEXT, EditTime DATETIME,
-  UserInfo INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  UserInfo INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  GameType INTEGER, Description TEXT AS ([Desc]));
+-- GameType (the club's services have none) and Description (the Desc) are what the sales performance by service groups
+-- by and reads.
 CREATE TABLE FactorService (ID INTEGER PRIMARY KEY, FactorID INTEGER, ServiceID INTEGER, Count DOUBLE, UnitPrice DOUBLE,
   EditTime DATETIME, UserID INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
   FactorName TEXT, Date DATETIME, PersonID INTEGER, PersonName TEXT, ServiceName TEXT);
@@ -196,6 +199,8 @@ CREATE VIEW GameAccount AS SELECT ID, GameTypeID FROM games WHERE Deleted = 0;
 CREATE VIEW FactorDetails AS SELECT FTP_ID AS ID, FTP_FCT_ID AS FactorID, FTP_PDT_ID AS ProductId FROM FactorProducts;
 CREATE VIEW Factors AS SELECT ID AS FCT_ID, Date AS FCT_DAT, Person AS FCT_PRS_ID, Type AS FCT_TYP FROM Factor;
 CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
+-- The bills' service lines as the sales performance by service reads them (amount and bill date).
+CREATE VIEW detailTemp AS SELECT ServiceID, Count * UnitPrice AS ServicePrice, Date AS TarikhKharid FROM FactorService WHERE Deleted = 0;
 
 -- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
 -- income, a sale, either side of a transfer), with its amount in the column of its kind; a transfer has TransType 1
@@ -228,6 +233,16 @@ CREATE VIEW TbClassPersons AS SELECT ID AS PersonID, 0.0 AS ClassPrice FROM Pers
 CREATE VIEW TbPersonCommerces AS SELECT ID AS PersonID, 0.0 AS QuantityValue, 0.0 AS MoneyValue, 0 AS FactorKind FROM Persons
   UNION ALL SELECT ID, 0.0, 0.0, 1 FROM Persons;
 
+-- The game club's revenue as its brief reads it: each game session, product line and service line of a bill, with
+-- the bill's ID and date.
+CREATE VIEW V_GameClub_Price AS
+  SELECT f.ID, g.Name, fg.Price, f.Date AS ServiceDate FROM FactorGame fg INNER JOIN Factor f ON f.ID = fg.FactorID
+    INNER JOIN games g ON g.ID = fg.GameID WHERE fg.Deleted = 0 AND f.Deleted = 0
+  UNION ALL SELECT f.ID, p.Name, fp.FTP_CNT * fp.FTP_UNT_PRC, f.Date FROM FactorProducts fp INNER JOIN Factor f ON f.ID = fp.FTP_FCT_ID
+    INNER JOIN Products p ON p.Id = fp.FTP_PDT_ID WHERE fp.FTP_DEL = 0 AND f.Deleted = 0
+  UNION ALL SELECT f.ID, s.Name, fs.Count * fs.UnitPrice, f.Date FROM FactorService fs INNER JOIN Factor f ON f.ID = fs.FactorID
+    INNER JOIN ServiceGames s ON s.ID = fs.ServiceID WHERE fs.Deleted = 0 AND f.Deleted = 0;
+
 -- The book of another edition that the profit lists read; the game club writes none of it.
 CREATE TABLE tbl_Footpath (ID INTEGER PRIMARY KEY, Title TEXT);
 CREATE TABLE tbl_BookKeeper (ID INTEGER PRIMARY KEY, FootpathID INTEGER, Debit DOUBLE, Note TEXT, RegTime DATETIME);
@@ -240,5 +255,4 @@ CREATE VIEW V_Bronze_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS 
 CREATE VIEW V_Silver_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Gold_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Club_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
-CREATE VIEW V_GameClub_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Academy_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS Date WHERE 0;

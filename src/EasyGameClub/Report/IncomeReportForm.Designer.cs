@@ -1,0 +1,54 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EasyGameClub.Report
+{
+    partial class IncomeReportForm
+    {
+        private ToolStrip toolBar;
+        private ToolStripLabel lblType;
+        private ToolStripComboBox cmbType;
+        private ToolStripLabel lblBank;
+        private ToolStripComboBox cmbBank;
+
+        private void InitializeComponent()
+        {
+            toolBar = new ToolStrip();
+            lblType = new ToolStripLabel();
+            cmbType = new ToolStripComboBox();
+            lblBank = new ToolStripLabel();
+            cmbBank = new ToolStripComboBox();
+            panel1.SuspendLayout();
+            toolBar.SuspendLayout();
+            SuspendLayout();
+            // 
+            // toolBar
+            // 
+            toolBar.Items.AddRange(new ToolStripItem[] { lblType, cmbType, lblBank, cmbBank });
+            toolBar.Name = "toolBar";
+            lblType.Text = "نوع درآمد:";
+            cmbType.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbType.Name = "cmbType";
+            cmbType.Size = new Size(150, 25);
+            lblBank.Text = "بانک:";
+            cmbBank.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbBank.Name = "cmbBank";
+            cmbBank.Size = new Size(150, 25);
+            panel1.Controls.Add(toolBar);
+            // 
+            // IncomeReportForm
+            // 
+            ActivateEnable = true;
+            ClientSize = new Size(896, 402);
+            DisplayDate = true;
+            Name = "IncomeReportForm";
+            Text = "گزارش درآمدها";
+            Load += new System.EventHandler(IncomeReportForm_Load);
+            toolBar.ResumeLayout(false);
+            toolBar.PerformLayout();
+            panel1.ResumeLayout(false);
+            panel1.PerformLayout();
+            ResumeLayout(false);
+        }
+    }
+}
