@@ -26,7 +26,7 @@ namespace ValdaLor.Classes
             public const string FactorNoshehTemp = "FactorNoshehTemp";
             public const string Numbers = "Numbers";
             public const string Person = "Persons";
-            public const string Receive = "Receive";
+            public const string Receive = "tb_Receive";
             public const string ReceiveTemp = "ReceiveTemp";
         }
 
@@ -74,6 +74,18 @@ namespace ValdaLor.Classes
             Queue,
             Shift,
             Taxpayer
+        }
+    }
+
+    public static class FactorPatternsText
+    {
+        /// <summary>
+        /// The text the invoice's Type column holds for a pattern: FactorAddForm writes a finished
+        /// sale as "فاکتور فروش" (an unfinished one stays "سفارش فروش", an order).
+        /// </summary>
+        public static string Text(this Constants.FactorPatterns pattern)
+        {
+            return pattern == Constants.FactorPatterns.Buy ? "فاکتور خرید" : "فاکتور فروش";
         }
     }
 }
