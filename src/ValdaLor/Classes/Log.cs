@@ -105,7 +105,7 @@ namespace ValdaLor.Classes
             // The reader is closed before the shared connection, because the connection can't
             // close cleanly while a reader is still open on it.
             Utils.OpenConnection();
-            OleDbDataReader dr = Utils.GetDateCmd("SELECT [Log].*, [User].UserName FROM [Log], [User]" +
+            OleDbDataReader dr = Utils.GetDateCmd("SELECT [Log].*, [User].UserName FROM [Log], [User] WHERE [Log].UserID = [User].ID" +
                     (userID == null ? "" : string.Format(" AND [Log].UserID = {0}", userID)) +
                     " ORDER BY [Log]." + sort + (asc ? "" : " DESC"), "[Log].DateAndTime", from, to).ExecuteReader();
 
