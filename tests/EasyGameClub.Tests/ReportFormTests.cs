@@ -20,10 +20,11 @@ namespace EasyGameClub.Tests
     public class ReportFormTests
     {
         private static readonly DateTime Today = DateTime.Today;
+        private readonly string db;
 
         public ReportFormTests()
         {
-            TestDb.Fresh();
+            db = TestDb.Fresh();
             Utils.DisplayData.Read();
             Assert.True(User.Login("admin", ""));
         }
@@ -204,6 +205,73 @@ namespace EasyGameClub.Tests
             string page = Run(new ProfitReportForm(), Today, Today);
             Assert.Equal(new[] { new[] { "میز بیلیارد", Fa(100) }, new[] { "میز فوتبال", Fa(40) } }, Rows(page).Select(r => r.Skip(1).ToArray()));
             Assert.Equal(new[] { "جمع کل", Fa(140) }, Totals(page));
+        }
+            [Fact]
+        public void DebtorCreditorReport_OfAGroupAndState_ListsItsDebtorsOrCreditors()
+        {
+            int vip = PersonGroup.Insert(new PersonGroup(0, "ویژه"));
+            int debtor = Person.Insert(new Person(0, "10", "بهرام", "", "", "") { GroupInfo = new PersonGroup(vip, ""), PreDebt = 20 });
+            Person.Insert(new Person(0, "11", "نادر", "", "", "") { GroupInfo = new PersonGroup(vip, ""), PreDebt = -50 });
+            Person.Insert(new Person(0, "12", "لیلا", "", "", "") { GroupInfo = new PersonGroup(vip, "") });
+            Person.Insert(new Person(0, "13", "کاوه", "کاوه", "", "") { PreDebt = 70 });
+            int bill = Factor.Insert(new Factor(0, "2001") { PersonInfo = new Person(debtor, ""), Date = Today, Type = "", Desc = "", BankInfo = new Bank(0, "") });
+            Factor.Update(new Factor(bill, "2001") { PersonInfo = new Person(debtor, ""), Date = Today, Type = "", Desc = "", BankInfo = new Bank(0, ""), Price = 179 });
+
+            // The group's debtors: the remainder is the opening balance plus the bills.
+            string page = Run(new DebtorCreditorReportForm(), null, null, ("cmbGroup", 2), ("cmbState", 1));
+            string[] row = Rows(page).Single();
+            Assert.Equal(new[] { "بهرام  ", Fa(199), Fa(20), Fa(179) }, new[] { row[1], row[4], row[6], row[7] });
+            Assert.Equal(new[] { "جمع کل", Fa(199), " ", Fa(20), Fa(179) }, Totals(page).Take(5));
+            // Its creditors and its settled persons.
+            Assert.Equal("نادر  ", Rows(Run(new DebtorCreditorReportForm(), null, null, ("cmbGroup", 2), ("cmbState", 3))).Single()[1]);
+            Assert.Equal("لیلا  ", Rows(Run(new DebtorCreditorReportForm(), null, null, ("cmbGroup", 2), ("cmbState", 2))).Single()[1]);
+            Assert.Equal(2, Rows(Run(new DebtorCreditorReportForm(), null, null, ("cmbGroup", 0), ("cmbState", 1))).Count);
+        }
+
+        [Fact]
+        public void UserLogReport_ListsEachActionOfThePeriodWithItsUser()
+        {
+            Utils.ExecuteNonQuery("INSERT INTO Users (ID, UserName, Password) VALUES (2, 'sara', '')");
+            Log.Insert(new Log(0, "ورود") { Desc = "از صندوق" });
+            Log.Insert(new Log(0, "حذف فاکتور") { Desc = "۱۰۰۱", UserID = 2 });
+
+            List<string[]> rows = Rows(Run(new UserLogReportForm(), Today, Today));
+            Assert.Equal(new[] { new[] { "admin", "ورود" }, new[] { "sara", "حذف فاکتور" } }, rows.OrderBy(r => r[2]).Select(r => new[] { r[2], r[3] }));
+            Assert.Empty(Rows(Run(new UserLogReportForm(), Today.AddDays(1), null)));
+        }
+
+        [Fact]
+        public void BackupReport_ListsTheCopiesTakenWithTheirKind()
+        {
+            Spec.DBName = db;
+            Spec.CurrentDirectory = Spec.CurrentDirectoryLocal = System.IO.Path.GetDirectoryName(db);
+            Spec.PicDir = "";
+            Utils.DisplayData.ManualBackupPath = "";
+            Utils.CopyDB(Utils.CopyDBTypes.Manual, "پیش از تعمیر");
+            Utils.CopyDB(Utils.CopyDBTypes.GroupDelete);
+
+            List<string[]> rows = Rows(Run(new BackupReportForm(), Today, Today));
+            Assert.Equal(new[] { "دستی", "پیش از حذف گروهی" }, rows.Select(r => r[3]).OrderBy(t => t.Length));
+            Assert.All(rows, r => Assert.Equal(Fa(Today), r[1]));
+            Assert.Contains(rows, r => r[5] == "پیش از تعمیر" && r[4].EndsWith(System.IO.Path.GetFileName(db)));
+            Assert.Empty(Rows(Run(new BackupReportForm(), null, Today.AddDays(-1))));
+        }
+
+        [Fact]
+        public void PeriodFilters_TakeTheWholeFirstAndLastDays()
+        {
+            Utils.ExecuteNonQuery("INSERT INTO tbl_Footpath (ID, Title) VALUES (1, 'میز بیلیارد')");
+            var times = new[] { Today.AddSeconds(-1), Today, Today.AddDays(2).AddSeconds(-1), Today.AddDays(2) };
+            for (int i = 0; i < times.Length; i++)
+                Utils.ExecuteNonQuery("INSERT INTO tbl_BookKeeper (ID, FootpathID, Debit, Note, RegTime) VALUES (" + (i + 1) + ", 1, " + (1 << i) + ", 'بازی', '" + times[i].ToString("yyyy-MM-dd HH:mm:ss") + "')");
+            int type = CostType.Insert(new CostType(0, "اجاره"));
+            foreach (var day in new[] { Today.AddDays(-1), Today, Today.AddDays(1), Today.AddDays(2) })
+                Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(type, ""), Price = 10, Date = day, BankInfo = new Bank(0, "") });
+
+            // From today 00:00 to tomorrow 23:59:59: the second and third book entries (2 + 4), the costs of both days.
+            Assert.Equal(Fa(6), Totals(Run(new ProfitReportForm(), Today, Today.AddDays(1)))[1]);
+            Assert.Equal(Fa(20), Totals(Run(new CostReportForm(), Today, Today.AddDays(1)))[1]);
+            Assert.Equal(Fa(15), Totals(Run(new ProfitReportForm(), null, null))[1]);
         }
     }
 }
