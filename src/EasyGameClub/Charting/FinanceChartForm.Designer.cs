@@ -1,76 +1,59 @@
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace EasyGameClub.Charting
 {
     partial class FinanceChartForm
     {
         private ToolStrip toolBar;
-        private ToolStripLabel lblFrom;
-        private ValdaLor.EasyDateTime faDateFrom;
-        private ToolStripLabel lblTo;
-        private ValdaLor.EasyDateTime faDateTo;
+        private ToolStripLabel lblFinType;
         private ToolStripComboBox cmbFinType;
         private ToolStripComboBox cmbDateType;
         private ToolStripLabel lblBank;
         private ToolStripComboBox cmbBank;
-        private ToolStripButton btnShow;
-        private Chart chart1;
 
         private void InitializeComponent()
         {
             toolBar = new ToolStrip();
-            lblFrom = new ToolStripLabel();
-            faDateFrom = new ValdaLor.EasyDateTime();
-            lblTo = new ToolStripLabel();
-            faDateTo = new ValdaLor.EasyDateTime();
+            lblFinType = new ToolStripLabel();
             cmbFinType = new ToolStripComboBox();
             cmbDateType = new ToolStripComboBox();
             lblBank = new ToolStripLabel();
             cmbBank = new ToolStripComboBox();
-            btnShow = new ToolStripButton();
-            chart1 = new Chart();
-            ((System.ComponentModel.ISupportInitialize)chart1).BeginInit();
+            panel1.SuspendLayout();
             toolBar.SuspendLayout();
             SuspendLayout();
             // 
             // toolBar
             // 
-            toolBar.Items.AddRange(new ToolStripItem[] { lblFrom, new ToolStripControlHost(faDateFrom) { AutoSize = false, Size = new Size(110, 21) },
-                lblTo, new ToolStripControlHost(faDateTo) { AutoSize = false, Size = new Size(110, 21) }, cmbFinType, cmbDateType, lblBank, cmbBank, btnShow });
+            toolBar.Items.AddRange(new ToolStripItem[] { lblFinType, cmbFinType, cmbDateType, lblBank, cmbBank });
             toolBar.Name = "toolBar";
-            lblFrom.Text = "از تاریخ:";
-            lblTo.Text = "تا تاریخ:";
+            lblFinType.Text = "نمودار:";
             cmbFinType.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbFinType.Name = "cmbFinType";
             cmbFinType.Size = new Size(150, 25);
             cmbDateType.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbDateType.Name = "cmbDateType";
             cmbDateType.Size = new Size(90, 25);
             lblBank.Text = "بانک:";
             cmbBank.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbBank.Name = "cmbBank";
             cmbBank.Size = new Size(130, 25);
-            btnShow.Text = "نمایش نمودار";
-            btnShow.Click += new System.EventHandler(btnShow_Click);
-            // 
-            // chart1
-            // 
-            chart1.ChartAreas.Add(new ChartArea("main"));
-            chart1.Series.Add(new Series("amount") { ChartType = SeriesChartType.Column, ChartArea = "main" });
-            chart1.Dock = DockStyle.Fill;
-            chart1.Name = "chart1";
+            panel1.Controls.Add(toolBar);
             // 
             // FinanceChartForm
             // 
+            ActivateEnable = true;
             ClientSize = new Size(896, 402);
-            Controls.Add(chart1);
-            Controls.Add(toolBar);
+            DisplayDate = true;
             Name = "FinanceChartForm";
             Text = "نمودار مالی";
-            ((System.ComponentModel.ISupportInitialize)chart1).EndInit();
+            Load += new System.EventHandler(FinanceChartForm_Load);
             toolBar.ResumeLayout(false);
             toolBar.PerformLayout();
+            panel1.ResumeLayout(false);
+            panel1.PerformLayout();
             ResumeLayout(false);
-            PerformLayout();
         }
     }
 }
