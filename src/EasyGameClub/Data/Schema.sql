@@ -34,7 +34,7 @@ CREATE TABLE MonetaryUnit (ID INTEGER PRIMARY KEY, Name TEXT);
 CREATE TABLE Class_CodingDate (ID INTEGER PRIMARY KEY, Description TEXT);
 -- The game panel's settings (PanelSettings): rows#cols#red#green#blue#back image#image layout#alarm.
 INSERT INTO Class_CodingDate (ID, Description) VALUES (4, '3#4#255#255#255#False#0#False');
-CREATE TABLE App (HS TEXT);
+CREATE TABLE App (HS TEXT, AppCode TEXT);
 INSERT INTO App (HS) VALUES ('');
 CREATE TABLE GeneralHolidays (Name TEXT, BeginDate DATETIME, EndDate DATETIME);
 CREATE TABLE Hoquq_Masdud (ArzeshID TEXT, Active BIT DEFAULT 0, KarbarID INTEGER);
