@@ -11,7 +11,7 @@ namespace EasyGameClub
     /// <summary>
     /// A customer or member of the club (table Persons).
     /// </summary>
-    public class Person : IEntity
+    public partial class Person : IEntity
     {
         public Person() { }
 

@@ -1,0 +1,2 @@
+// A namespace that the main window imports and takes no type from.
+namespace EasyGameClub.Evidence { }
