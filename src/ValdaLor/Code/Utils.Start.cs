@@ -29,11 +29,12 @@ namespace ValdaLor.Code
 
         /// <summary>
         /// Runs after the login, before the main window: reads the display settings that the main
-        /// window and the forms use.
+        /// window and the forms use, and the SMS sections' stored patterns.
         /// </summary>
         public static void InitValues()
         {
             DisplayData.Read();
+            EasyGameClub.SMS.ReadSections();
         }
     }
 }
