@@ -118,15 +118,20 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void BankReport_GivesEachAccountsBalanceFromItsMovements()
+        public void BankReport_GivesEachAccountsRemainderFromItsMovements()
         {
             int bank = Bank.Insert(new Bank(0, "") { Name = "ملت", FirstAmount = 1000, No = "123" });
+            int cash = Bank.Insert(new Bank(0, "") { Name = "صندوق", FirstAmount = 100 });
             Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(1, ""), Price = 200, Date = Today, BankInfo = new Bank(bank, "") });
+            Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(CostType.Insert(new CostType(0, "قبض")), ""), Price = 150, Date = Today, BankInfo = new Bank(bank, "") });
+            Transfer.Insert(new Transfer(0, "1") { Date = Today, Amount = 300, SourceBank = new Bank(bank, ""), DestinationBank = new Bank(cash, "") });
 
+            // Each remainder: the opening amount, plus incomes and transfers in, less costs and transfers out.
             string page = Run(new BankReportForm());
             string[] mellat = Rows(page).Single(r => r[2] == "ملت");
-            Assert.Equal(new[] { Fa(1000), "۱۲۳", Fa(1200) }, new[] { mellat[3], mellat[4], mellat[8] });
-            Assert.Equal(new[] { "جمع کل", Fa(1000), " ", " ", " ", " ", Fa(1200) }, Totals(page));
+            Assert.Equal(new[] { Fa(1000), "۱۲۳", Fa(1000 + 200 - 150 - 300) }, new[] { mellat[3], mellat[4], mellat[8] });
+            Assert.Equal(Fa(100 + 300), Rows(page).Single(r => r[2] == "صندوق")[8]);
+            Assert.Equal(new[] { "جمع کل", Fa(1100), " ", " ", " ", " ", Fa(1150) }, Totals(page));
         }
 
         [Fact]
@@ -272,6 +277,17 @@ namespace EasyGameClub.Tests
             Assert.Equal(Fa(6), Totals(Run(new ProfitReportForm(), Today, Today.AddDays(1)))[1]);
             Assert.Equal(Fa(20), Totals(Run(new CostReportForm(), Today, Today.AddDays(1)))[1]);
             Assert.Equal(Fa(15), Totals(Run(new ProfitReportForm(), null, null))[1]);
+        }
+            [Fact]
+        public void FactorProductLines_OfAPeriod_ComeWithTheirBillProductAndPerson()
+        {
+            Bill(Today, 100, 60, 20);
+            Bill(Today.AddDays(-1), 40, 10, 5);
+
+            // The invoice report's product view reads these lines (its sort items name no column, so the view itself still fails).
+            FactorProduct line = FactorProduct.GetList(new SearchFilter { DateFrom = Today, DateTo = Today }).Single();
+            Assert.Equal(new object[] { "رضا کریمی", "کیک", 2.0, 30.0 }, new object[] { line.FactorInfo.PersonInfo.Name, line.ProductInfo.Name, line.Count, line.UnitPrice });
+            Assert.Equal(2, FactorProduct.GetList(new SearchFilter()).Count);
         }
     }
 }
