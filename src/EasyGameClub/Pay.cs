@@ -153,9 +153,9 @@ namespace EasyGameClub
             // The date range is not part of this text: GetDateCmd receives Pay_DAT with DateFrom
             // and DateTo and applies them. Person, bank and group filters are added only when they
             // have a value, and the default order is Pay_DAT descending.
-            OleDbDataReader reader = Utils.GetDateCmd("SELECT Pay.ID, Person.*, Pay_DAT, Pay_PRC, Pay_DSC, Pay_TYP, PBnk.*, Pay_DEL, Pay_TRG, Pay_TME, Pay_USR FROM BankLoc [LAS: PBnk] INNER JOIN (Pay INNER JOIN Person ON Pay.Per_ID=Person.ID) ON PBnk.BnkLoc_ID=Pay.BnkLoc_ID " +
-            (sf.PersonID.HasValue ? "WHERE Pay.Per_ID=" + sf.PersonID.Value : "") + (sf.BankID.HasValue ? "WHERE Pay.BnkLoc_ID=" + sf.BankID.Value : "") + (sf.PersonGroupID.HasValue ? "WHERE Person.PerGrp_ID=" + sf.PersonGroupID.Value : "") +
-            " ORDER BY " + SortHelper.GetOrderBy("Pay_DAT", false, sf), "Pay_DAT", sf.DateFrom, sf.DateTo).ExecuteReader();
+            OleDbDataReader reader = Utils.GetDateCmd("SELECT Pay.ID, Person.*, Pay_DAT, Pay_PRC, Pay_DSC, Pay_TYP, PBnk.*, Pay_DEL, Pay_TRG, Pay_TME, Pay_USR FROM BankLoc AS PBnk INNER JOIN (Pay INNER JOIN Person ON Pay.Per_ID=Person.ID) ON PBnk.BnkLoc_ID=Pay.BnkLoc_ID " +
+            "WHERE 1=1" + (sf.PersonID.HasValue ? " AND Pay.Per_ID=" + sf.PersonID.Value : "") + (sf.BankID.HasValue ? " AND Pay.BnkLoc_ID=" + sf.BankID.Value : "") + (sf.PersonGroupID.HasValue ? " AND Person.PerGrp_ID=" + sf.PersonGroupID.Value : "") +
+            SortHelper.GetOrderBy("Pay_DAT", false, sf), "Pay_DAT", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (reader.Read())
             {
                 items.Add(ReadItem(reader));
@@ -176,7 +176,7 @@ namespace EasyGameClub
             Utils.OpenConnection();
             // The id is formatted into the SQL text as an integer. When no row matches, null is
             // returned.
-            OleDbDataReader reader = new OleDbCommand("SELECT Pay.ID, Person.*, Pay_DAT, Pay_PRC, Pay_DSC, Pay_TYP, PBnk.*, Pay_DEL, Pay_TRG, Pay_TME, Pay_USR FROM BankLoc [LAS: PBnk] INNER JOIN (Pay INNER JOIN Person ON Pay.Per_ID=Person.ID) ON PBnk.BnkLoc_ID=Pay.BnkLoc_ID WHERE [LAS: Pay].ID={0}".FormatWith(id),
+            OleDbDataReader reader = new OleDbCommand("SELECT Pay.ID, Person.*, Pay_DAT, Pay_PRC, Pay_DSC, Pay_TYP, PBnk.*, Pay_DEL, Pay_TRG, Pay_TME, Pay_USR FROM BankLoc AS PBnk INNER JOIN (Pay INNER JOIN Person ON Pay.Per_ID=Person.ID) ON PBnk.BnkLoc_ID=Pay.BnkLoc_ID WHERE Pay.ID={0}".FormatWith(id),
                 Utils.Connection).ExecuteReader();
             if (reader.Read())
             {
@@ -333,9 +333,9 @@ namespace EasyGameClub
         private static Pay ReadItem(OleDbDataReader reader)
         {
             // Column names must match the select list above, including the table-qualified names
-            // such as Pay.ID and PBnk.BnkLoc_ID. A null bank id becomes Bank(-1, ""). The user is
+            // such as Pay.ID. A null bank id becomes Bank(-1, ""). The user is
             // loaded with an id only.
-            return new Pay((int)reader["Pay.ID"], "") { PersonGroupInfo = new PersonGroup((int)reader["Person.PerGrp_ID"], reader["PerGrp_NAM"].ToString()), PersonInfo = new Person((int)reader["Per_ID"], reader["Per_COD"].ToString(), reader["Per_NAM"].ToString(), "", "", reader["Per_MBL"].ToString()), Date = (DateTime)reader["Pay_DAT"], Price = (double)reader["Pay_PRC"], Desc = reader["Pay_DSC"].ToString(), Type = (int)reader["Pay_TYP"], BankInfo = reader["BnkLoc_ID"] == DBNull.Value ? new Bank(-1, "") : new Bank((int)reader["PBnk.BnkLoc_ID"], reader["BnkLoc_NAM"].ToString()), Deleted = (bool)reader["Pay_DEL"], RegTime = (DateTime)reader["Pay_TRG"], EditTime = (DateTime)reader["Pay_TME"], UserInfo = new User((int)reader["Pay_USR"], "") };
+            return new Pay((int)reader["Pay.ID"], "") { PersonGroupInfo = new PersonGroup((int)reader["PerGrp_ID"], reader["PerGrp_NAM"].ToString()), PersonInfo = new Person((int)reader["Per_ID"], reader["Per_COD"].ToString(), reader["Per_NAM"].ToString(), "", "", reader["Per_MBL"].ToString()), Date = (DateTime)reader["Pay_DAT"], Price = (double)reader["Pay_PRC"], Desc = reader["Pay_DSC"].ToString(), Type = (int)reader["Pay_TYP"], BankInfo = reader["BnkLoc_ID"] == DBNull.Value ? new Bank(-1, "") : new Bank((int)reader["BnkLoc_ID"], reader["BnkLoc_NAM"].ToString()), Deleted = (bool)reader["Pay_DEL"], RegTime = (DateTime)reader["Pay_TRG"], EditTime = (DateTime)reader["Pay_TME"], UserInfo = new User((int)reader["Pay_USR"], "") };
         }
 
         /// <summary>

@@ -183,11 +183,11 @@ namespace EasyGameClub
 
             Utils.OpenConnection();
             OleDbDataReader r = Utils.GetDateCmd(
-                "select * from Receive " +
-                (!sf.PersonID.HasValue ? "" : string.Format("PersonInfoId = PersonId{0} ", sf.PersonID)) +
-                (!sf.BankID.HasValue ? "" : string.Format("BankInfoId = BankId{0} ", sf.BankID)) +
-                (!sf.PersonGroupID.HasValue ? "" : string.Format("PersonGroupInfoId = PersonGroupId{0} ", sf.PersonGroupID)) +
-                "where Deleted = false" + SortHelper.GetSort("ReceiveDate", false, sf), "ReceiveDate", sf.DateFrom, sf.DateTo).
+                "select * from Receive where Deleted = false " +
+                (!sf.PersonID.HasValue ? "" : string.Format("and PersonInfoId = {0} ", sf.PersonID)) +
+                (!sf.BankID.HasValue ? "" : string.Format("and BankInfoId = {0} ", sf.BankID)) +
+                (!sf.PersonGroupID.HasValue ? "" : string.Format("and PersonGroupInfoId = {0} ", sf.PersonGroupID)) +
+                SortHelper.GetSort("ReceiveDate", false, sf), "ReceiveDate", sf.DateFrom, sf.DateTo).
                 ExecuteReader();
 
             while (r.Read())

@@ -20,7 +20,8 @@ namespace System.Data.OleDb
         {
             names = new string[r.FieldCount];
             var schema = names.Length > 0 ? r.GetSchemaTable() : null;
-            for (var i = 0; i < names.Length; i++) names[i] = r.GetName(i);
+            // SQLite marks a name that a joined view repeats with ":1", ":2"...; Access does not.
+            for (var i = 0; i < names.Length; i++) names[i] = Regex.Replace(r.GetName(i), @":\d+$", "");
             var bare = (string[])names.Clone();
             for (var i = 0; i < names.Length; i++)
             {
@@ -30,7 +31,7 @@ namespace System.Data.OleDb
                 var alias = Regex.Match(sql, @"\[?\b" + Regex.Escape(table) + @"\]?\s+(?:AS\s+)?\[?(\w+)\]?", RegexOptions.IgnoreCase);
                 var prefix = alias.Success && !Regex.IsMatch(alias.Groups[1].Value, "^(ON|WHERE|INNER|LEFT|RIGHT|JOIN|ORDER|GROUP|SET)$", RegexOptions.IgnoreCase)
                     ? alias.Groups[1].Value : table;
-                names[i] = prefix + "." + r.GetName(i);
+                names[i] = prefix + "." + bare[i];
             }
             while (r.Read())
             {

@@ -19,9 +19,6 @@ namespace EasyGameClub.Tests
     /// </summary>
     public class MoneyTests
     {
-        // Pay.cs and Receive.cs compile, but their reads and writes do not run on the schema yet (issue B).
-        private const string Waiting = "Pay and Receive wait for their entity to run on the schema";
-
         private readonly int bank, bankIndex, cashIndex;
 
         public MoneyTests()
@@ -249,7 +246,7 @@ namespace EasyGameClub.Tests
             Assert.Equal(1500, balance(other));
         }
 
-        [Fact(Skip = Waiting)]
+        [Fact]
         public void Pay_TwoForAPersonAndOneForHisGroup_ThroughItsList()
         {
             int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1", Mobile = "09120000000" });
@@ -270,7 +267,7 @@ namespace EasyGameClub.Tests
             Assert.Equal(-2050, Bank.GetWithAmount(0).Amount);
         }
 
-        [Fact(Skip = Waiting)]
+        [Fact]
         public void Receive_TwoForAPerson_ThroughItsList_AndOneDeleted()
         {
             int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1", Mobile = "09120000000" });
@@ -289,7 +286,7 @@ namespace EasyGameClub.Tests
             Assert.Equal(3000, Bank.GetWithAmount(bank).Amount);
         }
 
-        [Fact(Skip = Waiting)]
+        [Fact]
         public void Receive_ThatABillWasSettledWith_IsNotDeleted()
         {
             int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1" });
@@ -305,7 +302,7 @@ namespace EasyGameClub.Tests
             Assert.NotNull(Receive.Get(id));
         }
 
-        [Fact(Skip = Waiting)]
+        [Fact]
         public void Voucher_OfAPayment_NamesThePersonAndTheBank()
         {
             int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1" });

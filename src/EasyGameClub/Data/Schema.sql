@@ -174,11 +174,31 @@ CREATE TABLE Cost (ID INTEGER PRIMARY KEY, CostTypeID INTEGER, Date DATETIME, Pr
 CREATE TRIGGER Cost_UserID AFTER INSERT ON Cost WHEN NEW.UserID IS NULL BEGIN UPDATE Cost SET UserID = NEW.EditUserID WHERE ID = NEW.ID; END;
 CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_PRC DOUBLE, Pay_TYP INTEGER, BnkLoc_ID INTEGER,
   Pay_DSC TEXT, Pay_TME DATETIME, Pay_USR INTEGER, Pay_DEL BIT DEFAULT 0, Pay_TRG DATETIME DEFAULT (datetime('now','localtime')));
+-- Pay.cs reads its person and its bank under these names.
+CREATE VIEW Person AS SELECT p.ID, p.ID AS Per_ID, p.Code AS Per_COD, p.Name AS Per_NAM, p.FirstName AS Per_FNM, p.LastName AS Per_LNM,
+  p.Mobile AS Per_MBL, p.RegTime AS Per_REG, p.PersonGroupID AS PerGrp_ID, g.Name AS PerGrp_NAM
+  FROM Persons p LEFT JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID;
+CREATE VIEW BankLoc AS SELECT ID AS BnkLoc_ID, Name AS BnkLoc_NAM FROM Banks;
 -- Receive.cs reads "select * from Receive" by column position, so the columns stand in that order.
 CREATE TABLE Receive (ReceiveID INTEGER PRIMARY KEY, ReceiveNo TEXT, PersonInfoId INTEGER, ReceiveDate DATETIME, ReceivePrice DOUBLE,
   ReceiveDesc TEXT, ReceiveType INTEGER, PersonCode TEXT, PersonName TEXT, PersonMobile TEXT, PersonGroupInfoId INTEGER,
   PersonGroupName TEXT, BankInfoId INTEGER, BankName TEXT, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
   ReceiveEditTime DATETIME, UserInfoId INTEGER, FactorID INTEGER, ID INTEGER AS (ReceiveID));
+-- Receive.cs reads the receipt's person, group and bank names from its own row: they are kept there.
+CREATE TRIGGER Receive_Names AFTER INSERT ON Receive BEGIN UPDATE Receive SET
+  PersonCode = (SELECT Code FROM Persons WHERE ID = NEW.PersonInfoId), PersonName = (SELECT Name FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonMobile = (SELECT Mobile FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonGroupInfoId = ifnull((SELECT PersonGroupID FROM Persons WHERE ID = NEW.PersonInfoId), 0),
+  PersonGroupName = (SELECT g.Name FROM Persons p JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID WHERE p.ID = NEW.PersonInfoId),
+  BankName = (SELECT Name FROM Banks WHERE ID = NEW.BankInfoId) WHERE ReceiveID = NEW.ReceiveID; END;
+CREATE TRIGGER Receive_Names_Edit AFTER UPDATE OF PersonInfoId, BankInfoId ON Receive BEGIN UPDATE Receive SET
+  PersonCode = (SELECT Code FROM Persons WHERE ID = NEW.PersonInfoId), PersonName = (SELECT Name FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonMobile = (SELECT Mobile FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonGroupInfoId = ifnull((SELECT PersonGroupID FROM Persons WHERE ID = NEW.PersonInfoId), 0),
+  PersonGroupName = (SELECT g.Name FROM Persons p JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID WHERE p.ID = NEW.PersonInfoId),
+  BankName = (SELECT Name FROM Banks WHERE ID = NEW.BankInfoId) WHERE ReceiveID = NEW.ReceiveID; END;
+-- Receive.HasFactor asks for a bill that holds the receipt under this name.
+CREATE VIEW FactorId AS SELECT ReceiveID FROM Factor WHERE Deleted = 0;
 -- The cash-box receipts of the invoices (Factor.cs), and those of the temporary invoices, in the same column order.
 CREATE TABLE tb_Receive (ID INTEGER PRIMARY KEY, AccountID INTEGER, KasriID INTEGER, Type INTEGER, PersonID INTEGER,
   PersonAccount INTEGER, TotalPrice DOUBLE, PlusOrMinus INTEGER, Num1 DOUBLE, Num2 DOUBLE, Num3 DOUBLE, Num4 DOUBLE, Text1 TEXT,
