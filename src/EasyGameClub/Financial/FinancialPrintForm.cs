@@ -333,7 +333,8 @@ namespace EasyGameClub.Financial
             {
                 bankDetails = ",CoinFee";
             }
-            // Each query pads the stored date field to four characters with leading zeros. For
+            // The payment, receipt, cost and income queries read this program's tables. Each of the
+            // others, written for another edition's tables, pads the stored date field to four characters with leading zeros. For
             // example, '7' becomes '0007' and '42' becomes '0042'. The CASE has no ELSE, so a
             // length outside 1 to 4 yields NULL. Column aliases are built from
             // _valuePrefix/_textPrefix, so that lookups such as "Pay" + "Amount" resolve to
