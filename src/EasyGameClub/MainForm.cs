@@ -477,7 +477,7 @@ namespace EasyGameClub
             if (HasSetting)
             {
                 MessageBoxFa.Show("فاکتور های  موقت وجود دارند", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                FactorListForm _FactorListForm = new FactorListForm("BeSetting") { MdiParent = this };
+                FactorListForm _FactorListForm = new FactorListForm(ExtLanguage.Factor) { MdiParent = this };
                 _FactorListForm.Show();
 
                 // The handler is attached after Show, and it still runs because Shown is raised
