@@ -58,6 +58,9 @@ CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETI
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
 INSERT INTO tbl_PersonGroup (ID, Name, EditTime, UserID) VALUES (1, 'التصنيف الافتراضي', datetime('now','localtime'), 1);
 CREATE TABLE Reminders (ID INTEGER PRIMARY KEY, Name TEXT, PersonID INTEGER, [Date] DATETIME, [Desc] TEXT, Status BIT DEFAULT 1);
+-- The phone book (TellListForm) and the SMS patterns of Spec.SMSSectionList (EasyGameClub.SMS).
+CREATE TABLE Tells (ID INTEGER PRIMARY KEY, Name TEXT, Tel TEXT, Mobile TEXT, Address TEXT, [Desc] TEXT);
+CREATE TABLE SMSSections (ID INTEGER PRIMARY KEY, [Text] TEXT, AutoSend BIT DEFAULT 0);
 
 CREATE TABLE Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
   Type TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER, EditTime DATETIME,
@@ -110,7 +113,10 @@ CREATE VIEW VW_FactorGame AS SELECT fg.*, f.Date AS G_FactorDate, f.Person AS F_
   LEFT JOIN games g ON g.ID = fg.GameID LEFT JOIN GameType t ON t.ID = g.GameTypeID;
 
 CREATE TABLE ServiceGames (ID INTEGER PRIMARY KEY, Name TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT, PC TEXT, EditTime DATETIME,
-  UserInfo INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  UserInfo INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  GameType INTEGER, Description TEXT AS ([Desc]));
+-- GameType (the club's services have none) and Description (the Desc) are what the sales performance by service groups
+-- by and reads.
 CREATE TABLE FactorService (ID INTEGER PRIMARY KEY, FactorID INTEGER, ServiceID INTEGER, Count DOUBLE, UnitPrice DOUBLE,
   EditTime DATETIME, UserID INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
   FactorName TEXT, Date DATETIME, PersonID INTEGER, PersonName TEXT, ServiceName TEXT);
@@ -172,11 +178,31 @@ CREATE TABLE Cost (ID INTEGER PRIMARY KEY, CostTypeID INTEGER, Date DATETIME, Pr
 CREATE TRIGGER Cost_UserID AFTER INSERT ON Cost WHEN NEW.UserID IS NULL BEGIN UPDATE Cost SET UserID = NEW.EditUserID WHERE ID = NEW.ID; END;
 CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_PRC DOUBLE, Pay_TYP INTEGER, BnkLoc_ID INTEGER,
   Pay_DSC TEXT, Pay_TME DATETIME, Pay_USR INTEGER, Pay_DEL BIT DEFAULT 0, Pay_TRG DATETIME DEFAULT (datetime('now','localtime')));
+-- Pay.cs reads its person and its bank under these names.
+CREATE VIEW Person AS SELECT p.ID, p.ID AS Per_ID, p.Code AS Per_COD, p.Name AS Per_NAM, p.FirstName AS Per_FNM, p.LastName AS Per_LNM,
+  p.Mobile AS Per_MBL, p.RegTime AS Per_REG, p.PersonGroupID AS PerGrp_ID, g.Name AS PerGrp_NAM
+  FROM Persons p LEFT JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID;
+CREATE VIEW BankLoc AS SELECT ID AS BnkLoc_ID, Name AS BnkLoc_NAM FROM Banks;
 -- Receive.cs reads "select * from Receive" by column position, so the columns stand in that order.
 CREATE TABLE Receive (ReceiveID INTEGER PRIMARY KEY, ReceiveNo TEXT, PersonInfoId INTEGER, ReceiveDate DATETIME, ReceivePrice DOUBLE,
   ReceiveDesc TEXT, ReceiveType INTEGER, PersonCode TEXT, PersonName TEXT, PersonMobile TEXT, PersonGroupInfoId INTEGER,
   PersonGroupName TEXT, BankInfoId INTEGER, BankName TEXT, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
   ReceiveEditTime DATETIME, UserInfoId INTEGER, FactorID INTEGER, ID INTEGER AS (ReceiveID));
+-- Receive.cs reads the receipt's person, group and bank names from its own row: they are kept there.
+CREATE TRIGGER Receive_Names AFTER INSERT ON Receive BEGIN UPDATE Receive SET
+  PersonCode = (SELECT Code FROM Persons WHERE ID = NEW.PersonInfoId), PersonName = (SELECT Name FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonMobile = (SELECT Mobile FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonGroupInfoId = ifnull((SELECT PersonGroupID FROM Persons WHERE ID = NEW.PersonInfoId), 0),
+  PersonGroupName = (SELECT g.Name FROM Persons p JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID WHERE p.ID = NEW.PersonInfoId),
+  BankName = (SELECT Name FROM Banks WHERE ID = NEW.BankInfoId) WHERE ReceiveID = NEW.ReceiveID; END;
+CREATE TRIGGER Receive_Names_Edit AFTER UPDATE OF PersonInfoId, BankInfoId ON Receive BEGIN UPDATE Receive SET
+  PersonCode = (SELECT Code FROM Persons WHERE ID = NEW.PersonInfoId), PersonName = (SELECT Name FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonMobile = (SELECT Mobile FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonGroupInfoId = ifnull((SELECT PersonGroupID FROM Persons WHERE ID = NEW.PersonInfoId), 0),
+  PersonGroupName = (SELECT g.Name FROM Persons p JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID WHERE p.ID = NEW.PersonInfoId),
+  BankName = (SELECT Name FROM Banks WHERE ID = NEW.BankInfoId) WHERE ReceiveID = NEW.ReceiveID; END;
+-- Receive.HasFactor asks for a bill that holds the receipt under this name.
+CREATE VIEW FactorId AS SELECT ReceiveID FROM Factor WHERE Deleted = 0;
 -- The cash-box receipts of the invoices (Factor.cs), and those of the temporary invoices, in the same column order.
 CREATE TABLE tb_Receive (ID INTEGER PRIMARY KEY, AccountID INTEGER, KasriID INTEGER, Type INTEGER, PersonID INTEGER,
   PersonAccount INTEGER, TotalPrice DOUBLE, PlusOrMinus INTEGER, Num1 DOUBLE, Num2 DOUBLE, Num3 DOUBLE, Num4 DOUBLE, Text1 TEXT,
@@ -205,6 +231,8 @@ CREATE VIEW GameAccount AS SELECT ID, GameTypeID FROM games WHERE Deleted = 0;
 CREATE VIEW FactorDetails AS SELECT FTP_ID AS ID, FTP_FCT_ID AS FactorID, FTP_PDT_ID AS ProductId FROM FactorProducts;
 CREATE VIEW Factors AS SELECT ID AS FCT_ID, Date AS FCT_DAT, Person AS FCT_PRS_ID, Type AS FCT_TYP FROM Factor;
 CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
+-- The bills' service lines as the sales performance by service reads them (amount and bill date).
+CREATE VIEW detailTemp AS SELECT ServiceID, Count * UnitPrice AS ServicePrice, Date AS TarikhKharid FROM FactorService WHERE Deleted = 0;
 
 -- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
 -- income, a sale, either side of a transfer), with its amount in the column of its kind (a transfer is paid out of
@@ -237,6 +265,16 @@ CREATE VIEW TbClassPersons AS SELECT ID AS PersonID, 0.0 AS ClassPrice FROM Pers
 CREATE VIEW TbPersonCommerces AS SELECT ID AS PersonID, 0.0 AS QuantityValue, 0.0 AS MoneyValue, 0 AS FactorKind FROM Persons
   UNION ALL SELECT ID, 0.0, 0.0, 1 FROM Persons;
 
+-- The game club's revenue as its brief reads it: each game session, product line and service line of a bill, with
+-- the bill's ID and date.
+CREATE VIEW V_GameClub_Price AS
+  SELECT f.ID, g.Name, fg.Price, f.Date AS ServiceDate FROM FactorGame fg INNER JOIN Factor f ON f.ID = fg.FactorID
+    INNER JOIN games g ON g.ID = fg.GameID WHERE fg.Deleted = 0 AND f.Deleted = 0
+  UNION ALL SELECT f.ID, p.Name, fp.FTP_CNT * fp.FTP_UNT_PRC, f.Date FROM FactorProducts fp INNER JOIN Factor f ON f.ID = fp.FTP_FCT_ID
+    INNER JOIN Products p ON p.Id = fp.FTP_PDT_ID WHERE fp.FTP_DEL = 0 AND f.Deleted = 0
+  UNION ALL SELECT f.ID, s.Name, fs.Count * fs.UnitPrice, f.Date FROM FactorService fs INNER JOIN Factor f ON f.ID = fs.FactorID
+    INNER JOIN ServiceGames s ON s.ID = fs.ServiceID WHERE fs.Deleted = 0 AND f.Deleted = 0;
+
 -- The book of another edition that the profit lists read; the game club writes none of it.
 CREATE TABLE tbl_Footpath (ID INTEGER PRIMARY KEY, Title TEXT);
 CREATE TABLE tbl_BookKeeper (ID INTEGER PRIMARY KEY, FootpathID INTEGER, Debit DOUBLE, Note TEXT, RegTime DATETIME);
@@ -249,5 +287,4 @@ CREATE VIEW V_Bronze_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS 
 CREATE VIEW V_Silver_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Gold_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Club_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
-CREATE VIEW V_GameClub_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Academy_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS Date WHERE 0;
