@@ -93,6 +93,8 @@ namespace EasyGameClub.Tests
             Assert.Equal(1000 + 200 - 150 - 300 + 179, Bank.GetAmount(a));
             Assert.Equal(300, Bank.GetAmount(b));
             Assert.Equal(0, Bank.GetAmount(0));
+            Assert.Equal(new double[] { 0, 929, 300 }, Bank.GetListWithAmount().Select(x => x.Amount));
+            Assert.Equal(929, Bank.GetWithAmount(a).Amount);
             // Money leaving by a transfer counts as paid out of the account.
             Assert.Equal(BankDeleteState.HasPay | BankDeleteState.HasCost | BankDeleteState.HasTrans | BankDeleteState.HasIncome | BankDeleteState.HasFactor, Bank.CanDelete(a));
             Assert.Equal(BankDeleteState.HasTrans | BankDeleteState.HasRec, Bank.Delete(b, true));
@@ -157,5 +159,46 @@ namespace EasyGameClub.Tests
             Assert.Contains(CostType.GetList(true), x => x.ID == cost);
             Assert.Contains(Game.GetList(true), x => x.ID == game);
         }
+
+        [Fact]
+        public void GameName_TakenByAnotherTable_IsADuplicate()
+        {
+            var game = Game.Insert(new Game(0, "میز 7") { GameTypeInfo = new GameType(GameType.Insert(new GameType(0, "پینگ پنگ")), "") });
+            Assert.True(Game.CheckDuplicate(0, " میز 7"));
+            Assert.False(Game.CheckDuplicate(game, "میز 7"));
+        }
+
+        [Fact]
+        public void Invoice_FinishedSaleIsListedAsSell_AnOrderStaysTemporary()
+        {
+            var order = Bill(Person.Insert(new Person(0, "1", "علی", "علی", "", "")), -1, 0, 0);
+            var sale = Bill(Person.Insert(new Person(0, "2", "رضا", "رضا", "", "")), -1, 0, 0);
+            Factor.SetFactorType(order, "سفارش فروش");
+            Factor.SetFactorType(sale, "فاکتور فروش");
+            Assert.True(Factor.IsTemp(order));
+            Assert.False(Factor.IsTemp(sale));
+            Assert.Equal(new[] { sale }, Factor.GetList().Select(f => f.ID));
+        }
+
+        [Fact]
+        public void Invoice_TempReceiptsTurnPermanent_AndLeaveWithTheirInvoice()
+        {
+            Spec.DBName = TestDb.Fresh();
+            Spec.CurrentDirectory = Spec.CurrentDirectoryLocal = System.IO.Path.GetDirectoryName(Spec.DBName);
+            var bill = Bill(Person.Insert(new Person(0, "1", "علی", "علی", "", "")), -1, 0, 0);
+            Sql("INSERT INTO ReceiveTemp (ID, TotalPrice, FactorID) VALUES (5, 100, " + bill + ")");
+            Sql("INSERT INTO Receive (ReceiveID, ReceivePrice) VALUES (9, 100)");
+            Sql("UPDATE Factor SET ReceiveID = 9 WHERE ID = " + bill);
+
+            Factor.ConvertAllTempToPermanent();
+            Factor.ConvertAllTempToPermanent();
+            Assert.Equal(1, Count("tb_Receive WHERE FactorID = " + bill));
+
+            Factor.Delete(bill, false);
+            Assert.Equal(0, Count("tb_Receive"));
+            Assert.Equal(0, Count("Receive"));
+        }
+
+        private static int Count(string from) => Convert.ToInt32(Utils.ExecuteScalar("SELECT COUNT(*) FROM " + from));
     }
 }

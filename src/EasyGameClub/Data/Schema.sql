@@ -58,18 +58,21 @@ CREATE TABLE tbl_PersonGroup (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETI
   RegTime DATETIME DEFAULT (datetime('now','localtime')));
 INSERT INTO tbl_PersonGroup (ID, Name, EditTime, UserID) VALUES (1, 'التصنيف الافتراضي', datetime('now','localtime'), 1);
 CREATE TABLE Reminders (ID INTEGER PRIMARY KEY, Name TEXT, PersonID INTEGER, [Date] DATETIME, [Desc] TEXT, Status BIT DEFAULT 1);
+-- The phone book (TellListForm) and the SMS patterns of Spec.SMSSectionList (EasyGameClub.SMS).
+CREATE TABLE Tells (ID INTEGER PRIMARY KEY, Name TEXT, Tel TEXT, Mobile TEXT, Address TEXT, [Desc] TEXT);
+CREATE TABLE SMSSections (ID INTEGER PRIMARY KEY, [Text] TEXT, AutoSend BIT DEFAULT 0);
 
 CREATE TABLE Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DATETIME, Discount DOUBLE, Tax DOUBLE, Price DOUBLE,
-  Type TEXT, FactorType TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER,
+  Type TEXT, Description TEXT, PayType INTEGER, Bank INTEGER, ReceiveID INTEGER,
   EditTime DATETIME DEFAULT (datetime('now','localtime')),
   [User] INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), Struct2 INTEGER);
--- The invoices are read with their person and bank.
+-- The invoices are read with their person and bank; FactorType is their Type (SetFactorType writes Type, IsTemp reads FactorType).
 -- SumPrice is the sum of the bill's game, product and service lines, before the discount and the tax.
 CREATE VIEW Tb_Factor AS SELECT f.ID, f.Name, f.Person, f.Date, f.Discount, f.Tax, f.Price,
   ifnull((SELECT SUM(Price) FROM FactorGame WHERE FactorID = f.ID AND Deleted = 0), 0.0)
   + ifnull((SELECT SUM(FTP_CNT * FTP_UNT_PRC) FROM FactorProducts WHERE FTP_FCT_ID = f.ID AND FTP_DEL = 0), 0.0)
   + ifnull((SELECT SUM(Count * UnitPrice) FROM FactorService WHERE FactorID = f.ID AND Deleted = 0), 0.0) AS SumPrice,
-  f.Type, f.FactorType, f.Description, f.PayType, f.Bank, f.ReceiveID, f.EditTime, f.[User], f.Deleted, f.RegTime, f.Struct2,
+  f.Type, f.Type AS FactorType, f.Description, f.PayType, f.Bank, f.ReceiveID, f.EditTime, f.[User], f.Deleted, f.RegTime, f.Struct2,
   p.Name AS PersonName, p.Tel, p.Mobile, p.Address, b.Name AS [Bank.Name]
   FROM Factor f LEFT JOIN Persons p ON p.ID = f.Person LEFT JOIN Banks b ON b.ID = f.Bank;
 CREATE TRIGGER Tb_Factor_Type INSTEAD OF UPDATE OF Type ON Tb_Factor BEGIN UPDATE Factor SET Type = NEW.Type WHERE ID = OLD.ID; END;
@@ -109,7 +112,10 @@ CREATE VIEW VW_FactorGame AS SELECT fg.*, f.Date AS G_FactorDate, f.Person AS F_
   LEFT JOIN games g ON g.ID = fg.GameID LEFT JOIN GameType t ON t.ID = g.GameTypeID;
 
 CREATE TABLE ServiceGames (ID INTEGER PRIMARY KEY, Name TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT, PC TEXT, EditTime DATETIME,
-  UserInfo INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+  UserInfo INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
+  GameType INTEGER, Description TEXT AS ([Desc]));
+-- GameType (the club's services have none) and Description (the Desc) are what the sales performance by service groups
+-- by and reads.
 CREATE TABLE FactorService (ID INTEGER PRIMARY KEY, FactorID INTEGER, ServiceID INTEGER, Count DOUBLE, UnitPrice DOUBLE,
   EditTime DATETIME, UserID INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
   FactorName TEXT, Date DATETIME, PersonID INTEGER, PersonName TEXT, ServiceName TEXT);
@@ -171,35 +177,65 @@ CREATE TABLE Cost (ID INTEGER PRIMARY KEY, CostTypeID INTEGER, Date DATETIME, Pr
 CREATE TRIGGER Cost_UserID AFTER INSERT ON Cost WHEN NEW.UserID IS NULL BEGIN UPDATE Cost SET UserID = NEW.EditUserID WHERE ID = NEW.ID; END;
 CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_PRC DOUBLE, Pay_TYP INTEGER, BnkLoc_ID INTEGER,
   Pay_DSC TEXT, Pay_TME DATETIME, Pay_USR INTEGER, Pay_DEL BIT DEFAULT 0, Pay_TRG DATETIME DEFAULT (datetime('now','localtime')));
+-- Pay.cs reads its person and its bank under these names.
+CREATE VIEW Person AS SELECT p.ID, p.ID AS Per_ID, p.Code AS Per_COD, p.Name AS Per_NAM, p.FirstName AS Per_FNM, p.LastName AS Per_LNM,
+  p.Mobile AS Per_MBL, p.RegTime AS Per_REG, p.PersonGroupID AS PerGrp_ID, g.Name AS PerGrp_NAM
+  FROM Persons p LEFT JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID;
+CREATE VIEW BankLoc AS SELECT ID AS BnkLoc_ID, Name AS BnkLoc_NAM FROM Banks;
 -- Receive.cs reads "select * from Receive" by column position, so the columns stand in that order.
 CREATE TABLE Receive (ReceiveID INTEGER PRIMARY KEY, ReceiveNo TEXT, PersonInfoId INTEGER, ReceiveDate DATETIME, ReceivePrice DOUBLE,
   ReceiveDesc TEXT, ReceiveType INTEGER, PersonCode TEXT, PersonName TEXT, PersonMobile TEXT, PersonGroupInfoId INTEGER,
   PersonGroupName TEXT, BankInfoId INTEGER, BankName TEXT, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
   ReceiveEditTime DATETIME, UserInfoId INTEGER, FactorID INTEGER, ID INTEGER AS (ReceiveID));
+-- Receive.cs reads the receipt's person, group and bank names from its own row: they are kept there.
+CREATE TRIGGER Receive_Names AFTER INSERT ON Receive BEGIN UPDATE Receive SET
+  PersonCode = (SELECT Code FROM Persons WHERE ID = NEW.PersonInfoId), PersonName = (SELECT Name FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonMobile = (SELECT Mobile FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonGroupInfoId = ifnull((SELECT PersonGroupID FROM Persons WHERE ID = NEW.PersonInfoId), 0),
+  PersonGroupName = (SELECT g.Name FROM Persons p JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID WHERE p.ID = NEW.PersonInfoId),
+  BankName = (SELECT Name FROM Banks WHERE ID = NEW.BankInfoId) WHERE ReceiveID = NEW.ReceiveID; END;
+CREATE TRIGGER Receive_Names_Edit AFTER UPDATE OF PersonInfoId, BankInfoId ON Receive BEGIN UPDATE Receive SET
+  PersonCode = (SELECT Code FROM Persons WHERE ID = NEW.PersonInfoId), PersonName = (SELECT Name FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonMobile = (SELECT Mobile FROM Persons WHERE ID = NEW.PersonInfoId),
+  PersonGroupInfoId = ifnull((SELECT PersonGroupID FROM Persons WHERE ID = NEW.PersonInfoId), 0),
+  PersonGroupName = (SELECT g.Name FROM Persons p JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID WHERE p.ID = NEW.PersonInfoId),
+  BankName = (SELECT Name FROM Banks WHERE ID = NEW.BankInfoId) WHERE ReceiveID = NEW.ReceiveID; END;
+-- Receive.HasFactor asks for a bill that holds the receipt under this name.
+CREATE VIEW FactorId AS SELECT ReceiveID FROM Factor WHERE Deleted = 0;
+-- The cash-box receipts of the invoices (Factor.cs), and those of the temporary invoices, in the same column order.
+CREATE TABLE tb_Receive (ID INTEGER PRIMARY KEY, AccountID INTEGER, KasriID INTEGER, Type INTEGER, PersonID INTEGER,
+  PersonAccount INTEGER, TotalPrice DOUBLE, PlusOrMinus INTEGER, Num1 DOUBLE, Num2 DOUBLE, Num3 DOUBLE, Num4 DOUBLE, Text1 TEXT,
+  Text2 TEXT, Text3 TEXT, Text4 TEXT, Date DATETIME, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME,
+  [User] INTEGER, FactorID INTEGER, Deleted BIT DEFAULT 0, BankName TEXT, BranchName TEXT, ReceiveDate DATETIME);
+CREATE TABLE ReceiveTemp (ID INTEGER PRIMARY KEY, AccountID INTEGER, KasriID INTEGER, Type INTEGER, PersonID INTEGER,
+  PersonAccount INTEGER, TotalPrice DOUBLE, PlusOrMinus INTEGER, Num1 DOUBLE, Num2 DOUBLE, Num3 DOUBLE, Num4 DOUBLE, Text1 TEXT,
+  Text2 TEXT, Text3 TEXT, Text4 TEXT, Date DATETIME, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME,
+  [User] INTEGER, FactorID INTEGER, Deleted BIT DEFAULT 0, BankName TEXT, BranchName TEXT, ReceiveDate DATETIME);
 
 -- Other names of the tables above, as their readers name them (the table has the name its writer uses).
 CREATE VIEW [user] AS SELECT * FROM Users;
 CREATE VIEW tbl_Person AS SELECT * FROM Persons;
 CREATE VIEW tbl_incomes AS SELECT ID, Type AS IncomeTypeID, Date, Price, BankInfo, Deleted FROM incomes;
 CREATE VIEW tblCost AS SELECT * FROM Cost;
-CREATE VIEW ct_Cost AS SELECT ID, CostTypeID, Price AS PayPrice, Date, BankID FROM Cost;
+CREATE VIEW ct_Cost AS SELECT CostTypeID, Price AS PayPrice, Date FROM Cost;
 CREATE VIEW tblCostType AS SELECT ID, Name, OperUserID AS UserID, Deleted FROM ct_CostType;
 CREATE VIEW tblBank AS SELECT ID, Name, Deleted FROM Banks;
 -- The cost list joins the bank of a cost through the user of its cost type: here any user works with any bank.
 CREATE VIEW tblUser AS SELECT u.ID, b.ID AS BankID, u.UserName AS Username, u.Deleted FROM Users u, Banks b;
 CREATE VIEW game_types AS SELECT *, ComputeByPlayer AS ComputeByPerson, SpecPrice IS NOT NULL AS HaveSpec,
   HolidayPrice IS NOT NULL AS HaveHoliday, HolidaySpecPrice IS NOT NULL AS HaveHolidaySpec FROM GameType;
-CREATE VIEW tb_Receive AS SELECT * FROM Receive;
 CREATE VIEW Game AS SELECT * FROM games;
 CREATE TRIGGER Game_DeActive INSTEAD OF UPDATE OF DeActive ON Game BEGIN UPDATE games SET DeActive = NEW.DeActive WHERE ID = OLD.ID; END;
 CREATE VIEW GameAccount AS SELECT ID, GameTypeID FROM games WHERE Deleted = 0;
 CREATE VIEW FactorDetails AS SELECT FTP_ID AS ID, FTP_FCT_ID AS FactorID, FTP_PDT_ID AS ProductId FROM FactorProducts;
 CREATE VIEW Factors AS SELECT ID AS FCT_ID, Date AS FCT_DAT, Person AS FCT_PRS_ID, Type AS FCT_TYP FROM Factor;
 CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
+-- The bills' service lines as the sales performance by service reads them (amount and bill date).
+CREATE VIEW detailTemp AS SELECT ServiceID, Count * UnitPrice AS ServicePrice, Date AS TarikhKharid FROM FactorService WHERE Deleted = 0;
 
 -- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
--- income, a sale, either side of a transfer), with its amount in the column of its kind; a transfer has TransType 1
--- (Constants.TransTypes.BankTransfer). In PaymentDetails the amounts that leave the account are negative.
+-- income, a sale, either side of a transfer), with its amount in the column of its kind (a transfer is paid out of
+-- one account and received by the other). In PaymentDetails the amounts that leave the account are negative.
 CREATE VIEW Payments AS
   SELECT ID, ID AS BankID, 0 AS TransType, Name, 0.0 AS Pay, 0.0 AS Receive, 0.0 AS Cost, 0.0 AS Income, 0.0 AS Factor,
     1 AS Stock, FirstAmount FROM Banks
@@ -208,8 +244,8 @@ CREATE VIEW Payments AS
   UNION ALL SELECT 3000000 + ID, BankID, 0, [Desc], 0.0, 0.0, Price, 0.0, 0.0, 0, 0.0 FROM Cost WHERE Deleted = 0
   UNION ALL SELECT 4000000 + ID, BankInfo, 0, IncomeDesc, 0.0, 0.0, 0.0, Price, 0.0, 0, 0.0 FROM incomes WHERE Deleted = 0
   UNION ALL SELECT 5000000 + ID, Bank, 0, Name, 0.0, 0.0, 0.0, 0.0, Price, 0, 0.0 FROM Factor WHERE Deleted = 0
-  UNION ALL SELECT 6000000 + ID, SourBankID, 1, Name, Amount, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers
-  UNION ALL SELECT 7000000 + ID, DesBankID, 1, Name, 0.0, Amount, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers;
+  UNION ALL SELECT 6000000 + ID, SourBankID, 0, Name, Amount, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers
+  UNION ALL SELECT 7000000 + ID, DesBankID, 0, Name, 0.0, Amount, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers;
 CREATE VIEW PaymentDetails AS SELECT ID AS PaymentID, BankID, FirstAmount, Receive, -Pay AS Pay, -Cost AS Cost, Income, Factor
   FROM Payments;
 
@@ -228,6 +264,16 @@ CREATE VIEW TbClassPersons AS SELECT ID AS PersonID, 0.0 AS ClassPrice FROM Pers
 CREATE VIEW TbPersonCommerces AS SELECT ID AS PersonID, 0.0 AS QuantityValue, 0.0 AS MoneyValue, 0 AS FactorKind FROM Persons
   UNION ALL SELECT ID, 0.0, 0.0, 1 FROM Persons;
 
+-- The game club's revenue as its brief reads it: each game session, product line and service line of a bill, with
+-- the bill's ID and date.
+CREATE VIEW V_GameClub_Price AS
+  SELECT f.ID, g.Name, fg.Price, f.Date AS ServiceDate FROM FactorGame fg INNER JOIN Factor f ON f.ID = fg.FactorID
+    INNER JOIN games g ON g.ID = fg.GameID WHERE fg.Deleted = 0 AND f.Deleted = 0
+  UNION ALL SELECT f.ID, p.Name, fp.FTP_CNT * fp.FTP_UNT_PRC, f.Date FROM FactorProducts fp INNER JOIN Factor f ON f.ID = fp.FTP_FCT_ID
+    INNER JOIN Products p ON p.Id = fp.FTP_PDT_ID WHERE fp.FTP_DEL = 0 AND f.Deleted = 0
+  UNION ALL SELECT f.ID, s.Name, fs.Count * fs.UnitPrice, f.Date FROM FactorService fs INNER JOIN Factor f ON f.ID = fs.FactorID
+    INNER JOIN ServiceGames s ON s.ID = fs.ServiceID WHERE fs.Deleted = 0 AND f.Deleted = 0;
+
 -- The book of another edition that the profit lists read; the game club writes none of it.
 CREATE TABLE tbl_Footpath (ID INTEGER PRIMARY KEY, Title TEXT);
 CREATE TABLE tbl_BookKeeper (ID INTEGER PRIMARY KEY, FootpathID INTEGER, Debit DOUBLE, Note TEXT, RegTime DATETIME);
@@ -240,5 +286,4 @@ CREATE VIEW V_Bronze_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS 
 CREATE VIEW V_Silver_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Gold_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Club_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
-CREATE VIEW V_GameClub_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Academy_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS Date WHERE 0;
