@@ -172,7 +172,10 @@ namespace EasyGameClub
         public static Game GetGameFromFactorGame(int factorGameID) {
             Game item = null;
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand("select * from games where Deleted=false and FactorID=" + string.Format("{0}", factorGameID), DBHelper.Conn).ExecuteReader();
+            // The session's table, read with its game type as Read expects.
+            OleDbCommand cmd = new OleDbCommand("select g.*,gt.ID as ID0,gt.Name as Name0,gt.ComputeType,gt.ComputeByPlayer,gt.BasePrice,gt.MinTime,gt.MinPlayerCount,gt.IncreasePercent,gt.SpecPrice,gt.SpecFrom,gt.SpecTo,gt.HolidayPrice,gt.HolidaySpecPrice,gt.HolidaySpecFrom,gt.HolidaySpecTo,gt.[Desc] as Desc0 from game_types gt inner join games g on gt.ID=g.GameTypeID where g.Deleted=false and g.ID=(select GameID from FactorGame where ID=?)", DBHelper.Conn);
+            cmd.Parameters.AddWithValue("@ID", factorGameID);
+            OleDbDataReader dr = cmd.ExecuteReader();
             if (dr.Read()) {
                 item = Read(dr);
             }
@@ -285,7 +288,7 @@ namespace EasyGameClub
         public static bool CheckDuplicate(int id, string name) {
             // The ID!= clause excludes the row being edited, so renaming a station to its own name
             // is not a duplicate; the name is trimmed before comparing.
-            return DBHelper.CheckDuplicate("games", "Name", name.Trim(), "and Deleted=False and ID!=", id);
+            return DBHelper.CheckDuplicate("games", "Name", name.Trim(), "Deleted=False and ID", id);
         }
 
         /// <summary>
