@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
-using System.Net;
 using System.Text;
 using ValdaLor.Code;
 
@@ -110,7 +109,7 @@ namespace EasyGameClub.Kernel
 
         private static string Encode(string text)
         {
-            return WebUtility.HtmlEncode(text ?? "");
+            return (text ?? "").Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
     }
 }

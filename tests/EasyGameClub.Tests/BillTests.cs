@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EasyGameClub.Management;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using Xunit;
+
+namespace EasyGameClub.Tests
+{
+    /// <summary>
+    /// The bill jobs through their forms: product and service lines, settling with a discount and
+    /// a card terminal, browsing, editing and deleting bills, temporary bills and printing.
+    /// </summary>
+    public class BillTests
+    {
+        private readonly int person, cake, drink, service;
+
+        public BillTests()
+        {
+            TestDb.Fresh();
+            User.CurrentUser = new User(1, "admin");
+            Utils.DisplayData.Read();
+            Utils.DisplayData.Currency = CurrencyLabel.Currency = "ریال";
+            person = Person.Insert(new Person(0, "5", "رضا کریمی", "رضا", "کریمی", "0912"));
+            var unit = Unit.Insert(new Unit(0, "عدد"));
+            cake = Product.Insert(new Product(0, "کیک") { UnitInfo = new Unit(unit, ""), Price = 30000 });
+            drink = Product.Insert(new Product(0, "نوشابه") { UnitInfo = new Unit(unit, ""), Price = 15000 });
+            service = ServiceGame.Insert(new ServiceGame(0, "شارژ دسته") { Price = 20000 });
+        }
+
+        private static T Get<T>(object form, string name)
+        {
+            for (var t = form.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            for (var i = 0; i < 300 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Runs the action; each modal window it opens goes to the handler once.</summary>
+        private static void Drive(Action action, Action<Form> handler)
+        {
+            var seen = new HashSet<Form>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        if (form.Modal && seen.Add(form))
+                            handler(form);
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        private static void Yes(Form form) => ((Button)form.AcceptButton).PerformClick();
+
+        /// <summary>A bill with two cakes, a drink and a service line, 95000 in all.</summary>
+        private int Bill(string type = "فاکتور فروش")
+        {
+            var id = Factor.Insert(new Factor(0, "1001") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Type = type, Desc = "", BankInfo = new Bank(0, "") });
+            FactorProduct.Insert(new FactorProduct(0, "") { FactorInfo = new Factor(id), ProductInfo = new Product(cake, ""), Count = 2, UnitPrice = 30000 });
+            FactorProduct.Insert(new FactorProduct(0, "") { FactorInfo = new Factor(id), ProductInfo = new Product(drink, ""), Count = 1, UnitPrice = 15000 });
+            FactorService.Insert(new FactorService(0, "") { FactorInfo = new Factor(id), ServiceInfo = new ServiceGame(service, ""), Count = 1, UnitPrice = 20000 });
+            return id;
+        }
+
+        [Fact]
+        public void ProductLines_AddedInTheDialog_AreTheBillsProducts_AndOneLineIsEdited()
+        {
+            var id = Factor.InsertTemp(new Factor(0, "7") { Type = ExtLanguage.Factor, Date = DateTime.Today });
+            using (var form = new FactorProductAddForm(0, id))
+            {
+                form.Show();
+                var combo = Get<ComboBox>(form, "_productNameComboB");
+                combo.SelectedIndex = Product.GetList().FindIndex(p => p.ID == cake);
+                Assert.Equal("30000", Get<TextBox>(form, "_final").Text);
+                Get<TextBox>(form, "_countTextBox").Text = "2";
+                Get<Button>(form, "_addButton").PerformClick();
+                combo.SelectedIndex = Product.GetList().FindIndex(p => p.ID == drink);
+                Get<Button>(form, "_addButton").PerformClick();
+                Get<Button>(form, "_okButton").PerformClick();
+            }
+            var line = FactorProduct.GetList(id).Single(l => l.ProductInfo.ID == cake);
+            Assert.Equal(new[] { 2.0, 30000 }, new[] { line.Count, line.UnitPrice });
+            using (var form = new FactorProductAddForm(line.ID, id))
+            {
+                form.Show();
+                Get<TextBox>(form, "_countTextBox").Text = "3";
+                // The one-line dialog has an empty list, so it asks whether to save without lines.
+                Drive(() => Get<Button>(form, "_okButton").PerformClick(), Yes);
+            }
+            Assert.Equal(new[] { 3.0, 1 }, FactorProduct.GetList(id).OrderBy(l => l.ProductInfo.ID).Select(l => l.Count));
+        }
+
+        [Fact]
+        public void ServiceLines_AddedInTheDialog_AreTheBillsServices()
+        {
+            var id = Factor.InsertTemp(new Factor(0, "7") { Type = ExtLanguage.Factor, Date = DateTime.Today });
+            using (var form = new FactorServiceAddForm(0, id))
+            {
+                form.Show();
+                Get<ComboBox>(form, "ComboService").SelectedIndex = 0;
+                Assert.Equal("20000", Get<TextBox>(form, "TextPrice").Text);
+                Get<TextBox>(form, "TextCount").Text = "3";
+                Get<Button>(form, "ButtonAdd").PerformClick();
+                Get<Button>(form, "ButtonSave").PerformClick();
+            }
+            var line = FactorService.GetList(id).Single();
+            Assert.Equal(new[] { 3.0, 20000 }, new[] { line.Count, line.UnitPrice });
+        }
+
+        [Fact]
+        public void PrintedBill_InEachLayout_ShowsItsLinesAndTotals()
+        {
+            var id = Bill();
+            Factor.Update(new Factor(id, "1001") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Discount = 5000, Price = 90000, Type = "فاکتور فروش", Desc = "", BankInfo = new Bank(0, "") });
+            Utils.DisplayData.FactorDebtor = 1;
+            foreach (var paper in new[] { PrintTypes.A4, PrintTypes.A5, PrintTypes.Roll, PrintTypes.Thermal })
+                using (var form = new FactorPrintForm(id, paper))
+                {
+                    form.Show();
+                    // The browser stand-in keeps the document (its type shares System.Windows.Forms's name).
+                    var browser = Get<object>(form, "webBrowser");
+                    var html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                    Assert.Contains("نوشابه", html);
+                    Assert.Contains("شارژ دسته", html);
+                    Assert.Contains("95,000", html);
+                    Assert.Contains("90,000", html);
+                    Assert.Contains(paper == PrintTypes.A4 ? "190mm" : paper == PrintTypes.A5 ? "138mm" : "220px", html);
+                    Get<ToolStripButton>(form, "btPrint").PerformClick();
+                    Assert.Equal(new[] { "ShowPrintDialog" }, (List<string>)browser.GetType().GetField("Requests").GetValue(browser));
+                }
+        }
+
+        [Fact]
+        public void Terminal_ApprovesASaleItReaches_AndRefusesOtherwise()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            string amount = null;
+            var reader = new Thread(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                    amount = new StreamReader(client.GetStream()).ReadLine();
+            });
+            reader.Start();
+            var answers = new List<string>();
+            foreach (var price in new[] { 78480.0, 0 })
+            {
+                var pos = new Pos(0, "") { MethodID = 1, DeviceID = 5, ConType = 1, IP = "127.0.0.1:" + port };
+                pos.ResultReceived += answers.Add;
+                pos.PosSend(price);
+                Pump(() => answers.Count > (price > 0 ? 0 : 1));
+            }
+            listener.Stop();
+            reader.Join(1000);
+            var closed = new Pos(0, "") { MethodID = 1, DeviceID = 5, ConType = 1, IP = "127.0.0.1:" + port };
+            closed.ResultReceived += answers.Add;
+            closed.PosSend(1000);
+            Pump(() => answers.Count > 2);
+
+            Assert.Equal("78480", amount);
+            Assert.Equal(new[] { "پرداخت با موفقیت انجام شد", "مبلغ پرداخت نادرست است", "ارتباط با دستگاه کارتخوان برقرار نشد" },
+                answers.Select(Constant.PosMessage));
+        }
+    }
+}
