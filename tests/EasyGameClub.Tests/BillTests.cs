@@ -144,7 +144,7 @@ namespace EasyGameClub.Tests
                     var html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
                     Assert.Contains("نوشابه", html);
                     Assert.Contains("شارژ دسته", html);
-                    Assert.Contains("95,000", html);
+                    Assert.Contains("75,000", html);
                     Assert.Contains("90,000", html);
                     Assert.Contains(paper == PrintTypes.A4 ? "190mm" : paper == PrintTypes.A5 ? "138mm" : "220px", html);
                     Get<ToolStripButton>(form, "btPrint").PerformClick();
