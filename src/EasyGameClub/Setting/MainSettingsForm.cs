@@ -160,15 +160,12 @@ namespace EasyGameClub.Setting
         /// </summary>
         private void ApplyToMainWindow()
         {
-            var main = MdiParent;
+            var main = MdiParent as MainForm;
             if (main == null)
                 return;
-            foreach (var name in new[] { "SetSoftwareFont", "SetToolbarImageSize", "SetBackground" })
-            {
-                var method = main.GetType().GetMethod(name, Type.EmptyTypes);
-                if (method != null)
-                    method.Invoke(main, null);
-            }
+            main.SetSoftwareFont();
+            main.SetToolbarImageSize();
+            main.SetBackground();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
