@@ -160,12 +160,15 @@ namespace EasyGameClub.Setting
         /// </summary>
         private void ApplyToMainWindow()
         {
-            var main = MdiParent as MainForm;
+            var main = MdiParent;
             if (main == null)
                 return;
-            main.SetSoftwareFont();
-            main.SetToolbarImageSize();
-            main.SetBackground();
+            foreach (var name in new[] { "SetSoftwareFont", "SetToolbarImageSize", "SetBackground" })
+            {
+                var method = main.GetType().GetMethod(name, Type.EmptyTypes);
+                if (method != null)
+                    method.Invoke(main, null);
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)
