@@ -30,6 +30,7 @@ namespace EasyGameClub.Tests
         private static List<string> Modals(Action action)
         {
             var modals = new List<string>();
+            var closed = new List<Form>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -38,14 +39,21 @@ namespace EasyGameClub.Tests
                     {
                         modals.Add(form is MessageBoxFa ? "MessageBoxFa " + Texts(form) : form.GetType().Name);
                         form.Close();
+                        closed.Add(form);
                     }
                 };
                 timer.Start();
                 action();
+                for (int i = 0; i < 15; i++) { Application.DoEvents(); Thread.Sleep(20); }
                 var end = DateTime.Now.AddSeconds(10);
                 while (SystemHash.RunningTask && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
-                for (int i = 0; i < 15; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(20); }
             }
+            // The closed dialogs' fonts are freed here, on this thread: libgdiplus frees fonts
+            // unsafely when the finalizer thread does it while this thread draws.
+            closed.ForEach(f => f.Dispose());
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             return modals;
         }
 
