@@ -148,8 +148,19 @@ namespace EasyGameClub.Tests
         [Fact]
         public void EveryMenuItem_OpensItsWindow()
         {
+            Utils.OpenConnection();
+            DataAccess.Insert(new List<DBQueryField> { new DBQueryField("Name", "عید", DBDataType.String),
+                new DBQueryField("BeginDate", DateTime.Today.AddDays(-1), DBDataType.DateTime),
+                new DBQueryField("EndDate", DateTime.Today.AddDays(1), DBDataType.DateTime) }, "GeneralHolidays");
+            DataAccess.Connection.Close();
             List<string> startup;
             var main = Start("admin", "", out startup);
+            // With no bill or reminder waiting, the start opens the game panel alone; the status bar
+            // holds today's date and holiday.
+            Assert.Equal(new[] { "GamePanelForm" }, startup.Where(s => s != "CheckBackupForm"));
+            var labels = main.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text).ToList();
+            Assert.Contains(labels, t => t.Contains(DateTime.Today.ToPersianDateString2()));
+            Assert.Contains("عید", labels);
             var failures = new List<string>();
             var errors = new List<Exception>();
             ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
@@ -207,44 +218,32 @@ namespace EasyGameClub.Tests
         public void BlockedItems_AreHiddenFromTheUser_AndAnEmptyMenuWithThem()
         {
             User.Save(new User { UserName = "ali", FirstName = "علی" }, "123");
-            // products (menu 2, item 1), the reservations (3 3) and the whole tools menu (6 1 to 6 4)
-            User.SaveBlocked(2, new[] { "2 1", "3 3", "6 1", "6 2", "6 3", "6 4" });
+            // products (menu 2, item 1), the game panel (3 1), the reservations (3 3) and the whole
+            // tools menu (6 1 to 6 4)
+            User.SaveBlocked(2, new[] { "2 1", "3 1", "3 3", "6 1", "6 2", "6 3", "6 4" });
             List<string> startup;
             using (var main = Start("ali", "123", out startup))
             {
                 Assert.Equal(2, User.CurrentUser.ID);
-                foreach (var name in new[] { "toolStripMenuItem10", "toolStripMenuItem17", "toolStripMenuItem49", "toolStripMenuItem52",
+                // with the game panel blocked, the start opens no panel
+                Assert.DoesNotContain("GamePanelForm", startup);
+                foreach (var name in new[] { "toolStripMenuItem10", "gamePanelMenuItem", "toolStripMenuItem17", "toolStripMenuItem49", "toolStripMenuItem52",
                     "toolStripMenuItem48", "toolStripMenuItem80", "toolStripMenuItem54", "toolStripMenuItem35" })
                     Assert.False(Item(main, name).Available, name);
-                foreach (var name in new[] { "toolStripMenuItem14", "toolStripMenuItem13", "gamePanelMenuItem", "toolStripMenuItem40", "toolStripMenuItem61" })
+                foreach (var name in new[] { "toolStripMenuItem14", "toolStripMenuItem13", "toolStripMenuItem40", "toolStripMenuItem61" })
                     Assert.True(Item(main, name).Available, name);
-                // the tool bar's products button and the desktop menu's products and reservations items
+                // the tool bar's products and panel buttons, the desktop menu's items of the three
                 var toolbar = main.Controls.OfType<ToolStrip>().Single(t => t.Name == "ToolStrip");
-                Assert.Equal(new[] { "2 1" }, toolbar.Items.Cast<ToolStripItem>().Where(b => !b.Available).Select(b => b.Tag));
+                Assert.Equal(new[] { "2 1", "3 1" }, toolbar.Items.Cast<ToolStripItem>().Where(b => !b.Available).Select(b => b.Tag));
                 var desktop = ((ContextMenuStrip)typeof(MainForm).GetField("mdiContextMenuStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Items.Cast<ToolStripItem>();
-                Assert.Equal(new[] { "3 3", "2 1" }, desktop.Where(b => !b.Available).Select(b => b.Tag));
+                Assert.Equal(new[] { "3 1", "3 3", "2 1" }, desktop.Where(b => !b.Available).Select(b => b.Tag));
             }
-            using (var main = Start("admin", "", out startup))
-                Assert.True(Item(main, "toolStripMenuItem10").Available && Item(main, "toolStripMenuItem35").Available);
         }
 
         [Fact]
-        public void Startup_OpensTheGamePanelFirst_AndTheBillsAndRemindersThatWait()
+        public void Startup_OpensTheGamePanel_AndTheBillsAndRemindersThatWait()
         {
-            Utils.OpenConnection();
-            DataAccess.Insert(new List<DBQueryField> { new DBQueryField("Name", "عید", DBDataType.String),
-                new DBQueryField("BeginDate", DateTime.Today.AddDays(-1), DBDataType.DateTime),
-                new DBQueryField("EndDate", DateTime.Today.AddDays(1), DBDataType.DateTime) }, "GeneralHolidays");
-            DataAccess.Connection.Close();
             List<string> startup;
-            using (var main = Start("admin", "", out startup))
-            {
-                Assert.Equal(new[] { "GamePanelForm" }, startup.Where(s => s != "CheckBackupForm"));
-                var labels = main.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text).ToList();
-                Assert.Contains(labels, t => t.Contains(DateTime.Today.ToPersianDateString2()));
-                Assert.Contains("عید", labels);
-            }
-
             Utils.OpenConnection();
             DataAccess.ExecuteNonQuery("INSERT INTO Tb_FactorTemp (ID) VALUES (1)");
             DataAccess.Connection.Close();
