@@ -241,20 +241,27 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void Startup_OpensTheGamePanel_AndTheBillsAndRemindersThatWait()
+        public void Startup_OpensTheTemporaryBillsAndTheRemindersThatWait()
         {
-            List<string> startup;
             Utils.OpenConnection();
             DataAccess.ExecuteNonQuery("INSERT INTO Tb_FactorTemp (ID) VALUES (1)");
             DataAccess.Connection.Close();
             Reminder.Insert(new Reminder { Name = "تمدید", Date = DateTime.Today, Status = true });
-            using (var main = Start("admin", "", out startup))
+            // A user without the game panel (3 1): the start opens the waiting windows alone.
+            User.Save(new User { UserName = "ali", FirstName = "علی" }, "123");
+            User.SaveBlocked(2, new[] { "3 1" });
+            List<string> startup;
+            using (var main = Start("ali", "123", out startup))
             {
                 Assert.Contains(startup, s => s.StartsWith("MessageBoxFa") && s.Contains("فاکتور های  موقت وجود دارند"));
                 Assert.Contains("FactorListForm", startup);
                 Assert.Contains("ReminderListForm", startup);
-                Assert.Contains("GamePanelForm", startup);
+                Assert.DoesNotContain("GamePanelForm", startup);
             }
+            // Bills blocked (3 2): no warning and no bill list.
+            User.SaveBlocked(2, new[] { "3 1", "3 2" });
+            using (var main = Start("ali", "123", out startup))
+                Assert.Equal(new[] { "ReminderListForm" }, startup.Where(s => s != "CheckBackupForm"));
         }
     }
 }
