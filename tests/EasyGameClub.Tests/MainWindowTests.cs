@@ -138,8 +138,8 @@ namespace EasyGameClub.Tests
             { "toolStripMenuItem90", "AboutForm" }
         };
 
-        // Items whose window stops on a fault of its data code (README, "Jobs that can't give their
-        // result"), and the error it stops with.
+        // Items whose window stops on a fault of the data code behind it, and the error it stops
+        // with: the product report sorts by Product.SortItems' "UnitInfo", which is no column.
         private static readonly Dictionary<string, string> Faults = new Dictionary<string, string>
         {
             { "toolStripMenuItem63", "no such column: UnitInfo" }
