@@ -62,11 +62,8 @@ namespace EasyGameClub
             var l = new List<Income>();
 
             Utils.OpenConnection();
-            // The category and bank conditions start with AND and no WHERE is written here, so the
-            // query text relies on the "incomes" source and the filter expression appended after
-            // them to make them valid; the category filter compares the Type column, not
-            // IncomeType.
-            OleDbDataReader dr = Utils.GetDateCmd("SELECT * FROM incomes " +
+            // The category filter compares the Type column, not IncomeType.
+            OleDbDataReader dr = Utils.GetDateCmd("SELECT * FROM incomes WHERE 1=1 " +
                 (sf.IncomeTypeID == null ? "" : string.Format(" AND Type={0} ", sf.IncomeTypeID)) +
                 (sf.BankID == null ? "" : string.Format(" AND BankInfo={0} ", sf.BankID))
                 + Utils.GetStringFilterExpress("Date", false, sf), "Date", sf.DateFrom, sf.DateTo).ExecuteReader();

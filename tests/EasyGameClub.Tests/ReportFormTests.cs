@@ -156,8 +156,11 @@ namespace EasyGameClub.Tests
             int rent = IncomeType.Insert(new IncomeType(0, "اجاره"));
             Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(rent, ""), Price = 70, Date = Today, BankInfo = new Bank(0, ""), Desc = "غرفه" });
             Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(rent, ""), Price = 30, Date = Today.AddDays(-1), BankInfo = new Bank(0, ""), Desc = "غرفه" });
+            int gift = IncomeType.Insert(new IncomeType(0, "هدیه"));
+            Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(gift, ""), Price = 5, Date = Today, BankInfo = new Bank(0, ""), Desc = "" });
 
-            string page = Run(new IncomeReportForm(), Today, Today);
+            // Of the type اجاره and the default account (the banks' first).
+            string page = Run(new IncomeReportForm(), Today, Today, ("cmbType", IncomeType.GetList().FindIndex(t => t.ID == rent) + 1), ("cmbBank", 1));
             Assert.Equal(new[] { "۱", Fa(Today), "اجاره" }, Rows(page).Single().Take(3));
             Assert.Equal(new[] { "جمع کل", Fa(70) }, Totals(page));
         }
