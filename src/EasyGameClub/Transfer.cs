@@ -41,10 +41,10 @@ namespace EasyGameClub
         {
             var list = new List<Transfer>();
             Utils.OpenConnection();
-            var cmd = new OleDbCommand("SELECT t.*, s.Name AS SourBankName, d.Name AS DesBankName FROM (Transfers t LEFT JOIN Banks s ON t.SourBankID = s.ID) LEFT JOIN Banks d ON t.DesBankID = d.ID WHERE t.[Date] >= ? AND t.[Date] <= ?" +
+            var cmd = new OleDbCommand("SELECT t.*, s.Name AS SourBankName, d.Name AS DesBankName FROM (Transfers t LEFT JOIN Banks s ON t.SourBankID = s.ID) LEFT JOIN Banks d ON t.DesBankID = d.ID WHERE t.[Date] >= ? AND t.[Date] < ?" +
                 (sf.BankID.HasValue ? " AND (t.SourBankID = ? OR t.DesBankID = ?)" : "") + " ORDER BY t.[Date] DESC, t.ID DESC", DataAccess.Connection);
-            cmd.Parameters.AddWithValue("@From", sf.DateFrom ?? DateTime.MinValue);
-            cmd.Parameters.AddWithValue("@To", sf.DateTo ?? DateTime.MaxValue);
+            cmd.Parameters.AddWithValue("@From", sf.DateFrom?.Date ?? DateTime.MinValue);
+            cmd.Parameters.AddWithValue("@To", sf.DateTo?.Date.AddDays(1) ?? DateTime.MaxValue);
             if (sf.BankID.HasValue)
             {
                 cmd.Parameters.AddWithValue("@SourBankID", sf.BankID.Value);

@@ -172,7 +172,7 @@ namespace EasyGameClub.Tests
             int b = Bank.Insert(new Bank(0, "") { Name = "صادرات" });
             int c = Bank.Insert(new Bank(0, "") { Name = "تجارت" });
             Transfer.Insert(new Transfer(0, "1") { Date = Today, Amount = 300, SourceBank = new Bank(a, ""), DestinationBank = new Bank(b, "") });
-            Transfer.Insert(new Transfer(0, "2") { Date = Today, Amount = 50, SourceBank = new Bank(b, ""), DestinationBank = new Bank(a, "") });
+            Transfer.Insert(new Transfer(0, "2") { Date = Today.AddHours(15), Amount = 50, SourceBank = new Bank(b, ""), DestinationBank = new Bank(a, "") });
             Transfer.Insert(new Transfer(0, "3") { Date = Today, Amount = 20, SourceBank = new Bank(b, ""), DestinationBank = new Bank(c, "") });
 
             // The banks' combo lists the default account first, then ملت.
