@@ -386,7 +386,7 @@ namespace EasyGameClub
             // The sex title comes from an SQL expression built by Person, so the query returns a
             // text title instead of a code. The order of the selected columns pairs with the
             // variables array above.
-            string pattern = "SELECT Pay_Date, Pay_PRC, Per_MBL, {0} AS Per_SEX, Per_LNM, Per_FNM FROM Pay INNER JOIN Person ON Pay.Per_ID=Person.ID WHERE Pay.ID={1}".FormatWith(Person.GetSexTitleDB(), id);
+            string pattern = "SELECT Pay_DAT, Pay_PRC, Per_MBL, {0} AS Per_SEX, Per_LNM, Per_FNM FROM Pay INNER JOIN Person ON Pay.Per_ID=Person.ID WHERE Pay.ID={1}".FormatWith(Person.GetSexTitleDB(), id);
             if (!auto)
             {
                 // Section 1 is the payment message rule used throughout this class.

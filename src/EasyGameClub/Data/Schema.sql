@@ -179,7 +179,7 @@ CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_
   Pay_DSC TEXT, Pay_TME DATETIME, Pay_USR INTEGER, Pay_DEL BIT DEFAULT 0, Pay_TRG DATETIME DEFAULT (datetime('now','localtime')));
 -- Pay.cs reads its person and its bank under these names.
 CREATE VIEW Person AS SELECT p.ID, p.ID AS Per_ID, p.Code AS Per_COD, p.Name AS Per_NAM, p.FirstName AS Per_FNM, p.LastName AS Per_LNM,
-  p.Mobile AS Per_MBL, p.RegTime AS Per_REG, p.PersonGroupID AS PerGrp_ID, g.Name AS PerGrp_NAM
+  p.Mobile AS Per_MBL, p.Sex, p.RegTime AS Per_REG, p.PersonGroupID AS PerGrp_ID, g.Name AS PerGrp_NAM
   FROM Persons p LEFT JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID;
 CREATE VIEW BankLoc AS SELECT ID AS BnkLoc_ID, Name AS BnkLoc_NAM FROM Banks;
 -- Receive.cs reads "select * from Receive" by column position, so the columns stand in that order.
