@@ -287,10 +287,12 @@ namespace EasyGameClub.Tests
             Bill(Today, 100, 60, 20);
             Bill(Today.AddDays(-1), 40, 10, 5);
 
-            // The invoice report's product view reads these lines (its sort items name no column, so the view itself still fails).
+            // The invoice report's product view reads these lines.
             FactorProduct line = FactorProduct.GetList(new SearchFilter { DateFrom = Today, DateTo = Today }).Single();
             Assert.Equal(new object[] { "رضا کریمی", "کیک", 2.0, 30.0 }, new object[] { line.FactorInfo.PersonInfo.Name, line.ProductInfo.Name, line.Count, line.UnitPrice });
             Assert.Equal(2, FactorProduct.GetList(new SearchFilter()).Count);
+            string[] row = Rows(Run(new FactorReportForm(), Today, Today, ("cmbReports", 2))).Single();
+            Assert.Equal(new[] { "رضا کریمی", "کیک", Fa(60) }, new[] { row[4], row[6], row[9] });
         }
     }
 }

@@ -401,9 +401,9 @@ namespace EasyGameClub.Report
 
             SearchFilter sf = new SearchFilter
             {
-                Sort1 = SelectedSort1.DBName,
+                Sort1 = SelectedSort1.FaName,
                 SortAsc1 = Asc1,
-                Sort2 = SelectedSort2.DBName,
+                Sort2 = SelectedSort2.FaName,
                 SortAsc2 = Asc2,
                 DateFrom = faDateFrom.Value,
                 DateTo = faDateTo.Value,
