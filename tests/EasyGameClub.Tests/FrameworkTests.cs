@@ -137,5 +137,20 @@ namespace EasyGameClub.Tests
                 Assert.Empty(form.Deleted);
             }
         }
+
+        [Fact]
+        public void ToolStripCombo_Finaliser_LeavesItsComboBoxAlone()
+        {
+            using (var form = new Form())
+            {
+                var combo = new EasyCompletionToolStripComboBox { Font = new System.Drawing.Font("B Nazanin", 9F) };
+                form.Controls.Add(new ToolStrip(combo));
+                form.Show();
+                form.Hide();
+                // At the exit of a program whose form was never disposed, the combo box's font may be finalised first.
+                typeof(System.ComponentModel.Component).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(combo, null);
+                Assert.False(combo.ComboBox.IsDisposed);
+            }
+        }
     }
 }

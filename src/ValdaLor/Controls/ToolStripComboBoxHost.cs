@@ -58,5 +58,17 @@ namespace ValdaLor.Controls
         }
 
         public event EventHandler SelectedIndexChanged;
+
+        /// <summary>
+        /// Mono's host disposes the combo box even when called from the finaliser, where the combo
+        /// box's font may be finalised already; the finaliser leaves the combo box alone.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                base.Dispose(disposing);
+            }
+        }
     }
 }
