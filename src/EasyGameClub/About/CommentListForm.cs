@@ -10,7 +10,8 @@ namespace EasyGameClub.About
 {
     /// <summary>
     /// Comments to the maker and the maker's answers, through its product service; this system's
-    /// comments are those sent under its system code.
+    /// comments are those sent under its system code. Each call has its own state object, as the
+    /// service's calls may overlap.
     /// </summary>
     public partial class CommentListForm : LocalForm
     {
@@ -43,7 +44,7 @@ namespace EasyGameClub.About
             if (!vpMainValidator.Validate()) return;
             btnSend.Enabled = false;
             lblStatus.Text = "در حال ارسال ...";
-            service.SendCommentAsync(DataLayer.AppCode, systemCode, txtName.Text.Trim(), txtComment.Text.Trim());
+            service.SendCommentAsync(DataLayer.AppCode, systemCode, txtName.Text.Trim(), txtComment.Text.Trim(), new object());
         }
 
         private void service_SendCommentCompleted(object sender, SendCommentCompletedEventArgs e)
@@ -62,7 +63,7 @@ namespace EasyGameClub.About
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            service.GetCommentsAsync(DataLayer.AppCode, systemCode);
+            service.GetCommentsAsync(DataLayer.AppCode, systemCode, new object());
         }
 
         private void service_GetCommentsCompleted(object sender, GetCommentsCompletedEventArgs e)

@@ -27,10 +27,10 @@ namespace EasyWS.ir.valdalor.product {
             return ((bool)(results[0]));
         }
 
-        public void SendCommentAsync(string appCode, string systemCode, string name, string text) {
+        public void SendCommentAsync(string appCode, string systemCode, string name, string text, object userState) {
             if ((this.SendCommentOperationCompleted == null))
                 this.SendCommentOperationCompleted = new SendOrPostCallback(this.OnSendCommentOperationCompleted);
-            this.InvokeAsync("SendComment", new object[] {appCode, systemCode, name, text}, this.SendCommentOperationCompleted, null);
+            this.InvokeAsync("SendComment", new object[] {appCode, systemCode, name, text}, this.SendCommentOperationCompleted, userState);
         }
 
         private void OnSendCommentOperationCompleted(object arg) {
@@ -46,10 +46,10 @@ namespace EasyWS.ir.valdalor.product {
             return ((string)(results[0]));
         }
 
-        public void GetCommentsAsync(string appCode, string systemCode) {
+        public void GetCommentsAsync(string appCode, string systemCode, object userState) {
             if ((this.GetCommentsOperationCompleted == null))
                 this.GetCommentsOperationCompleted = new SendOrPostCallback(this.OnGetCommentsOperationCompleted);
-            this.InvokeAsync("GetComments", new object[] {appCode, systemCode}, this.GetCommentsOperationCompleted, null);
+            this.InvokeAsync("GetComments", new object[] {appCode, systemCode}, this.GetCommentsOperationCompleted, userState);
         }
 
         private void OnGetCommentsOperationCompleted(object arg) {
