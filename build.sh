@@ -17,4 +17,4 @@ command -v dotnet >/dev/null || { echo "dotnet SDK not found (https://learn.micr
 
 dotnet build tests/EasyGameClub.Tests/EasyGameClub.Tests.csproj -nologo -v q
 RUNNER=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-xvfb-run -a mono "$RUNNER" tests/EasyGameClub.Tests/bin/Debug/EasyGameClub.Tests.dll -noshadow "$@"
+timeout 1800 xvfb-run -a mono "$RUNNER" tests/EasyGameClub.Tests/bin/Debug/EasyGameClub.Tests.dll -noshadow "$@"
