@@ -130,7 +130,7 @@ namespace EasyGameClub.Financial
         {
             // A4 paper prints the normal layout; any other paper size prints the half layout.
             if (tsbPrint.Enabled)
-                new FinancialPrintForm(((Income)listView1.SelectedObjects[0]).ID, (PrintTypes)(Utils.DisplayData.PaperSize == (int)PaperSize.A4 ? PrintTypes.Normal : PrintTypes.Half), FinanceTypes.Income).ShowDialog();
+                new FinancialPrintForm(((Income)listView1.SelectedObjects[0]).ID, (PrintTypes)(Utils.DisplayData.PaperSize == (int)PaperSize.A4 ? PrintTypes.A4 : PrintTypes.A5), FinanceTypes.Income).ShowDialog();
         }
 
         protected override void btnPrintRoll_Click(object sender, EventArgs e)
@@ -219,6 +219,7 @@ namespace EasyGameClub.Financial
             tsbAdd.Image = EasyGameClub.Properties.Resources.IncomeAdd_48;
             tsbAdd.ImageScaling = ToolStripItemImageScaling.None;
             tsbAdd.ImageTransparentColor = Color.Magenta;
+            tsbAdd.Text = "افزودن";
             tsbAdd.Size = new Size(52, 66);
             tsbAdd.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbAdd.Click += new EventHandler(btnAdd_Click);
@@ -229,6 +230,7 @@ namespace EasyGameClub.Financial
             tsbEdit.Image = EasyGameClub.Properties.Resources.IncomeEdit_48;
             tsbEdit.ImageScaling = ToolStripItemImageScaling.None;
             tsbEdit.ImageTransparentColor = Color.Magenta;
+            tsbEdit.Text = "ویرایش";
             tsbEdit.Size = new Size(52, 66);
             tsbEdit.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbEdit.Click += new EventHandler(btnEdit_Click);
@@ -239,6 +241,7 @@ namespace EasyGameClub.Financial
             tsbDelete.Image = EasyGameClub.Properties.Resources.IncomeDelete_48;
             tsbDelete.ImageScaling = ToolStripItemImageScaling.None;
             tsbDelete.ImageTransparentColor = Color.Magenta;
+            tsbDelete.Text = "حذف";
             tsbDelete.Size = new Size(52, 66);
             tsbDelete.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbDelete.Click += new EventHandler(btnDelete_Click);
@@ -249,6 +252,7 @@ namespace EasyGameClub.Financial
             tsbCopy.Image = EasyGameClub.Properties.Resources.IncomeCopy_48;
             tsbCopy.ImageScaling = ToolStripItemImageScaling.None;
             tsbCopy.ImageTransparentColor = Color.Magenta;
+            tsbCopy.Text = "کپی";
             tsbCopy.Size = new Size(52, 66);
             tsbCopy.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbCopy.Click += new EventHandler(btnCopy_Click);
@@ -264,6 +268,7 @@ namespace EasyGameClub.Financial
             tsbPrint.Image = EasyGameClub.Properties.Resources.IncomePrint_48;
             tsbPrint.ImageScaling = ToolStripItemImageScaling.None;
             tsbPrint.ImageTransparentColor = Color.Magenta;
+            tsbPrint.Text = "چاپ";
             tsbPrint.Size = new Size(52, 66);
             tsbPrint.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbPrint.Click += new EventHandler(btnPrint_Click);
@@ -274,36 +279,54 @@ namespace EasyGameClub.Financial
             tsbPrintRoll.Image = EasyGameClub.Properties.Resources.IncomeFishPrint_48;
             tsbPrintRoll.ImageScaling = ToolStripItemImageScaling.None;
             tsbPrintRoll.ImageTransparentColor = Color.Magenta;
+            tsbPrintRoll.Text = "چاپ فیش";
             tsbPrintRoll.Size = new Size(72, 66);
             tsbPrintRoll.TextImageRelation = TextImageRelation.ImageAboveText;
             tsbPrintRoll.Click += new EventHandler(btnPrintRoll_Click);
             // 
             // olvColumn1
             // 
+            olvColumn1.AspectName = "ID";
+            olvColumn1.Text = "کد";
             olvColumn1.Width = 80;
             // 
             // olvColumn2
             // 
+            olvColumn2.AspectName = "Date";
+            olvColumn2.AspectToStringConverter = x => Utils.ToPersian((DateTime)x);
+            olvColumn2.Text = "تاریخ";
             olvColumn2.Width = 132;
             // 
             // olvColumn3
             // 
+            olvColumn3.AspectName = "IncomeTypeInfo.Name";
+            olvColumn3.Text = "نوع درآمد";
             olvColumn3.Width = 113;
             // 
             // olvColumn4
             // 
+            olvColumn4.AspectName = "Price";
+            olvColumn4.AspectToStringConverter = x => Utils.ToNumberString((double)x, true);
+            olvColumn4.Text = "مبلغ";
             olvColumn4.Width = 118;
             // 
             // olvColumn5
             // 
+            olvColumn5.AspectName = "BankInfo.Name";
+            olvColumn5.Text = "بانک / صندوق";
             olvColumn5.Width = 100;
             // 
             // olvColumn6
             // 
+            olvColumn6.AspectName = "RegTime";
+            olvColumn6.AspectToStringConverter = x => Utils.ToPersian((DateTime)x);
+            olvColumn6.Text = "زمان ثبت";
             olvColumn6.Width = 100;
             // 
             // olvColumn7
             // 
+            olvColumn7.AspectName = "Desc";
+            olvColumn7.Text = "توضیحات";
             olvColumn7.Width = 240;
             // 
             // toolStripFilters
@@ -318,6 +341,7 @@ namespace EasyGameClub.Financial
             // 
             // lblIncomeType
             // 
+            lblIncomeType.Text = "نوع درآمد:";
             lblIncomeType.Size = new Size(56, 22);
             // 
             // cbIncomeType
@@ -329,6 +353,7 @@ namespace EasyGameClub.Financial
             // 
             // lblBank
             // 
+            lblBank.Text = "بانک / صندوق:";
             lblBank.Size = new Size(64, 22);
             // 
             // cbBank

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using EasyGameClub.Process;
 using System.ComponentModel;
 using ValdaLor.Controls;
 using ValdaLor.Code;

@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using EasyGameClub.Report;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Forms;
+using Xunit;
+
+namespace EasyGameClub.Tests
+{
+    /// <summary>
+    /// The report forms of the money, persons and logs, each opened as a user opens it, with a
+    /// period and a filter chosen, on data entered through the entities; rows and totals are read
+    /// back from the page.
+    /// </summary>
+    public class ReportFormTests
+    {
+        private static readonly DateTime Today = DateTime.Today;
+        private readonly string db;
+
+        public ReportFormTests()
+        {
+            db = TestDb.Fresh();
+            Utils.DisplayData.Read();
+            Assert.True(User.Login("admin", ""));
+        }
+
+        /// <summary>
+        /// Shows the form (its Load builds the report); then, when a choice is given, sets the
+        /// period and picks the filters' items by index, presses the report button and returns the
+        /// page.
+        /// </summary>
+        private static string Run(ReportForm form, DateTime? from = null, DateTime? to = null, params (string combo, int index)[] filters)
+        {
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                if (from.HasValue || to.HasValue || filters.Length > 0)
+                {
+                    ((ValdaLor.EasyDateTime)Field(form, "faDateFrom")).Value = from;
+                    ((ValdaLor.EasyDateTime)Field(form, "faDateTo")).Value = to;
+                    foreach (var (combo, index) in filters)
+                        ((ToolStripComboBox)Field(form, combo)).SelectedIndex = index;
+                    ((ToolStripButton)Field(form, "btnReport")).PerformClick();
+                }
+                object browser = Field(form, "webBrowser1");
+                return (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        private static object Field(Form form, string name)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(form);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>The data rows of a page, cell by cell.</summary>
+        private static List<string[]> Rows(string page)
+        {
+            return Regex.Matches(page, "<TR>((?:<TD align=center width=\"10\">.*?</TD>)+)</TR>").Cast<Match>()
+                .Select(m => Regex.Matches(m.Groups[1].Value, "<TD align=center width=\"10\">(.*?)</TD>").Cast<Match>().Select(c => c.Groups[1].Value).ToArray())
+                .ToList();
+        }
+
+        /// <summary>The totals row of a page: its label and cells, or null when it has none.</summary>
+        private static string[] Totals(string page)
+        {
+            Match row = Regex.Matches(page, "<TR><TD align=center colspan=\\d+>(.*?)</TR>").Cast<Match>().Skip(1).LastOrDefault();
+            return row == null ? null : Regex.Matches(row.Value, "style=(.*?); ").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+        }
+
+        private static string Fa(double number) => number.ToNumberString(true).ToPersianNumbers();
+
+        private static string Fa(DateTime date) => date.ToPersian().ToPersianNumbers();
+
+        /// <summary>A bill of the given day with a game session, a product line and a service line.</summary>
+        private static void Bill(DateTime date, double game, double product, double service)
+        {
+            int person = Person.Insert(new Person(0, "7", "رضا کریمی", "رضا", "کریمی", ""));
+            var factor = new Factor(Factor.Insert(new Factor(0, "1001") { PersonInfo = new Person(person, ""), Date = date, Type = Constants.FactorPatterns.Sell.ToString(), Desc = "", BankInfo = new Bank(0, "") }), "");
+            int table = Game.Insert(new Game(0, "میز ۱") { GameTypeInfo = new GameType(GameType.Insert(new GameType(0, "پلی استیشن") { ComputeType = "time" }), "") });
+            var session = FactorGame.Get(FactorGame.StartGame(new FactorGame(0, "") { FactorInfo = factor, GameInfo = Game.Get(table), StartDate = date, StartTime = 600, PlayerCount = 2 }));
+            session.Price = game;
+            FactorGame.EndGame(session);
+            int cake = Product.Insert(new Product(0, "کیک") { UnitInfo = new Unit(Unit.Insert(new Unit(0, "عدد")), ""), Price = product / 2 });
+            FactorProduct.Insert(new FactorProduct(0, "") { FactorInfo = factor, ProductInfo = new Product(cake, ""), Count = 2, UnitPrice = product / 2 });
+            int charge = ServiceGame.Insert(new ServiceGame(0, "شارژ دسته") { Price = service });
+            FactorService.Insert(new FactorService(0, "") { FactorInfo = factor, ServiceInfo = new ServiceGame(charge, ""), Count = 1, UnitPrice = service });
+        }
+
+        [Fact]
+        public void PersonReport_ListsTheGroupsPersonsWithTheirOpeningBalances()
+        {
+            int vip = PersonGroup.Insert(new PersonGroup(0, "ویژه"));
+            Person.Insert(new Person(0, "1", "رضا کریمی", "رضا", "کریمی", "0912") { GroupInfo = new PersonGroup(vip, ""), PreDebt = 500 });
+            Person.Insert(new Person(0, "2", "سارا نیکو", "سارا", "نیکو", "0935") { GroupInfo = new PersonGroup(vip, ""), PreDebt = 250 });
+            Person.Insert(new Person(0, "3", "مینا راد", "مینا", "راد", "0917"));
+
+            Assert.Equal(3, Rows(Run(new PersonReportForm())).Count);
+            string page = Run(new PersonReportForm(), null, null, ("cmbGroup", 2));
+            List<string[]> rows = Rows(page);
+            Assert.Equal(new[] { "رضا کریمی", "سارا نیکو" }, rows.Select(r => r[2]));
+            Assert.All(rows, r => Assert.Equal("ویژه", r[11]));
+            Assert.Equal(new[] { "جمع کل", Fa(750) }, Totals(page));
+        }
+
+        [Fact]
+        public void BankReport_GivesEachAccountsRemainderFromItsMovements()
+        {
+            int bank = Bank.Insert(new Bank(0, "") { Name = "ملت", FirstAmount = 1000, No = "123" });
+            int cash = Bank.Insert(new Bank(0, "") { Name = "صندوق", FirstAmount = 100 });
+            Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(1, ""), Price = 200, Date = Today, BankInfo = new Bank(bank, "") });
+            Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(CostType.Insert(new CostType(0, "قبض")), ""), Price = 150, Date = Today, BankInfo = new Bank(bank, "") });
+            Transfer.Insert(new Transfer(0, "1") { Date = Today, Amount = 300, SourceBank = new Bank(bank, ""), DestinationBank = new Bank(cash, "") });
+
+            // Each remainder: the opening amount, plus incomes and transfers in, less costs and transfers out.
+            string page = Run(new BankReportForm());
+            string[] mellat = Rows(page).Single(r => r[2] == "ملت");
+            Assert.Equal(new[] { Fa(1000), "۱۲۳", Fa(1000 + 200 - 150 - 300) }, new[] { mellat[3], mellat[4], mellat[8] });
+            Assert.Equal(Fa(100 + 300), Rows(page).Single(r => r[2] == "صندوق")[8]);
+            Assert.Equal(new[] { "جمع کل", Fa(1100), " ", " ", " ", " ", Fa(1150) }, Totals(page));
+        }
+
+        [Fact]
+        public void CostReport_OfAPeriodTypeAndBank_SumsItsCosts()
+        {
+            int bank = Bank.Insert(new Bank(0, "") { Name = "ملت" });
+            int rent = CostType.Insert(new CostType(0, "اجاره"));
+            int bill = CostType.Insert(new CostType(0, "قبض"));
+            Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(rent, ""), Price = 300, Date = Today, BankInfo = new Bank(bank, ""), Desc = "مهر" });
+            Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(rent, ""), Price = 100, Date = Today.AddDays(-1), BankInfo = new Bank(bank, ""), Desc = "شهریور" });
+            Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(bill, ""), Price = 40, Date = Today, BankInfo = new Bank(bank, ""), Desc = "برق" });
+
+            Assert.Equal(3, Rows(Run(new CostReportForm())).Count);
+            string page = Run(new CostReportForm(), Today, Today, ("cmbType", 1), ("cmbBank", 2));
+            List<string[]> rows = Rows(page);
+            Assert.Equal(new[] { "۱", Today.ToPersian().ToPersianNumbers(), "اجاره", "ملت", "مهر" }, rows.Single().Take(5));
+            Assert.Equal(new[] { "جمع کل", Fa(300) }, Totals(page));
+        }
+            [Fact]
+        public void IncomeReport_OfAPeriod_SumsItsIncomes()
+        {
+            int rent = IncomeType.Insert(new IncomeType(0, "اجاره"));
+            Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(rent, ""), Price = 70, Date = Today, BankInfo = new Bank(0, ""), Desc = "غرفه" });
+            Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(rent, ""), Price = 30, Date = Today.AddDays(-1), BankInfo = new Bank(0, ""), Desc = "غرفه" });
+
+            string page = Run(new IncomeReportForm(), Today, Today);
+            Assert.Equal(new[] { "۱", Fa(Today), "اجاره" }, Rows(page).Single().Take(3));
+            Assert.Equal(new[] { "جمع کل", Fa(70) }, Totals(page));
+        }
+
+        [Fact]
+        public void TransferReport_OfABank_ListsTheMoneyMovedFromItAndToIt()
+        {
+            int a = Bank.Insert(new Bank(0, "") { Name = "ملت" });
+            int b = Bank.Insert(new Bank(0, "") { Name = "صادرات" });
+            int c = Bank.Insert(new Bank(0, "") { Name = "تجارت" });
+            Transfer.Insert(new Transfer(0, "1") { Date = Today, Amount = 300, SourceBank = new Bank(a, ""), DestinationBank = new Bank(b, "") });
+            Transfer.Insert(new Transfer(0, "2") { Date = Today, Amount = 50, SourceBank = new Bank(b, ""), DestinationBank = new Bank(a, "") });
+            Transfer.Insert(new Transfer(0, "3") { Date = Today, Amount = 20, SourceBank = new Bank(b, ""), DestinationBank = new Bank(c, "") });
+
+            // The banks' combo lists the default account first, then ملت.
+            string page = Run(new TransferReportForm(), Today, Today, ("cmbBank", 2));
+            Assert.Equal(new[] { new[] { "ملت", "صادرات" }, new[] { "صادرات", "ملت" } }, Rows(page).OrderBy(r => r[2]).Select(r => new[] { r[3], r[4] }));
+            Assert.Equal(new[] { "جمع کل", Fa(350) }, Totals(page));
+        }
+
+        [Fact]
+        public void BriefReport_OfAPeriod_ListsTheBillsSessionsProductsAndServices()
+        {
+            Bill(Today, 100, 60, 20);
+            Bill(Today.AddDays(-1), 40, 10, 5);
+
+            string page = Run(new BriefReportForm(), Today, Today);
+            Assert.Equal(new[] { "میز ۱", "کیک", "شارژ دسته" }, Rows(page).Select(r => r[2]));
+            Assert.Equal(new[] { "جمع کل", Fa(180) }, Totals(page));
+        }
+
+        [Fact]
+        public void PerformanceReport_SumsEachServicesSalesOfThePeriod()
+        {
+            Bill(Today, 100, 60, 20);
+            Bill(Today.AddDays(-3), 40, 10, 5);
+
+            Assert.Equal(new[] { Fa(20), Fa(5) }.OrderBy(x => x), Rows(Run(new PerformanceReportForm(), null, null, ("cmbType", 2))).Select(r => r.Last()).OrderBy(x => x));
+            Assert.Equal(Fa(20), Rows(Run(new PerformanceReportForm(), Today.AddDays(-1), Today, ("cmbType", 2))).Single().Last());
+        }
+
+        [Fact]
+        public void ProfitReport_SumsEachBooksSalesOfThePeriod()
+        {
+            Utils.ExecuteNonQuery("INSERT INTO tbl_Footpath (ID, Title) VALUES (1, 'میز بیلیارد'), (2, 'میز فوتبال')");
+            Utils.ExecuteNonQuery("INSERT INTO tbl_BookKeeper (ID, FootpathID, Debit, Note, RegTime) VALUES " +
+                "(1, 1, 100, 'بازی', '" + Today.ToString("yyyy-MM-dd") + " 10:00:00'), (2, 2, 40, 'کافی نت', '" + Today.ToString("yyyy-MM-dd") + " 23:59:00'), " +
+                "(3, 1, 30, 'بازی', '" + Today.AddDays(-1).ToString("yyyy-MM-dd") + " 23:59:00')");
+
+            string page = Run(new ProfitReportForm(), Today, Today);
+            Assert.Equal(new[] { new[] { "میز بیلیارد", Fa(100) }, new[] { "میز فوتبال", Fa(40) } }, Rows(page).Select(r => r.Skip(1).ToArray()));
+            Assert.Equal(new[] { "جمع کل", Fa(140) }, Totals(page));
+        }
+            [Fact]
+        public void DebtorCreditorReport_OfAGroupAndState_ListsItsDebtorsOrCreditors()
+        {
+            int vip = PersonGroup.Insert(new PersonGroup(0, "ویژه"));
+            int debtor = Person.Insert(new Person(0, "10", "بهرام", "", "", "") { GroupInfo = new PersonGroup(vip, ""), PreDebt = 20 });
+            Person.Insert(new Person(0, "11", "نادر", "", "", "") { GroupInfo = new PersonGroup(vip, ""), PreDebt = -50 });
+            Person.Insert(new Person(0, "12", "لیلا", "", "", "") { GroupInfo = new PersonGroup(vip, "") });
+            Person.Insert(new Person(0, "13", "کاوه", "کاوه", "", "") { PreDebt = 70 });
+            int bill = Factor.Insert(new Factor(0, "2001") { PersonInfo = new Person(debtor, ""), Date = Today, Type = "", Desc = "", BankInfo = new Bank(0, "") });
+            Factor.Update(new Factor(bill, "2001") { PersonInfo = new Person(debtor, ""), Date = Today, Type = "", Desc = "", BankInfo = new Bank(0, ""), Price = 179 });
+
+            // The group's debtors: the remainder is the opening balance plus the bills.
+            string page = Run(new DebtorCreditorReportForm(), null, null, ("cmbGroup", 2), ("cmbState", 1));
+            string[] row = Rows(page).Single();
+            Assert.Equal(new[] { "بهرام  ", Fa(199), Fa(20), Fa(179) }, new[] { row[1], row[4], row[6], row[7] });
+            Assert.Equal(new[] { "جمع کل", Fa(199), " ", Fa(20), Fa(179) }, Totals(page).Take(5));
+            // Its creditors and its settled persons.
+            Assert.Equal("نادر  ", Rows(Run(new DebtorCreditorReportForm(), null, null, ("cmbGroup", 2), ("cmbState", 3))).Single()[1]);
+            Assert.Equal("لیلا  ", Rows(Run(new DebtorCreditorReportForm(), null, null, ("cmbGroup", 2), ("cmbState", 2))).Single()[1]);
+            Assert.Equal(2, Rows(Run(new DebtorCreditorReportForm(), null, null, ("cmbGroup", 0), ("cmbState", 1))).Count);
+        }
+
+        [Fact]
+        public void UserLogReport_ListsEachActionOfThePeriodWithItsUser()
+        {
+            Utils.ExecuteNonQuery("INSERT INTO Users (ID, UserName, Password) VALUES (2, 'sara', '')");
+            Log.Insert(new Log(0, "ورود") { Desc = "از صندوق" });
+            Log.Insert(new Log(0, "حذف فاکتور") { Desc = "۱۰۰۱", UserID = 2 });
+
+            List<string[]> rows = Rows(Run(new UserLogReportForm(), Today, Today));
+            Assert.Equal(new[] { new[] { "admin", "ورود" }, new[] { "sara", "حذف فاکتور" } }, rows.OrderBy(r => r[2]).Select(r => new[] { r[2], r[3] }));
+            Assert.Empty(Rows(Run(new UserLogReportForm(), Today.AddDays(1), null)));
+        }
+
+        [Fact]
+        public void BackupReport_ListsTheCopiesTakenWithTheirKind()
+        {
+            Spec.DBName = db;
+            Spec.CurrentDirectory = Spec.CurrentDirectoryLocal = System.IO.Path.GetDirectoryName(db);
+            Spec.PicDir = "";
+            Utils.DisplayData.ManualBackupPath = "";
+            Utils.CopyDB(Utils.CopyDBTypes.Manual, "پیش از تعمیر");
+            Utils.CopyDB(Utils.CopyDBTypes.GroupDelete);
+
+            List<string[]> rows = Rows(Run(new BackupReportForm(), Today, Today));
+            Assert.Equal(new[] { "دستی", "پیش از حذف گروهی" }, rows.Select(r => r[3]).OrderBy(t => t.Length));
+            Assert.All(rows, r => Assert.Equal(Fa(Today), r[1]));
+            Assert.Contains(rows, r => r[5] == "پیش از تعمیر" && r[4].EndsWith(System.IO.Path.GetFileName(db)));
+            Assert.Empty(Rows(Run(new BackupReportForm(), null, Today.AddDays(-1))));
+        }
+
+        [Fact]
+        public void PeriodFilters_TakeTheWholeFirstAndLastDays()
+        {
+            Utils.ExecuteNonQuery("INSERT INTO tbl_Footpath (ID, Title) VALUES (1, 'میز بیلیارد')");
+            var times = new[] { Today.AddSeconds(-1), Today, Today.AddDays(2).AddSeconds(-1), Today.AddDays(2) };
+            for (int i = 0; i < times.Length; i++)
+                Utils.ExecuteNonQuery("INSERT INTO tbl_BookKeeper (ID, FootpathID, Debit, Note, RegTime) VALUES (" + (i + 1) + ", 1, " + (1 << i) + ", 'بازی', '" + times[i].ToString("yyyy-MM-dd HH:mm:ss") + "')");
+            int type = CostType.Insert(new CostType(0, "اجاره"));
+            foreach (var day in new[] { Today.AddDays(-1), Today, Today.AddDays(1), Today.AddDays(2) })
+                Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(type, ""), Price = 10, Date = day, BankInfo = new Bank(0, "") });
+
+            // From today 00:00 to tomorrow 23:59:59: the second and third book entries (2 + 4), the costs of both days.
+            Assert.Equal(Fa(6), Totals(Run(new ProfitReportForm(), Today, Today.AddDays(1)))[1]);
+            Assert.Equal(Fa(20), Totals(Run(new CostReportForm(), Today, Today.AddDays(1)))[1]);
+            Assert.Equal(Fa(15), Totals(Run(new ProfitReportForm(), null, null))[1]);
+        }
+            [Fact]
+        public void FactorProductLines_OfAPeriod_ComeWithTheirBillProductAndPerson()
+        {
+            Bill(Today, 100, 60, 20);
+            Bill(Today.AddDays(-1), 40, 10, 5);
+
+            // The invoice report's product view reads these lines (its sort items name no column, so the view itself still fails).
+            FactorProduct line = FactorProduct.GetList(new SearchFilter { DateFrom = Today, DateTo = Today }).Single();
+            Assert.Equal(new object[] { "رضا کریمی", "کیک", 2.0, 30.0 }, new object[] { line.FactorInfo.PersonInfo.Name, line.ProductInfo.Name, line.Count, line.UnitPrice });
+            Assert.Equal(2, FactorProduct.GetList(new SearchFilter()).Count);
+        }
+    }
+}
