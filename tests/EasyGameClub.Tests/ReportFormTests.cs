@@ -156,8 +156,11 @@ namespace EasyGameClub.Tests
             int rent = IncomeType.Insert(new IncomeType(0, "اجاره"));
             Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(rent, ""), Price = 70, Date = Today, BankInfo = new Bank(0, ""), Desc = "غرفه" });
             Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(rent, ""), Price = 30, Date = Today.AddDays(-1), BankInfo = new Bank(0, ""), Desc = "غرفه" });
+            int gift = IncomeType.Insert(new IncomeType(0, "هدیه"));
+            Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(gift, ""), Price = 5, Date = Today, BankInfo = new Bank(0, ""), Desc = "" });
 
-            string page = Run(new IncomeReportForm(), Today, Today);
+            // Of the type اجاره and the default account (the banks' first).
+            string page = Run(new IncomeReportForm(), Today, Today, ("cmbType", IncomeType.GetList().FindIndex(t => t.ID == rent) + 1), ("cmbBank", 1));
             Assert.Equal(new[] { "۱", Fa(Today), "اجاره" }, Rows(page).Single().Take(3));
             Assert.Equal(new[] { "جمع کل", Fa(70) }, Totals(page));
         }
@@ -169,7 +172,7 @@ namespace EasyGameClub.Tests
             int b = Bank.Insert(new Bank(0, "") { Name = "صادرات" });
             int c = Bank.Insert(new Bank(0, "") { Name = "تجارت" });
             Transfer.Insert(new Transfer(0, "1") { Date = Today, Amount = 300, SourceBank = new Bank(a, ""), DestinationBank = new Bank(b, "") });
-            Transfer.Insert(new Transfer(0, "2") { Date = Today, Amount = 50, SourceBank = new Bank(b, ""), DestinationBank = new Bank(a, "") });
+            Transfer.Insert(new Transfer(0, "2") { Date = Today.AddHours(15), Amount = 50, SourceBank = new Bank(b, ""), DestinationBank = new Bank(a, "") });
             Transfer.Insert(new Transfer(0, "3") { Date = Today, Amount = 20, SourceBank = new Bank(b, ""), DestinationBank = new Bank(c, "") });
 
             // The banks' combo lists the default account first, then ملت.
@@ -284,10 +287,12 @@ namespace EasyGameClub.Tests
             Bill(Today, 100, 60, 20);
             Bill(Today.AddDays(-1), 40, 10, 5);
 
-            // The invoice report's product view reads these lines (its sort items name no column, so the view itself still fails).
+            // The invoice report's product view reads these lines.
             FactorProduct line = FactorProduct.GetList(new SearchFilter { DateFrom = Today, DateTo = Today }).Single();
             Assert.Equal(new object[] { "رضا کریمی", "کیک", 2.0, 30.0 }, new object[] { line.FactorInfo.PersonInfo.Name, line.ProductInfo.Name, line.Count, line.UnitPrice });
             Assert.Equal(2, FactorProduct.GetList(new SearchFilter()).Count);
+            string[] row = Rows(Run(new FactorReportForm(), Today, Today, ("cmbReports", 2))).Single();
+            Assert.Equal(new[] { "رضا کریمی", "کیک", Fa(60) }, new[] { row[4], row[6], row[9] });
         }
     }
 }
