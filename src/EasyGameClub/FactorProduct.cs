@@ -37,17 +37,14 @@ namespace EasyGameClub
         {
             List<FactorProduct> retVal = new List<FactorProduct>();
             ValdaLor.Code.Utils.OpenConnection();
-            // The optional clauses start with AND, so a person, product or invoice-type filter
-            // only yields valid SQL when FactorID is also set, because only that filter emits the
-            // WHERE. The type filter applies only for "B" or "S"; any other value lists both
-            // kinds.
+            // The type filter applies only for "B" or "S"; any other value lists both kinds.
             OleDbDataReader dr = ValdaLor.Code.Utils.GetDateCmd(@"
 SELECT FP.FTP_ID,F.FCT_ID,F.FCT_DAT,F.FCT_PRS_ID,PRS.PRS_NAM,PC.PDT_ID,PC.PDT_NAM,U.UNT_ID,U.UNT_NAM,FP.FTP_CNT,FP.FTP_UNT_PRC,FP.FTP_DEL,FP.FTP_RGT_TIM,FP.FTP_EDT_TIM,USR.USR_ID,USR.USR_NAM
 FROM FactorProducts AS FP INNER JOIN Products AS PC ON FP.FTP_PDT_ID=PC.PDT_ID
 INNER JOIN Units U ON FP.FTP_UNT_ID=U.UNT_ID
 INNER JOIN Factors AS F ON FP.FTP_FCT_ID=F.FCT_ID LEFT JOIN Persons AS PRS ON F.FCT_PRS_ID=PRS.PRS_ID
 LEFT JOIN Users AS USR ON FP.FTP_USR_ID=USR.USR_ID
-" + (!sf.FactorID.HasValue ? "" : string.Format("\r\nWHERE F.FCT_ID={0}", sf.FactorID))
+" + (!sf.FactorID.HasValue ? "\r\nWHERE 1=1" : string.Format("\r\nWHERE F.FCT_ID={0}", sf.FactorID))
 + (sf.FactorType == "B" || sf.FactorType == "S" ? " AND F.FCT_TYP='" + sf.FactorType + "'" : "") + (!sf.PersonID.HasValue ? "" : string.Format(" AND Prs.PRS_ID={0}", sf.PersonID))
 + (!sf.ProductID.HasValue ? "" : string.Format(" AND PC.PDT_ID={0}", sf.ProductID))
 + ValdaLor.Code.Utils.GetOrderBy("FP.FTP_ID", false, sf), "F.FCT_DAT", sf.DateFrom, sf.DateTo).ExecuteReader();

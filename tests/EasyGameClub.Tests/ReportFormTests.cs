@@ -45,7 +45,10 @@ namespace EasyGameClub.Tests
                     ((ValdaLor.EasyDateTime)Field(form, "faDateFrom")).Value = from;
                     ((ValdaLor.EasyDateTime)Field(form, "faDateTo")).Value = to;
                     foreach (var (combo, index) in filters)
-                        ((ToolStripComboBox)Field(form, combo)).SelectedIndex = index;
+                    {
+                        object box = Field(form, combo);
+                        box.GetType().GetProperty("SelectedIndex").SetValue(box, index);
+                    }
                     ((ToolStripButton)Field(form, "btnReport")).PerformClick();
                 }
                 object browser = Field(form, "webBrowser1");
@@ -293,6 +296,9 @@ namespace EasyGameClub.Tests
             Assert.Equal(2, FactorProduct.GetList(new SearchFilter()).Count);
             string[] row = Rows(Run(new FactorReportForm(), Today, Today, ("cmbReports", 2))).Single();
             Assert.Equal(new[] { "رضا کریمی", "کیک", Fa(60) }, new[] { row[4], row[6], row[9] });
+            // A person or a product chosen alone filters the lines (persons are listed in the order entered).
+            Assert.Equal(Fa(10), Rows(Run(new FactorReportForm(), null, null, ("cmbReports", 2), ("cmbPerson", 1))).Single()[9]);
+            Assert.Equal(30.0, FactorProduct.GetList(new SearchFilter { ProductID = line.ProductInfo.ID }).Single().UnitPrice);
         }
     }
 }
