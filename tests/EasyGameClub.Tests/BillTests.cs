@@ -22,10 +22,11 @@ namespace EasyGameClub.Tests
     public class BillTests
     {
         private readonly int person, cake, drink, service;
+        private readonly string db;
 
         public BillTests()
         {
-            TestDb.Fresh();
+            db = TestDb.Fresh();
             User.CurrentUser = new User(1, "admin");
             Utils.DisplayData.Read();
             Utils.DisplayData.Currency = CurrencyLabel.Currency = "ریال";
@@ -183,6 +184,141 @@ namespace EasyGameClub.Tests
             Assert.Equal("78480", amount);
             Assert.Equal(new[] { "پرداخت با موفقیت انجام شد", "مبلغ پرداخت نادرست است", "ارتباط با دستگاه کارتخوان برقرار نشد" },
                 answers.Select(Constant.PosMessage));
+        }
+
+        /// <summary>A card terminal on this machine: the amount lines it was sent.</summary>
+        private static TcpListener Terminal(List<string> amounts)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (var client = listener.AcceptTcpClient())
+                            lock (amounts) amounts.Add(new StreamReader(client.GetStream()).ReadLine());
+                }
+                catch (SocketException) { }
+            }) { IsBackground = true }.Start();
+            Pos.Insert(new Pos(0, "کارتخوان") { MethodID = 1, DeviceID = 5, ConType = 1, IP = "127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port, Com = "", Terminal = "", Status = true, Default = 1 });
+            return listener;
+        }
+
+        [Fact]
+        public void NewBill_SettledWithADiscount_AndPaidByCardThroughTheTerminal()
+        {
+            var amounts = new List<string>();
+            var terminal = Terminal(amounts);
+            var bank = Bank.Insert(new Bank(0, "") { Name = "ملت" });
+            using (var form = new FactorAddForm(0))
+            {
+                form.Show();
+                Drive(() => Get<ToolStripButton>(form, "tsbAddService").PerformClick(), dialog =>
+                {
+                    Get<ComboBox>(dialog, "ComboService").SelectedIndex = 0;
+                    Get<Button>(dialog, "ButtonAdd").PerformClick();
+                    Get<Button>(dialog, "ButtonSave").PerformClick();
+                });
+                Get<TextBox>(form, "txtNumber").Text = "1001";
+                Get<ComboBox>(form, "cmbPerson").SelectedIndex = 0;
+                Get<TextBox>(form, "txtDiscount").Text = "5000";
+                Assert.Equal("15,000", Get<TextBox>(form, "txtTotal").Text);
+
+                var tip = Get<ToolTip>(form, "easyToolTip");
+                var pay = Get<Button>(form, "btnPos1");
+                pay.PerformClick();
+                Pump(() => tip.GetToolTip(pay) != "" && pay.Enabled);
+                Assert.Equal("پرداخت با موفقیت انجام شد", tip.GetToolTip(pay));
+
+                Get<ComboBox>(form, "cmbPayType").SelectedIndex = 1;
+                Get<ComboBox>(form, "cmbBank").SelectedIndex = Bank.GetList().FindIndex(b => b.ID == bank);
+                Get<CheckBox>(form, "chkPrint").Checked = false;
+                Get<Button>(form, "btnOK").PerformClick();
+            }
+            terminal.Stop();
+            Assert.Equal(new[] { "15000" }, amounts);
+            var bill = Factor.GetList(new SearchFilter()).Single();
+            Assert.Equal(new object[] { "1001", "فاکتور فروش", 5000.0, 15000.0, 2, bank }, new object[] { bill.Name, bill.Type, bill.Discount, bill.Price, bill.PayType, bill.BankInfo.ID });
+            Assert.Equal(15000, Receive.Get(bill.ReceiveID).Price);
+        }
+
+        [Fact]
+        public void BillTotal_IsItsLinesLessTheDiscountPlusTheTax_AndADiscountOverTheSumIsRefused()
+        {
+            var id = Bill();
+            using (var form = new FactorAddForm(id))
+            {
+                form.Show();
+                Get<TextBox>(form, "txtDiscountPercent").Text = "10";
+                Get<TextBox>(form, "txtTaxPercent").Text = "9";
+                // 95000 of lines, 9500 off, 9% of the 85500 left.
+                Assert.Equal(new[] { "9500", "7695", "93,195" }, new[] { "txtDiscount", "txtTax", "txtTotal" }.Select(n => Get<TextBox>(form, n).Text));
+                Get<CheckBox>(form, "chkPrint").Checked = false;
+                Get<TextBox>(form, "txtDiscount").Text = "96000";
+                Get<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(0, Factor.Get(id).Discount);
+                Get<TextBox>(form, "txtDiscount").Text = "9500";
+                Get<Button>(form, "btnOK").PerformClick();
+            }
+            Assert.Equal(new[] { 9500, 7695, 93195.0 }, new[] { Factor.Get(id).Discount, Factor.Get(id).Tax, Factor.Get(id).Price });
+        }
+
+        [Fact]
+        public void BillList_BrowsesEditsAndDeletesBills()
+        {
+            var id = Bill();
+            Bill();
+            using (var list = new FactorListForm(""))
+            {
+                list.Show();
+                var view = Get<ObjectListView>(list, "listView1");
+                Assert.Equal(2, view.Items.Count);
+                view.Items.Cast<ListViewItem>().First(i => ((Factor)((OLVListItem)i).RowObject).ID == id).Selected = true;
+                Drive(() => Get<ToolStripButton>(list, "btnEdit").PerformClick(), form =>
+                {
+                    Get<TextBox>(form, "txtDiscount").Text = "5000";
+                    Get<CheckBox>(form, "chkPrint").Checked = false;
+                    Get<Button>(form, "btnOK").PerformClick();
+                });
+                Assert.Equal(90000, Factor.Get(id).Price);
+                Assert.Contains("90,000", Get<ToolStripStatusLabel>(list, "statusSum").Text);
+
+                view.Items.Cast<ListViewItem>().First(i => ((Factor)((OLVListItem)i).RowObject).ID == id).Selected = true;
+                Drive(() => Get<ToolStripButton>(list, "btnDelete").PerformClick(), Yes);
+                Assert.Equal(1, view.Items.Count);
+            }
+            Assert.Null(Factor.Get(id));
+            Assert.Empty(FactorProduct.GetList(id));
+        }
+
+        [Fact]
+        public void TemporaryBills_TheStartUpWarningOpensOne_AndDeleteAllClearsThem()
+        {
+            var open = Bill(ExtLanguage.Factor);
+            Bill();
+            Utils.ExecuteNonQuery("INSERT INTO Tb_FactorTemp (ID) VALUES (" + open + ")");
+            Assert.True(Factor.HasTempFactor());
+            // Deleting them first copies the database (as the program's start sets its place).
+            Spec.DBName = db;
+            Spec.CurrentDirectory = Spec.CurrentDirectoryLocal = Path.GetDirectoryName(db);
+            Spec.PicDir = "";
+            using (var list = new FactorListForm(ExtLanguage.Factor))
+            {
+                list.Show();
+                Assert.True(Get<ToolStripButton>(list, "btnRemoveAllTemp").Visible);
+                list.ChooseTempBill();
+                Assert.Equal(open, ((Factor)Get<ObjectListView>(list, "listView1").SelectedObject).ID);
+                var opened = 0;
+                Drive(() => list.FactorButton_Click(null, null), form =>
+                {
+                    opened = Get<int>(form, "_ID");
+                    form.Close();
+                });
+                Assert.Equal(open, opened);
+                Drive(() => Get<ToolStripButton>(list, "btnRemoveAllTemp").PerformClick(), Yes);
+            }
+            Assert.False(Factor.HasTempFactor());
         }
     }
 }
