@@ -56,7 +56,7 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void Bill_TotalIsItsLinesLessDiscountPlusTax()
+        public void Bill_SumIsItsLinesBeforeDiscountAndTax_PriceIsTheTotal()
         {
             var person = Person.Insert(new Person(0, "2", "سارا", "سارا", "", ""));
             var bill = Bill(person, -1, 10, 9);
@@ -67,15 +67,17 @@ namespace EasyGameClub.Tests
             var type = GameType.Insert(new GameType(0, "پلی استیشن") { ComputeType = "time" });
             var game = Game.Insert(new Game(0, "میز 2") { GameTypeInfo = new GameType(type, "") });
             var session = FactorGame.Get(FactorGame.StartGame(new FactorGame(0, "") { FactorInfo = factor, GameInfo = Game.Get(game), StartDate = DateTime.Today, StartTime = 600, PlayerCount = 1 }));
-            Assert.Equal(-1, Factor.Get(bill).SumPrice);
+            Assert.Equal(0, Factor.Get(bill).SumPrice);
 
             session.Price = 100;
             FactorGame.EndGame(session);
             FactorProduct.Insert(new FactorProduct(0, "") { FactorInfo = factor, ProductInfo = new Product(product, ""), Count = 2, UnitPrice = 30 });
             var line = FactorService.Insert(new FactorService(0, "") { FactorInfo = factor, ServiceInfo = new ServiceGame(service, ""), Count = 1, UnitPrice = 20 });
-            Assert.Equal(100 + 2 * 30 + 20 - 10 + 9, Factor.Get(bill).SumPrice);
+            Assert.Equal(100 + 2 * 30 + 20, Factor.Get(bill).SumPrice);
             FactorService.Delete(line);
-            Assert.Equal(100 + 2 * 30 - 10 + 9, Factor.GetList(new SearchFilter()).Single().SumPrice);
+            Factor.Update(new Factor(bill, "2001") { PersonInfo = new Person(person, ""), Date = DateTime.Today, Type = "", Desc = "", BankInfo = new Bank(-1, ""), Discount = 10, Tax = 9, Price = 160 - 10 + 9 });
+            var read = Factor.GetList(new SearchFilter()).Single();
+            Assert.Equal(new[] { 160.0, 159.0 }, new[] { read.SumPrice, read.Price });
         }
 
         [Fact]

@@ -67,12 +67,11 @@ CREATE TABLE Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DAT
   EditTime DATETIME DEFAULT (datetime('now','localtime')),
   [User] INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), Struct2 INTEGER);
 -- The invoices are read with their person and bank; FactorType is their Type (SetFactorType writes Type, IsTemp reads FactorType).
--- SumPrice is the bill's total: its game, product and service lines, less the discount, plus the tax.
+-- SumPrice is the sum of the bill's game, product and service lines before discount and tax (Price is the total).
 CREATE VIEW Tb_Factor AS SELECT f.ID, f.Name, f.Person, f.Date, f.Discount, f.Tax, f.Price,
   ifnull((SELECT SUM(Price) FROM FactorGame WHERE FactorID = f.ID AND Deleted = 0), 0.0)
   + ifnull((SELECT SUM(FTP_CNT * FTP_UNT_PRC) FROM FactorProducts WHERE FTP_FCT_ID = f.ID AND FTP_DEL = 0), 0.0)
-  + ifnull((SELECT SUM(Count * UnitPrice) FROM FactorService WHERE FactorID = f.ID AND Deleted = 0), 0.0)
-  - ifnull(f.Discount, 0.0) + ifnull(f.Tax, 0.0) AS SumPrice,
+  + ifnull((SELECT SUM(Count * UnitPrice) FROM FactorService WHERE FactorID = f.ID AND Deleted = 0), 0.0) AS SumPrice,
   f.Type, f.Type AS FactorType, f.Description, f.PayType, f.Bank, f.ReceiveID, f.EditTime, f.[User], f.Deleted, f.RegTime, f.Struct2,
   p.Name AS PersonName, p.Tel, p.Mobile, p.Address, b.Name AS [Bank.Name]
   FROM Factor f LEFT JOIN Persons p ON p.ID = f.Person LEFT JOIN Banks b ON b.ID = f.Bank;
