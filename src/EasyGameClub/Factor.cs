@@ -209,19 +209,18 @@ namespace EasyGameClub
 
             Utils.OpenConnection();
 
-            // A Where clause is written only for the Sell or Buy types, yet the Person and Bank
-            // filters always begin with " And". The date condition is added after Order By and
-            // gets its parameters from DateFrom and DateTo.
+            // The Person, Bank and pay type (1 cash, 2 bank) filters add to the Where clause. GetDateCmd
+            // adds the date condition before Order By, with its parameters from DateFrom and DateTo.
             var rd = Utils.GetDateCmd("Select * From Tb_Factor" +
                                       ((sf.FactorType == Constants.FactorPatterns.Sell.Text() ||
                                         sf.FactorType == Constants.FactorPatterns.Buy.Text())
                                            ? " Where Type='" + sf.FactorType + "'"
-                                           : "") +
+                                           : " Where 1=1") +
                                       (!sf.PersonID.HasValue
                                            ? ""
                                            : string.Format(" And Person={0}", sf.PersonID)) +
                                       (!sf.BankID.HasValue ? "" : string.Format(" And Bank={0}", sf.BankID)) +
-                                      PayTypeText(sf.ReceiveType) +
+                                      (sf.ReceiveType > 0 ? string.Format(" And PayType={0}", sf.ReceiveType) : "") +
                                       " Order By ID" +
                                       SearchQuery.GetCondition("Date", false, sf), "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rd.Read())

@@ -81,6 +81,18 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
+        public void BillList_FiltersBySellerAndPayType()
+        {
+            var sara = Person.Insert(new Person(0, "2", "سارا", "سارا", "", ""));
+            var ali = Person.Insert(new Person(0, "3", "علی", "علی", "", ""));
+            Factor.Insert(new Factor(0, "1") { PersonInfo = new Person(sara, ""), Date = DateTime.Today, Type = "", Desc = "", BankInfo = new Bank(0, ""), PayType = 1 });
+            var card = Factor.Insert(new Factor(0, "2") { PersonInfo = new Person(sara, ""), Date = DateTime.Today, Type = "", Desc = "", BankInfo = new Bank(0, ""), PayType = 2 });
+            Factor.Insert(new Factor(0, "3") { PersonInfo = new Person(ali, ""), Date = DateTime.Today, Type = "", Desc = "", BankInfo = new Bank(0, ""), PayType = 2 });
+            Assert.Equal(card, Factor.GetList(new SearchFilter { PersonID = sara, ReceiveType = 2, DateFrom = DateTime.Today, DateTo = DateTime.Today }).Single().ID);
+            Assert.Equal(2, Factor.GetList(new SearchFilter { PersonID = sara }).Count);
+        }
+
+        [Fact]
         public void Bank_BalanceFromOpeningIncomesCostsSalesAndTransfers()
         {
             var a = Bank.Insert(new Bank(0, "") { Name = "ملت", FirstAmount = 1000 });
