@@ -5,7 +5,7 @@
 set -eo pipefail
 cd "$(dirname "$0")"
 
-PKGS="mono-devel libmono-sqlite4.0-cil libmono-system-windows-forms4.0-cil libgdiplus xvfb xauth ca-certificates"
+PKGS="mono-devel libmono-sqlite4.0-cil libmono-system-windows-forms4.0-cil libgdiplus xvfb xauth ca-certificates wkhtmltopdf"
 missing=""
 for p in $PKGS; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then

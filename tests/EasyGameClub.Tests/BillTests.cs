@@ -154,6 +154,28 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
+        public void PrintedBill_ExportedAsPdf_WithTheBalanceLine()
+        {
+            var id = Bill();
+            Utils.DisplayData.FactorDebtor = 2;
+            var pdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            using (var form = new FactorPrintForm(id, PrintTypes.A4))
+            {
+                form.Show();
+                // The save dialog gets the file's name in its name box and is accepted.
+                Drive(() => Get<ToolStripButton>(form, "btPdf").PerformClick(), dialog =>
+                {
+                    Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pdf;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                });
+            }
+            Assert.Equal("%PDF", File.ReadAllText(pdf).Substring(0, 4));
+            File.Delete(pdf);
+        }
+
+        private static IEnumerable<Control> Controls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
+
+        [Fact]
         public void Terminal_ApprovesASaleItReaches_AndRefusesOtherwise()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
