@@ -5,7 +5,7 @@
 set -eo pipefail
 cd "$(dirname "$0")"
 
-PKGS="mono-devel libmono-sqlite4.0-cil libmono-system-windows-forms4.0-cil libgdiplus xvfb xauth ca-certificates"
+PKGS="mono-devel libmono-sqlite4.0-cil libmono-system-windows-forms4.0-cil libgdiplus xvfb xauth ca-certificates wkhtmltopdf"
 missing=""
 for p in $PKGS; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then
@@ -17,4 +17,4 @@ command -v dotnet >/dev/null || { echo "dotnet SDK not found (https://learn.micr
 
 dotnet build tests/EasyGameClub.Tests/EasyGameClub.Tests.csproj -nologo -v q
 RUNNER=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-xvfb-run -a mono "$RUNNER" tests/EasyGameClub.Tests/bin/Debug/EasyGameClub.Tests.dll -noshadow "$@"
+timeout 1800 xvfb-run -a mono "$RUNNER" tests/EasyGameClub.Tests/bin/Debug/EasyGameClub.Tests.dll -noshadow "$@"

@@ -67,12 +67,11 @@ CREATE TABLE Factor (ID INTEGER PRIMARY KEY, Name TEXT, Person INTEGER, Date DAT
   EditTime DATETIME DEFAULT (datetime('now','localtime')),
   [User] INTEGER, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), Struct2 INTEGER);
 -- The invoices are read with their person and bank; FactorType is their Type (SetFactorType writes Type, IsTemp reads FactorType).
--- SumPrice is the bill's total: its game, product and service lines, less the discount, plus the tax.
+-- SumPrice is the sum of the bill's game, product and service lines before discount and tax (Price is the total).
 CREATE VIEW Tb_Factor AS SELECT f.ID, f.Name, f.Person, f.Date, f.Discount, f.Tax, f.Price,
   ifnull((SELECT SUM(Price) FROM FactorGame WHERE FactorID = f.ID AND Deleted = 0), 0.0)
   + ifnull((SELECT SUM(FTP_CNT * FTP_UNT_PRC) FROM FactorProducts WHERE FTP_FCT_ID = f.ID AND FTP_DEL = 0), 0.0)
-  + ifnull((SELECT SUM(Count * UnitPrice) FROM FactorService WHERE FactorID = f.ID AND Deleted = 0), 0.0)
-  - ifnull(f.Discount, 0.0) + ifnull(f.Tax, 0.0) AS SumPrice,
+  + ifnull((SELECT SUM(Count * UnitPrice) FROM FactorService WHERE FactorID = f.ID AND Deleted = 0), 0.0) AS SumPrice,
   f.Type, f.Type AS FactorType, f.Description, f.PayType, f.Bank, f.ReceiveID, f.EditTime, f.[User], f.Deleted, f.RegTime, f.Struct2,
   p.Name AS PersonName, p.Tel, p.Mobile, p.Address, b.Name AS [Bank.Name]
   FROM Factor f LEFT JOIN Persons p ON p.ID = f.Person LEFT JOIN Banks b ON b.ID = f.Bank;
@@ -181,7 +180,7 @@ CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_
   Pay_DSC TEXT, Pay_TME DATETIME, Pay_USR INTEGER, Pay_DEL BIT DEFAULT 0, Pay_TRG DATETIME DEFAULT (datetime('now','localtime')));
 -- Pay.cs reads its person and its bank under these names.
 CREATE VIEW Person AS SELECT p.ID, p.ID AS Per_ID, p.Code AS Per_COD, p.Name AS Per_NAM, p.FirstName AS Per_FNM, p.LastName AS Per_LNM,
-  p.Mobile AS Per_MBL, p.RegTime AS Per_REG, p.PersonGroupID AS PerGrp_ID, g.Name AS PerGrp_NAM
+  p.Mobile AS Per_MBL, p.Sex, p.RegTime AS Per_REG, p.PersonGroupID AS PerGrp_ID, g.Name AS PerGrp_NAM
   FROM Persons p LEFT JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID;
 CREATE VIEW BankLoc AS SELECT ID AS BnkLoc_ID, Name AS BnkLoc_NAM FROM Banks;
 -- Receive.cs reads "select * from Receive" by column position, so the columns stand in that order.
