@@ -149,6 +149,9 @@ CREATE TABLE FactorProducts (FTP_ID INTEGER PRIMARY KEY, FTP_FCT_ID INTEGER, FTP
 -- A product line is in the unit of its product.
 CREATE TRIGGER FactorProducts_Unit AFTER INSERT ON FactorProducts WHEN NEW.FTP_UNT_ID IS NULL
   BEGIN UPDATE FactorProducts SET FTP_UNT_ID = (SELECT UnitId FROM Products WHERE Id = NEW.FTP_PDT_ID) WHERE FTP_ID = NEW.FTP_ID; END;
+-- A bill's lines go with it, as Access cascades them through its relationships.
+CREATE TRIGGER Factor_Lines AFTER DELETE ON Factor BEGIN DELETE FROM FactorGame WHERE FactorID = OLD.ID;
+  DELETE FROM FactorProducts WHERE FTP_FCT_ID = OLD.ID; DELETE FROM FactorService WHERE FactorID = OLD.ID; END;
 CREATE TABLE Reserves (ID INTEGER PRIMARY KEY, GameID INTEGER, PersonID INTEGER, Date DATETIME, Time INTEGER, [Desc] TEXT,
   EditDate DATETIME, EditUser INTEGER, Status BIT DEFAULT 1, RegDate DATETIME DEFAULT (datetime('now','localtime')),
   RegUser INTEGER, DelDate DATETIME);
