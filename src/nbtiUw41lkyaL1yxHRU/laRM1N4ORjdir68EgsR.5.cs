@@ -127,7 +127,7 @@ namespace nbtiUw41lkyaL1yxHRU
         /// 2 month, 3 season, 4 year, 5 text. Any other value leaves only the heading row. data
         /// must not be empty, because its last element is read directly.
         /// </summary>
-        private static string BuildChartSection(List<string> headers, List<ChartData> data, ChartModel model, int period,
+        internal static string BuildChartSection(List<string> headers, List<ChartData> data, ChartModel model, int period,
             bool useMainFonts)
         {
             string table = "<TABLE><TR>" + "<TD>" + headers[1] + "</TD>" + "<TD>" + headers[2] + "</TD></TR>";
