@@ -148,6 +148,14 @@ namespace EasyGameClub
             set { _playedTablesNo = value; }
         }
 
+        // The bill list's columns: the time the bill was saved, its person, the tax as a percent
+        // of the sum after the discount (as the bill form takes it), its bank and description.
+        public string Time { get { return RegTime.TimeShort(); } }
+        public string PersonName { get { return PersonInfo.Name; } }
+        public double TaxPercent { get { return SumPrice - Discount == 0 ? 0 : Tax * 100 / (SumPrice - Discount); } }
+        public string BankName { get { return BankInfo.Name; } }
+        public string Description { get { return Desc; } }
+
         #endregion
 
         public Factor() { }
@@ -182,19 +190,21 @@ namespace EasyGameClub
 
         /// <summary>
         /// نوع پرداخت
+        /// The bill list's entries (all, cash, card, cash and card, credit) as the PayType the bill
+        /// form writes: 0 cash or credit (no receipt), 1 the cash box, 2 a bank.
         /// </summary>
         private static string PayTypeText(int a)
         {
             switch (a)
             {
                 case 1:
-                    return " وجه نقد";
+                    return " And PayType In (0,1)";
                 case 2:
-                    return " کارت خوان";
+                    return " And PayType=2";
                 case 3:
-                    return " چک";
+                    return " And PayType In (0,1,2)";
                 case 4:
-                    return " حواله بانکی";
+                    return " And PayType=0";
                 default:
                     return "";
             }
@@ -209,7 +219,7 @@ namespace EasyGameClub
 
             Utils.OpenConnection();
 
-            // The Person, Bank and pay type (1 cash, 2 bank) filters add to the Where clause. GetDateCmd
+            // The Person, Bank and pay type filters add to the Where clause. GetDateCmd
             // adds the date condition before Order By, with its parameters from DateFrom and DateTo.
             var rd = Utils.GetDateCmd("Select * From Tb_Factor" +
                                       ((sf.FactorType == Constants.FactorPatterns.Sell.Text() ||
@@ -220,7 +230,7 @@ namespace EasyGameClub
                                            ? ""
                                            : string.Format(" And Person={0}", sf.PersonID)) +
                                       (!sf.BankID.HasValue ? "" : string.Format(" And Bank={0}", sf.BankID)) +
-                                      (sf.ReceiveType > 0 ? string.Format(" And PayType={0}", sf.ReceiveType) : "") +
+                                      PayTypeText(sf.ReceiveType) +
                                       " Order By ID" +
                                       SearchQuery.GetCondition("Date", false, sf), "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rd.Read())
@@ -574,6 +584,7 @@ namespace EasyGameClub
                 PersonInfo = rd["Person"] != DBNull.Value
                     ? new Person((int)rd["Person"], rd["PersonName"].ToString())
                     {
+                        FullName = rd["PersonName"].ToString(),
                         Tel = rd["Tel"].ToString(),
                         Mobile = rd["Mobile"].ToString(),
                         Address = rd["Address"].ToString()

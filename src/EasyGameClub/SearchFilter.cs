@@ -29,7 +29,7 @@ namespace EasyGameClub
         public string FactorType { get; set; }
 
         /// <summary>
-        /// The pay type of the invoices (0 all, 1 cash, 2 card reader, 3 cheque, 4 bank transfer).
+        /// The pay type of the invoices (the bill list's entries: 0 all, 1 cash, 2 card, 3 cash and card, 4 credit).
         /// </summary>
         public int ReceiveType { get; set; }
 

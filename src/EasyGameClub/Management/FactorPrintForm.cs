@@ -577,6 +577,10 @@ namespace EasyGameClub.Management {
 		}
 
 		private void cbPaper_SelectedIndexChanged(object sender, EventArgs e) {
+			// The box chooses A4 or A5; a roll or thermal page keeps its paper until A5 is chosen.
+			if (cbPaper.SelectedIndex == 1 || paper == PrintTypes.A5) {
+				paper = cbPaper.SelectedIndex == 1 ? PrintTypes.A5 : PrintTypes.A4;
+			}
 			GetData();
 		}
 

@@ -170,7 +170,8 @@ namespace EasyGameClub.Report
                 DateTo = faDateTo.Value,
                 PersonID = cmbPerson.SelectedIndex < 0 ? (int?)null : listPersons[cmbPerson.SelectedIndex].ID,
                 BankID = cmbBank.SelectedIndex < 0 ? (int?)null : listBanks[cmbBank.SelectedIndex].ID,
-                ReceiveType = cmbFactorType.SelectedIndex,
+                // All, short and long credit, cash, card: as the bill list's all, credit, cash, card.
+                ReceiveType = new[] { 0, 4, 4, 1, 2 }[cmbFactorType.SelectedIndex],
                 FactorType = FactorType.Factor
             };
             var list = Factor.GetList(sf);

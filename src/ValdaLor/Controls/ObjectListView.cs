@@ -25,7 +25,8 @@ namespace ValdaLor.Controls
 
     /// <summary>
     /// A column that reads its cell from the row object: through AspectGetter, or else through the
-    /// property path in AspectName ("UnitInfo.Name").
+    /// property path in AspectName ("UnitInfo.Name"). Tag "Money" shows an amount in groups of three
+    /// digits, "Percent" a percent.
     /// </summary>
     public class OLVColumn : ColumnHeader
     {
@@ -64,6 +65,10 @@ namespace ValdaLor.Controls
             if (AspectToStringConverter != null) return AspectToStringConverter(value) ?? "";
             if (value == null) return "";
             if (!string.IsNullOrEmpty(AspectToStringFormat)) return string.Format(AspectToStringFormat, value);
+            // The designers name a column's kind in its Tag; dates show as the program's reports show them.
+            if (value is DateTime) return ValdaLor.Code.Utils.ToPersian((DateTime)value);
+            if ((Tag as string) == "Money") return ValdaLor.Code.Utils.ToNumberStringList(Convert.ToDouble(value), true);
+            if ((Tag as string) == "Percent") return ValdaLor.Code.Utils.ToNumberString(Convert.ToDouble(value), false) + "%";
             return value.ToString();
         }
 
