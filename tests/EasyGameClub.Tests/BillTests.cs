@@ -145,11 +145,15 @@ namespace EasyGameClub.Tests
                     var html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
                     Assert.Contains("نوشابه", html);
                     Assert.Contains("شارژ دسته", html);
+                    Assert.Contains("رضا کریمی", html);
                     Assert.Contains("75,000", html);
                     Assert.Contains("90,000", html);
                     Assert.Contains(paper == PrintTypes.A4 ? "190mm" : paper == PrintTypes.A5 ? "138mm" : "220px", html);
                     Get<ToolStripButton>(form, "btPrint").PerformClick();
                     Assert.Equal(new[] { "ShowPrintDialog" }, (List<string>)browser.GetType().GetField("Requests").GetValue(browser));
+                    // The paper box turns an A4 page to A5.
+                    Get<ToolStripComboBox>(form, "cbPaper").SelectedIndex = paper == PrintTypes.A4 ? 1 : 0;
+                    Assert.Contains(paper == PrintTypes.A4 ? "138mm" : paper == PrintTypes.A5 ? "190mm" : "220px", (string)browser.GetType().GetProperty("DocumentText").GetValue(browser));
                 }
         }
 
@@ -289,8 +293,8 @@ namespace EasyGameClub.Tests
         [Fact]
         public void BillList_BrowsesEditsAndDeletesBills()
         {
-            var id = Bill();
             Bill();
+            var id = Bill();
             using (var list = new FactorListForm(""))
             {
                 list.Show();
@@ -311,7 +315,70 @@ namespace EasyGameClub.Tests
                 Assert.Equal(1, view.Items.Count);
             }
             Assert.Null(Factor.Get(id));
-            Assert.Empty(FactorProduct.GetList(id));
+            // The next new bill takes the deleted bill's number and holds only its own line.
+            using (var form = new FactorAddForm(0))
+            {
+                form.Show();
+                Assert.Equal(id, Get<int>(form, "_ID"));
+                Drive(() => Get<ToolStripButton>(form, "tsbAddService").PerformClick(), dialog =>
+                {
+                    Get<ComboBox>(dialog, "ComboService").SelectedIndex = 0;
+                    Get<Button>(dialog, "ButtonAdd").PerformClick();
+                    Get<Button>(dialog, "ButtonSave").PerformClick();
+                });
+                Assert.Equal("20,000", Get<TextBox>(form, "txtTotal").Text);
+            }
+        }
+
+        [Fact]
+        public void BillList_PayTypeFilters_FindTheCashAndTheCardBill_AndTheColumnsShowTheirValues()
+        {
+            var bank = Bank.Insert(new Bank(0, "") { Name = "ملت" });
+            var cash = Bill();
+            var card = Bill();
+            // Settled through the bill form with 9% tax: one in cash, one by card into the bank.
+            foreach (var id in new[] { cash, card })
+                using (var form = new FactorAddForm(id))
+                {
+                    form.Show();
+                    Get<TextBox>(form, "txtTaxPercent").Text = "9";
+                    if (id == card)
+                    {
+                        Get<ComboBox>(form, "cmbPayType").SelectedIndex = 1;
+                        Get<ComboBox>(form, "cmbBank").SelectedIndex = Bank.GetList().FindIndex(b => b.ID == bank);
+                        Get<TextBox>(form, "txtDesc").Text = "کارت";
+                    }
+                    Get<CheckBox>(form, "chkPrint").Checked = false;
+                    Get<Button>(form, "btnOK").PerformClick();
+                }
+            using (var list = new FactorListForm(""))
+            {
+                list.Show();
+                var view = Get<ObjectListView>(list, "listView1");
+                var cells = view.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToList();
+                Assert.Equal(new[] { DateTime.Today.ToPersian(), "رضا کریمی", "95,000", "103,550", "9%", "ملت", "کارت" },
+                    new[] { 1, 3, 5, 8, 9, 10, 11 }.Select(i => cells[i]));
+                Assert.Matches(@"^\d\d:\d\d$", cells[2]);
+                // All, cash, card, cash and card, credit.
+                var found = Enumerable.Range(0, 5).Select(i =>
+                {
+                    Get<ToolStripComboBox>(list, "cbxReceiveType").SelectedIndex = i;
+                    Get<ToolStripButton>(list, "btnShow").PerformClick();
+                    return view.Objects.Cast<Factor>().Select(f => f.ID).ToArray();
+                }).ToList();
+                Assert.Equal(new[] { new[] { cash, card }, new[] { cash }, new[] { card }, new[] { cash, card }, new[] { cash } }, found);
+            }
+            // The bills report's cash and card entries (its third and fourth).
+            foreach (var (entry, bill) in new[] { (3, cash), (4, card) })
+                using (var report = new EasyGameClub.Report.FactorReportForm())
+                {
+                    report.Show();
+                    Get<ToolStripComboBox>(report, "cmbFactorType").SelectedIndex = entry;
+                    Get<ToolStripButton>(report, "btnReport").PerformClick();
+                    var browser = Get<object>(report, "webBrowser1");
+                    var page = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                    Assert.Equal(bill == card, page.Contains("کارت"));
+                }
         }
 
         [Fact]
