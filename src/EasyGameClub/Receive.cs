@@ -411,9 +411,9 @@ namespace EasyGameClub
             {
                 "Key", "First", "Last", "Sex", "Price"
             };
-            // Person id 1 above yields a query that selects that person's sex title as SexText.
-            // The group names are passed along with it to the SMS helper.
-            string text = "Select {0} As SexText From Person Where PersonId={1}";
+            // Person id 1 above yields a query that selects that person's sex title as SexText and
+            // the mobile the message goes to. The group names are passed along with it to the SMS helper.
+            string text = "Select {0} As SexText, Per_MBL From Person Where PersonId={1}";
             text = string.Format(text, Person.GetSexTitleDB(), id.ToString());
             // When auto is true, the message is sent only if automatic sending is enabled, and the
             // error text is discarded. Otherwise the limit check has no effect.

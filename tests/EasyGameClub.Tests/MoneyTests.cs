@@ -31,6 +31,8 @@ namespace EasyGameClub.Tests
             var banks = Bank.GetList();
             bankIndex = banks.FindIndex(b => b.ID == bank);
             cashIndex = banks.FindIndex(b => b.ID == 0);
+            SmsGateway.Gateway.Sent.Clear();
+            foreach (var section in Spec.SMSSectionList) { section.Text = ""; section.AutoSend = false; }
         }
 
         private static T Get<T>(object form, string name)
@@ -313,6 +315,59 @@ namespace EasyGameClub.Tests
             Assert.Contains("<th>پرداخت کننده : </th><td>ملت</td>", html);
             Assert.Contains("width:148mm", html);
             Assert.Contains("دو هزار و پانصد " + CurrencyLabel.Currency, html);
+        }
+
+        [Fact]
+        public void PayAndReceiveLists_ExcelOpensTheirImport_AndSMSSendsToTheRowsPerson()
+        {
+            int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1", Mobile = "09121111111", FirstName = "علی", LastName = "رضایی" });
+            int personIndex = Person.GetList().FindIndex(p => p.ID == person);
+            Spec.SMSSectionList[0].Text = "[FNAM] عزیز، [NUM] پرداخت شد";
+            Spec.SMSSectionList[1].Text = "دریافت شما ثبت شد";
+            foreach (ListForm list in new ListForm[] { new PayListForm(), new ReceiveListForm() })
+                using (list)
+                {
+                    list.Show();
+                    var columns = new List<string>();
+                    Drive(() => Click(list, "tsbExcel"), form => columns.AddRange(Get<ListView>(form, "lvSample").Columns.Cast<ColumnHeader>().Select(c => c.Text)));
+                    Assert.Equal(6, columns.Count);
+                    Drive(() => Click(list, "tsbAdd"), Save("cbPerson", personIndex, 1000, "cbBank", cashIndex));
+                    Select(list, 0);
+                    Click(list, "tsbSMS");
+                }
+            Assert.Equal(new[] { "علی عزیز، 1000 پرداخت شد", "دریافت شما ثبت شد" }, SmsGateway.Gateway.Sent.Select(m => m.Text));
+            Assert.All(SmsGateway.Gateway.Sent, m => Assert.Equal("09121111111", m.Number));
+        }
+
+        [Fact]
+        public void PayAndReceive_ASingleEntry_SendsItsSMSWhenTheSectionSendsByItself()
+        {
+            int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1", Mobile = "09121111111", FirstName = "علی", LastName = "رضایی", Sex = SexTypes.Male });
+            int personIndex = Person.GetList().FindIndex(p => p.ID == person);
+            Spec.SMSSectionList[0].Text = "[SEX] [LNAM]، [NUM] پرداخت شد";
+            Spec.SMSSectionList[1].Text = "&FL; عزیز، &NUM; دریافت شد";
+            Spec.SMSSectionList[0].AutoSend = Spec.SMSSectionList[1].AutoSend = true;
+            foreach (ListForm list in new ListForm[] { new PayListForm(), new ReceiveListForm() })
+                using (list)
+                {
+                    list.Show();
+                    Assert.Empty(Drive(() => Click(list, "tsbAdd"), Save("cbPerson", personIndex, 2500, "cbBank", cashIndex)));
+                }
+            Assert.Equal(new[] { "جناب آقای رضایی، 2,500 پرداخت شد", "علی عزیز، 2,500 دریافت شد" }, SmsGateway.Gateway.Sent.Select(m => m.Text));
+            Assert.All(SmsGateway.Gateway.Sent, m => Assert.Equal("09121111111", m.Number));
+        }
+
+        [Fact]
+        public void Voucher_OfAPaymentFromTheCashBox_NamesItAsTheListDoes()
+        {
+            Person.Insert(new Person(0, "علی رضایی") { Code = "1" });
+            using (var list = new PayListForm())
+            {
+                list.Show();
+                Assert.Empty(Drive(() => Click(list, "tsbAdd"), Save("cbPerson", 0, 700, "cbBank", cashIndex)));
+                var pay = Assert.Single(Rows<Pay>(list));
+                Assert.Contains("<th>پرداخت کننده : </th><td>" + pay.BankInfo.Name + "</td>", Voucher(pay.ID, FinanceTypes.Pay, PrintTypes.A5));
+            }
         }
     }
 }

@@ -7,7 +7,8 @@
 CREATE TABLE Users (ID INTEGER PRIMARY KEY, UserName TEXT, Password TEXT, Name TEXT, txtUsername TEXT, txtPatterns TEXT,
   Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
   USR_ID INTEGER AS (ID), USR_NAM TEXT AS (UserName));
-INSERT INTO Users (ID, UserName, Password) VALUES (1, 'admin', '');
+-- Pattern.ReadDB/SaveDB keep the bill-number patterns in the row whose txtUsername is 'wali'.
+INSERT INTO Users (ID, UserName, Password, txtUsername) VALUES (1, 'admin', '', 'wali');
 
 CREATE TABLE Config (ID INTEGER PRIMARY KEY, UserName TEXT, Password TEXT, URL TEXT, Company TEXT, CompanySlogan TEXT, Picture TEXT);
 INSERT INTO Config (ID, UserName, Password) VALUES (1, 'admin', '');
@@ -181,8 +182,8 @@ CREATE TABLE Cost (ID INTEGER PRIMARY KEY, CostTypeID INTEGER, Date DATETIME, Pr
 CREATE TRIGGER Cost_UserID AFTER INSERT ON Cost WHEN NEW.UserID IS NULL BEGIN UPDATE Cost SET UserID = NEW.EditUserID WHERE ID = NEW.ID; END;
 CREATE TABLE Pay (ID INTEGER PRIMARY KEY, Per_ID INTEGER, Pay_DAT DATETIME, Pay_PRC DOUBLE, Pay_TYP INTEGER, BnkLoc_ID INTEGER,
   Pay_DSC TEXT, Pay_TME DATETIME, Pay_USR INTEGER, Pay_DEL BIT DEFAULT 0, Pay_TRG DATETIME DEFAULT (datetime('now','localtime')));
--- Pay.cs reads its person and its bank under these names.
-CREATE VIEW Person AS SELECT p.ID, p.ID AS Per_ID, p.Code AS Per_COD, p.Name AS Per_NAM, p.FirstName AS Per_FNM, p.LastName AS Per_LNM,
+-- Pay.cs reads its person and its bank under these names (Receive.SendSMS the person as PersonId).
+CREATE VIEW Person AS SELECT p.ID, p.ID AS Per_ID, p.ID AS PersonId, p.Code AS Per_COD, p.Name AS Per_NAM, p.FirstName AS Per_FNM, p.LastName AS Per_LNM,
   p.Mobile AS Per_MBL, p.Sex, p.RegTime AS Per_REG, p.PersonGroupID AS PerGrp_ID, g.Name AS PerGrp_NAM
   FROM Persons p LEFT JOIN tbl_PersonGroup g ON p.PersonGroupID = g.ID;
 CREATE VIEW BankLoc AS SELECT ID AS BnkLoc_ID, Name AS BnkLoc_NAM FROM Banks;

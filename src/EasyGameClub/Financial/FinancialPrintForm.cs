@@ -342,18 +342,18 @@ namespace EasyGameClub.Financial
             switch (_ftype)
             {
                 case FinanceTypes.Pay:
-                    commandText = "SELECT p.Pay_DAT AS PayDate, s.Name AS AccountName, '' AS BankName, '' AS Branch, '' AS AccounntNo, b.Name AS JyChlName, p.Pay_DSC AS PayDescription, 0 AS PayPrivate, p.Pay_PRC AS PayAmount, 0 AS PayFee FROM (Pay p LEFT JOIN Persons s ON p.Per_ID = s.ID) LEFT JOIN Banks b ON p.BnkLoc_ID = b.ID WHERE p.ID = " + _itemId;
+                    commandText = "SELECT p.Pay_DAT AS PayDate, s.Name AS AccountName, '' AS BankName, '' AS Branch, '' AS AccounntNo, b.ID AS JyChlID, b.Name AS JyChlName, p.Pay_DSC AS PayDescription, 0 AS PayPrivate, p.Pay_PRC AS PayAmount, 0 AS PayFee FROM (Pay p LEFT JOIN Persons s ON p.Per_ID = s.ID) LEFT JOIN Banks b ON p.BnkLoc_ID = b.ID WHERE p.ID = " + _itemId;
                     break;
                 case FinanceTypes.Received:
-                    commandText = "SELECT r.ReceiveDate AS ReceivedDate, s.Name AS AccountName, '' AS BankName, '' AS Branch, '' AS AccounntNo, b.Name AS JyChlName, r.ReceiveDesc AS ReceivedDescription, 0 AS ReceivedPrivate, r.ReceivePrice AS ReceivedAmount, 0 AS ReceivedFee FROM (Receive r LEFT JOIN Persons s ON r.PersonInfoId = s.ID) LEFT JOIN Banks b ON r.BankInfoId = b.ID WHERE r.ReceiveID = " + _itemId;
+                    commandText = "SELECT r.ReceiveDate AS ReceivedDate, s.Name AS AccountName, '' AS BankName, '' AS Branch, '' AS AccounntNo, b.ID AS JyChlID, b.Name AS JyChlName, r.ReceiveDesc AS ReceivedDescription, 0 AS ReceivedPrivate, r.ReceivePrice AS ReceivedAmount, 0 AS ReceivedFee FROM (Receive r LEFT JOIN Persons s ON r.PersonInfoId = s.ID) LEFT JOIN Banks b ON r.BankInfoId = b.ID WHERE r.ReceiveID = " + _itemId;
                     break;
                 case FinanceTypes.Cost:
-                    commandText = "SELECT c.Date AS CostDate, t.Name AS CostName, b.Name AS JyChlName, c.[Desc] AS CostDescription, 0 AS CostPrivate, c.Price AS CostAmount, 0 AS CostFee FROM (Cost c LEFT JOIN ct_CostType t ON c.CostTypeID = t.ID) LEFT JOIN Banks b ON c.BankID = b.ID WHERE c.ID = " + _itemId;
+                    commandText = "SELECT c.Date AS CostDate, t.Name AS CostName, b.ID AS JyChlID, b.Name AS JyChlName, c.[Desc] AS CostDescription, 0 AS CostPrivate, c.Price AS CostAmount, 0 AS CostFee FROM (Cost c LEFT JOIN ct_CostType t ON c.CostTypeID = t.ID) LEFT JOIN Banks b ON c.BankID = b.ID WHERE c.ID = " + _itemId;
                     break;
                 // Income reads the Cost-named columns but renames them to Income*, matching the
                 // "Income" prefix set in the constructor.
                 case FinanceTypes.Income:
-                    commandText = "SELECT i.Date AS IncomeDate, t.Name AS CostName, b.Name AS JyChlName, i.IncomeDesc AS IncomeDescription, 0 AS IncomePrivate, i.Price AS IncomeAmount, 0 AS IncomeFee FROM (incomes i LEFT JOIN tbl_incomeTypes t ON i.Type = t.ID) LEFT JOIN Banks b ON i.BankInfo = b.ID WHERE i.ID = " + _itemId;
+                    commandText = "SELECT i.Date AS IncomeDate, t.Name AS CostName, b.ID AS JyChlID, b.Name AS JyChlName, i.IncomeDesc AS IncomeDescription, 0 AS IncomePrivate, i.Price AS IncomeAmount, 0 AS IncomeFee FROM (incomes i LEFT JOIN tbl_incomeTypes t ON i.Type = t.ID) LEFT JOIN Banks b ON i.BankInfo = b.ID WHERE i.ID = " + _itemId;
                     break;
                 // Transfer and Dealing join CoinAccounts twice, once for the source account and
                 // once, aliased ToAccounts, for the destination account.
@@ -476,11 +476,11 @@ namespace EasyGameClub.Financial
             else if (bsCardNo.Checked)
             {
                 _conten.Add(privateCheck);
-                // Charge, Club and GameClub read a JyChlName column. For other software types,
-                // ToBankName is read instead.
+                // Charge, Club and GameClub read a JyChlName column, named as the lists name the bank
+                // (the cash box by its display name). For other software types, ToBankName is read instead.
                 if (Spec.SoftwareGroup == SoftwareGroups.Charge || Spec.SoftwareGroup == SoftwareGroups.Club || Spec.Software == Softwares.GameClub)
                 {
-                    _conten.Add(dr["JyChlName"].ToString());
+                    _conten.Add(new Bank(dr["JyChlID"] as int? ?? -1, dr["JyChlName"].ToString()).Name);
                 }
                 else
                 {

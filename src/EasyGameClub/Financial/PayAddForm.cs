@@ -98,6 +98,7 @@ namespace EasyGameClub.Financial
                     Pay.Insert(item);
                 else
                     Pay.Update(item);
+                Pay.SendSMS(item.PersonInfo.Mobile, Pay.CreateSMS(item), true);
             }
             DialogResult = DialogResult.OK;
             Close();

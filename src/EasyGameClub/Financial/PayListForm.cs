@@ -50,7 +50,7 @@ namespace EasyGameClub.Financial
 
         protected override void ControlsEnable(bool en)
         {
-            tsbEdit.Enabled = tsbDelete.Enabled = tsbCopy.Enabled = tsbPrint.Enabled = tsbPrintRoll.Enabled = en;
+            tsbEdit.Enabled = tsbDelete.Enabled = tsbCopy.Enabled = tsbPrint.Enabled = tsbPrintRoll.Enabled = tsbSMS.Enabled = en;
         }
 
         protected override void btnAdd_Click(object sender, EventArgs e)
@@ -93,6 +93,18 @@ namespace EasyGameClub.Financial
         {
             if (tsbPrintRoll.Enabled)
                 new FinancialPrintForm(((Pay)listView1.SelectedObjects[0]).ID, PrintTypes.Thermal, FinanceTypes.Pay).ShowDialog();
+        }
+
+        protected override void btnExcel_Click(object sender, EventArgs e)
+        {
+            Pay.ImportExcel();
+            FillMethod();
+        }
+
+        protected override void btnSMS_Click(object sender, EventArgs e)
+        {
+            if (tsbSMS.Enabled)
+                Pay.SendSMS(((Pay)listView1.SelectedObjects[0]).ID, false);
         }
 
         private void PayListForm_KeyDown(object sender, KeyEventArgs e)

@@ -98,6 +98,7 @@ namespace EasyGameClub.Financial
                     Receive.Insert(item);
                 else
                     Receive.Update(item);
+                Receive.SendSMS(item.PersonInfo.Mobile, Receive.CreateSMS(item), true);
             }
             DialogResult = DialogResult.OK;
             Close();

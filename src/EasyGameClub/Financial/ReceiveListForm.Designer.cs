@@ -24,6 +24,9 @@ namespace EasyGameClub.Financial
             this.separatorPrint = new System.Windows.Forms.ToolStripSeparator();
             this.tsbPrint = new System.Windows.Forms.ToolStripButton();
             this.tsbPrintRoll = new System.Windows.Forms.ToolStripButton();
+            this.separatorExcel = new System.Windows.Forms.ToolStripSeparator();
+            this.tsbExcel = new System.Windows.Forms.ToolStripButton();
+            this.tsbSMS = new System.Windows.Forms.ToolStripButton();
             this.toolStripFilters = new System.Windows.Forms.ToolStrip();
             this.lblPerson = new System.Windows.Forms.ToolStripLabel();
             this.cbPerson = new ValdaLor.Controls.EasyCompletionToolStripComboBox();
@@ -61,7 +64,7 @@ namespace EasyGameClub.Financial
             // toolStripActions
             // 
             this.toolStripActions.ImageScalingSize = new System.Drawing.Size(24, 24);
-            this.toolStripActions.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsbAdd, this.tsbEdit, this.tsbDelete, this.tsbCopy, this.tsbGroup, this.separatorPrint, this.tsbPrint, this.tsbPrintRoll });
+            this.toolStripActions.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsbAdd, this.tsbEdit, this.tsbDelete, this.tsbCopy, this.tsbGroup, this.separatorPrint, this.tsbPrint, this.tsbPrintRoll, this.separatorExcel, this.tsbExcel, this.tsbSMS });
             this.toolStripActions.Location = new System.Drawing.Point(0, 0);
             this.toolStripActions.Name = "toolStripActions";
             this.toolStripActions.Size = new System.Drawing.Size(920, 69);
@@ -120,6 +123,21 @@ namespace EasyGameClub.Financial
             this.tsbPrintRoll.Text = "چاپ فیش";
             this.tsbPrintRoll.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.tsbPrintRoll.Click += new System.EventHandler(this.btnPrintRoll_Click);
+            // 
+            // tsbExcel
+            // 
+            this.tsbExcel.Name = "tsbExcel";
+            this.tsbExcel.Text = "ورود از اکسل";
+            this.tsbExcel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tsbExcel.Click += new System.EventHandler(this.btnExcel_Click);
+            // 
+            // tsbSMS
+            // 
+            this.tsbSMS.Enabled = false;
+            this.tsbSMS.Name = "tsbSMS";
+            this.tsbSMS.Text = "پیامک";
+            this.tsbSMS.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tsbSMS.Click += new System.EventHandler(this.btnSMS_Click);
             // 
             // toolStripFilters
             // 
@@ -216,6 +234,9 @@ namespace EasyGameClub.Financial
         private System.Windows.Forms.ToolStripSeparator separatorPrint;
         private System.Windows.Forms.ToolStripButton tsbPrint;
         private System.Windows.Forms.ToolStripButton tsbPrintRoll;
+        private System.Windows.Forms.ToolStripSeparator separatorExcel;
+        private System.Windows.Forms.ToolStripButton tsbExcel;
+        private System.Windows.Forms.ToolStripButton tsbSMS;
         private System.Windows.Forms.ToolStrip toolStripFilters;
         private System.Windows.Forms.ToolStripLabel lblPerson;
         private ValdaLor.Controls.EasyCompletionToolStripComboBox cbPerson;

@@ -50,7 +50,7 @@ namespace EasyGameClub.Financial
 
         protected override void ControlsEnable(bool en)
         {
-            tsbEdit.Enabled = tsbDelete.Enabled = tsbCopy.Enabled = tsbPrint.Enabled = tsbPrintRoll.Enabled = en;
+            tsbEdit.Enabled = tsbDelete.Enabled = tsbCopy.Enabled = tsbPrint.Enabled = tsbPrintRoll.Enabled = tsbSMS.Enabled = en;
         }
 
         protected override void btnAdd_Click(object sender, EventArgs e)
@@ -101,6 +101,18 @@ namespace EasyGameClub.Financial
         {
             if (tsbPrintRoll.Enabled)
                 new FinancialPrintForm(((Receive)listView1.SelectedObjects[0]).ID, PrintTypes.Thermal, FinanceTypes.Received).ShowDialog();
+        }
+
+        protected override void btnExcel_Click(object sender, EventArgs e)
+        {
+            Receive.ImportExcel();
+            FillMethod();
+        }
+
+        protected override void btnSMS_Click(object sender, EventArgs e)
+        {
+            if (tsbSMS.Enabled)
+                Receive.SendSMS(((Receive)listView1.SelectedObjects[0]).PersonInfo.ID, false);
         }
 
         private void ReceiveListForm_KeyDown(object sender, KeyEventArgs e)
