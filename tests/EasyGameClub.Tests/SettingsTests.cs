@@ -202,6 +202,75 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
+        public void PersonList_BirthdayRefresh_MovesTheBirthdayReminderToTheNextBirthday()
+        {
+            Spec.DBName = TestDb.Fresh();
+            Spec.CurrentDirectory = Spec.CurrentDirectoryLocal = Path.GetDirectoryName(Spec.DBName);
+            int id = Person.Insert(new Person { Name = "رضا کریمی", GroupInfo = PersonGroup.GetList().First(), Birthday = DateTime.Today.AddDays(10).AddYears(-30), Status = true });
+            using (var list = new ReminderListForm(false))
+            {
+                list.Show();
+                OnDialog<ReminderAddForm>(f =>
+                {
+                    f.cmbName.Text = ReminderTypes.BirthdayText;
+                    f.cmbPerson.SelectedIndex = 0;
+                    f.btnSave.PerformClick();
+                }, list.btnAdd.PerformClick);
+            }
+            using (var people = new PersonListForm())
+            {
+                people.Show();
+                var refresh = Controls(people).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == "btnBirthday");
+                OnDialog<MessageBoxFa>(_ => { }, refresh.PerformClick);
+            }
+            Assert.Equal(DateTime.Today.AddDays(10), Reminder.Get(id, ReminderTypes.BirthdayText).Date);
+        }
+
+        [Fact]
+        public void BillNumberPattern_SavedInSettings_NumbersTheNextBillAfterARestart()
+        {
+            Person.Insert(new Person { Name = "رضا کریمی", GroupInfo = PersonGroup.GetList().First(), Status = true });
+            var kept = Spec.FactorPatternsList;
+            // A new start holds the patterns as the program declares them.
+            Func<Pattern[]> declared = () => kept.Select(p => new Pattern(p.ID, p.Name, p.PatternCode, p.ResetCode, p.Start)).ToArray();
+            Spec.FactorPatternsList = declared();
+            try
+            {
+                using (var form = new MainSettingsForm(0))
+                {
+                    form.Show();
+                    var page = Controls(form).OfType<ValdaLor.SettingsUC.PatternSettings>().First();
+                    form.tabControl1.SelectedTab = (TabPage)page.Parent;
+                    Controls(page).OfType<DataGridView>().Single().Rows[0].Cells["colPattern"].Value = "G-[NB]";
+                    Controls(page).OfType<Button>().Single().PerformClick();
+                }
+                Spec.FactorPatternsList = declared();
+                Spec.SetData();
+                using (var login = new LoginForm())
+                {
+                    login.Show();
+                    login.userNameTextBox.Text = "admin";
+                    login.okButton.PerformClick();
+                }
+                Utils.InitValues();
+                using (var main = new MainForm())
+                {
+                    OnDialog<Backup.CheckBackupForm>(f => f.Close(), main.Show);
+                    while (SystemHash.RunningTask) Application.DoEvents();
+                    using (var bill = new Management.FactorAddForm(0))
+                    {
+                        bill.Show();
+                        Assert.Equal("G-0001", Controls(bill).Single(c => c.Name == "txtNumber").Text);
+                    }
+                }
+            }
+            finally
+            {
+                Spec.FactorPatternsList = kept;
+            }
+        }
+
+        [Fact]
         public void TellList_AddsAnEntry()
         {
             using (var list = new TellListForm())

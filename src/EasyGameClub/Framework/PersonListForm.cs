@@ -359,7 +359,7 @@ namespace EasyGameClub.Framework {
         private void btnUpdateBirthday_Click(object sender, EventArgs e) {
             Utils.CopyDB(Utils.CopyDBTypes.GroupEdit);
             foreach (var per in _people) {
-                var remind = Reminder.Get(per.ID, "تولد");
+                var remind = Reminder.Get(per.ID, ReminderTypes.BirthdayText);
                 // A person is skipped unless they have a birthday and already have a birthday
                 // reminder. No new reminders are created here.
                 if (per.Birthday.HasValue && remind != null) {

@@ -29,12 +29,13 @@ namespace ValdaLor.Code
 
         /// <summary>
         /// Runs after the login, before the main window: reads the display settings that the main
-        /// window and the forms use, and the SMS sections' stored patterns.
+        /// window and the forms use, the SMS sections' stored patterns and the bill-number patterns.
         /// </summary>
         public static void InitValues()
         {
             DisplayData.Read();
             EasyGameClub.SMS.ReadSections();
+            Pattern.ReadDB();
         }
     }
 }
