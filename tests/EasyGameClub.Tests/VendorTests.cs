@@ -122,6 +122,19 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
+        public void Version_IsTheOneTheGuideNames_SoAnOlderOneIsNotOffered()
+        {
+            using (var about = new AboutForm())
+                Assert.Equal("2.4.0.0", about.lblVersion.Text);
+            using (var form = new UpdateForm(true))
+            {
+                form.Show();
+                server.LastVersion = "2.3.0.0";
+                Assert.False(form.CheckNow());
+            }
+        }
+
+        [Fact]
         public void CheckUpdates_AtStartUp_RunsOnceADayWhenTheSettingsAskForIt()
         {
             server.LastVersion = Utils.CurrentVersion;
