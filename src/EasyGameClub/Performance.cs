@@ -163,7 +163,7 @@ namespace EasyGameClub
 
             // Totals BuyDetails.DetailPrice per product. The date range is applied to DateIn.
             OleDbDataReader reader = Utils.GetDateCmd(
-                                     "SELECT Products.*, Units.*, SUM(B1.DetailPrice) AS SumPrice FROM (Products INNER JOIN Units ON Products.UnitID=Units.ID) INNER JOIN " +
+                                     "SELECT Products.*, SUM(B1.DetailPrice) AS SumPrice FROM (Products INNER JOIN Units ON Products.UnitID=Units.ID) INNER JOIN " +
                                      "BuyDetails AS B1 ON Products.ID=B1.ProductID" +
                                      (!sf.ProductID.HasValue ? "" : string.Format(" WHERE Products.ID={0}", sf.ProductID)) + sf.GetWhere().Substring(3) + " GROUP BY Products.ID, Products.Name, Products.ItemNumber, Products.Price, Products.UpdatePrice, Products.ColorStr, Products.Active, Products.UnitID, Products.Display, Products.VisiablePricechr, Units.ID, " +
                                      "Units.Name Order By " +

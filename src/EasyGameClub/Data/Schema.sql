@@ -136,8 +136,10 @@ CREATE TABLE Units (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, EditUs
   RegTime DATETIME DEFAULT (datetime('now','localtime')), UNT_ID INTEGER AS (ID), UNT_NAM TEXT AS (Name));
 CREATE TABLE Products (Id INTEGER PRIMARY KEY, Name TEXT, UnitId INTEGER, Serial TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT,
   EditTime DATETIME, UserId INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, regtime DATETIME DEFAULT (datetime('now','localtime')),
-  UnitName TEXT, PDT_ID INTEGER AS (Id), PDT_NAM TEXT AS (Name));
--- A product is read with the name of its unit.
+  UnitName TEXT, PDT_ID INTEGER AS (Id), PDT_NAM TEXT AS (Name), Description TEXT AS ([Desc]),
+  ItemNumber TEXT, UpdatePrice DOUBLE, ColorStr TEXT, Active BIT, Display BIT, VisiablePricechr TEXT);
+-- A product is read with the name of its unit; Description (the Desc) and the columns after it are what the sales
+-- performance by product reads and groups by.
 CREATE TRIGGER Products_UnitName AFTER INSERT ON Products
   BEGIN UPDATE Products SET UnitName = (SELECT Name FROM Units WHERE ID = NEW.UnitId) WHERE Id = NEW.Id; END;
 CREATE TRIGGER Products_UnitName_Edit AFTER UPDATE OF UnitId ON Products
@@ -236,6 +238,9 @@ CREATE VIEW Factors AS SELECT ID AS FCT_ID, Date AS FCT_DAT, Person AS FCT_PRS_I
 CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
 -- The bills' service lines as the sales performance by service reads them (amount and bill date).
 CREATE VIEW detailTemp AS SELECT ServiceID, Count * UnitPrice AS ServicePrice, Date AS TarikhKharid FROM FactorService WHERE Deleted = 0;
+-- The bills' product lines as the sales performance by product reads them (amount and bill date).
+CREATE VIEW BuyDetails AS SELECT FTP_PDT_ID AS ProductID, FTP_CNT * FTP_UNT_PRC AS DetailPrice, f.Date AS DateIn
+  FROM FactorProducts INNER JOIN Factor f ON f.ID = FTP_FCT_ID WHERE FTP_DEL = 0 AND f.Deleted = 0;
 
 -- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
 -- income, a sale, either side of a transfer), with its amount in the column of its kind (a transfer is paid out of
