@@ -23,7 +23,8 @@ namespace EasyGameClub
             SortItems[0].FaName = dateFiled[dateType];
             List<ChartData> data = new List<ChartData>();
             Utils.OpenConnection();
-            // Each filter starts with "and", so it is glued directly after "where".
+            // Each filter starts with "and", so it follows the WHERE's first condition: the movements,
+            // the rows that have a RegTime.
             string bankCmd = bankID != null ? "and v_Finance_all.TypeID=" + bankID + " and v_Finance_all.Type=N'بانک'" : "";
             string cmd;
             if (finType == 0 || finType == 1||finType== 4)
@@ -31,17 +32,19 @@ namespace EasyGameClub
                 string cmd2 = bankCmd;
                 cmd2 += groupID != null ? "and TypeID=" + groupID+" and [Type]='اشخاص'"  : "";
                 cmd2 += personID != null ? "and FullName=N'" + personID+"'" : "";
-                cmd = string.Format("{0} where {1}",cmdText[finType],cmd2);
+                cmd = string.Format("{0} where RegTime IS NOT NULL {1}",cmdText[finType],cmd2);
             }
             else {
                 string cmd2 = bankCmd;
                 // typeID builds an OperationType test from the query text in cmdText, not from a
                 // type name.
                 cmd2 += typeID != null ? "and v_Finance_all.OperationType=N'" + cmdText[finType] + "' and v_Finance_all.Name="+ typeID.ToString() + "" : "";
-                cmd = string.Format("{0} where {1}",cmdText[finType],cmd2);
+                cmd = string.Format("{0} where RegTime IS NOT NULL {1}",cmdText[finType],cmd2);
             }
-            // The grouping key passed on is the chosen query text with "groupBy" appended.
-            OleDbDataReader reader = Utils.GetDateCmd(cmd,cmdText[finType] + "groupBy", from, to).ExecuteReader();
+            // The chosen query's date column, which its rows are filtered on and its sums and counts
+            // are grouped by.
+            string date = new string[] { "RegTime", "RegTime", "RegTime", "Date", "f_Date" }[finType];
+            OleDbDataReader reader = Utils.GetDateCmd(cmd + (finType == 1 ? "" : " group by " + date), date, from, to).ExecuteReader();
             while (reader.Read()) {
                 data.Add(GetChartData(reader));
             }
@@ -82,7 +85,7 @@ namespace EasyGameClub
             return new ChartData
             {
                 date = (DateTime)reader["Date"],
-                amount = (double)reader["Amount"],
+                amount = Convert.ToDouble(reader["Amount"]),
                 month = ((DateTime)reader["Date"]).PersianMonth(),
                 season = ((DateTime)reader["Date"]).Season(),
                 year = ((DateTime)reader["Date"]).PersianYear()
