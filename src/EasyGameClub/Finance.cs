@@ -71,8 +71,8 @@ namespace EasyGameClub
                     preCmdText = "SELECT SUM(Price) FROM v_Finance_all where OperationType=N'افزایش موجودی' AND";
                   break;
                 case Softwares.GameClub:
-                    fileds = new string[] { NameField, BriefField, OperationTypeField, FullNameField, DescField, TotalField, DateField };
-                    preCmdText = "SELECT SUM(Price) FROM v_Finance_all where (OperationType=N'دریافت/پرداخت' or OperationType=N'فاکتور خرید از' or OperationType=N'فاکتور فروش به') AND";
+                    fileds = new string[] { NameField, BriefField, OperationTypeField, FullNameField, DescField, TotalField, DateField, CodeField, PayTypeField, PriceField, RegTimeField };
+                    preCmdText = "SELECT isnull(SUM(Price),0) FROM v_Finance_all where (OperationType=N'دریافت/پرداخت' or OperationType=N'فاکتور خرید از' or OperationType=N'فاکتور فروش به') AND";
                     break;
                 case Softwares.Charge:
                     fileds = new string[] { NameField, CodeField, OperationTypeField, TypeField, TypeIDField, DescField, PriceField, DateField, BankNameField, BankDateField };
@@ -97,7 +97,7 @@ namespace EasyGameClub
                     // the base of the opening balance.
                     preValue = (double)Utils.GetScalarValue(string.Format("SELECT Price FROM v_Finance_all Where Type=N'بانک' AND TypeID={0}", sf.BankID));
                     if (sf.DateFrom != null) {
-                        OleDbCommand cmd = new OleDbCommand(preCmdText, Utils.Connection);
+                        OleDbCommand cmd = new OleDbCommand(preCmdText + " f_date<? AND TypeID=?", Utils.Connection);
                         // Parameters are positional in OleDb, so their order, date first and then
                         // bank, must match the placeholders in the query text, not their names.
                         cmd.Parameters.AddWithValue("f_date<", sf.DateFrom.Value.Date);
@@ -116,16 +116,15 @@ namespace EasyGameClub
                 cmdText += fileds[col] + ",";
                  
             }
-            // Cuts the last ten characters off the column list, not just the trailing comma; with
-            // fewer selected characters than that the Substring throws.
-            cmdText = cmdText.Substring(0, cmdText.Length - 10);
+            // Cuts the trailing comma off the column list.
+            cmdText = cmdText.Substring(0, cmdText.Length - 1);
             cmdText += " FROM  ";
             cmdText += " v_Finance_all ";
-            // Person and bank filters each open with Where and end with AND, so the text after
-            // them has to supply the following condition.
-            cmdText += sf.PersonID!=null ? string.Format("Where  TypeID ={0} AND", sf.PersonID) : "";
-            cmdText += sf.BankID != null ? string.Format("Where Type =N'بانک'  AND TypeID ={0} AND", sf.BankID) : "";
+            // Person and bank filters each end with AND, so the text after them has to supply the
+            // following condition.
             cmdText += "Where";
+            cmdText += sf.PersonID!=null ? string.Format("  TypeID ={0} AND", sf.PersonID) : "";
+            cmdText += sf.BankID != null ? string.Format(" Type =N'بانک'  AND TypeID ={0} AND", sf.BankID) : "";
             cmdText += Utils.GetBetweenForRegTimeAndDate("RegTime", false, sf);
             OleDbCommand cmd1 = Utils.GetDateCmd(cmdText, "Date",  sf.DateFrom, sf.DateTo);
             OleDbDataReader reader = cmd1.ExecuteReader();

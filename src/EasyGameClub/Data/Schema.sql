@@ -287,10 +287,24 @@ CREATE VIEW V_GameClub_Price AS
 CREATE TABLE tbl_Footpath (ID INTEGER PRIMARY KEY, Title TEXT);
 CREATE TABLE tbl_BookKeeper (ID INTEGER PRIMARY KEY, FootpathID INTEGER, Debit DOUBLE, Note TEXT, RegTime DATETIME);
 
+-- The money movements of the accounts, as the financial status, its chart and the account ledger read them: first each
+-- account's own row (its opening amount, with no date or RegTime, so it is never listed; Finance reads it before the
+-- account's movements), then each receipt, payment, cost, income and either side of a transfer, with its amount in Price
+-- (negative when it leaves the account), its account in TypeID (Type 'بانک', the account's name in FullName), its kind in
+-- Brief and the person, type or other account in Name. Code is the voucher's number.
+CREATE VIEW v_Finance_all AS SELECT *, ID % 1000000 AS Code, 'دریافت/پرداخت' AS OperationType, Date AS f_Date, Price AS Total,
+  'بانک' AS Type, (SELECT Name FROM Banks WHERE ID = TypeID) AS FullName FROM (
+  SELECT 0 AS ID, ID AS TypeID, Name, NULL AS Date, '' AS Brief, 0 AS PayType, '' AS [Desc], FirstAmount AS Price, NULL AS RegTime FROM Banks
+  UNION ALL SELECT 1000000 + ReceiveID, BankInfoId, PersonName, ReceiveDate, 'دریافت', ReceiveType, ReceiveDesc, ReceivePrice, RegTime
+    FROM Receive WHERE Deleted = 0
+  UNION ALL SELECT 2000000 + ID, BnkLoc_ID, (SELECT Name FROM Persons WHERE ID = Per_ID), Pay_DAT, 'پرداخت', Pay_TYP, Pay_DSC, -Pay_PRC,
+    Pay_TRG FROM Pay WHERE Pay_DEL = 0
+  UNION ALL SELECT 3000000 + ID, BankID, (SELECT Name FROM ct_CostType WHERE ID = CostTypeID), Date, 'هزینه', Type, [Desc], -Price, RegTime
+    FROM Cost WHERE Deleted = 0
+  UNION ALL SELECT 4000000 + ID, BankInfo, Title, Date, 'درآمد', IncomeType, IncomeDesc, Price, RegTime FROM incomes WHERE Deleted = 0
+  UNION ALL SELECT 5000000 + ID, SourBankID, (SELECT Name FROM Banks WHERE ID = DesBankID), [Date], 'انتقال', 2, [Desc], -Amount, RegTime FROM Transfers
+  UNION ALL SELECT 6000000 + ID, DesBankID, (SELECT Name FROM Banks WHERE ID = SourBankID), [Date], 'انتقال', 2, [Desc], Amount, RegTime FROM Transfers);
 -- Saved queries read by the reports whose sources the code does not name: their shape only.
-CREATE VIEW v_Finance_all AS SELECT '' AS Name, '' AS Code, '' AS OperationType, NULL AS Date, '' AS f_Date, '' AS Brief,
-  0 AS PayType, '' AS [Desc], 0.0 AS Price, NULL AS RegTime, '' AS Type, 0 AS TypeID, '' AS FullName, 0.0 AS Total,
-  '' AS BankName, NULL AS BankDate, NULL AS InsuranceDate, NULL AS SendDate WHERE 0;
 CREATE VIEW V_Bronze_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Silver_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Gold_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;

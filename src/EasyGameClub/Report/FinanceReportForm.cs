@@ -13,7 +13,7 @@ namespace EasyGameClub.Report
     /// </summary>
     public partial class FinanceReportForm : ReportForm
     {
-        // The game club's columns of Finance.GetList, in its order (it selects the checked ones by position).
+        // The game club's columns of Finance.GetList, in its order.
         private static readonly SortItem[] Columns =
         {
             new SortItem("Name", "نام", true),
@@ -57,10 +57,10 @@ namespace EasyGameClub.Report
                 DateFrom = faDateFrom.Value, DateTo = faDateTo.Value,
                 BankID = cmbBank.SelectedIndex > 0 ? banks[cmbBank.SelectedIndex - 1].ID : (int?)null,
             };
-            // The checked columns by their place among Finance's columns (the list's first item is the row number).
+            // Finance.GetList reads every one of its eleven columns, so all are asked for; the checked ones are shown.
             var fields = new CheckedListBox();
-            for (int k = 1; k < chkListItems.Items.Count; k++)
-                fields.Items.Add(chkListItems.Items[k], chkListItems.GetItemChecked(k));
+            for (int k = 0; k < 11; k++)
+                fields.Items.Add(k, true);
             double forward = 0;
             var list = Finance.GetList(sf, fields.CheckedIndices, sf.BankID.HasValue, ref forward);
             if (sf.BankID.HasValue)
