@@ -76,7 +76,6 @@ namespace EasyGameClub
             }
             // Queue, Factor, AS and unknown software kinds leave both fragments empty, so only the
             // shared grouping and type columns wrap them.
-            postSelect = String.Format(postselect_MoeenList,postSelect);
             preSelect = String.Format(preSelect_typeDefinition,preSelect);
             Utils.OpenConnection();
             OleDbCommand cmd;
@@ -96,8 +95,7 @@ namespace EasyGameClub
                         // Only entries strictly earlier than the start date count toward the prior
                         // balance, so an entry dated on the start day appears in the list, not in
                         // the opening figure.
-                        preSelect += String.Format(preSelect_DateFilter, id.Value);
-                        cmd = new OleDbCommand(preSelect, Utils.conn);
+                        cmd = new OleDbCommand("Select isnull(sum(Remain),0) from (" + preSelect + String.Format(postselect_MoeenList, postSelect, String.Format(preSelect_DateFilter, id.Value)) + ")", Utils.conn);
                         // OleDb binds parameters by position, not by name, so this must stay the
                         // only placeholder in the prior-balance query.
                         cmd.Parameters.AddWithValue("@ArrangeDate", from.Value.Date);
@@ -111,7 +109,7 @@ namespace EasyGameClub
              }
             // The account filter is added only when id has a value; with no id the entries of
             // every account are listed together under one running total.
-            cmd = Utils.GetDateCmd(postSelect + postselect_Filter + (id.HasValue?(" and ODb.ID=" + id.Value):"") + postselect_Order, "Date_", from, to);
+            cmd = Utils.GetDateCmd(preSelect + String.Format(postselect_MoeenList, postSelect, postselect_Filter + (id.HasValue?(" and Moeen.ID=" + id.Value):"")), "Date_", from, to);
             OleDbDataReader reader = cmd.ExecuteReader();
             // The running balance starts from preDebt.Remain even when id is null or
             // computepreDebt is false, so the caller's preDebt must carry a usable starting value.
@@ -160,11 +158,10 @@ namespace EasyGameClub
 
         #region -->> Properties
 
-        static string postselect_MoeenList = @" {0} group by ODb.ID,ODb.Name,ODb.[Date],ODb.ID,ODb.DocNo,ODb.Desc order by ODb.[Date],ODb.ID,ODb.DocNo,ODb.Desc";
-        static string preSelect_typeDefinition = @","""" as DocType,"""" as DocTable ";
-        static string preSelect_DateFilter = @" where ODb.ID={0} and Date_<@ArrangeDate";
-        static string postselect_Filter = @" where 1=1";
-        static string postselect_Order = @" order by Date_";
+        static string postselect_MoeenList = @" {0}{1} group by ODb.ID,Moeen.Name,ODb.[Date],ODb.ID,ODb.DocNo,ODb.Desc order by ODb.[Date],ODb.ID,ODb.DocNo,ODb.Desc";
+        static string preSelect_typeDefinition = @"{0},"""" as DocType,"""" as DocTable ";
+        static string preSelect_DateFilter = @" and Moeen.ID={0} and Date_<@ArrangeDate";
+        static string postselect_Filter = @" and 1=1";
         #region -->> Club
         static string postselect_Club = @" FROM (((Service_Ghabz RIGHT JOIN (((class_Moeen AS Moeen INNER JOIN 
                                 rec_Hesabdari AS ODb ON Moeen.ID = ODb.MoeenID) LEFT JOIN Service_ChargeGhabz AS ODbCh ON ODb.ID = ODbCh.HesabdariId) INNER JOIN Service_NerkhNameh AS Price ON ODb.PriceID = Price.RecordID) 
@@ -172,7 +169,7 @@ namespace EasyGameClub
                                 WHERE  Moeen.Type='T' AND ODb.IsConfirmed=1";
         static string preSelect_General = @" Select ODb.ID,Moeen.Name,ODb.Date,ODb.DocNo,ODb.Desc,min(0) ExtraDesc,sum(ODb.Creditor)-sum(ODb.Debtor) as Remain,min('') State,SUM(isnull(ODb.Creditor,0)) AS Creditor,SUM(isnull(ODb.Debtor,0)) AS Debtor";
         static string postselect_iClub = @" FROM class_Moeen AS Moeen INNER JOIN rec_Hesabdari AS ODb ON Moeen.ID = ODb.MoeenID WHERE  Moeen.Type='T'  AND ODb.IsConfirmed=1";
-        static string preSelect_iClub = @" Select ODb.ID,Moeen.Name,ODb.Date,ODb.Invoice as DocNo,ODb.Dsc as Desc,'' as ExtraDesc,ODb.Creditor-ODb.Debt as Remain,'' State,SUM(isnull(ODb.Creditor,0)) AS Creditor,SUM(isnull(ODb.Debt,0)) AS Debtor";
+        static string preSelect_iClub = @" Select ODb.ID,Moeen.Name,ODb.Date,ODb.DocNo,ODb.Desc,'' as ExtraDesc,ODb.Creditor-ODb.Debt as Remain,'' State,SUM(isnull(ODb.Creditor,0)) AS Creditor,SUM(isnull(ODb.Debt,0)) AS Debtor";
         static string postselect_Charge = @",Bank.Name from rec_Hesabdari as ODb INNER JOIN Class_Moeen as Moeen ON ODb.Mein=Moeen.ID 
                          left join Class_Banks as Bank ON ODb.BankMoeen=Bank.ID WHERE Moeen.Type='T' ";
         static string preSelect_Charge = @", ODb.ID,ODb.[Desc] Name,ODb.[Date],ODb.DocNo,ODb.Comment [Desc],ODb.UserName ExtraDesc,ODb.TotalCall-ODb.TotalWage Remain,'' [State],ODb.Creditor,ODb.Debtor ";

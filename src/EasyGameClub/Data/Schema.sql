@@ -304,6 +304,13 @@ CREATE VIEW v_Finance_all AS SELECT *, ID % 1000000 AS Code, 'دریافت/پر�
   UNION ALL SELECT 4000000 + ID, BankInfo, Title, Date, 'درآمد', IncomeType, IncomeDesc, Price, RegTime FROM incomes WHERE Deleted = 0
   UNION ALL SELECT 5000000 + ID, SourBankID, (SELECT Name FROM Banks WHERE ID = DesBankID), [Date], 'انتقال', 2, [Desc], -Amount, RegTime FROM Transfers
   UNION ALL SELECT 6000000 + ID, DesBankID, (SELECT Name FROM Banks WHERE ID = SourBankID), [Date], 'انتقال', 2, [Desc], Amount, RegTime FROM Transfers);
+-- The account ledger's accounts (of type 'T') and their entries: money in as Creditor, out as Debt; an account's own row is
+-- not confirmed, so it is no entry, and every row carries the account's opening amount as Remain.
+CREATE VIEW class_Moeen AS SELECT ID, Name, 'T' AS Type FROM Banks;
+CREATE VIEW rec_Hesabdari AS SELECT ID, TypeID AS MoeenID, Date, Date AS Date_, Code AS DocNo, Brief || ' ' || Name AS [Desc],
+  max(Price, 0.0) AS Creditor, max(-Price, 0.0) AS Debt, ID > 0 AS IsConfirmed, (SELECT FirstAmount FROM Banks WHERE ID = TypeID) AS Remain
+  FROM v_Finance_all;
+
 -- Saved queries read by the reports whose sources the code does not name: their shape only.
 CREATE VIEW V_Bronze_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Silver_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
