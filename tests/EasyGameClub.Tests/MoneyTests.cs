@@ -33,12 +33,12 @@ namespace EasyGameClub.Tests
             cashIndex = banks.FindIndex(b => b.ID == 0);
         }
 
-        private static T Get<T>(object form, string name)
+        internal static T Get<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        private static void Click(object form, string button)
+        internal static void Click(object form, string button)
         {
             Get<ToolStripItem>(form, button).PerformClick();
         }
@@ -47,7 +47,7 @@ namespace EasyGameClub.Tests
         /// Runs the action; each modal window it opens goes to the handler once. A dialog the
         /// handler leaves open (refused by its checks) is closed and its errors are returned.
         /// </summary>
-        private static List<string> Drive(Action action, Action<Form> handler)
+        internal static List<string> Drive(Action action, Action<Form> handler)
         {
             var seen = new HashSet<Form>();
             var refused = new List<string>();
@@ -73,10 +73,10 @@ namespace EasyGameClub.Tests
         }
 
         /// <summary>
-        /// Fills a money dialog (first combo, date, amount, second combo, description) and saves;
-        /// answers Yes to a question box.
+        /// Fills a money dialog (first combo, date (today unless given), amount, second combo,
+        /// description) and saves; answers Yes to a question box.
         /// </summary>
-        private static Action<Form> Save(string first, int firstIndex, double price, string second, int secondIndex, string desc = "")
+        internal static Action<Form> Save(string first, int firstIndex, double price, string second, int secondIndex, string desc = "", DateTime? date = null)
         {
             return form =>
             {
@@ -86,7 +86,7 @@ namespace EasyGameClub.Tests
                     return;
                 }
                 Get<ComboBox>(form, first).SelectedIndex = firstIndex;
-                Get<EasyDateTime>(form, "dtDate").Value = DateTime.Today;
+                Get<EasyDateTime>(form, "dtDate").Value = date ?? DateTime.Today;
                 Get<NumericTextBox>(form, "txtPrice").Text = price.ToString();
                 Get<ComboBox>(form, second).SelectedIndex = secondIndex;
                 Get<TextBox>(form, "txtDesc").Text = desc;

@@ -4,6 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using EasyGameClub.Charting;
+using EasyGameClub.Financial;
+using EasyGameClub.Framework;
+using EasyGameClub.Management;
 using EasyGameClub.Report;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -11,7 +15,7 @@ using Xunit;
 
 namespace EasyGameClub.Tests
 {
-    /// <summary>Each report opened as a user opens it, on data entered through the entities, and read back from its page.</summary>
+    /// <summary>Each report opened as a user opens it, on data entered through the entities or the program's forms, and read back from its page.</summary>
     public class ReportTests
     {
         public ReportTests()
@@ -33,12 +37,10 @@ namespace EasyGameClub.Tests
                 Application.DoEvents();
                 if (reportType >= 0)
                 {
-                    var combo = (ToolStripComboBox)form.GetType().GetField(form is FactorReportForm ? "cmbReports" : "cmbType", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    combo.SelectedIndex = reportType;
+                    ((ToolStripComboBox)Field(form is FactorReportForm ? "cmbReports" : "cmbType", form)).SelectedIndex = reportType;
                     ((ToolStripButton)Field("btnReport", form)).PerformClick();
                 }
-                object browser = Field("webBrowser1", form);
-                return (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                return Page(form);
             }
             finally
             {
@@ -46,9 +48,36 @@ namespace EasyGameClub.Tests
             }
         }
 
+        /// <summary>
+        /// On a shown report form: sets the period and picks the combos' items by index, presses the
+        /// report button and returns the page.
+        /// </summary>
+        private static string Report(Form form, DateTime? from, params (string combo, int index)[] choices)
+        {
+            ((ValdaLor.EasyDateTime)Field("faDateFrom", form)).Value = from;
+            ((ValdaLor.EasyDateTime)Field("faDateTo", form)).Value = null;
+            foreach (var (combo, index) in choices)
+            {
+                object box = Field(combo, form);
+                box.GetType().GetProperty("SelectedIndex").SetValue(box, index);
+            }
+            ((ToolStripButton)Field("btnReport", form)).PerformClick();
+            return Page(form);
+        }
+
+        private static string Page(Form form)
+        {
+            object browser = Field("webBrowser1", form);
+            return (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+        }
+
         private static object Field(string name, Form form)
         {
-            return typeof(ValdaLor.Forms.ReportForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(form);
+            }
         }
 
         /// <summary>The data rows of a page, cell by cell.</summary>
@@ -175,6 +204,135 @@ namespace EasyGameClub.Tests
             Assert.All(rows, r => Assert.Contains("شارژ دسته", r));
             Assert.Contains("جمع کل", Totals(page));
             Assert.Contains("۸۵,۰۰۰", Totals(page));
+        }
+
+        private static string Fa(double number) => number.ToNumberString(true).ToPersianNumbers();
+
+        private static int BankChoice(string name) => Bank.GetList(new SearchFilter()).FindIndex(b => b.Name == name) + 1;
+
+        /// <summary>
+        /// Through the money lists and their dialogs, for the bank ملت (opening amount 1000): an income of 400
+        /// yesterday; today a receipt of 3000, a payment of 500, a cost of 200, 300 moved to the cash box and 100
+        /// moved back; and a receipt of 50 into the cash box.
+        /// </summary>
+        private static void Movements()
+        {
+            int bank = Bank.Insert(new Bank(0, "") { Name = "ملت", FirstAmount = 1000 });
+            Person.Insert(new Person(0, "علی رضایی") { Code = "1" });
+            CostType.Insert(new CostType(0, "قبض"));
+            int b = Bank.GetList().FindIndex(x => x.ID == bank), cash = Bank.GetList().FindIndex(x => x.ID == 0);
+            Add(new IncomeListForm(), MoneyTests.Save("cbType", 0, 400, "cbBank", b, "", DateTime.Today.AddDays(-1)));
+            Add(new ReceiveListForm(), MoneyTests.Save("cbPerson", 0, 3000, "cbBank", b));
+            Add(new PayListForm(), MoneyTests.Save("cbPerson", 0, 500, "cbBank", b));
+            Add(new CostListForm(), MoneyTests.Save("cbType", 0, 200, "cbBank", b));
+            Add(new TransferListForm(), MoneyTests.Save("cbSource", b, 300, "cbDestination", cash));
+            Add(new TransferListForm(), MoneyTests.Save("cbSource", cash, 100, "cbDestination", b));
+            Add(new ReceiveListForm(), MoneyTests.Save("cbPerson", 0, 50, "cbBank", cash));
+        }
+
+        private static void Add(ValdaLor.Forms.ListForm list, Action<Form> save)
+        {
+            using (list)
+            {
+                list.Show();
+                Assert.Empty(MoneyTests.Drive(() => MoneyTests.Click(list, "tsbAdd"), save));
+            }
+        }
+
+        [Fact]
+        public void AccountLedger_OfABank_BringsItsOpeningAmountForwardAndKeepsTheRemainder()
+        {
+            Movements();
+            using (var banks = new BankListForm())
+            {
+                banks.Show();
+                var view = MoneyTests.Get<ValdaLor.Controls.ObjectListView>(banks, "listView1");
+                view.Items[view.Objects.Cast<Bank>().ToList().FindIndex(b => b.Name == "ملت")].Selected = true;
+                ((ToolStripButton)Field("btnReport", banks)).PerformClick();
+            }
+            using (var form = Application.OpenForms.OfType<MoeenHesabReportForm>().Single())
+            {
+                string page = Page(form);
+                Assert.Equal(new[] { 1000.0, 1400, 4400, 3900, 3700, 3400, 3500 }.Select(Fa), Rows(page).Select(r => r[8]));
+                Assert.Equal(new[] { "مانده از قبل", "بدهکار" }, new[] { Rows(page)[0][1], Rows(page)[0][7] });
+                Assert.Equal(new[] { "جمع کل", Fa(1000), Fa(3500), "بدهکار", Fa(3500) }, Totals(page));
+                page = Report(form, DateTime.Today);
+                Assert.Equal(new[] { 1400.0, 4400, 3900, 3700, 3400, 3500 }.Select(Fa), Rows(page).Select(r => r[8]));
+            }
+        }
+
+        [Fact]
+        public void FinancialStatus_ListsAllMovements_AndABanksWithItsOpeningAmountAndTotal()
+        {
+            Movements();
+            using (var form = new FinanceReportForm())
+            {
+                form.Show();
+                string page = Report(form, null, ("cmbBank", 0));
+                Assert.Equal(9, Rows(page).Count);
+                Assert.Equal(Fa(3000 - 500 - 200 + 400 + 50), Totals(page)[1]);
+                // The bank from today: its opening amount and yesterday's income brought forward, then today's movements.
+                page = Report(form, DateTime.Today, ("cmbBank", BankChoice("ملت")));
+                Assert.Equal(new[] { "مانده از قبل", Fa(1400) }, new[] { Rows(page)[0][1], Rows(page)[0][6] });
+                Assert.Equal(new[] { 3000.0, -500, -200, -300, 100 }.Select(Fa).OrderBy(x => x), Rows(page).Skip(1).Select(r => r[6]).OrderBy(x => x));
+                Assert.Equal(new[] { "جمع کل", Fa(3500), " " }, Totals(page));
+            }
+        }
+
+        [Fact]
+        public void FinanceChart_CountsAndSumsABanksMovementsByMonth()
+        {
+            Movements();
+            using (var form = new FinanceChartForm())
+            {
+                form.Show();
+                string page = Report(form, null, ("cmbFinType", 0), ("cmbDateType", 1), ("cmbBank", BankChoice("ملت")));
+                Assert.Equal(new[] { "۱", DateTime.Today.PersianMonth().FormatMonth().ToPersianNumbers(), Fa(6) }, Rows(page).Single());
+                Assert.Equal(Fa(3000 - 500 - 200 - 300 + 100), Rows(Report(form, DateTime.Today, ("cmbFinType", 3), ("cmbDateType", 1), ("cmbBank", BankChoice("ملت")))).Single()[2]);
+            }
+        }
+
+        [Fact]
+        public void SalesPerformance_ByProduct_TotalsTheBillsProductLines()
+        {
+            Person.Insert(new Person(0, "5", "رضا کریمی", "رضا", "کریمی", "0912"));
+            int unit = Unit.Insert(new Unit(0, "عدد"));
+            Product.Insert(new Product(0, "کیک") { UnitInfo = new Unit(unit, ""), Price = 30000 });
+            Product.Insert(new Product(0, "نوشابه") { UnitInfo = new Unit(unit, ""), Price = 15000 });
+            Bill(("کیک", 2), ("نوشابه", 1));
+            Bill(("کیک", 1));
+            using (var form = new PerformanceReportForm())
+            {
+                form.Show();
+                string page = Report(form, null, ("cmbType", 1));
+                // In the order of the products' names (the report's first sort).
+                Assert.Equal(new[] { new[] { "نوشابه", Fa(15000) }, new[] { "کیک", Fa(90000) } }, Rows(page).Select(r => new[] { r[1], r.Last() }));
+                Assert.Equal(Fa(15000), Rows(Report(form, null, ("cmbType", 1), ("cmbProduct", Product.GetList().FindIndex(p => p.Name == "نوشابه")))).Single().Last());
+            }
+        }
+
+        /// <summary>A sale bill through its form, with product lines (the product's name, the count).</summary>
+        private static void Bill(params (string product, int count)[] lines)
+        {
+            using (var form = new FactorAddForm(0))
+            {
+                form.Show();
+                MoneyTests.Drive(() => ((ToolStripButton)Field("tsbAddProduct", form)).PerformClick(), dialog =>
+                {
+                    foreach (var (product, count) in lines)
+                    {
+                        var products = MoneyTests.Get<ComboBox>(dialog, "_productNameComboB");
+                        products.SelectedIndex = products.FindStringExact(product);
+                        MoneyTests.Get<TextBox>(dialog, "_countTextBox").Text = count.ToString();
+                        MoneyTests.Get<Button>(dialog, "_addButton").PerformClick();
+                    }
+                    MoneyTests.Get<Button>(dialog, "_okButton").PerformClick();
+                });
+                ((TextBox)Field("txtNumber", form)).Text = "1001";
+                ((ComboBox)Field("cmbPerson", form)).SelectedIndex = 0;
+                ((CheckBox)Field("chkPrint", form)).Checked = false;
+                ((Button)Field("btnOK", form)).PerformClick();
+            }
         }
     }
 }
