@@ -137,8 +137,10 @@ CREATE TABLE Units (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, EditUs
   RegTime DATETIME DEFAULT (datetime('now','localtime')), UNT_ID INTEGER AS (ID), UNT_NAM TEXT AS (Name));
 CREATE TABLE Products (Id INTEGER PRIMARY KEY, Name TEXT, UnitId INTEGER, Serial TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT,
   EditTime DATETIME, UserId INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, regtime DATETIME DEFAULT (datetime('now','localtime')),
-  UnitName TEXT, PDT_ID INTEGER AS (Id), PDT_NAM TEXT AS (Name));
--- A product is read with the name of its unit.
+  UnitName TEXT, PDT_ID INTEGER AS (Id), PDT_NAM TEXT AS (Name), Description TEXT AS ([Desc]),
+  ItemNumber TEXT, UpdatePrice DOUBLE, ColorStr TEXT, Active BIT, Display BIT, VisiablePricechr TEXT);
+-- A product is read with the name of its unit; Description (the Desc) and the columns after it are what the sales
+-- performance by product reads and groups by.
 CREATE TRIGGER Products_UnitName AFTER INSERT ON Products
   BEGIN UPDATE Products SET UnitName = (SELECT Name FROM Units WHERE ID = NEW.UnitId) WHERE Id = NEW.Id; END;
 CREATE TRIGGER Products_UnitName_Edit AFTER UPDATE OF UnitId ON Products
@@ -237,6 +239,9 @@ CREATE VIEW Factors AS SELECT ID AS FCT_ID, Date AS FCT_DAT, Person AS FCT_PRS_I
 CREATE VIEW factor_games AS SELECT *, GameID AS GID FROM FactorGame;
 -- The bills' service lines as the sales performance by service reads them (amount and bill date).
 CREATE VIEW detailTemp AS SELECT ServiceID, Count * UnitPrice AS ServicePrice, Date AS TarikhKharid FROM FactorService WHERE Deleted = 0;
+-- The bills' product lines as the sales performance by product reads them (amount and bill date).
+CREATE VIEW BuyDetails AS SELECT FTP_PDT_ID AS ProductID, FTP_CNT * FTP_UNT_PRC AS DetailPrice, f.Date AS DateIn
+  FROM FactorProducts INNER JOIN Factor f ON f.ID = FTP_FCT_ID WHERE FTP_DEL = 0 AND f.Deleted = 0;
 
 -- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
 -- income, a sale, either side of a transfer), with its amount in the column of its kind (a transfer is paid out of
@@ -283,10 +288,31 @@ CREATE VIEW V_GameClub_Price AS
 CREATE TABLE tbl_Footpath (ID INTEGER PRIMARY KEY, Title TEXT);
 CREATE TABLE tbl_BookKeeper (ID INTEGER PRIMARY KEY, FootpathID INTEGER, Debit DOUBLE, Note TEXT, RegTime DATETIME);
 
+-- The money movements of the accounts, as the financial status, its chart and the account ledger read them: first each
+-- account's own row (its opening amount, with no date or RegTime, so it is never listed; Finance reads it before the
+-- account's movements), then each receipt, payment, cost, income and either side of a transfer, with its amount in Price
+-- (negative when it leaves the account), its account in TypeID (Type 'بانک', the account's name in FullName), its kind in
+-- Brief and the person, type or other account in Name. Code is the voucher's number.
+CREATE VIEW v_Finance_all AS SELECT *, ID % 1000000 AS Code, 'دریافت/پرداخت' AS OperationType, Date AS f_Date, Price AS Total,
+  'بانک' AS Type, (SELECT Name FROM Banks WHERE ID = TypeID) AS FullName FROM (
+  SELECT 0 AS ID, ID AS TypeID, Name, NULL AS Date, '' AS Brief, 0 AS PayType, '' AS [Desc], FirstAmount AS Price, NULL AS RegTime FROM Banks
+  UNION ALL SELECT 1000000 + ReceiveID, BankInfoId, PersonName, ReceiveDate, 'دریافت', ReceiveType, ReceiveDesc, ReceivePrice, RegTime
+    FROM Receive WHERE Deleted = 0
+  UNION ALL SELECT 2000000 + ID, BnkLoc_ID, (SELECT Name FROM Persons WHERE ID = Per_ID), Pay_DAT, 'پرداخت', Pay_TYP, Pay_DSC, -Pay_PRC,
+    Pay_TRG FROM Pay WHERE Pay_DEL = 0
+  UNION ALL SELECT 3000000 + ID, BankID, (SELECT Name FROM ct_CostType WHERE ID = CostTypeID), Date, 'هزینه', Type, [Desc], -Price, RegTime
+    FROM Cost WHERE Deleted = 0
+  UNION ALL SELECT 4000000 + ID, BankInfo, Title, Date, 'درآمد', IncomeType, IncomeDesc, Price, RegTime FROM incomes WHERE Deleted = 0
+  UNION ALL SELECT 5000000 + ID, SourBankID, (SELECT Name FROM Banks WHERE ID = DesBankID), [Date], 'انتقال', 2, [Desc], -Amount, RegTime FROM Transfers
+  UNION ALL SELECT 6000000 + ID, DesBankID, (SELECT Name FROM Banks WHERE ID = SourBankID), [Date], 'انتقال', 2, [Desc], Amount, RegTime FROM Transfers);
+-- The account ledger's accounts (of type 'T') and their entries: money in as Creditor, out as Debt; an account's own row is
+-- not confirmed, so it is no entry, and every row carries the account's opening amount as Remain.
+CREATE VIEW class_Moeen AS SELECT ID, Name, 'T' AS Type FROM Banks;
+CREATE VIEW rec_Hesabdari AS SELECT ID, TypeID AS MoeenID, Date, Date AS Date_, Code AS DocNo, Brief || ' ' || Name AS [Desc],
+  max(Price, 0.0) AS Creditor, max(-Price, 0.0) AS Debt, ID > 0 AS IsConfirmed, (SELECT FirstAmount FROM Banks WHERE ID = TypeID) AS Remain
+  FROM v_Finance_all;
+
 -- Saved queries read by the reports whose sources the code does not name: their shape only.
-CREATE VIEW v_Finance_all AS SELECT '' AS Name, '' AS Code, '' AS OperationType, NULL AS Date, '' AS f_Date, '' AS Brief,
-  0 AS PayType, '' AS [Desc], 0.0 AS Price, NULL AS RegTime, '' AS Type, 0 AS TypeID, '' AS FullName, 0.0 AS Total,
-  '' AS BankName, NULL AS BankDate, NULL AS InsuranceDate, NULL AS SendDate WHERE 0;
 CREATE VIEW V_Bronze_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Silver_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
 CREATE VIEW V_Gold_Price AS SELECT 0 AS ID, '' AS Name, 0.0 AS Price, NULL AS ServiceDate WHERE 0;
