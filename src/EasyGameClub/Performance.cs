@@ -118,15 +118,14 @@ namespace EasyGameClub
 
             Utils.OpenConnection();
 
-            // Every row of the ServiceGames join repeats the game's price, so SumPrice is price
-            // times matching service rows. For example, a price of 5000 with 3 rows gives 15000.
+            // The club's game sessions are its bills' FactorGame rows, each with its own price.
             OleDbDataReader reader = Utils.GetDateCmd(
-                                     "SELECT GameTypes.*, Games.*, SUM(Games.Price) AS SumPrice FROM ((GameTypes INNER JOIN Games ON GameTypes.ID=Games.GameTypeID) INNER JOIN " +
-                                     "ServiceGames ON Games.ID=ServiceGames.GameID)" +
+                                     "SELECT Games.*, GameTypes.Name AS GameTypeName, SUM(FactorGame.Price) AS SumPrice FROM ((GameTypes INNER JOIN Games ON GameTypes.ID=Games.GameTypeID) INNER JOIN " +
+                                     "FactorGame ON Games.ID=FactorGame.GameID)" +
                                      (!sf.GameID.HasValue ? "" : string.Format(" WHERE Games.ID={0}", sf.GameID)) + sf.GetWhere().Substring(3) + " GROUP BY GameTypes.ID, GameTypes.Name, GameTypes.Active, " +
                                      "Games.ID, Games.Name, Games.ReserveTime, Games.Price, Games.Time, Games.BoardNumber, Games.Type, Games.Description, Games.GameTypeID, Games.TypeBazi, Games.MemberPrice, Games.MemberHours, Games.Visiable, Games.ColorStr, Games.RowHeight Order By " +
                                      SafeSort(sf.SortField) + (sf.ASC ? "" : " Desc"),
-                                     "ServiceDate", sf.DateFrom, sf.DateTo).ExecuteReader();
+                                     "StartDate", sf.DateFrom, sf.DateTo).ExecuteReader();
 
             while (reader.Read())
                 list.Add(FillGameDataRecord(reader));

@@ -305,9 +305,26 @@ namespace EasyGameClub.Tests
             {
                 form.Show();
                 string page = Report(form, null, ("cmbType", 1));
-                // In the order of the products' names (the report's first sort).
-                Assert.Equal(new[] { new[] { "نوشابه", Fa(15000) }, new[] { "کیک", Fa(90000) } }, Rows(page).Select(r => new[] { r[1], r.Last() }));
+                // In the order of the products' names (the report's first sort), each value under its caption (row, ID, name, unit, sum).
+                Assert.Equal(new[] { new[] { "نوشابه", "عدد", Fa(15000) }, new[] { "کیک", "عدد", Fa(90000) } }, Rows(page).Select(r => new[] { r[2], r[3], r[4] }));
                 Assert.Equal(Fa(15000), Rows(Report(form, null, ("cmbType", 1), ("cmbProduct", Product.GetList().FindIndex(p => p.Name == "نوشابه")))).Single().Last());
+            }
+        }
+
+        [Fact]
+        public void SalesPerformance_ByGame_TotalsTheSessionsOfEachTable()
+        {
+            int type = GameFloorTests.AddType("Time", 60000);
+            int first = GameFloorTests.AddTable(type), second = GameFloorTests.AddTable(type, "میز 2");
+            GameFloorTests.End(GameFloorTests.Start(first, 600, 1), 660);
+            GameFloorTests.End(GameFloorTests.Start(first, 700, 1), 730);
+            GameFloorTests.End(GameFloorTests.Start(second, 600, 1), 630);
+            using (var form = new PerformanceReportForm())
+            {
+                form.Show();
+                // Row, type ID, type, table ID, table, sum; by type, then table.
+                Assert.Equal(new[] { new[] { "نوع Time", "میز ۱", Fa(90000) }, new[] { "نوع Time", "میز ۲", Fa(30000) } },
+                    Rows(Report(form, null, ("cmbType", 0))).Select(r => new[] { r[2], r[4], r[5] }));
             }
         }
 

@@ -96,7 +96,10 @@ CREATE TABLE gameTypePrice (id INTEGER PRIMARY KEY, gameTypeID INTEGER, personCo
 CREATE TABLE games (ID INTEGER PRIMARY KEY, Name TEXT, GameTypeID INTEGER, GameName TEXT, MaxPlayerCount INTEGER, PlayerCount INTEGER,
   UseType TEXT, [order] INTEGER, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, FactorID INTEGER, IsPlaying BIT DEFAULT 0,
   DeActive BIT DEFAULT 0, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),
-  ZoneID INTEGER DEFAULT 0);
+  ZoneID INTEGER DEFAULT 0, Description TEXT AS ([Desc]), ReserveTime INTEGER, Price DOUBLE, Time INTEGER, BoardNumber INTEGER,
+  Type TEXT, TypeBazi TEXT, MemberPrice DOUBLE, MemberHours INTEGER, Visiable BIT, ColorStr TEXT, RowHeight INTEGER);
+-- Description (the Desc) and the columns after it, and GameTypes, are what the sales performance by game reads and groups by.
+CREATE VIEW GameTypes AS SELECT ID, Name, Status AS Active FROM GameType;
 CREATE TABLE FactorGame (ID INTEGER PRIMARY KEY, FactorID INTEGER, GameID INTEGER, C_ComputeType TEXT, C_MinPlayerCount INTEGER,
   C_MinTime INTEGER, C_IncreasePercent DOUBLE, C_BasePrice DOUBLE, IsHollyday BIT DEFAULT 0, StartDate DATETIME, StartTime INTEGER,
   EndDate DATETIME, EndTime INTEGER, EndCondition TEXT, Time DOUBLE DEFAULT 0, Count DOUBLE DEFAULT 0, GamePrice DOUBLE DEFAULT 0,

@@ -176,10 +176,10 @@ namespace EasyGameClub.Report
                 i++;
                 string[] row = { 
                     i.ToString(),
+                    p.GameInfo.GameTypeInfo.ID.ToString(),
                     p.GameInfo.GameTypeInfo.Name,
+                    p.GameInfo.ID.ToString(),
                     p.GameInfo.Name,
-                    p.GameInfo.GameName,
-                    p.GameInfo.Desc,
                     Utils.ToNumberString(p.SumPrice, true)};
 
                 data.Add(new List<ReportItem>());
@@ -239,8 +239,8 @@ namespace EasyGameClub.Report
         }
 
         /// <summary>
-        /// Same layout as the game report, with product columns: index, name, unit, description and
-        /// sum of price.
+        /// Same layout as the game report, with product columns, in the order of their captions:
+        /// index, ID, name, unit and sum of price.
         /// </summary>
         void ProductReports()
         {
@@ -276,9 +276,9 @@ namespace EasyGameClub.Report
                 string[] row =
                 {
                     i.ToString(),
+                    p.ProductInfo.ID.ToString(),
                     p.ProductInfo.Name,
                     p.ProductInfo.UnitInfo.Name,
-                    p.ProductInfo.Desc,
                     Utils.ToNumberString(p.SumPrice, true)
                 };
 
@@ -328,8 +328,7 @@ namespace EasyGameClub.Report
         }
 
         /// <summary>
-        /// Same layout as the game report, with service columns: index, name, description and sum
-        /// of price.
+        /// Same layout as the game report, with service columns: index, ID, name and sum of price.
         /// </summary>
         void ServiceReports()
         {
@@ -366,8 +365,8 @@ namespace EasyGameClub.Report
                 i++;
                 string[] row = { 
                     i.ToString(),
+                    p.ServiceInfo.ID.ToString(),
                     p.ServiceInfo.Name,
-                    p.ServiceInfo.Desc,
                     Utils.ToNumberString(p.SumPrice, true)};
 
                 data.Add(new List<ReportItem>());
