@@ -41,6 +41,11 @@ namespace EasyGameClub
             public const string EditTime = "EditTime";
             public const string UserInfo = "UserInfo";
         }
+
+        public static class FactorItemForService
+        {
+            public const string ServiceID = "ServiceID";
+        }
     }
 
     /// <summary>

@@ -122,12 +122,12 @@ namespace EasyGameClub
         {
             List<Product> list = new List<Product>();
             Utils.OpenConnection();
-            // The status filter and the ORDER BY clause are built as text. A null Status means no
-            // WHERE clause, so deleted rows are also returned. When Status has a value, true or
+            // The status filter and the ORDER BY clause are built as text. Deleted rows are left
+            // out; a null Status adds no status condition. When Status has a value, true or
             // false is written into the SQL as-is.
             OleDbDataReader dr = new OleDbCommand(
-                "Select * From Products" +
-                (!sf.Status.HasValue ? "" : String.Format(" Where Status = {0}", sf.Status)) +
+                "Select * From Products Where Deleted = False" +
+                (!sf.Status.HasValue ? "" : String.Format(" And Status = {0}", sf.Status)) +
                 " Order By " + Helper.ConvertSortItems(SortItems, sf.Sorts, true),
                 Utils.Connection).ExecuteReader();
 

@@ -182,12 +182,12 @@ namespace EasyGameClub
             List<ServiceGame> list = new List<ServiceGame>();
 
             Utils.OpenConnection();
-            // With no Status value every row is returned, enabled and disabled alike. The Deleted
-            // flag is not filtered here, so soft-deleted rows are included too.
+            // With no Status value every row that is not deleted is returned, enabled and
+            // disabled alike.
             OleDbDataReader reader = new OleDbCommand(
-                "Select * from " + SqlTablesNames.ServiceGame + 
+                "Select * from " + SqlTablesNames.ServiceGame + " Where " + SqlItemsNames.ServiceGame.Deleted + "=False" +
                 (!sf.Status.HasValue ? "" :
-                string.Format(" Where " + SqlItemsNames.ServiceGame.Status + "={0}", sf.Status)) +
+                string.Format(" And " + SqlItemsNames.ServiceGame.Status + "={0}", sf.Status)) +
                 SqlFunctions.GetQueryOrder(SqlItemsNames.ServiceGame.ID, true, sf), DC.Connection).ExecuteReader();
 
             while (reader.Read())
@@ -365,7 +365,7 @@ namespace EasyGameClub
 
         public static bool HasFactor(int id)
         {
-            return DC.IsExistRow(SqlTablesNames.FactorItemForService, SqlItemsNames.ServiceGame.ID, id);
+            return DC.IsExistRow(SqlTablesNames.FactorItemForService, SqlItemsNames.FactorItemForService.ServiceID, id);
         }
 
         #endregion

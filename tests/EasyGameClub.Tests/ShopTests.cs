@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using EasyGameClub.Management;
 using EasyGameClub.Shop;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -18,7 +19,6 @@ namespace EasyGameClub.Tests
         {
             TestDb.Fresh();
             User.CurrentUser = User.Get(1);
-            Unit.Insert(new Unit(0, "عدد"));
             Unit.Insert(new Unit(0, "بسته"));
         }
 
@@ -63,6 +63,8 @@ namespace EasyGameClub.Tests
             foreach (Control c in parent.Controls)
                 foreach (Control inner in All(c).Prepend(c)) yield return inner;
         }
+
+        private static IEnumerable<int> Rows(ListForm list) => F<ObjectListView>(list, "listView1").Objects.Cast<IEntity>().Select(o => o.ID);
 
         /// <summary>Selects the row of the given ID and clicks the button; each message box is answered Yes (or OK) and its text kept.</summary>
         private static List<string> ClickOn(ListForm list, int id, string button)
@@ -147,9 +149,12 @@ namespace EasyGameClub.Tests
                 Assert.Single(ClickOn(list, 2, "btnDelete"));
                 Assert.NotNull(Product.Get(1));
                 Assert.Null(Product.Get(2));
+                Assert.Equal(new[] { 1 }, Rows(list));
 
                 ClickOn(list, 1, "btnStatus");
                 Assert.False(Product.Get(1).Status);
+                ClickOn(list, 1, "btnStatus");
+                Assert.True(Product.Get(1).Status);
             }
         }
 
@@ -158,20 +163,27 @@ namespace EasyGameClub.Tests
         {
             SaveService(new ServiceGameAddForm(0), "شارژ دسته", "20000");
             SaveService(new ServiceGameAddForm(0), "اینترنت", "10000");
-            Utils.OpenConnection();
-            Data.DataAccess.ExecuteNonQuery("INSERT INTO FactorService (FactorID, ServiceID, Count, UnitPrice) VALUES (1, 1, 1, 20000)");
-            Data.DataAccess.Connection.Close();
+            // The bill's one line (ID 1) is of the second service.
+            int bill = Factor.InsertTemp(new Factor(0, "7") { Type = ExtLanguage.Factor, Date = DateTime.Today });
+            using (var lines = new FactorServiceAddForm(0, bill))
+            {
+                lines.Show();
+                F<ComboBox>(lines, "ComboService").SelectedIndex = 1;
+                F<TextBox>(lines, "TextCount").Text = "1";
+                Click(lines, "ButtonAdd");
+                Click(lines, "ButtonSave");
+            }
             using (var list = new ServiceGameListForm())
             {
                 list.Show();
-                Assert.Equal(2, ClickOn(list, 1, "btnDelete").Count);
-                Assert.Single(ClickOn(list, 2, "btnDelete"));
-                Assert.Equal(new[] { false, true }, ServiceGame.GetList((bool?)null).OrderBy(s => s.ID).Select(s => s.Deleted));
+                Assert.Equal(2, ClickOn(list, 2, "btnDelete").Count);
+                Assert.Single(ClickOn(list, 1, "btnDelete"));
+                Assert.Equal(new[] { 2 }, Rows(list));
 
-                ClickOn(list, 1, "btnChangeState");
                 ClickOn(list, 2, "btnChangeState");
+                Assert.False(ServiceGame.Get(2).Status);
                 ClickOn(list, 2, "btnChangeState");
-                Assert.Equal(new[] { false, true }, ServiceGame.GetList((bool?)null).OrderBy(s => s.ID).Select(s => s.Status));
+                Assert.True(ServiceGame.Get(2).Status);
             }
         }
     }

@@ -44,7 +44,7 @@ namespace EasyGameClub.Shop
         {
             // Reloads the whole list after every change, so the view always reflects stored data
             // rather than edits made in place.
-            _dataSource = Product.GetList();
+            _dataSource = Product.GetList((bool?)null);
             listView1.SetObjects(_dataSource);
             statusCount.Text = _dataSource.Count.ToString();
             DeselectAll();
