@@ -99,7 +99,6 @@ namespace EasyGameClub.Tests
             using (var list = new UnitListForm())
             {
                 list.Show();
-                Run(() => Click(list, "btnAdd"), Name("عدد"));
                 Run(() => Click(list, "btnAdd"), Name("بسته"));
                 Run(() => Click(list, "btnAdd"), Name("کارتن"));
                 Run(() => Click(list, "btnAdd"), Name("بسته"));

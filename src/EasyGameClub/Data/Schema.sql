@@ -134,6 +134,7 @@ CREATE TRIGGER Factor_ServiceLines AFTER UPDATE ON Factor BEGIN UPDATE FactorSer
 CREATE TRIGGER ServiceGames_Name AFTER UPDATE OF Name ON ServiceGames BEGIN UPDATE FactorService SET ServiceName = NEW.Name WHERE ServiceID = NEW.ID; END;
 CREATE TABLE Units (ID INTEGER PRIMARY KEY, Name TEXT, EditTime DATETIME, EditUserID INTEGER, Status BIT DEFAULT 1,
   RegTime DATETIME DEFAULT (datetime('now','localtime')), UNT_ID INTEGER AS (ID), UNT_NAM TEXT AS (Name));
+INSERT INTO Units (ID, Name, EditTime, EditUserID) VALUES (1, 'عدد', datetime('now','localtime'), 1);
 CREATE TABLE Products (Id INTEGER PRIMARY KEY, Name TEXT, UnitId INTEGER, Serial TEXT, Price DOUBLE DEFAULT 0, [Desc] TEXT,
   EditTime DATETIME, UserId INTEGER, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, regtime DATETIME DEFAULT (datetime('now','localtime')),
   UnitName TEXT, PDT_ID INTEGER AS (Id), PDT_NAM TEXT AS (Name));

@@ -36,7 +36,7 @@ namespace EasyGameClub.Management
             if (_Id == 0)
             {
                 cmbGameType.SelectedIndex = 0;
-                txtOrder.Text = (Game.GetMaxOrder() + 1).ToString();
+                txtOrder.Text = (Game.GetList((bool?)null).Count == 0 ? 1 : Game.GetMaxOrder() + 1).ToString();
                 return;
             }
             Game g = Game.Get(_Id);

@@ -63,7 +63,7 @@ namespace EasyGameClub.Shop
             if (this._listUnit == null || this._listUnit.Count == 0)
             {
                 MessageBoxFa.Show("没有单位数据,无法编辑!", "提示", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                base.Close();
+                base.Load += (s, e) => base.Close();
                 return;
             }
             ComboBoxProEditor.SetValue<Unit>(this._listUnit, ref this.cbUnit);
