@@ -212,7 +212,7 @@ namespace EasyGameClub.Framework
             // 
             // colCode
             // 
-            this.colCode.AspectName = "Code";
+            this.colCode.AspectName = "ID";
             this.colCode.Text = "کد صورتحساب";
             this.colCode.Width = 150;
             // 
@@ -225,21 +225,21 @@ namespace EasyGameClub.Framework
             // 
             // colAccNo
             // 
-            this.colAccNo.AspectName = "AccNo";
+            this.colAccNo.AspectName = "No";
             this.colAccNo.Tag = "1";
             this.colAccNo.Text = "شماره حساب";
             this.colAccNo.Width = 150;
             // 
             // colBranch
             // 
-            this.colBranch.AspectName = "Branch";
-            this.colBranch.Text = "شعبه";
+            this.colBranch.AspectName = "Cart";
+            this.colBranch.Text = "شماره کارت";
             this.colBranch.Width = 150;
             // 
             // colBranchAddress
             // 
-            this.colBranchAddress.AspectName = "BranchAddress";
-            this.colBranchAddress.Text = "آدرس شعبه";
+            this.colBranchAddress.AspectName = "Shaba";
+            this.colBranchAddress.Text = "شماره شبا";
             this.colBranchAddress.Width = 150;
             // 
             // colPhone
@@ -250,7 +250,7 @@ namespace EasyGameClub.Framework
             // 
             // colDescription
             // 
-            this.colDescription.AspectName = "Description";
+            this.colDescription.AspectName = "Desc";
             this.colDescription.Text = "توضیحات";
             this.colDescription.Width = 250;
             // 
