@@ -256,8 +256,10 @@ CREATE VIEW PaymentDetails AS SELECT ID AS PaymentID, BankID, FirstAmount, Recei
 
 -- The persons' accounts as the debtors and creditors list reads them: money received from a person (kind 1), paid
 -- to him (kind 2), and his bills (kind 3). Each person has a zero row of every kind, so that his sums are
--- money (a Double) even when he has no movement.
-CREATE VIEW TbPersons AS SELECT ID, Code AS PersonCode, PersonType, Name, FirstName, LastName, Sex, Tel, Mobile, '' AS Fax,
+-- money (a Double) even when he has no movement. The list puts a person's Name before his first and last name, so
+-- its Name is what of the stored whole name is not those two.
+CREATE VIEW TbPersons AS SELECT ID, Code AS PersonCode, PersonType,
+  CASE Name WHEN trim(FirstName || ' ' || LastName) THEN '' ELSE Name END AS Name, FirstName, LastName, Sex, Tel, Mobile, '' AS Fax,
   '' AS Email, Address, [Desc], PreDebt, PersonGroupID, Status AS State, RegTime AS RecordTime FROM Persons WHERE Deleted = 0;
 CREATE VIEW TbPersonGroups AS SELECT ID, Name FROM tbl_PersonGroup;
 CREATE VIEW TbPersonPayments AS
