@@ -119,7 +119,7 @@ namespace EasyGameClub.Tests
             // The third message is the one of the failed restart.
             Assert.Equal("نام کاربری یا کلمه عبور نسخه پشتیبان اشتباه است", messages[0]);
             Assert.StartsWith("بازیابی اطلاعات با موفقيت انجام شد", messages[1]);
-            Assert.Equal(new[] { "الف" }, Units());
+            Assert.Equal(new[] { "الف", "عدد" }, Units());
             Assert.Equal("Restore", Log()[1].Split('\t')[1]);
         }
 
@@ -142,7 +142,7 @@ namespace EasyGameClub.Tests
                 Ok, Ok);
 
             Assert.Equal(new[] { "فایل بانک اطلاعات وجود ندارد", "فایل پایگاه داده، برای بازیابی مناسب نیست" }, messages);
-            Assert.Equal(new[] { "الف" }, Units());
+            Assert.Equal(new[] { "الف", "عدد" }, Units());
             Assert.False(File.Exists(Utils.BackupLogFile));
         }
 
@@ -235,7 +235,7 @@ namespace EasyGameClub.Tests
             var messages = Drive(() => form.ShowDialog(), (typeof(DatabaseResetForm), f => form._resetButton.PerformClick()), Ok, Ok);
 
             Assert.StartsWith("بازسازی پایگاه داده انجام شد", messages[1]);
-            Assert.Empty(Units());
+            Assert.Equal(new[] { "عدد" }, Units());
             Assert.Equal(1, Convert.ToInt32(Utils.ExecuteScalar("Select Count(*) From Users")));
             Assert.Equal(1, Convert.ToInt32(Utils.ExecuteScalar("Select Count(*) From tbl_PersonGroup")));
             Assert.Equal("باشگاه", Utils.ExecuteScalar("Select Field2 From Display Where Field1 = 'Name'"));

@@ -8,7 +8,12 @@ namespace EasyGameClub.Tests
 {
     public class DataAccessTests
     {
-        public DataAccessTests() => TestDb.Fresh();
+        public DataAccessTests()
+        {
+            TestDb.Fresh();
+            // The tests take the units table, without its seeded default unit, as an empty table.
+            Utils.ExecuteNonQuery("DELETE FROM Units");
+        }
 
         private static int AddUnit(string name, int editUser = 1) => DataAccess.InsertWithNewID(new List<DBQueryField>
         {

@@ -20,11 +20,10 @@ namespace EasyGameClub.Tests
         [Fact]
         public void Unit_InsertEditListDelete()
         {
-            Unit.Insert(new Unit(0, "پیش فرض"));
-            var id = Unit.Insert(new Unit(0, " عدد "));
-            Assert.Equal("عدد", Unit.Get(id).Name);
-            Assert.True(Unit.CheckDuplicate(0, "عدد"));
-            Assert.False(Unit.CheckDuplicate(id, "عدد"));
+            var id = Unit.Insert(new Unit(0, " جعبه "));
+            Assert.Equal("جعبه", Unit.Get(id).Name);
+            Assert.True(Unit.CheckDuplicate(0, "جعبه"));
+            Assert.False(Unit.CheckDuplicate(id, "جعبه"));
             Unit.Update(new Unit(id, "بسته"));
             Assert.Contains(Unit.GetList(), u => u.ID == id && u.Name == "بسته" && u.Status);
             var used = Unit.Insert(new Unit(0, "کیلو"));
@@ -199,7 +198,7 @@ namespace EasyGameClub.Tests
             ServiceGame.ChangeStatus(s);
             Assert.Empty(ServiceGame.GetList());
             Assert.Equal(ServiceDeleteState.OK, ServiceGame.Delete(s, true));
-            Assert.True(ServiceGame.GetList((bool?)null).Single().Deleted);
+            Assert.True(ServiceGame.Get(s).Deleted);
         }
 
         [Fact]
