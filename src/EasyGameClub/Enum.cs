@@ -311,6 +311,7 @@ namespace EasyGameClub.Management
         FactorEdit,
         FactorDelete,
         ReserveChange,
-        GameStart
+        // A session started from a bill is the tile's GameAdd under another name.
+        GameStart = GameAdd
     }
 }
