@@ -1,8 +1,11 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using EasyGameClub.Framework;
 using EasyGameClub.Management;
+using EasyGameClub.Report;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
@@ -118,6 +121,76 @@ namespace EasyGameClub.Tests
                 var grid = Field<TableLayoutPanel>(panel, "tablePanel");
                 for (int i = 0; i < 50 && grid.Controls.Count < 2; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 Assert.Equal(2, grid.Controls.OfType<GameTable>().Count());
+            }
+        }
+
+        /// <summary>Runs the action while a timer hands each modal window it opens, once, to the handler.</summary>
+        internal static void Drive(Action action, Action<Form> handler)
+        {
+            var seen = new System.Collections.Generic.HashSet<Form>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.Modal && seen.Add(f)) handler(f); };
+                timer.Start();
+                action();
+            }
+        }
+
+        [Fact]
+        public void Session_StartedFromABill_TurnsItsTileToPlaying()
+        {
+            AddTable(AddType("Time", 60000));
+            Person.Insert(new Person(0, "علی رضایی"));
+            using (var panel = new GamePanelForm())
+            {
+                panel.Show();
+                var grid = Field<TableLayoutPanel>(panel, "tablePanel");
+                for (int i = 0; i < 50 && grid.Controls.Count < 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                using (var bill = new FactorAddForm(0))
+                {
+                    bill.Show();
+                    Drive(() => Field<ToolStripButton>(bill, "tsbAddGame").PerformClick(), form =>
+                    {
+                        Field<ComboBox>(form, "cmbGames").SelectedIndex = 0;
+                        Click(form, "btnAdd");
+                    });
+                }
+                Assert.Equal(Color.FromArgb(255, 0, 0), grid.Controls[0].BackColor);
+            }
+        }
+
+        [Fact]
+        public void GameType_OfEitherKindFromItsForm_PricesByTime_AndTheBillAndReportShowTheTimes()
+        {
+            Person.Insert(new Person(0, "علی رضایی"));
+            FactorGame fg = null;
+            for (int kind = 0; kind < 2; kind++)
+            {
+                using (var form = new GameTypeAddForm(0))
+                {
+                    form.Show();
+                    Field<TextBox>(form, "txtName").Text = "بیلیارد " + kind;
+                    Field<ComboBox>(form, "cbPriceType").SelectedIndex = kind;
+                    Field<NumericTextBox>(form, "txtBasePrice").Text = "60000";
+                    Field<NumericTextBox>(form, "txtMinTime").Text = "30";
+                    Field<NumericTextBox>(form, "txtMinPlayerCount").Text = "2";
+                    Field<NumericTextBox>(form, "txtIncreasePercent").Text = "10";
+                    Click(form, "btnOK");
+                }
+                fg = End(Start(AddTable(GameType.GetList().Last().ID, "میز " + kind), 600, 3), 690);
+                Assert.Equal(99000, fg.Price);   // 90 minutes at 60000 an hour, one player above 2 at 10 percent
+            }
+            using (var bill = new FactorAddForm(fg.FactorInfo.ID))
+            {
+                bill.Show();
+                Assert.Equal("01:30", Field<ListView>(bill, "lvGames").Items[0].SubItems[6].Text);
+            }
+            Utils.DisplayData.Read();
+            using (var report = new GameTypeReportForm())
+            {
+                report.Show();
+                var browser = typeof(ValdaLor.Forms.ReportForm).GetField("webBrowser1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(report);
+                Assert.Contains(">۳۰<", (string)browser.GetType().GetProperty("DocumentText").GetValue(browser));
             }
         }
 

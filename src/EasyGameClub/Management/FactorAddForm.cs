@@ -158,11 +158,12 @@ namespace EasyGameClub.Management
             _sumGame = 0;
             foreach (FactorGame item in _FactorGame)
             {
-                // For TIME games the length column shows item.Time as a time value. Other compute
-                // types show the count. An open game with no EndTime shows an empty end cell.
+                // For games priced by time (every kind but "Number") the length column shows
+                // item.Time as a time value; the count kind shows the count. An open game with no
+                // EndTime shows an empty end cell.
                 ListViewItem lvi = new ListViewItem(new string[] {item.GameInfo.Name, item.GameInfo.GameName, item.GameInfo.GameTypeInfo.ComputeType, 
                     item.PlayerCount.ToString(), Zaman.GetTime(item.StartTime), item.EndTime == null ? "" : Zaman.GetTime(item.EndTime.Value),
-                    item.GameInfo.GameTypeInfo.ComputeType=="TIME"?Zaman.GetTime((int)item.Time):item.Count.ToString(),Utils.ToNumberStringList(item.Price,true)
+                    item.GameInfo.GameTypeInfo.ComputeType!="Number"?Zaman.GetTime((int)item.Time):item.Count.ToString(),Utils.ToNumberStringList(item.Price,true)
                 }) { Tag = item.ID };
                 this.lvGames.Items.Add(lvi);
 

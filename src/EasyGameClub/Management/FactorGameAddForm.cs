@@ -327,7 +327,7 @@ namespace EasyGameClub.Management
             txtBasePrice.Text = "";
             txtIncPrice.Text = "";
 
-            if (selectedGame.GameTypeInfo.ComputeType == "Time")
+            if (selectedGame.GameTypeInfo.ComputeType != "Number")
             {
                 txtCount.Visible = false;
                 lblCount.Visible = false;
@@ -418,7 +418,9 @@ namespace EasyGameClub.Management
             }
             txtBasePrice.Text = defPrice.ToString();
 
-            if (gs.GameTypeInfo.ComputeType == "Time")
+            // Every kind but the count ("Number") is priced by time: GameTypeAddForm saves either of
+            // its two kinds (by the half hour, by the hour) as the combo's text.
+            if (gs.GameTypeInfo.ComputeType != "Number")
             {
                 // Sessions shorter than the type's minimum time are billed as the minimum.
                 if (time < gs.GameTypeInfo.MinTime)

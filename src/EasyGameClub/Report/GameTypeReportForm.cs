@@ -88,7 +88,7 @@ namespace EasyGameClub.Report
                 }
 
                 // Twelve entries in GameType.SortItems order. The two entries after BasePrice are
-                // filled only when ComputeType is exactly "Zamanlı", and are empty otherwise.
+                // filled for the kinds priced by time (every kind but "Number"), and are empty otherwise.
                 string[] allData = new string[] {
                     No.ToString(),
                     item.RegTime.ToCommonTime(),
@@ -96,8 +96,8 @@ namespace EasyGameClub.Report
                     item.Name,
                     item.ComputeType,
                     item.BasePrice.ToNumberString(true),
-                    item.ComputeType == "Zamanlı" ? item.MinTime.ToString() : "",
-                    item.ComputeType == "Zamanlı" ? item.MinTime.ToString() : "",
+                    item.ComputeType != "Number" ? item.MinTime.ToString() : "",
+                    item.ComputeType != "Number" ? item.MinTime.ToString() : "",
                     item.MinPlayerCount.ToString(),
                     item.IncreasePercent.ToString(),
                     Saat,
