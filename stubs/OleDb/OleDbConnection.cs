@@ -29,24 +29,35 @@ namespace System.Data.OleDb
         public void Open()
         {
             if (Inner != null) throw new InvalidOperationException("The connection is already open.");
-            var create = !File.Exists(file);
+            // The new file is built whole under another name and moved into place, one connection
+            // at a time, so that no command runs on a file whose schema is not all there.
+            lock (Creating)
+                if (!File.Exists(file))
+                {
+                    var part = file + ".part";
+                    File.Delete(part);
+                    string script;
+                    using (var s = typeof(OleDbConnection).Assembly.GetManifestResourceStream("EasyGameClub.Data.Schema.sql"))
+                    using (var r = new StreamReader(s))
+                        script = r.ReadToEnd();
+                    using (var n = new SqliteConnection("Data Source=" + part + ";Version=3;"))
+                    {
+                        n.Open();
+                        using (var t = n.BeginTransaction())
+                        using (var cmd = new SqliteCommand(script, n, t))
+                        {
+                            cmd.ExecuteNonQuery();
+                            t.Commit();
+                        }
+                    }
+                    File.Move(part, file);
+                }
             var c = new SqliteConnection("Data Source=" + file + ";Version=3;");
             c.Open();
-            if (create)
-            {
-                string script;
-                using (var s = typeof(OleDbConnection).Assembly.GetManifestResourceStream("EasyGameClub.Data.Schema.sql"))
-                using (var r = new StreamReader(s))
-                    script = r.ReadToEnd();
-                using (var t = c.BeginTransaction())
-                using (var cmd = new SqliteCommand(script, c, t))
-                {
-                    cmd.ExecuteNonQuery();
-                    t.Commit();
-                }
-            }
             Inner = c;
         }
+
+        private static readonly object Creating = new object();
 
         /// <summary>Closing a closed connection does nothing, as with OLE DB.</summary>
         public void Close()
