@@ -63,6 +63,7 @@ namespace EasyGameClub.Management
             // Settings must be read first, because both the colour and the grid layout come from
             // them.
             PanelSettings.Read();
+            CreateGridWindow();
             SettingPanel();
             PaintPanel();
         }
@@ -126,12 +127,13 @@ namespace EasyGameClub.Management
 
         private void SetPanel(TableLayoutPanel ctrl)
         {
-            // The paint thread calls this, and Invoke runs the rebuild on the form's thread and
-            // waits for it to finish.
-            if (this.InvokeRequired)
+            // The paint thread calls this, and Invoke runs the rebuild on the grid's thread and
+            // waits for it to finish (under Mono a panel opened in the main window reports no
+            // InvokeRequired of its own; the grid, made by CreateGridWindow, does).
+            if (ctrl.InvokeRequired)
             {
                 InvokeControl ic = new InvokeControl(SetPanel);
-                this.Invoke(ic, new object[] { ctrl });
+                ctrl.Invoke(ic, new object[] { ctrl });
             }
             else
             {
