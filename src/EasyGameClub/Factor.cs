@@ -215,7 +215,7 @@ namespace EasyGameClub
                                       ((sf.FactorType == Constants.FactorPatterns.Sell.Text() ||
                                         sf.FactorType == Constants.FactorPatterns.Buy.Text())
                                            ? " Where Type='" + sf.FactorType + "'"
-                                           : " Where 1=1") +
+                                           : sf.FactorType == ExtLanguage.Factor ? " Where ID In (Select ID From Tb_FactorTemp)" : " Where 1=1") +
                                       (!sf.PersonID.HasValue
                                            ? ""
                                            : string.Format(" And Person={0}", sf.PersonID)) +
@@ -544,7 +544,8 @@ namespace EasyGameClub
         }
 
         /// <summary>
-        /// The temp tables are not cleared here. Clearing them is left to DeleteAllTemp.
+        /// The open bills (Tb_FactorTemp) become finished sales. The other temp tables are not
+        /// cleared here; clearing them is left to DeleteAllTemp.
         /// </summary>
         public static void ConvertAllTempToPermanent()
         {
@@ -559,6 +560,9 @@ namespace EasyGameClub
             // Receipt columns are listed by name so both tables are matched column by column.
             // Uniqueness is checked by FactorID, not by ID.
             DataAccess.ExecuteNonQuery("INSERT INTO " + Constants.TableNames.Receive + " SELECT f.ID,f.AccountID,f.KasriID,f.[Type],f.PersonID,f.PersonAccount,f.TotalPrice,f.PlusOrMinus,f.Num1,f.Num2,f.Num3,f.Num4,f.Text1,f.Text2,f.Text3,f.Text4,f.Date,f.RegTime,f.EditTime,f.[User],f.FactorID,f.Deleted,f.BankName,f.BranchName,f.ReceiveDate FROM " + Constants.TableNames.ReceiveTemp + " as f left join " + Constants.TableNames.Receive + " as f2 on f.FactorID=f2.FactorID where f2.FactorID is null" );
+            var cmd = new OleDbCommand("Update Tb_FactorTemp Set Type=?", DataAccess.Connection);
+            cmd.Parameters.AddWithValue("@Type", Constants.FactorPatterns.Sell.Text());
+            cmd.ExecuteNonQuery();
             DataAccess.Connection.Close();
         }
 

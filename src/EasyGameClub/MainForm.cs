@@ -478,15 +478,15 @@ namespace EasyGameClub
             {
                 MessageBoxFa.Show("فاکتور های  موقت وجود دارند", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 FactorListForm _FactorListForm = new FactorListForm(ExtLanguage.Factor) { MdiParent = this };
-                _FactorListForm.Show();
 
-                // The handler is attached after Show, and it still runs because Shown is raised
-                // later from the message queue. It selects the temporary bill and opens it.
+                // The handler is attached before Show, as Mono raises Shown inside Show. It selects
+                // the temporary bill and opens it.
                 _FactorListForm.Shown += new EventHandler(delegate
                     {
                         _FactorListForm.ChooseTempBill();
                         _FactorListForm.FactorButton_Click(null, null);
                     });
+                _FactorListForm.Show();
             }
             
             if (HasReminder)

@@ -17,7 +17,7 @@ namespace EasyGameClub.Tests
 {
     /// <summary>
     /// The bill jobs through their forms: product and service lines, settling with a discount and
-    /// a card terminal, browsing, editing and deleting bills, temporary bills and printing.
+    /// a card terminal, browsing, editing and deleting bills, and printing (the temporary bills: MainWindowTests).
     /// </summary>
     public class BillTests
     {
@@ -312,35 +312,6 @@ namespace EasyGameClub.Tests
             }
             Assert.Null(Factor.Get(id));
             Assert.Empty(FactorProduct.GetList(id));
-        }
-
-        [Fact]
-        public void TemporaryBills_TheStartUpWarningOpensOne_AndDeleteAllClearsThem()
-        {
-            var open = Bill(ExtLanguage.Factor);
-            Bill();
-            Utils.ExecuteNonQuery("INSERT INTO Tb_FactorTemp (ID) VALUES (" + open + ")");
-            Assert.True(Factor.HasTempFactor());
-            // Deleting them first copies the database (as the program's start sets its place).
-            Spec.DBName = db;
-            Spec.CurrentDirectory = Spec.CurrentDirectoryLocal = Path.GetDirectoryName(db);
-            Spec.PicDir = "";
-            using (var list = new FactorListForm(ExtLanguage.Factor))
-            {
-                list.Show();
-                Assert.True(Get<ToolStripButton>(list, "btnRemoveAllTemp").Visible);
-                list.ChooseTempBill();
-                Assert.Equal(open, ((Factor)Get<ObjectListView>(list, "listView1").SelectedObject).ID);
-                var opened = 0;
-                Drive(() => list.FactorButton_Click(null, null), form =>
-                {
-                    opened = Get<int>(form, "_ID");
-                    form.Close();
-                });
-                Assert.Equal(open, opened);
-                Drive(() => Get<ToolStripButton>(list, "btnRemoveAllTemp").PerformClick(), Yes);
-            }
-            Assert.False(Factor.HasTempFactor());
         }
     }
 }

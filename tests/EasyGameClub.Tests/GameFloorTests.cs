@@ -28,19 +28,19 @@ namespace EasyGameClub.Tests
             User.CurrentUser = new User(1, "admin");
         }
 
-        private static T Field<T>(object form, string name) =>
+        internal static T Field<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
 
         private static void Click(object form, string button) => Field<Button>(form, button).PerformClick();
 
         private static int Now => DateTime.Now.Hour * 60 + DateTime.Now.Minute;
 
-        private static int AddType(string computeType, double basePrice, int minTime = 0, int minPlayers = 1, double percent = 0) =>
+        internal static int AddType(string computeType, double basePrice, int minTime = 0, int minPlayers = 1, double percent = 0) =>
             GameType.Insert(new GameType(0, "نوع " + computeType) { ComputeType = computeType, BasePrice = basePrice, MinTime = minTime,
                 MinPlayerCount = minPlayers, IncreasePercent = percent, SpecPrice = -1, SpecFrom = -1, SpecTo = -1,
                 HolidayPrice = -1, HolidaySpecPrice = -1, HolidaySpecFrom = -1, HolidaySpecTo = -1 });
 
-        private static int AddTable(int typeId, string name = "میز 1") =>
+        internal static int AddTable(int typeId, string name = "میز 1") =>
             Game.Insert(new Game(0, name) { GameTypeInfo = new GameType(typeId, ""), MaxPlayerCount = 4, Order = 1 });
 
         /// <summary>Starts a session on the table as its tile does: a temporary bill, then the session form.</summary>
@@ -60,7 +60,7 @@ namespace EasyGameClub.Tests
         }
 
         /// <summary>Ends the session through the session form: end time, compute, save; the saved row.</summary>
-        private static FactorGame End(FactorGame fg, int endTime, double count = 0, bool holiday = false)
+        internal static FactorGame End(FactorGame fg, int endTime, double count = 0, bool holiday = false)
         {
             using (var form = new FactorGameAddForm(fg.ID, fg.FactorInfo.ID, fg.GameInfo.ID))
             {

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using EasyGameClub.Data;
+using EasyGameClub.Management;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
@@ -14,9 +16,11 @@ namespace EasyGameClub.Tests
 {
     public class MainWindowTests
     {
+        private readonly string db;
+
         public MainWindowTests()
         {
-            TestDb.Fresh();
+            db = TestDb.Fresh();
             User.CurrentUser = null;
             SystemHash.RunningTask = false;
         }
@@ -241,27 +245,97 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void Startup_OpensTheTemporaryBillsAndTheRemindersThatWait()
+        public void Startup_GamePanel_MakesItsTilesOnTheWindowsThread()
         {
-            Utils.OpenConnection();
-            DataAccess.ExecuteNonQuery("INSERT INTO Tb_FactorTemp (ID) VALUES (1)");
-            DataAccess.Connection.Close();
-            Reminder.Insert(new Reminder { Name = "تمدید", Date = DateTime.Today, Status = true });
-            // A user without the game panel (3 1): the start opens the waiting windows alone.
-            User.Save(new User { UserName = "ali", FirstName = "علی" }, "123");
-            User.SaveBlocked(2, new[] { "3 1" });
+            User.CurrentUser = new User(1, "admin");
+            GameFloorTests.AddTable(GameFloorTests.AddType("Time", 60000));
             List<string> startup;
+            using (var main = Start("admin", "", out startup))
+            {
+                var grid = GameFloorTests.Field<TableLayoutPanel>(main.MdiChildren.OfType<GamePanelForm>().Single(), "tablePanel");
+                // A tile made on the panel's worker thread is never drawn and its clock never ticks.
+                Assert.False(grid.Controls.Cast<Control>().Single().InvokeRequired);
+            }
+        }
+
+        /// <summary>
+        /// A bill with a service line (and a session on the first table) made in the bill form, then
+        /// cancelled (left open) or saved; its ID.
+        /// </summary>
+        private static int Bill(bool save, bool game = false)
+        {
+            using (var form = new FactorAddForm(0))
+            {
+                form.Show();
+                if (game)
+                    GameFloorTests.Drive(() => GameFloorTests.Field<ToolStripButton>(form, "tsbAddGame").PerformClick(), dialog =>
+                    {
+                        GameFloorTests.Field<ComboBox>(dialog, "cmbGames").SelectedIndex = 0;
+                        GameFloorTests.Field<Button>(dialog, "btnAdd").PerformClick();
+                    });
+                GameFloorTests.Drive(() => GameFloorTests.Field<ToolStripButton>(form, "tsbAddService").PerformClick(), dialog =>
+                {
+                    GameFloorTests.Field<ComboBox>(dialog, "ComboService").SelectedIndex = 0;
+                    GameFloorTests.Field<Button>(dialog, "ButtonAdd").PerformClick();
+                    GameFloorTests.Field<Button>(dialog, "ButtonSave").PerformClick();
+                });
+                GameFloorTests.Field<TextBox>(form, "txtNumber").Text = "1001";
+                GameFloorTests.Field<ComboBox>(form, "cmbPerson").SelectedIndex = 0;
+                GameFloorTests.Field<CheckBox>(form, "chkPrint").Checked = false;
+                GameFloorTests.Field<Button>(form, save ? "btnOK" : "btnCancel").PerformClick();
+                return GameFloorTests.Field<int>(form, "_ID");
+            }
+        }
+
+        private static void Yes(Form form) => ((Button)form.AcceptButton).PerformClick();
+
+        [Fact]
+        public void Startup_AfterABillWasLeftOpen_WarnsAndOpensIt_AndItsListFinishesOrDeletesTheOpenBills()
+        {
+            User.CurrentUser = new User(1, "admin");
+            Person.Insert(new Person(0, "رضا کریمی"));
+            ServiceGame.Insert(new ServiceGame(0, "شارژ دسته") { Price = 20000 });
+            GameFloorTests.AddTable(GameFloorTests.AddType("Time", 60000));
+            // The bill left open holds a session, and so its type is the game type's kind.
+            var open = Bill(false, true);
+            var sold = Bill(true);
+            Reminder.Insert(new Reminder { Name = "تمدید", Date = DateTime.Today, Status = true });
+            // A user without the game panel (3 1), first without the bills (3 2) too: no warning and no bill list.
+            User.Save(new User { UserName = "ali", FirstName = "علی" }, "123");
+            User.SaveBlocked(2, new[] { "3 1", "3 2" });
+            List<string> startup;
+            using (var main = Start("ali", "123", out startup))
+                Assert.Equal(new[] { "ReminderListForm" }, startup.Where(s => s != "CheckBackupForm"));
+            User.SaveBlocked(2, new[] { "3 1" });
             using (var main = Start("ali", "123", out startup))
             {
                 Assert.Contains(startup, s => s.StartsWith("MessageBoxFa") && s.Contains("فاکتور های  موقت وجود دارند"));
+                Assert.Contains("FactorAddForm", startup);
                 Assert.Contains("FactorListForm", startup);
                 Assert.Contains("ReminderListForm", startup);
                 Assert.DoesNotContain("GamePanelForm", startup);
+                // The list holds the open bill alone, and it was the one opened. Its session ends (an hour).
+                var list = main.MdiChildren.OfType<FactorListForm>().Single();
+                var rows = GameFloorTests.Field<ObjectListView>(list, "listView1");
+                Assert.Equal(new[] { open }, rows.Items.Cast<OLVListItem>().Select(i => ((Factor)i.RowObject).ID));
+                Assert.Equal(open, ((Factor)rows.SelectedObject).ID);
+                var session = FactorGame.GetList(open).Single();
+                GameFloorTests.End(session, (session.StartTime + 60) % 1440);
+
+                // Converting and deleting first copy the database (as the program's start sets its place).
+                Spec.DBName = db;
+                Spec.CurrentDirectory = Spec.CurrentDirectoryLocal = Path.GetDirectoryName(db);
+                Spec.PicDir = "";
+                GameFloorTests.Drive(() => GameFloorTests.Field<ToolStripButton>(list, "btnAddTemp").PerformClick(), Yes);
+                Assert.Equal(new object[] { "فاکتور فروش", 80000.0 }, new object[] { Factor.Get(open).Type, Factor.Get(open).Price });
+                Assert.Equal(0, rows.Items.Count);
+
+                var again = Bill(false);
+                GameFloorTests.Drive(() => GameFloorTests.Field<ToolStripButton>(list, "btnRemoveAllTemp").PerformClick(), Yes);
+                Assert.Null(Factor.Get(again));
+                Assert.Empty(FactorService.GetList(again));
+                Assert.Equal(new[] { open, sold }, Factor.GetList(new SearchFilter()).Select(f => f.ID));
             }
-            // Bills blocked (3 2): no warning and no bill list.
-            User.SaveBlocked(2, new[] { "3 1", "3 2" });
-            using (var main = Start("ali", "123", out startup))
-                Assert.Equal(new[] { "ReminderListForm" }, startup.Where(s => s != "CheckBackupForm"));
         }
     }
 }

@@ -76,7 +76,13 @@ CREATE VIEW Tb_Factor AS SELECT f.ID, f.Name, f.Person, f.Date, f.Discount, f.Ta
   p.Name AS PersonName, p.Tel, p.Mobile, p.Address, b.Name AS [Bank.Name]
   FROM Factor f LEFT JOIN Persons p ON p.ID = f.Person LEFT JOIN Banks b ON b.ID = f.Bank;
 CREATE TRIGGER Tb_Factor_Type INSTEAD OF UPDATE OF Type ON Tb_Factor BEGIN UPDATE Factor SET Type = NEW.Type WHERE ID = OLD.ID; END;
-CREATE TABLE Tb_FactorTemp (ID INTEGER PRIMARY KEY);
+-- The bills still open (Factor.IsTemp: not yet a finished sale): a new bill left with its lines, a session's bill.
+-- Deleting one deletes the bill (its lines go with it); setting its Type finishes it, its total (the lines less the
+-- discount, plus the tax) as its Price.
+CREATE VIEW Tb_FactorTemp AS SELECT * FROM Tb_Factor WHERE ifnull(Type, '') <> 'فاکتور فروش';
+CREATE TRIGGER Tb_FactorTemp_Delete INSTEAD OF DELETE ON Tb_FactorTemp BEGIN DELETE FROM Factor WHERE ID = OLD.ID; END;
+CREATE TRIGGER Tb_FactorTemp_Type INSTEAD OF UPDATE OF Type ON Tb_FactorTemp BEGIN UPDATE Factor SET Type = NEW.Type,
+  Price = OLD.SumPrice - ifnull(OLD.Discount, 0) + ifnull(OLD.Tax, 0) WHERE ID = OLD.ID; END;
 CREATE TABLE tb_FactorPlayedTableNo (FactorTemp INTEGER, PlayedTableNo INTEGER);
 CREATE TABLE FactorInfo (Factor INTEGER);
 CREATE TABLE FactorInfoTemp (Factor INTEGER);

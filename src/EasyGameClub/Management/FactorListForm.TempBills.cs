@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 
@@ -8,14 +9,15 @@ namespace EasyGameClub.Management
     public partial class FactorListForm
     {
         /// <summary>
-        /// Selects the first temporary bill of the list (the start-up warning's bill).
+        /// Selects the first temporary bill of the list (the start-up warning's bill): any bill that
+        /// is not yet a finished sale, as Factor.IsTemp counts it (a session's bill has its own type).
         /// </summary>
         public void ChooseTempBill()
         {
             DeselectAll();
             foreach (ListViewItem item in listView1.Items)
             {
-                if (((Factor)((OLVListItem)item).RowObject).Type == ExtLanguage.Factor)
+                if (((Factor)((OLVListItem)item).RowObject).Type != Constants.FactorPatterns.Sell.Text())
                 {
                     item.Selected = true;
                     item.EnsureVisible();
