@@ -480,13 +480,13 @@ namespace EasyGameClub
         #endregion
 
         /// <summary>
-        /// Maps property names to column names for sorting; UnitName is the same column that
-        /// Extract reads.
+        /// The columns that sort the list (each named by its column, UnitName being the one that
+        /// Extract reads), in the order of the product report's columns.
         /// </summary>
         public static SortItem[] SortItems = new SortItem[]{ 
             new SortItem("ID", "Id", false),
             new SortItem("Name", "Name", false),
-            new SortItem("UnitInfo", "UnitName", true),
+            new SortItem("UnitName", "UnitName", true),
             new SortItem("Serial", "Serial", true),
             new SortItem("Price", "Price", true),
             new SortItem("Desc", "Desc", true),

@@ -139,11 +139,8 @@ namespace EasyGameClub.Tests
         };
 
         // Items whose window stops on a fault of the data code behind it, and the error it stops
-        // with: the product report sorts by Product.SortItems' "UnitInfo", which is no column.
-        private static readonly Dictionary<string, string> Faults = new Dictionary<string, string>
-        {
-            { "toolStripMenuItem63", "no such column: UnitInfo" }
-        };
+        // with (none now).
+        private static readonly Dictionary<string, string> Faults = new Dictionary<string, string>();
 
         [Fact]
         public void EveryMenuItem_OpensItsWindow()

@@ -4,18 +4,22 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using EasyGameClub.Framework;
+using EasyGameClub.Management;
 using EasyGameClub.Report;
+using EasyGameClub.Shop;
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using ValdaLor.EasyMaskedTextBox;
 using ValdaLor.Forms;
 using Xunit;
 
 namespace EasyGameClub.Tests
 {
     /// <summary>
-    /// The report forms of the money, persons and logs, each opened as a user opens it, with a
-    /// period and a filter chosen, on data entered through the entities; rows and totals are read
-    /// back from the page.
+    /// The report forms of the money, persons, games, products and logs, each opened as a user opens
+    /// it, with a period and a filter chosen, on data entered through the program's forms or its
+    /// entities; rows and totals are read back from the page.
     /// </summary>
     public class ReportFormTests
     {
@@ -64,10 +68,54 @@ namespace EasyGameClub.Tests
         {
             for (Type t = form.GetType(); t != null; t = t.BaseType)
             {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 if (f != null) return f.GetValue(form);
             }
             throw new MissingFieldException(name);
+        }
+
+        /// <summary>
+        /// Shows a form and takes each step in turn: a button is pressed, a combo gets the item at
+        /// the index, a check box the state, a time box the minute of the day, any other box the text.
+        /// </summary>
+        private static void Fill(Form form, params (string control, object value)[] steps)
+        {
+            form.Show();
+            foreach (var (control, value) in steps)
+                switch (Field(form, control))
+                {
+                    case Button button: button.PerformClick(); break;
+                    case ComboBox combo: combo.SelectedIndex = (int)value; break;
+                    case CheckBox check: check.Checked = (bool)value; break;
+                    case EasyTimePicker time: time.SetTime((int)value); break;
+                    case Control box: box.Text = (string)value; break;
+                }
+        }
+
+        /// <summary>A person, a game type (100 an hour, or a count) and its tables, entered through their forms; the tables' IDs.</summary>
+        private static int[] Tables(params string[] names)
+        {
+            Fill(new PersonAddForm(0, ""), ("txtCode", "1"), ("txtFirstName", "رضا"), ("txtLastName", "کریمی"), ("btnSave", null));
+            Fill(new GameTypeAddForm(0), ("txtName", "پلی استیشن"), ("txtBasePrice", "100"), ("txtMinTime", "1"), ("txtMinPlayerCount", "1"),
+                ("txtIncreasePercent", "0"), ("btnOK", null));
+            foreach (string name in names)
+                Fill(new GameTableAddForm(0), ("txtName", name), ("txtGameName", "فیفا"), ("txtMaxPlayerCount", "4"), ("btnSave", null));
+            return Game.GetList().Select(g => g.ID).ToArray();
+        }
+
+        /// <summary>
+        /// A session of the given hours (and count) on the table, on a bill of the day, started and
+        /// ended as the table's tile does (a temporary bill, then the session form), and the bill
+        /// settled through its form: paid by card into the given bank, or on credit.
+        /// </summary>
+        private static void Play(int table, DateTime day, int count, int bank = -1)
+        {
+            int bill = Factor.InsertTemp(new Factor(0, "1") { Type = "6", Date = day });
+            Fill(new FactorGameAddForm(0, bill, table), ("StartTime", 600), ("btnAdd", null));
+            Fill(new FactorGameAddForm(FactorGame.GetByGame(table, bill, null).ID, bill, table), ("EndTime", 600 + 60 * count), ("txtCount", count.ToString()),
+                ("btnCompute", null), ("btnAdd", null));
+            Fill(new FactorAddForm(bill), ("cmbPerson", 0), ("chkPrint", false), ("cmbPayType", bank < 0 ? 0 : 1),
+                ("cmbBank", Bank.GetList().FindIndex(b => b.ID == bank)), ("btnOK", null));
         }
 
         /// <summary>The data rows of a page, cell by cell.</summary>
@@ -249,6 +297,29 @@ namespace EasyGameClub.Tests
             List<string[]> rows = Rows(Run(new UserLogReportForm(), Today, Today));
             Assert.Equal(new[] { new[] { "admin", "ورود" }, new[] { "sara", "حذف فاکتور" } }, rows.OrderBy(r => r[2]).Select(r => new[] { r[2], r[3] }));
             Assert.Empty(Rows(Run(new UserLogReportForm(), Today.AddDays(1), null)));
+        }
+
+        [Fact]
+        public void ProductReport_ListsEachProductsValuesUnderTheirColumns()
+        {
+            Unit.Insert(new Unit(0, "عدد"));
+            Unit.Insert(new Unit(0, "بسته"));
+            Fill(new ProductAddForm(0), ("mtbName", "چای"), ("mtbSerial", "P1"), ("nCost", "15000"), ("cbUnit", 1), ("mtbDesc", "سبز"), ("btnOK", null));
+            Fill(new ProductAddForm(0), ("mtbName", "قهوه"), ("mtbSerial", "P2"), ("nCost", "40000"), ("cbUnit", 0), ("btnOK", null));
+
+            // Sorted by name, then by unit: No, ID, name, unit, serial, price, description, status.
+            Assert.Equal(new[] { new[] { "۱", "۲", "قهوه", "بسته", "P۲", Fa(40000), "", "فعال" }, new[] { "۲", "۱", "چای", "عدد", "P۱", Fa(15000), "سبز", "فعال" } },
+                Rows(Run(new ProductReportForm())));
+        }
+
+        [Fact]
+        public void GameTableReport_ListsEachTablesValuesUnderTheirColumns()
+        {
+            int[] tables = Tables("میز ۱", "میز ۲");
+
+            // No, order, game type, game, players, status, ID.
+            Assert.Equal(new[] { "۱", "۲", "پلی استیشن", "فیفا", "۴", "فعال", tables[0].ToString().ToPersianNumbers() },
+                Rows(Run(new GameTableReportForm())).First());
         }
 
         [Fact]

@@ -65,12 +65,12 @@ namespace EasyGameClub.Report
                 // table, or building the row throws.
                 string[] allData = new string[] {
                     No.ToString(),
-                    item.RegTime.ToCommonTime(),
-                    item.ID.ToString(),
-                    item.GameName,
-                    item.Name,
+                    item.Order.ToString(),
                     item.GameTypeInfo.Name,
-                    item.Desc,
+                    item.GameName,
+                    item.MaxPlayerCount.ToString(),
+                    item.Status ? "فعال" : "غیرفعال",
+                    item.ID.ToString(),
                 };
 
                 int i = 0;

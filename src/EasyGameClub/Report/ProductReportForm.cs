@@ -57,13 +57,13 @@ namespace EasyGameClub.Report
                 // product with no unit stops the whole report.
                 string[] allData = new string[] {
                     No.ToString(),
-                    item.RegTime.ToCommonTime(),
                     item.ID.ToString(),
                     item.Name,
-                    item.Serial,
                     item.UnitInfo.Name,
+                    item.Serial,
                     item.Price.ToNumberString(true),
                     item.Desc,
+                    item.Status ? "فعال" : "غیرفعال",
                 };
 
                 int i = 0;
