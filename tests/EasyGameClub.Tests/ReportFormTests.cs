@@ -176,13 +176,17 @@ namespace EasyGameClub.Tests
             Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(1, ""), Price = 200, Date = Today, BankInfo = new Bank(bank, "") });
             Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(CostType.Insert(new CostType(0, "قبض")), ""), Price = 150, Date = Today, BankInfo = new Bank(bank, "") });
             Transfer.Insert(new Transfer(0, "1") { Date = Today, Amount = 300, SourceBank = new Bank(bank, ""), DestinationBank = new Bank(cash, "") });
+            int table = Tables("میز ۱")[0];
+            Play(table, Today, 2, bank);
+            Play(table, Today, 1);
 
-            // Each remainder: the opening amount, plus incomes and transfers in, less costs and transfers out.
+            // Each remainder: the opening amount, plus incomes, transfers in and the bill paid into it (once, by its
+            // receipt), less costs and transfers out; the bill on credit comes into no account.
             string page = Run(new BankReportForm());
             string[] mellat = Rows(page).Single(r => r[2] == "ملت");
-            Assert.Equal(new[] { Fa(1000), "۱۲۳", Fa(1000 + 200 - 150 - 300) }, new[] { mellat[3], mellat[4], mellat[8] });
+            Assert.Equal(new[] { Fa(1000), "۱۲۳", Fa(1000 + 200 - 150 - 300 + 200) }, new[] { mellat[3], mellat[4], mellat[8] });
             Assert.Equal(Fa(100 + 300), Rows(page).Single(r => r[2] == "صندوق")[8]);
-            Assert.Equal(new[] { "جمع کل", Fa(1100), " ", " ", " ", " ", Fa(1150) }, Totals(page));
+            Assert.Equal(new[] { "جمع کل", Fa(1100), " ", " ", " ", " ", Fa(1350) }, Totals(page));
         }
 
         [Fact]

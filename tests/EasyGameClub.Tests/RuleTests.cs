@@ -93,7 +93,7 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void Bank_BalanceFromOpeningIncomesCostsSalesAndTransfers()
+        public void Bank_BalanceFromOpeningIncomesCostsAndTransfers()
         {
             var a = Bank.Insert(new Bank(0, "") { Name = "ملت", FirstAmount = 1000 });
             var b = Bank.Insert(new Bank(0, "") { Name = "صادرات" });
@@ -104,11 +104,12 @@ namespace EasyGameClub.Tests
             var bill = Bill(Person.Insert(new Person(0, "3", "مینا", "مینا", "", "")), a, 0, 0);
             Factor.Update(new Factor(bill, "2001") { PersonInfo = new Person(0, ""), Date = DateTime.Today, Type = "", Desc = "", BankInfo = new Bank(a, ""), Price = 179 });
 
-            Assert.Equal(1000 + 200 - 150 - 300 + 179, Bank.GetAmount(a));
+            // The bill's own amount is no money of the account (a paid bill's comes in by its receipt), but the bill uses it.
+            Assert.Equal(1000 + 200 - 150 - 300, Bank.GetAmount(a));
             Assert.Equal(300, Bank.GetAmount(b));
             Assert.Equal(0, Bank.GetAmount(0));
-            Assert.Equal(new double[] { 0, 929, 300 }, Bank.GetListWithAmount().Select(x => x.Amount));
-            Assert.Equal(929, Bank.GetWithAmount(a).Amount);
+            Assert.Equal(new double[] { 0, 750, 300 }, Bank.GetListWithAmount().Select(x => x.Amount));
+            Assert.Equal(750, Bank.GetWithAmount(a).Amount);
             // Money leaving by a transfer counts as paid out of the account.
             Assert.Equal(BankDeleteState.HasPay | BankDeleteState.HasCost | BankDeleteState.HasTrans | BankDeleteState.HasIncome | BankDeleteState.HasFactor, Bank.CanDelete(a));
             Assert.Equal(BankDeleteState.HasTrans | BankDeleteState.HasRec, Bank.Delete(b, true));

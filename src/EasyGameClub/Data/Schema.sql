@@ -239,7 +239,8 @@ CREATE VIEW detailTemp AS SELECT ServiceID, Count * UnitPrice AS ServicePrice, D
 
 -- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
 -- income, a sale, either side of a transfer), with its amount in the column of its kind (a transfer is paid out of
--- one account and received by the other). In PaymentDetails the amounts that leave the account are negative.
+-- one account and received by the other). In PaymentDetails the amounts that leave the account are negative, and a
+-- sale has none: the money of a bill paid into an account comes in by the receipt that its form writes.
 CREATE VIEW Payments AS
   SELECT ID, ID AS BankID, 0 AS TransType, Name, 0.0 AS Pay, 0.0 AS Receive, 0.0 AS Cost, 0.0 AS Income, 0.0 AS Factor,
     1 AS Stock, FirstAmount FROM Banks
@@ -250,7 +251,7 @@ CREATE VIEW Payments AS
   UNION ALL SELECT 5000000 + ID, Bank, 0, Name, 0.0, 0.0, 0.0, 0.0, Price, 0, 0.0 FROM Factor WHERE Deleted = 0
   UNION ALL SELECT 6000000 + ID, SourBankID, 0, Name, Amount, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers
   UNION ALL SELECT 7000000 + ID, DesBankID, 0, Name, 0.0, Amount, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers;
-CREATE VIEW PaymentDetails AS SELECT ID AS PaymentID, BankID, FirstAmount, Receive, -Pay AS Pay, -Cost AS Cost, Income, Factor
+CREATE VIEW PaymentDetails AS SELECT ID AS PaymentID, BankID, FirstAmount, Receive, -Pay AS Pay, -Cost AS Cost, Income, 0.0 AS Factor
   FROM Payments;
 
 -- The persons' accounts as the debtors and creditors list reads them: money received from a person (kind 1), paid
