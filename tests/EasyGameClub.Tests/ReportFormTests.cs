@@ -258,16 +258,17 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void ProfitReport_SumsEachBooksSalesOfThePeriod()
+        public void ProfitReport_SumsEachTablesSessionsOfThePeriod()
         {
-            Utils.ExecuteNonQuery("INSERT INTO tbl_Footpath (ID, Title) VALUES (1, 'میز بیلیارد'), (2, 'میز فوتبال')");
-            Utils.ExecuteNonQuery("INSERT INTO tbl_BookKeeper (ID, FootpathID, Debit, Note, RegTime) VALUES " +
-                "(1, 1, 100, 'بازی', '" + Today.ToString("yyyy-MM-dd") + " 10:00:00'), (2, 2, 40, 'کافی نت', '" + Today.ToString("yyyy-MM-dd") + " 23:59:00'), " +
-                "(3, 1, 30, 'بازی', '" + Today.AddDays(-1).ToString("yyyy-MM-dd") + " 23:59:00')");
+            int[] tables = Tables("میز بیلیارد", "میز فوتبال");
+            Play(tables[0], Today, 3);
+            Play(tables[0], Today, 2);
+            Play(tables[1], Today, 4);
+            Play(tables[1], Today.AddDays(-1), 1);
 
             string page = Run(new ProfitReportForm(), Today, Today);
-            Assert.Equal(new[] { new[] { "میز بیلیارد", Fa(100) }, new[] { "میز فوتبال", Fa(40) } }, Rows(page).Select(r => r.Skip(1).ToArray()));
-            Assert.Equal(new[] { "جمع کل", Fa(140) }, Totals(page));
+            Assert.Equal(new[] { new[] { "میز بیلیارد", Fa(500) }, new[] { "میز فوتبال", Fa(400) } }, Rows(page).Select(r => r.Skip(1).ToArray()));
+            Assert.Equal(new[] { "جمع کل", Fa(900) }, Totals(page));
         }
             [Fact]
         public void DebtorCreditorReport_OfAGroupAndState_ListsItsDebtorsOrCreditors()
@@ -346,15 +347,14 @@ namespace EasyGameClub.Tests
         [Fact]
         public void PeriodFilters_TakeTheWholeFirstAndLastDays()
         {
-            Utils.ExecuteNonQuery("INSERT INTO tbl_Footpath (ID, Title) VALUES (1, 'میز بیلیارد')");
             var times = new[] { Today.AddSeconds(-1), Today, Today.AddDays(2).AddSeconds(-1), Today.AddDays(2) };
             for (int i = 0; i < times.Length; i++)
-                Utils.ExecuteNonQuery("INSERT INTO tbl_BookKeeper (ID, FootpathID, Debit, Note, RegTime) VALUES (" + (i + 1) + ", 1, " + (1 << i) + ", 'بازی', '" + times[i].ToString("yyyy-MM-dd HH:mm:ss") + "')");
+                Bill(times[i], 1 << i, 0, 0);
             int type = CostType.Insert(new CostType(0, "اجاره"));
             foreach (var day in new[] { Today.AddDays(-1), Today, Today.AddDays(1), Today.AddDays(2) })
                 Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(type, ""), Price = 10, Date = day, BankInfo = new Bank(0, "") });
 
-            // From today 00:00 to tomorrow 23:59:59: the second and third book entries (2 + 4), the costs of both days.
+            // From today 00:00 to tomorrow 23:59:59: the second and third bills' sessions (2 + 4), the costs of both days.
             Assert.Equal(Fa(6), Totals(Run(new ProfitReportForm(), Today, Today.AddDays(1)))[1]);
             Assert.Equal(Fa(20), Totals(Run(new CostReportForm(), Today, Today.AddDays(1)))[1]);
             Assert.Equal(Fa(15), Totals(Run(new ProfitReportForm(), null, null))[1]);

@@ -133,22 +133,6 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void Profit_SumsTheBookByFootpathForTheClubsNotes()
-        {
-            Sql("INSERT INTO tbl_Footpath (ID, Title) VALUES (1, 'میز بیلیارد'), (2, 'دفترچه جاری')");
-            Sql("INSERT INTO tbl_BookKeeper (ID, FootpathID, Debit, Note, RegTime) VALUES " +
-                "(1, 1, 100, 'بازی دو نفره', '" + DateTime.Today.ToString("yyyy-MM-dd") + " 10:00:00'), " +
-                "(2, 1, 50, 'کافی نت', '" + DateTime.Today.ToString("yyyy-MM-dd") + " 11:00:00'), " +
-                "(3, 1, 70, 'خرید', '" + DateTime.Today.ToString("yyyy-MM-dd") + " 12:00:00'), " +
-                "(4, 2, 40, 'بازی', '" + DateTime.Today.ToString("yyyy-MM-dd") + " 12:00:00'), " +
-                "(5, 1, 30, 'بازی', '" + DateTime.Today.AddDays(-9).ToString("yyyy-MM-dd") + " 12:00:00')");
-
-            var all = Profit.GetListGameClub("Debit", false, null, null).Single();
-            Assert.Equal(new object[] { 1, 180.0 }, new object[] { all.ID, all.SumPrice });
-            Assert.Equal(150, Profit.GetListGameClub("Debit", false, DateTime.Today, DateTime.Today).Single().SumPrice);
-        }
-
-        [Fact]
         public void StatusToggles_HideFromTheActiveListsAndComeBack()
         {
             var bank = Bank.Insert(new Bank(0, "") { Name = "تجارت" });

@@ -279,9 +279,11 @@ CREATE VIEW V_GameClub_Price AS
   UNION ALL SELECT f.ID, s.Name, fs.Count * fs.UnitPrice, f.Date FROM FactorService fs INNER JOIN Factor f ON f.ID = fs.FactorID
     INNER JOIN ServiceGames s ON s.ID = fs.ServiceID WHERE fs.Deleted = 0 AND f.Deleted = 0;
 
--- The book of another edition that the profit lists read; the game club writes none of it.
-CREATE TABLE tbl_Footpath (ID INTEGER PRIMARY KEY, Title TEXT);
-CREATE TABLE tbl_BookKeeper (ID INTEGER PRIMARY KEY, FootpathID INTEGER, Debit DOUBLE, Note TEXT, RegTime DATETIME);
+-- The book that the profit lists read: the game tables are its footpaths, and each game session of a bill is an
+-- entry of its table, of the bill's date, noted as a game.
+CREATE VIEW tbl_Footpath AS SELECT ID, Name AS Title FROM games;
+CREATE VIEW tbl_BookKeeper AS SELECT fg.ID, fg.GameID AS FootpathID, fg.Price AS Debit, 'بازی' AS Note, f.Date AS RegTime
+  FROM FactorGame fg INNER JOIN Factor f ON f.ID = fg.FactorID WHERE fg.Deleted = 0 AND f.Deleted = 0;
 
 -- Saved queries read by the reports whose sources the code does not name: their shape only.
 CREATE VIEW v_Finance_all AS SELECT '' AS Name, '' AS Code, '' AS OperationType, NULL AS Date, '' AS f_Date, '' AS Brief,
