@@ -7,7 +7,7 @@ namespace EasyGameClub
 {
     /// <summary>
     /// The login of the start. OK is returned only when the user name and password match a user
-    /// of the users table; User.CurrentUser is then that user.
+    /// of the users table; User.CurrentUser is then that user, and the login goes into the users' log.
     /// </summary>
     public partial class LoginForm : ValdaLor.Forms.LocalForm
     {
@@ -20,6 +20,7 @@ namespace EasyGameClub
         {
             if (User.Login(userNameTextBox.Text.Trim(), passwordTextBox.Text))
             {
+                Log.Insert(new Log(0, "ورود به نرم افزار"));
                 DialogResult = DialogResult.OK;
                 return;
             }

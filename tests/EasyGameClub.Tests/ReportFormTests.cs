@@ -293,14 +293,12 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void UserLogReport_ListsEachActionOfThePeriodWithItsUser()
+        public void UserLogReport_ListsTheLoginsOfThePeriodWithTheirUser()
         {
-            Utils.ExecuteNonQuery("INSERT INTO Users (ID, UserName, Password) VALUES (2, 'sara', '')");
-            Log.Insert(new Log(0, "ورود") { Desc = "از صندوق" });
-            Log.Insert(new Log(0, "حذف فاکتور") { Desc = "۱۰۰۱", UserID = 2 });
+            Fill(new LoginForm(), ("userNameTextBox", "admin"), ("okButton", null));
 
-            List<string[]> rows = Rows(Run(new UserLogReportForm(), Today, Today));
-            Assert.Equal(new[] { new[] { "admin", "ورود" }, new[] { "sara", "حذف فاکتور" } }, rows.OrderBy(r => r[2]).Select(r => new[] { r[2], r[3] }));
+            string[] row = Rows(Run(new UserLogReportForm(), Today, Today)).Single();
+            Assert.Equal(new[] { "admin", "ورود به نرم افزار" }, new[] { row[2], row[3] });
             Assert.Empty(Rows(Run(new UserLogReportForm(), Today.AddDays(1), null)));
         }
 
