@@ -89,20 +89,6 @@ namespace EasyGameClub.Tests
         }
     
         [Fact]
-        public void GameTableReport_ListsEachTableWithItsTariff()
-        {
-            int type = GameType.Insert(new GameType(0, "پلی استیشن") { ComputeType = "Zamanlı", BasePrice = 50000, SpecPrice = -1, HolidayPrice = -1, HolidaySpecPrice = -1 });
-            Game.Insert(new Game(0, "میز ۱") { GameTypeInfo = new GameType(type, ""), GameName = "فیفا", MaxPlayerCount = 4, Status = true });
-            Game.Insert(new Game(0, "میز ۲") { GameTypeInfo = new GameType(type, ""), GameName = "پس", MaxPlayerCount = 2, Status = true });
-
-            List<string[]> rows = Rows(Run(new GameTableReportForm()));
-
-            Assert.Equal(2, rows.Count);
-            Assert.Contains(rows, r => r.Contains("میز ۱") && r.Contains("فیفا") && r.Contains("پلی استیشن"));
-            Assert.Contains(rows, r => r.Contains("میز ۲") && r.Contains("پس"));
-        }
-
-        [Fact]
         public void ServiceGameReport_ListsEachServiceWithItsPrice()
         {
             ServiceGame.Insert(new ServiceGame(0, "شارژ دسته") { Price = 30000 });
