@@ -4,18 +4,22 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using EasyGameClub.Framework;
+using EasyGameClub.Management;
 using EasyGameClub.Report;
+using EasyGameClub.Shop;
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using ValdaLor.EasyMaskedTextBox;
 using ValdaLor.Forms;
 using Xunit;
 
 namespace EasyGameClub.Tests
 {
     /// <summary>
-    /// The report forms of the money, persons and logs, each opened as a user opens it, with a
-    /// period and a filter chosen, on data entered through the entities; rows and totals are read
-    /// back from the page.
+    /// The report forms of the money, persons, games, products and logs, each opened as a user opens
+    /// it, with a period and a filter chosen, on data entered through the program's forms or its
+    /// entities; rows and totals are read back from the page.
     /// </summary>
     public class ReportFormTests
     {
@@ -64,10 +68,54 @@ namespace EasyGameClub.Tests
         {
             for (Type t = form.GetType(); t != null; t = t.BaseType)
             {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 if (f != null) return f.GetValue(form);
             }
             throw new MissingFieldException(name);
+        }
+
+        /// <summary>
+        /// Shows a form and takes each step in turn: a button is pressed, a combo gets the item at
+        /// the index, a check box the state, a time box the minute of the day, any other box the text.
+        /// </summary>
+        private static void Fill(Form form, params (string control, object value)[] steps)
+        {
+            form.Show();
+            foreach (var (control, value) in steps)
+                switch (Field(form, control))
+                {
+                    case Button button: button.PerformClick(); break;
+                    case ComboBox combo: combo.SelectedIndex = (int)value; break;
+                    case CheckBox check: check.Checked = (bool)value; break;
+                    case EasyTimePicker time: time.SetTime((int)value); break;
+                    case Control box: box.Text = (string)value; break;
+                }
+        }
+
+        /// <summary>A person, a game type (100 an hour, or a count) and its tables, entered through their forms; the tables' IDs.</summary>
+        private static int[] Tables(params string[] names)
+        {
+            Fill(new PersonAddForm(0, ""), ("txtCode", "1"), ("txtFirstName", "رضا"), ("txtLastName", "کریمی"), ("btnSave", null));
+            Fill(new GameTypeAddForm(0), ("txtName", "پلی استیشن"), ("txtBasePrice", "100"), ("txtMinTime", "1"), ("txtMinPlayerCount", "1"),
+                ("txtIncreasePercent", "0"), ("btnOK", null));
+            foreach (string name in names)
+                Fill(new GameTableAddForm(0), ("txtName", name), ("txtGameName", "فیفا"), ("txtMaxPlayerCount", "4"), ("btnSave", null));
+            return Game.GetList().Select(g => g.ID).ToArray();
+        }
+
+        /// <summary>
+        /// A session of the given hours (and count) on the table, on a bill of the day, started and
+        /// ended as the table's tile does (a temporary bill, then the session form), and the bill
+        /// settled through its form: paid by card into the given bank, or on credit.
+        /// </summary>
+        private static void Play(int table, DateTime day, int count, int bank = -1)
+        {
+            int bill = Factor.InsertTemp(new Factor(0, "1") { Type = "6", Date = day });
+            Fill(new FactorGameAddForm(0, bill, table), ("StartTime", 600), ("btnAdd", null));
+            Fill(new FactorGameAddForm(FactorGame.GetByGame(table, bill, null).ID, bill, table), ("EndTime", 600 + 60 * count), ("txtCount", count.ToString()),
+                ("btnCompute", null), ("btnAdd", null));
+            Fill(new FactorAddForm(bill), ("cmbPerson", 0), ("chkPrint", false), ("cmbPayType", bank < 0 ? 0 : 1),
+                ("cmbBank", Bank.GetList().FindIndex(b => b.ID == bank)), ("btnOK", null));
         }
 
         /// <summary>The data rows of a page, cell by cell.</summary>
@@ -128,13 +176,17 @@ namespace EasyGameClub.Tests
             Income.Insert(new Income(0, "") { IncomeTypeInfo = new IncomeType(1, ""), Price = 200, Date = Today, BankInfo = new Bank(bank, "") });
             Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(CostType.Insert(new CostType(0, "قبض")), ""), Price = 150, Date = Today, BankInfo = new Bank(bank, "") });
             Transfer.Insert(new Transfer(0, "1") { Date = Today, Amount = 300, SourceBank = new Bank(bank, ""), DestinationBank = new Bank(cash, "") });
+            int table = Tables("میز ۱")[0];
+            Play(table, Today, 2, bank);
+            Play(table, Today, 1);
 
-            // Each remainder: the opening amount, plus incomes and transfers in, less costs and transfers out.
+            // Each remainder: the opening amount, plus incomes, transfers in and the bill paid into it (once, by its
+            // receipt), less costs and transfers out; the bill on credit comes into no account.
             string page = Run(new BankReportForm());
             string[] mellat = Rows(page).Single(r => r[2] == "ملت");
-            Assert.Equal(new[] { Fa(1000), "۱۲۳", Fa(1000 + 200 - 150 - 300) }, new[] { mellat[3], mellat[4], mellat[8] });
+            Assert.Equal(new[] { Fa(1000), "۱۲۳", Fa(1000 + 200 - 150 - 300 + 200) }, new[] { mellat[3], mellat[4], mellat[8] });
             Assert.Equal(Fa(100 + 300), Rows(page).Single(r => r[2] == "صندوق")[8]);
-            Assert.Equal(new[] { "جمع کل", Fa(1100), " ", " ", " ", " ", Fa(1150) }, Totals(page));
+            Assert.Equal(new[] { "جمع کل", Fa(1100), " ", " ", " ", " ", Fa(1350) }, Totals(page));
         }
 
         [Fact]
@@ -206,16 +258,17 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void ProfitReport_SumsEachBooksSalesOfThePeriod()
+        public void ProfitReport_SumsEachTablesSessionsOfThePeriod()
         {
-            Utils.ExecuteNonQuery("INSERT INTO tbl_Footpath (ID, Title) VALUES (1, 'میز بیلیارد'), (2, 'میز فوتبال')");
-            Utils.ExecuteNonQuery("INSERT INTO tbl_BookKeeper (ID, FootpathID, Debit, Note, RegTime) VALUES " +
-                "(1, 1, 100, 'بازی', '" + Today.ToString("yyyy-MM-dd") + " 10:00:00'), (2, 2, 40, 'کافی نت', '" + Today.ToString("yyyy-MM-dd") + " 23:59:00'), " +
-                "(3, 1, 30, 'بازی', '" + Today.AddDays(-1).ToString("yyyy-MM-dd") + " 23:59:00')");
+            int[] tables = Tables("میز بیلیارد", "میز فوتبال");
+            Play(tables[0], Today, 3);
+            Play(tables[0], Today, 2);
+            Play(tables[1], Today, 4);
+            Play(tables[1], Today.AddDays(-1), 1);
 
             string page = Run(new ProfitReportForm(), Today, Today);
-            Assert.Equal(new[] { new[] { "میز بیلیارد", Fa(100) }, new[] { "میز فوتبال", Fa(40) } }, Rows(page).Select(r => r.Skip(1).ToArray()));
-            Assert.Equal(new[] { "جمع کل", Fa(140) }, Totals(page));
+            Assert.Equal(new[] { new[] { "میز بیلیارد", Fa(500) }, new[] { "میز فوتبال", Fa(400) } }, Rows(page).Select(r => r.Skip(1).ToArray()));
+            Assert.Equal(new[] { "جمع کل", Fa(900) }, Totals(page));
         }
             [Fact]
         public void DebtorCreditorReport_OfAGroupAndState_ListsItsDebtorsOrCreditors()
@@ -240,15 +293,36 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
-        public void UserLogReport_ListsEachActionOfThePeriodWithItsUser()
+        public void UserLogReport_ListsTheLoginsOfThePeriodWithTheirUser()
         {
-            Utils.ExecuteNonQuery("INSERT INTO Users (ID, UserName, Password) VALUES (2, 'sara', '')");
-            Log.Insert(new Log(0, "ورود") { Desc = "از صندوق" });
-            Log.Insert(new Log(0, "حذف فاکتور") { Desc = "۱۰۰۱", UserID = 2 });
+            Fill(new LoginForm(), ("userNameTextBox", "admin"), ("okButton", null));
 
-            List<string[]> rows = Rows(Run(new UserLogReportForm(), Today, Today));
-            Assert.Equal(new[] { new[] { "admin", "ورود" }, new[] { "sara", "حذف فاکتور" } }, rows.OrderBy(r => r[2]).Select(r => new[] { r[2], r[3] }));
+            string[] row = Rows(Run(new UserLogReportForm(), Today, Today)).Single();
+            Assert.Equal(new[] { "admin", "ورود به نرم افزار" }, new[] { row[2], row[3] });
             Assert.Empty(Rows(Run(new UserLogReportForm(), Today.AddDays(1), null)));
+        }
+
+        [Fact]
+        public void ProductReport_ListsEachProductsValuesUnderTheirColumns()
+        {
+            Unit.Insert(new Unit(0, "عدد"));
+            Unit.Insert(new Unit(0, "بسته"));
+            Fill(new ProductAddForm(0), ("mtbName", "چای"), ("mtbSerial", "P1"), ("nCost", "15000"), ("cbUnit", 1), ("mtbDesc", "سبز"), ("btnOK", null));
+            Fill(new ProductAddForm(0), ("mtbName", "قهوه"), ("mtbSerial", "P2"), ("nCost", "40000"), ("cbUnit", 0), ("btnOK", null));
+
+            // Sorted by name, then by unit: No, ID, name, unit, serial, price, description, status.
+            Assert.Equal(new[] { new[] { "۱", "۲", "قهوه", "بسته", "P۲", Fa(40000), "", "فعال" }, new[] { "۲", "۱", "چای", "عدد", "P۱", Fa(15000), "سبز", "فعال" } },
+                Rows(Run(new ProductReportForm())));
+        }
+
+        [Fact]
+        public void GameTableReport_ListsEachTablesValuesUnderTheirColumns()
+        {
+            int[] tables = Tables("میز ۱", "میز ۲");
+
+            // No, order, game type, game, players, status, ID.
+            Assert.Equal(new[] { "۱", "۲", "پلی استیشن", "فیفا", "۴", "فعال", tables[0].ToString().ToPersianNumbers() },
+                Rows(Run(new GameTableReportForm())).First());
         }
 
         [Fact]
@@ -271,15 +345,14 @@ namespace EasyGameClub.Tests
         [Fact]
         public void PeriodFilters_TakeTheWholeFirstAndLastDays()
         {
-            Utils.ExecuteNonQuery("INSERT INTO tbl_Footpath (ID, Title) VALUES (1, 'میز بیلیارد')");
             var times = new[] { Today.AddSeconds(-1), Today, Today.AddDays(2).AddSeconds(-1), Today.AddDays(2) };
             for (int i = 0; i < times.Length; i++)
-                Utils.ExecuteNonQuery("INSERT INTO tbl_BookKeeper (ID, FootpathID, Debit, Note, RegTime) VALUES (" + (i + 1) + ", 1, " + (1 << i) + ", 'بازی', '" + times[i].ToString("yyyy-MM-dd HH:mm:ss") + "')");
+                Bill(times[i], 1 << i, 0, 0);
             int type = CostType.Insert(new CostType(0, "اجاره"));
             foreach (var day in new[] { Today.AddDays(-1), Today, Today.AddDays(1), Today.AddDays(2) })
                 Cost.Insert(new Cost(0, "") { CostTypeInfo = new CostType(type, ""), Price = 10, Date = day, BankInfo = new Bank(0, "") });
 
-            // From today 00:00 to tomorrow 23:59:59: the second and third book entries (2 + 4), the costs of both days.
+            // From today 00:00 to tomorrow 23:59:59: the second and third bills' sessions (2 + 4), the costs of both days.
             Assert.Equal(Fa(6), Totals(Run(new ProfitReportForm(), Today, Today.AddDays(1)))[1]);
             Assert.Equal(Fa(20), Totals(Run(new CostReportForm(), Today, Today.AddDays(1)))[1]);
             Assert.Equal(Fa(15), Totals(Run(new ProfitReportForm(), null, null))[1]);

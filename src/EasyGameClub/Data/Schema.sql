@@ -255,7 +255,8 @@ CREATE VIEW BuyDetails AS SELECT FTP_PDT_ID AS ProductID, FTP_CNT * FTP_UNT_PRC 
 
 -- The money of the bank accounts: one row for each movement (the opening amount, a receipt, a payment, a cost, an
 -- income, a sale, either side of a transfer), with its amount in the column of its kind (a transfer is paid out of
--- one account and received by the other). In PaymentDetails the amounts that leave the account are negative.
+-- one account and received by the other). In PaymentDetails the amounts that leave the account are negative, and a
+-- sale has none: the money of a bill paid into an account comes in by the receipt that its form writes.
 CREATE VIEW Payments AS
   SELECT ID, ID AS BankID, 0 AS TransType, Name, 0.0 AS Pay, 0.0 AS Receive, 0.0 AS Cost, 0.0 AS Income, 0.0 AS Factor,
     1 AS Stock, FirstAmount FROM Banks
@@ -266,7 +267,7 @@ CREATE VIEW Payments AS
   UNION ALL SELECT 5000000 + ID, Bank, 0, Name, 0.0, 0.0, 0.0, 0.0, Price, 0, 0.0 FROM Factor WHERE Deleted = 0
   UNION ALL SELECT 6000000 + ID, SourBankID, 0, Name, Amount, 0.0, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers
   UNION ALL SELECT 7000000 + ID, DesBankID, 0, Name, 0.0, Amount, 0.0, 0.0, 0.0, 0, 0.0 FROM Transfers;
-CREATE VIEW PaymentDetails AS SELECT ID AS PaymentID, BankID, FirstAmount, Receive, -Pay AS Pay, -Cost AS Cost, Income, Factor
+CREATE VIEW PaymentDetails AS SELECT ID AS PaymentID, BankID, FirstAmount, Receive, -Pay AS Pay, -Cost AS Cost, Income, 0.0 AS Factor
   FROM Payments;
 
 -- The persons' accounts as the debtors and creditors list reads them: money received from a person (kind 1), paid
@@ -296,9 +297,11 @@ CREATE VIEW V_GameClub_Price AS
   UNION ALL SELECT f.ID, s.Name, fs.Count * fs.UnitPrice, f.Date FROM FactorService fs INNER JOIN Factor f ON f.ID = fs.FactorID
     INNER JOIN ServiceGames s ON s.ID = fs.ServiceID WHERE fs.Deleted = 0 AND f.Deleted = 0;
 
--- The book of another edition that the profit lists read; the game club writes none of it.
-CREATE TABLE tbl_Footpath (ID INTEGER PRIMARY KEY, Title TEXT);
-CREATE TABLE tbl_BookKeeper (ID INTEGER PRIMARY KEY, FootpathID INTEGER, Debit DOUBLE, Note TEXT, RegTime DATETIME);
+-- The book that the profit lists read: the game tables are its footpaths, and each game session of a bill is an
+-- entry of its table, of the bill's date, noted as a game.
+CREATE VIEW tbl_Footpath AS SELECT ID, Name AS Title FROM games;
+CREATE VIEW tbl_BookKeeper AS SELECT fg.ID, fg.GameID AS FootpathID, fg.Price AS Debit, 'بازی' AS Note, f.Date AS RegTime
+  FROM FactorGame fg INNER JOIN Factor f ON f.ID = fg.FactorID WHERE fg.Deleted = 0 AND f.Deleted = 0;
 
 -- The money movements of the accounts, as the financial status, its chart and the account ledger read them: first each
 -- account's own row (its opening amount, with no date or RegTime, so it is never listed; Finance reads it before the
