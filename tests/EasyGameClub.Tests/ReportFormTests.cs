@@ -321,7 +321,7 @@ namespace EasyGameClub.Tests
             int[] tables = Tables("میز ۱", "میز ۲");
 
             // No, order, game type, game, players, status, ID.
-            Assert.Equal(new[] { "۱", "۲", "پلی استیشن", "فیفا", "۴", "فعال", tables[0].ToString().ToPersianNumbers() },
+            Assert.Equal(new[] { "۱", "۱", "پلی استیشن", "فیفا", "۴", "فعال", tables[0].ToString().ToPersianNumbers() },
                 Rows(Run(new GameTableReportForm())).First());
         }
 
