@@ -499,16 +499,8 @@ namespace EasyGameClub
             {
                 GamePanelForm _GamePanelForm = new GamePanelForm() { MdiParent = this };
 
-                _GamePanelForm.Show();
-
-                // The panel's tab is added last and is moved here to the first position.
-                ValdaLor.MdiTabStrip.MdiTab tab = mdiTabStrip.Tabs[mdiTabStrip.Tabs.Count - 1];
-                mdiTabStrip.Tabs.Remove(tab);
-                mdiTabStrip.Tabs.Insert(0, tab);
-                mdiTabStrip.PerformLayout();
-
-                // The game panel opens its list by itself only when no other startup form needs
-                // attention.
+                // The game panel opens its list by itself only when no other startup form needs attention
+                // (attached before Show, as Mono raises Shown inside Show).
                 if (!HasSetting && !HasReminder)
                 {
                     _GamePanelForm.Shown += new EventHandler(delegate
@@ -516,6 +508,14 @@ namespace EasyGameClub
                         _GamePanelForm.ChooseList();
                     });
                 }
+
+                _GamePanelForm.Show();
+
+                // The panel's tab is added last and is moved here to the first position.
+                ValdaLor.MdiTabStrip.MdiTab tab = mdiTabStrip.Tabs[mdiTabStrip.Tabs.Count - 1];
+                mdiTabStrip.Tabs.Remove(tab);
+                mdiTabStrip.Tabs.Insert(0, tab);
+                mdiTabStrip.PerformLayout();
             }
         }
 

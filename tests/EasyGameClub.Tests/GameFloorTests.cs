@@ -185,6 +185,12 @@ namespace EasyGameClub.Tests
                 bill.Show();
                 Assert.Equal("01:30", Field<ListView>(bill, "lvGames").Items[0].SubItems[6].Text);
             }
+            using (var print = new FactorPrintForm(fg.FactorInfo.ID, PrintTypes.A4))
+            {
+                print.Show();
+                var page = Field<object>(print, "webBrowser");
+                Assert.Contains("01:30", (string)page.GetType().GetProperty("DocumentText").GetValue(page));
+            }
             Utils.DisplayData.Read();
             using (var report = new GameTypeReportForm())
             {

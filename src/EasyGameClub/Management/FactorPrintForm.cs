@@ -202,15 +202,15 @@ namespace EasyGameClub.Management {
 					fg.PlayerCount.ToString(),
 					Zaman.GetTime(fg.StartTime),
 					Zaman.GetTime(fg.EndTime.Value),
-					fg.GameInfo.GameTypeInfo.ComputeType == "Clock" ? Zaman.GetTime((int)fg.Time) : fg.Count.ToString() + " " + BaseLang.Min,
+					fg.GameInfo.GameTypeInfo.ComputeType != "Number" ? Zaman.GetTime((int)fg.Time) : fg.Count.ToString() + " " + BaseLang.Min,
 					Utils.ToNumberString(fg.GamePrice, true)
 				};
 
 				sumPrice += fg.GamePrice;
-				// Only "Clock" games add to the time total and only "Count" games add to the count
-				// total. Other compute types still add to the price.
-				sumTime += fg.GameInfo.GameTypeInfo.ComputeType == "Clock" ? fg.Time : 0;
-				sumCount += fg.GameInfo.GameTypeInfo.ComputeType == "Count" ? fg.Count : 0;
+				// Games priced by time (every kind but "Number", as FactorGameAddForm prices them) add to
+				// the time total and "Number" games to the count total.
+				sumTime += fg.GameInfo.GameTypeInfo.ComputeType != "Number" ? fg.Time : 0;
+				sumCount += fg.GameInfo.GameTypeInfo.ComputeType == "Number" ? fg.Count : 0;
 
 				data.Add(new List<DisplayData>());
 				for (int i2 = 0; i2 < widths.Length; i2++) {
