@@ -1,5 +1,7 @@
 // Part of the stand-in for the Access engine (see OleDbConnection.cs): rewrites the few pieces of
-// Access SQL that the program writes and SQLite does not take - TOP n, two-argument isnull, N''
+// Access SQL that the program writes and SQLite does not take - TOP n, two-argument isnull (a whole
+// number in its second place is given as a double: the program only guards amounts with it, and
+// SQLite, unlike the engine, returns that value's own type), N''
 // prefixes, DELETE * / DELETE f.* ... INNER JOIN, '+' joining text, the table name before SET and INSERT columns - and turns every parameter
 // placeholder (?, @name, @[name], a bare @) into '?', so values bind by position as in OLE DB.
 using System.Text;
@@ -31,6 +33,7 @@ namespace System.Data.OleDb
                 if (upd.Success) p = Regex.Replace(p, @"(?<![\w.\]])\[?" + (upd.Groups[1].Value + upd.Groups[2].Value) + @"\]?\.(?=[\[\w])", "", I);
                 p = Regex.Replace(p, @"(\?|@(\[[^\]]*\]|\w+)?)", "?");
                 foreach (var c in p) if (c == '?') marks++;
+                p = Regex.Replace(p, @"\bisnull(\s*\((?:[^(),]|\((?:[^()]|\([^()]*\))*\))*,\s*-?\d+)(\s*\))", "isnull$1.0$2", I);
                 p = Regex.Replace(p, @"\bisnull\s*\(", "ifnull(", I);
                 p = Regex.Replace(p, @"(?<![\[\w])(Default|Order)\b(?!\s+BY\b|\])", "[$1]", I); // column names that are keywords in SQLite
                 p = Regex.Replace(p, @"^(\s*DELETE)\s+\*", "$1", I);

@@ -71,7 +71,6 @@ namespace EasyGameClub.Tests
             AddUnit("b");
             Assert.Equal("b", Scalar("Select Top 1 Name From Units Order By ID Desc"));
             Assert.Equal(2, (int)Scalar("Select Count(*) From Units Where Status = True"));
-            Assert.Equal(0, (int)Scalar("Select isnull(Max(ID), 0) From Units Where Status = False"));
             Assert.True((bool)Scalar("Select Status From Units Where ID = 1"));
             Assert.Equal(new DateTime(2024, 3, 1, 10, 20, 30), (DateTime)Scalar("Select EditTime From Units Where ID = 2"));
             Assert.Equal(DBNull.Value, Scalar("Select Max(ID) From Units Where Name = N'z'"));

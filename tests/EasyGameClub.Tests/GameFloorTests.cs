@@ -160,6 +160,24 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
+        public void Bill_OpenedFromATileWithNoPerson_KeepsTheBillAndItsSession()
+        {
+            var game = AddTable(AddType("Time", 60000));
+            using (var panel = new GamePanelForm())
+            {
+                panel.Show();
+                var grid = Field<TableLayoutPanel>(panel, "tablePanel");
+                for (int i = 0; i < 50 && grid.Controls.Count < 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                var tile = grid.Controls[0];
+                Drive(() => Field<Button>(tile, "btnLock").PerformClick(), form => Click(form, "btnAdd"));
+                Assert.Contains("مسئول حسابداری", Accept(() => Field<Button>(tile, "btnTime").PerformClick()));
+                var factorId = Field<int>(tile, "fId");
+                Assert.NotNull(Factor.Get(factorId));
+                Assert.NotNull(FactorGame.GetByGame(game, factorId, null));
+            }
+        }
+
+        [Fact]
         public void GameType_OfEitherKindFromItsForm_PricesByTime_AndTheBillAndReportShowTheTimes()
         {
             Person.Insert(new Person(0, "علی رضایی"));

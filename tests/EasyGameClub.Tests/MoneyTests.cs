@@ -323,7 +323,7 @@ namespace EasyGameClub.Tests
             int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1", Mobile = "09121111111", FirstName = "علی", LastName = "رضایی" });
             int personIndex = Person.GetList().FindIndex(p => p.ID == person);
             Spec.SMSSectionList[0].Text = "[FNAM] عزیز، [NUM] پرداخت شد";
-            Spec.SMSSectionList[1].Text = "دریافت شما ثبت شد";
+            Spec.SMSSectionList[1].Text = "دریافت &NUM; در &DATE; از &FL; &LL;";
             foreach (ListForm list in new ListForm[] { new PayListForm(), new ReceiveListForm() })
                 using (list)
                 {
@@ -335,7 +335,7 @@ namespace EasyGameClub.Tests
                     Select(list, 0);
                     Click(list, "tsbSMS");
                 }
-            Assert.Equal(new[] { "علی عزیز، 1000 پرداخت شد", "دریافت شما ثبت شد" }, SmsGateway.Gateway.Sent.Select(m => m.Text));
+            Assert.Equal(new[] { "علی عزیز، 1000 پرداخت شد", "دریافت 1,000 در " + Utils.MiladiToShamsi(DateTime.Today) + " از علی رضایی" }, SmsGateway.Gateway.Sent.Select(m => m.Text));
             Assert.All(SmsGateway.Gateway.Sent, m => Assert.Equal("09121111111", m.Number));
         }
 

@@ -244,6 +244,8 @@ namespace EasyGameClub.Tests
                 Assert.Equal(new[] { "جمع کل", Fa(1000), Fa(3500), "بدهکار", Fa(3500) }, Totals(page));
                 page = Report(form, DateTime.Today);
                 Assert.Equal(new[] { 1400.0, 4400, 3900, 3700, 3400, 3500 }.Select(Fa), Rows(page).Select(r => r[8]));
+                // From the first entry's day: nothing before it, so the opening amount alone is brought forward.
+                Assert.Equal(new[] { 1000.0, 1400, 4400, 3900, 3700, 3400, 3500 }.Select(Fa), Rows(Report(form, DateTime.Today.AddDays(-1))).Select(r => r[8]));
             }
         }
 
@@ -262,6 +264,9 @@ namespace EasyGameClub.Tests
                 Assert.Equal(new[] { "مانده از قبل", Fa(1400) }, new[] { Rows(page)[0][1], Rows(page)[0][6] });
                 Assert.Equal(new[] { 3000.0, -500, -200, -300, 100 }.Select(Fa).OrderBy(x => x), Rows(page).Skip(1).Select(r => r[6]).OrderBy(x => x));
                 Assert.Equal(new[] { "جمع کل", Fa(3500), " " }, Totals(page));
+                // From yesterday nothing comes before: the opening amount alone, then every movement.
+                page = Report(form, DateTime.Today.AddDays(-1), ("cmbBank", BankChoice("ملت")));
+                Assert.Equal(new[] { 1000.0, 400, 3000, -500, -200, -300, 100 }.Select(Fa).OrderBy(x => x), Rows(page).Select(r => r[6]).OrderBy(x => x));
             }
         }
 

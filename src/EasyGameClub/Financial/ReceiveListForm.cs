@@ -112,7 +112,11 @@ namespace EasyGameClub.Financial
         protected override void btnSMS_Click(object sender, EventArgs e)
         {
             if (tsbSMS.Enabled)
-                Receive.SendSMS(((Receive)listView1.SelectedObjects[0]).PersonInfo.ID, false);
+            {
+                Receive item = (Receive)listView1.SelectedObjects[0];
+                item.PersonInfo = Person.Get(item.PersonInfo.ID);
+                Receive.SendSMS(item.PersonInfo.Mobile, Receive.CreateSMS(item), false);
+            }
         }
 
         private void ReceiveListForm_KeyDown(object sender, KeyEventArgs e)

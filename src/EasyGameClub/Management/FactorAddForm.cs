@@ -62,11 +62,13 @@ namespace EasyGameClub.Management
                 this.chkPrint.Checked = true;
 
             // A factor needs an accounting person, so the form closes at once if none exist. Load
-            // returns before LoadFactor, so no temporary factor is created.
+            // returns before LoadFactor, so no temporary factor is created, and Type is cleared so
+            // that CanClose leaves an existing factor as it is.
             _People = Person.GetList();
             if (_People == null || _People.Count == 0)
             {
                 MessageBoxFa.Show("لطفا ابتدا مسئول حسابداری خود را در صفحه تنظیمات برنامه وارد نمایید.", "ورود اطلاعات", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                Type = null;
                 this.Close();
                 return;
             }
