@@ -369,7 +369,7 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			foreach (var d in lst)
 			{
 				if (d.TimeEnd < 10)
-					jHHLVBTSae($"Update Periods Set TimeEnd = { d.ID}");
+					jHHLVBTSae($"Update Periods Set TimeEnd = '{d.TimeEnd}' Where ID = { d.ID}");
 				else
 				{
 					// For a two-digit value, the first digit and the second digit are split. For
