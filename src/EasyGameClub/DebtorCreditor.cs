@@ -146,21 +146,20 @@ namespace EasyGameClub
                     break;
             }
 
-            // The person-ID clause starts with " and ", not " where ", so it assumes a where
-            // clause is already open in the text before it.
-            var andPersonId = persons.Count == 0 ? "" : " and [p].[ID] in (";  // فیلتر انتخاب شخص
+            // The person-ID clause starts with " where ", so it opens the where clause directly
+            // after the join.
+            var andPersonId = persons.Count == 0 ? "" : " where [p].[ID] in (";  // فیلتر انتخاب شخص
 
             foreach (var i in persons) andPersonId += string.Format("{0},   ", i);
 
             // Trims the trailing ",   " (four characters) left by the loop, then closes the list.
-            // For persons 3 and 7 this gives " and [p].[ID] in (3,   7) ".
+            // For persons 3 and 7 this gives " where [p].[ID] in (3,   7) ".
             andPersonId = persons.Count == 0 ? "" : andPersonId.Substring(0, andPersonId.Length - 4) + ") ";
 
             if (sf.PersonGroupID != null)  // فقط شخص های این گروه
             {
                 // Adds " where " only when no person filter came before it. The person-ID fragment
-                // itself always begins with " and ", so it relies on innerQuery's date parts to
-                // have opened the where clause.
+                // itself always begins with " where ", so it opens the where clause itself.
                 andPersonId += andPersonId == "" ? " where " : " and ";
                 // The group ID is a number taken from the filter and concatenated straight into
                 // the SQL text.

@@ -129,6 +129,8 @@ namespace EasyGameClub.Tests
             Assert.Equal(new[] { debtor }, DebtorCreditor.GetList(null, 1).Select(d => d.ID));
             Assert.Equal(new[] { settled }, DebtorCreditor.GetList(null, 2).Select(d => d.ID));
             Assert.Equal(new[] { creditor }, DebtorCreditor.GetList(null, 3).Select(d => d.ID));
+            // One person's balance, as the printed bill asks for it.
+            Assert.Equal(-50, DebtorCreditor.GetList(creditor, 0).Single().SumAll);
             Assert.Equal(-50, all.Single(d => d.ID == creditor).SumAll);
         }
 

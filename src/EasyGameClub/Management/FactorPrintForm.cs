@@ -1,6 +1,7 @@
 namespace EasyGameClub.Management {
 	using System;
 	using System.Collections.Generic;
+	using System.Linq;
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
@@ -485,9 +486,9 @@ namespace EasyGameClub.Management {
 			}
 
 			if (di.FactorDebtor == 2) {
-				// Takes the first entry of the balance list for this person and expects at least
-				// one.
-				DebtorCreditor dc = DebtorCreditor.GetList(new int?(factor.PersonInfo.ID), 0)[0];
+				// The person's own entry of the balance list. A bill with no person has none, and
+				// then prints no balance, as a zero balance does.
+				DebtorCreditor dc = DebtorCreditor.GetList(new int?(factor.PersonInfo.ID), 0).FirstOrDefault() ?? new DebtorCreditor();
 				string num1;
 				string num11;
 				// A negative sum is printed as its absolute value. A positive sum is printed with
