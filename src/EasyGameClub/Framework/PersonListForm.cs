@@ -272,17 +272,17 @@ namespace EasyGameClub.Framework {
                 if ((state & PersonDeleteState.IsMainFamilyMember) > 0)
                     res = "فرد اصلی خانواده";
                 else {
-                    res = "-";
-                    res += (state & PersonDeleteState.HasFamily) > 0 ? "فرد خانواده دارد" : "";
-                    res += (state & PersonDeleteState.HasGroup) > 0 ? "عضو گروه دارد" : "";
-                    res += (state & PersonDeleteState.HasReservedSeatInEvent) > 0 ? "رزرو صندلی رویداد دارد" : "";
-                    res += (state & PersonDeleteState.HasReservedSeatInEventHistory) > 0 ? "حق رزرو صندلی رویداد دارد" : "";
-                    res += (state & PersonDeleteState.HasSale) > 0 ? "فاکتور فروش دارد" : "";
-                    res += (state & PersonDeleteState.HasReturn) > 0 ? "فاکتور برگشت از فروش دارد" : "";
-                    res += (state & PersonDeleteState.HasSessionSell) > 0 ? "فاکتور فروش جلسه ای دارد" : "";
-                    res += (state & PersonDeleteState.HasPermission) > 0 ? "دسترسی" : "";
-                    res += (state & PersonDeleteState.HasReservedSeatInMeetingLog) > 0 ? "رزرو صندلی در جلسه" : "";
-                    res += (state & PersonDeleteState.HasMapDefects) > 0 ? "رکورد در جدول MapDefects" : "";
+                    res = "";
+                    res += (state & PersonDeleteState.HasFamily) > 0 ? "فرد خانواده دارد - " : "";
+                    res += (state & PersonDeleteState.HasGroup) > 0 ? "عضو گروه دارد - " : "";
+                    res += (state & PersonDeleteState.HasReservedSeatInEvent) > 0 ? "رزرو صندلی رویداد دارد - " : "";
+                    res += (state & PersonDeleteState.HasReservedSeatInEventHistory) > 0 ? "حق رزرو صندلی رویداد دارد - " : "";
+                    res += (state & PersonDeleteState.HasSale) > 0 ? "فاکتور فروش دارد - " : "";
+                    res += (state & PersonDeleteState.HasReturn) > 0 ? "فاکتور برگشت از فروش دارد - " : "";
+                    res += (state & PersonDeleteState.HasSessionSell) > 0 ? "فاکتور فروش جلسه ای دارد - " : "";
+                    res += (state & PersonDeleteState.HasPermission) > 0 ? "دسترسی - " : "";
+                    res += (state & PersonDeleteState.HasReservedSeatInMeetingLog) > 0 ? "رزرو صندلی در جلسه - " : "";
+                    res += (state & PersonDeleteState.HasMapDefects) > 0 ? "رکورد در جدول MapDefects - " : "";
                     res = res.Substring(0, res.Length - 3) + ".";
                 }
                 return res;
