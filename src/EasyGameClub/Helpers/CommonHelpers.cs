@@ -253,11 +253,12 @@ namespace EasyGameClub.Helpers
                         // overwriting targetPath later.
                         File.Copy(sourcePath, targetPath, true);
                         // If the copy or the load throws, the exception is swallowed.
-                        // BackgroundImage then still points at the image disposed above.
+                        // BackgroundImage is then cleared so it does not keep the image disposed above.
                         item.BackgroundImage = Image.FromFile(targetPath);
                     }
                     catch
                     {
+                        item.BackgroundImage = null;
                     }
                 }
                 else
