@@ -76,7 +76,8 @@ namespace EasyGameClub
             // The IncomeTypeID filter is written into the derived table of incomes before the
             // join. A type with no incomes in range gets no row at all, rather than a zero sum.
             OleDbDataReader reader = Utils.GetDateCmd("SELECT tbl_incomeTypes.ID, tbl_incomeTypes.Name, Sum(tbl_incomes.Price) AS SumPrice FROM (tbl_incomeTypes"
-                + " INNER JOIN (tbl_incomes" + (!sf.IncomeTypeID.HasValue ? "" : string.Format(" WHERE  tbl_incomes.[IncomeTypeID] = {0}", sf.IncomeTypeID)) + ")" + " ON tbl_incomeTypes.ID = tbl_incomes.IncomeTypeID) "
+                + " INNER JOIN (SELECT * FROM tbl_incomes" + (!sf.IncomeTypeID.HasValue ? "" : string.Format(" WHERE  tbl_incomes.[IncomeTypeID] = {0}", sf.IncomeTypeID)) + ") AS tbl_incomes" + " ON tbl_incomeTypes.ID = tbl_incomes.IncomeTypeID) "
+                + " GROUP BY tbl_incomeTypes.ID, tbl_incomeTypes.Name "
                 + Utils.GetOrderBy("tbl_incomeTypes.[Name]", true, sf), "tbl_incomes.[Date]", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (reader.Read())
             {
