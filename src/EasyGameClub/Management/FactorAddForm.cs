@@ -478,9 +478,9 @@ namespace EasyGameClub.Management
         {
             if (MessageBoxFa.Show("آیا از حذف بازی مورد نظر اطمینان دارید؟", "اخطار", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
-                // The game is looked up by index in _FactorGame, which only lines up with the list
-                // while it keeps load order. Sorting by a column changes that order.
-                FactorGame fg = _FactorGame[this.lvGames.SelectedIndices[0]];
+                // The game is looked up in _FactorGame by the ID kept in the selected row's Tag,
+                // so it matches the row whatever column the list is sorted by.
+                FactorGame fg = _FactorGame.First(w => w.ID == (int)this.lvGames.SelectedItems[0].Tag);
                 FactorGame.Delete(fg.ID, fg.GameInfo.ID);
 
                 LoadFactorGame();
