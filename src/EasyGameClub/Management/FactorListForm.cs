@@ -120,16 +120,16 @@ namespace EasyGameClub.Management
         {
             if (!btnDelete.Enabled) return;
 
+            List<Factor> deletedFactors = listView1.SelectedObjects.Cast<Factor>().ToList();
             if (EntityUtils.ManyDelete(listView1.SelectedObjects,
                     a => ExtLanguage.Factor + " " + a.ToString().ToEnDigit(),
                     Factor.Delete))
             {
                 FillMethod();
 
-                // The loop reads the selection after FillMethod has reloaded the list and called
-                // DeselectAll, so it sees whatever selection remains at that point, not the rows
-                // that were just deleted.
-                foreach (Factor factor in listView1.SelectedObjects)
+                // The loop walks the rows that were selected before the delete, since FillMethod
+                // reloads the list and calls DeselectAll.
+                foreach (Factor factor in deletedFactors)
                     GamePanelForm.RefreshTable(factor.ID, ActionType.FactorDelete);
             }
         }
