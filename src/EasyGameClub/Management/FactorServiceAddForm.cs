@@ -118,6 +118,9 @@ namespace EasyGameClub.Management
             }
             else
             {
+                if (!_Validator.Validate())
+                    return;
+
                 // Edit mode saves the single line from the fields, keeping the same line and
                 // invoice IDs.
                 FactorService.Update(new FactorService(this._FSID, "")
