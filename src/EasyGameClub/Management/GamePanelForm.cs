@@ -76,6 +76,12 @@ namespace EasyGameClub.Management
 
         private void SettingPanelInThread()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(SettingPanelInThread));
+                return;
+            }
+
             tablePanel.BackColor = PanelSettings.BackColor;
 
             string backImageFile = Path.Combine(Path.Combine(Spec.CurrentDirectory, Spec.PicDir), "PanelBack.jpg");
