@@ -154,11 +154,15 @@ namespace EasyGameClub.Management
             {
                 this.end = null;
             }
-            // An empty EndCondition leaves EndTime as it was. btnLock_Click resets it to 0 before
+            // An empty EndCondition clears the limit. btnLock_Click resets it to 0 before
             // starting a new session.
             if (this.fg.EndCondition != "")
             {
                 this.EndTime = int.Parse(this.fg.EndCondition);
+            }
+            else
+            {
+                this.EndTime = 0;
             }
             this.reserverName = this.fg.PersonInfo.Name;
             this.lblReserver.Text = this.reserverName;
