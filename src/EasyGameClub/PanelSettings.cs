@@ -59,9 +59,8 @@ namespace EasyGameClub
         public static void Read()
         {
             Utils.OpenConnection();
-            // The newest Class_CodingDate row is read, but Save writes to the row with ID 4, so
-            // the two meet only while that row is the newest.
-            OleDbDataReader reader = new OleDbCommand("Select Top 1 Description from Class_CodingDate NOLOCK order by ID desc", Utils.conn).ExecuteReader();
+            // The Class_CodingDate row with ID 4 is read, the same row Save writes to.
+            OleDbDataReader reader = new OleDbCommand("Select Top 1 Description from Class_CodingDate NOLOCK where ID=4", Utils.conn).ExecuteReader();
             reader.Read();
             string temp = reader["Description"].ToString();
             Utils.conn.Close();
