@@ -226,7 +226,6 @@ namespace EasyGameClub.Printing
                 }
                 Result.Append("<nClass/>");
                 Result.Append("<nClass y='0' h='1'>" + TempChar + "</nClass>");
-                Result.Append("</nClass>");
             }
             Result.Append(GetChartFooter(BackgroundString));
             Result.Append("</vClass>");
