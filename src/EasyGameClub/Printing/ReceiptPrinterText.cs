@@ -572,9 +572,9 @@ namespace EasyGameClub.Printing
                 var eListLen = eList.Length - 1;
                 if (row_count - eListLen > 0)
                 {
-                    // The eList span is one smaller than the cList span for the same lengths. For
-                    // example, 5 columns with a 3-element eList gives a span of 2.
-                    sb.Append("^^T15,233," + (row_count - eListLen - 1).ToString() + "^" + PritinerText(fonts[3], eList[0].ToUnicode()) + "\n");
+                    // The eList span matches the cList span for the same lengths. For example,
+                    // 5 columns with a 3-element eList gives a span of 3.
+                    sb.Append("^^T15,233," + (row_count - eListLen).ToString() + "^" + PritinerText(fonts[3], eList[0].ToUnicode()) + "\n");
                     for (int j = 1; j < eList.Length; j++)
                     {
                         sb.Append("^^T25,255," + PritinerText(fonts[3], eList[j].ToUnicode()) + "\n");
