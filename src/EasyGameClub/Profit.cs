@@ -266,7 +266,7 @@ namespace EasyGameClub
         /// </summary>
         public static SortItem[] SortItems = new SortItem[]{
             new SortItem("Title","نام ",true)
-            ,new SortItem(Field.Title,"میزان فروش",true)
+            ,new SortItem(Field.AnyDebit,"میزان فروش",true)
         };
         #endregion
     }
