@@ -264,7 +264,7 @@ namespace EasyGameClub
             {
                 // Ids are numbered manually from the table maximum. If that query throws,
                 // numbering starts at 1.
-                lastId = (int)App.MaxFieldCmd("Id from Receive") + 1;
+                lastId = (int)App.MaxFieldCmd("ReceiveId from Receive") + 1;
             }
             catch
             { }
