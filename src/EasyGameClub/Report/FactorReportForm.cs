@@ -102,7 +102,7 @@ namespace EasyGameClub.Report
                     // These captions replace the two entries from FactorGame.SortItems that hold
                     // start and end times, so the list must have at least 13 entries.
                     chkListItems.Items[10] = Lang.زمان;
-                    chkListItems.Items[12] = Lang.مدت;
+                    chkListItems.Items[12] = Lang.زمان;
                     lblGame.Visible = cmbGame.Visible = true;
                     break;
                 case 2:
