@@ -399,10 +399,9 @@ namespace EasyGameClub
 
                 }, (list, replaceDuplicate) => {
 
-                    // Only enabled services are loaded, because the parameterless GetList filters
-                    // Status = true; a disabled service with the same name is not matched and the
-                    // row is inserted again.
-                    List<ServiceGame> olds = GetList();
+                    // Enabled and disabled services are loaded (GetList leaves deleted rows out),
+                    // so a disabled service with the same name is matched, not inserted again.
+                    List<ServiceGame> olds = GetList((bool?)null);
 
                     // Rows the wizard marked invalid are skipped and keep no AddResult.
                     foreach (ExcelRow r in list.Where(t => t.IsValid))
