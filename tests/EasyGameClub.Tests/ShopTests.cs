@@ -145,6 +145,8 @@ namespace EasyGameClub.Tests
             using (var list = new ProductListForm())
             {
                 list.Show();
+                // Importing needs no selected row.
+                Assert.True(F<ToolStripButton>(list, "btnExcel").Enabled);
                 Assert.Equal(2, ClickOn(list, 1, "btnDelete").Count);
                 Assert.Single(ClickOn(list, 2, "btnDelete"));
                 Assert.NotNull(Product.Get(1));
@@ -176,6 +178,8 @@ namespace EasyGameClub.Tests
             using (var list = new ServiceGameListForm())
             {
                 list.Show();
+                // Importing needs no selected row.
+                Assert.True(F<ToolStripButton>(list, "btnExcel").Enabled);
                 Assert.Equal(2, ClickOn(list, 2, "btnDelete").Count);
                 Assert.Single(ClickOn(list, 1, "btnDelete"));
                 Assert.Equal(new[] { 2 }, Rows(list));

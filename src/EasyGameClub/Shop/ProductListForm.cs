@@ -51,7 +51,7 @@ namespace EasyGameClub.Shop
         }
         protected override void ControlsEnable(bool en)
         {
-            btnEdit.Enabled = btnDelete.Enabled = btnStatus.Enabled = btnCopy.Enabled = btnExcel.Enabled = en;
+            btnEdit.Enabled = btnDelete.Enabled = btnStatus.Enabled = btnCopy.Enabled = en;
         }
 
         protected override void btnAdd_Click(object sender, System.EventArgs e)

@@ -38,7 +38,7 @@ namespace EasyGameClub.Shop
 
 		protected override void ControlsEnable(bool en)
 		{
-			btnCopy.Enabled = btnChangeState.Enabled = btnEdit.Enabled = btnDelete.Enabled = btnExcel.Enabled = en;
+			btnCopy.Enabled = btnChangeState.Enabled = btnEdit.Enabled = btnDelete.Enabled = en;
 		}
 
 		/// <summary>
