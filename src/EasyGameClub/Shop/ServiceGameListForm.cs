@@ -125,7 +125,7 @@ namespace EasyGameClub.Shop
 			if (!e.Control) return;
 			if (e.KeyCode == Keys.X && btnExcel.Enabled)
 			{
-				btnEdit_Click(this, e);
+				btnExcel_Click(this, e);
 				return;
 			}
 			if (e.KeyCode == Keys.F && btnChangeState.Enabled)
