@@ -309,6 +309,10 @@ namespace ValdaLor.Classes
                     {
                         nhshp1_tcp(a);
                     }
+                    else
+                    {
+                        SendResult("no_con");
+                    }
                     break;
 
                 case 4:
@@ -343,11 +347,11 @@ namespace ValdaLor.Classes
             IP += (string.IsNullOrEmpty(IP)) ? "127.0.0.1":"";
             Com += (string.IsNullOrEmpty(Com)) ? "COM1" : "";
 
-            // Watches the executable's folder for the output file name. Only Changed is handled,
+            // Watches the output file's folder for the output file name. Only Changed is handled,
             // so the result is read when the helper writes to the file.
             OutWatcher = new FileSystemWatcher()
             {
-                Path = System.IO.Path.GetDirectoryName(Application.ExecutablePath),
+                Path = System.IO.Path.GetDirectoryName(OutputFile),
                 Filter = System.IO.Path.GetFileName(OutputFile),
                 EnableRaisingEvents = true
             };
@@ -729,7 +733,7 @@ namespace ValdaLor.Classes
                 ResponseWatcher.Changed += ResponseWatcher_Changed;
 
                 string input = "3*" + a.ToString();
-                if (ConType == 1)
+                if (ConType == 1 || ConType == 3)
                 {
                     input += "*0";
                     string[] ports = GetIP(IP);
