@@ -90,7 +90,7 @@ namespace ValdaLor.Code
                             try
                             {
                                 // An unparsable date leaves the default 1/1/2010 in place.
-                                pat.MaxDate = DateTime.Parse(n[5]);
+                                pat.MaxDate = DateTime.ParseExact(n[5], @"d/M/yyyy", CultureInfo.CurrentCulture);
                             }
                             catch { }
                         }
@@ -117,7 +117,7 @@ namespace ValdaLor.Code
                 l += pat.ResetCode + sep;
                 l += pat.Start.ToString() + sep;
                 l += pat.MaxNumber.ToString() + sep;
-                // ReadDB reads this back with DateTime.Parse under the current culture.
+                // ReadDB reads this back with the same format under the current culture.
                 l += pat.MaxDate.ToString(@"d/M/yyyy");
             }
             OleDbCommand cmd = new OleDbCommand("UPDATE Users Set txtPatterns = @l Where txtUsername = 'wali'", Utils.Connection);
