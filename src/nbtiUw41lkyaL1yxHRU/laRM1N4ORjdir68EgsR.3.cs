@@ -120,10 +120,9 @@ namespace nbtiUw41lkyaL1yxHRU
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-(-893583590) ^ 893875888) + tfJ4mlKH2o(fontArray[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(labels[7])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1769129403 - 1366997747) ^ 1158836572) + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(values[7].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(483595195 ^ 483599527), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -533976238))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(329637548 + 1356135001) ^ 1685763323));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-837685018 ^ -837705820));
             }
-            // This block reads index 8 again with its own count guard. If values has more than
-            // nine entries and values[8] is non-empty, pair 8 appears both in the side-by-side row
-            // above and here.
-            if (values.Count > 8 && values[8] != "")
+            // This block reads index 8 again with its own count guard. It runs only when values
+            // has exactly nine entries, since longer lists already write pair 8 in the row above.
+            if (values.Count == 9 && values[8] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-495324912 ^ -495346118));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1298447309 ^ 1298189723) + tfJ4mlKH2o(fontArray[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478366390) + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(values[8].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1116725527 - -1496918388) ^ 380206913), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25288008))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1924736411 + 192651238) ^ 2117380223));
