@@ -105,9 +105,9 @@ namespace nbtiUw41lkyaL1yxHRU
                 Str.Append("</DIV>");
             }
 
-            // Row 8 is printed centred here. The count check keeps shorter lists from being
-            // indexed.
-            if (infoMt.Count > 8 && infoMt[8] != "")
+            // Row 8 is printed centred here when the bold rows above did not print it. The count
+            // check keeps shorter lists from being indexed.
+            if (infoMt.Count == 9 && infoMt[8] != "")
             {
                 Str.Append("<div style=\"text-align: center;\">");
                 Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[8])) + " " + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[8].Replace("😊", "")) + "</b>");
