@@ -169,9 +169,9 @@ namespace nbtiUw41lkyaL1yxHRU
 				text3 = text2.Substring(0, num);
 				if (num < text2.Length - 1)
 				{
-					// Everything from the first hyphen to the end is treated as the style list,
-					// and the size text stops just before it.
-					int num2 = text2.IndexOf("-");
+					// Everything from the first hyphen after the separator to the end is treated as
+					// the style list, and the size text stops just before it.
+					int num2 = text2.IndexOf("-", num + 1);
 					string rawUnitSizeString;
 					if (num2 != -1)
 					{
