@@ -388,9 +388,9 @@ namespace EasyGameClub
                         { "دفترچه یادداشت", "156345360490", "46789", "عدد", "" } },
                         delegate (List<ExcelRow> rows, bool aggress)
                         {
-                            // GetList() returns only active products, so a row whose name matches
-                            // an inactive product counts as new and is inserted.
-                            List<Product> products = Product.GetList();
+                            // Active and inactive products are loaded, so a row whose name matches
+                            // an inactive product is matched, not inserted again.
+                            List<Product> products = Product.GetList((bool?)null);
                             List<Unit> units = Unit.GetList();
                             foreach (ExcelRow row in rows.Where(t => t.IsValid))
                             {
