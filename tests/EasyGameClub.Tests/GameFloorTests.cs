@@ -178,6 +178,28 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
+        public void Bill_DeletedFromTheBillList_FreesItsTile()
+        {
+            AddTable(AddType("Time", 60000));
+            using (var panel = new GamePanelForm())
+            {
+                panel.Show();
+                var grid = Field<TableLayoutPanel>(panel, "tablePanel");
+                for (int i = 0; i < 50 && grid.Controls.Count < 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                var tile = grid.Controls[0];
+                Drive(() => Field<Button>(tile, "btnLock").PerformClick(), form => Click(form, "btnAdd"));
+                Assert.Equal(Color.FromArgb(255, 0, 0), tile.BackColor);
+                using (var list = new FactorListForm(""))
+                {
+                    list.Show();
+                    Field<ObjectListView>(list, "listView1").Items[0].Selected = true;
+                    Accept(() => Field<ToolStripButton>(list, "btnDelete").PerformClick());
+                }
+                Assert.NotEqual(Color.FromArgb(255, 0, 0), tile.BackColor);
+            }
+        }
+
+        [Fact]
         public void GameType_OfEitherKindFromItsForm_PricesByTime_AndTheBillAndReportShowTheTimes()
         {
             Person.Insert(new Person(0, "علی رضایی"));
