@@ -200,6 +200,31 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
+        public void BillGames_SortedByAColumn_DeletesTheSelectedGame()
+        {
+            Person.Insert(new Person(0, "علی رضایی"));
+            var type = AddType("Time", 60000);
+            var fg = Start(AddTable(type, "میز 1"), 600, 1);
+            var other = AddTable(type, "میز 2");
+            using (var form = new FactorGameAddForm(0, fg.FactorInfo.ID, other))
+            {
+                form.Show();
+                Field<NumericTextBox>(form, "txtPlayerCount").Text = "1";
+                Click(form, "btnAdd");
+            }
+            using (var bill = new FactorAddForm(fg.FactorInfo.ID))
+            {
+                bill.Show();
+                var games = Field<ListView>(bill, "lvGames");
+                // The list loads the newest game first; sorted by the table's name, "میز 1" comes first.
+                typeof(FactorAddForm).GetMethod("lvGames_ColumnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bill, new object[] { games, new ColumnClickEventArgs(0) });
+                games.Items[0].Selected = true;
+                Accept(() => Field<ToolStripButton>(bill, "tsbDeleteGame").PerformClick());
+            }
+            Assert.Equal(other, FactorGame.GetList(fg.FactorInfo.ID).Single().GameInfo.ID);
+        }
+
+        [Fact]
         public void GameType_OfEitherKindFromItsForm_PricesByTime_AndTheBillAndReportShowTheTimes()
         {
             Person.Insert(new Person(0, "علی رضایی"));
