@@ -178,6 +178,53 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
+        public void Bill_DeletedFromTheBillList_FreesItsTile()
+        {
+            AddTable(AddType("Time", 60000));
+            using (var panel = new GamePanelForm())
+            {
+                panel.Show();
+                var grid = Field<TableLayoutPanel>(panel, "tablePanel");
+                for (int i = 0; i < 50 && grid.Controls.Count < 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                var tile = grid.Controls[0];
+                Drive(() => Field<Button>(tile, "btnLock").PerformClick(), form => Click(form, "btnAdd"));
+                Assert.Equal(Color.FromArgb(255, 0, 0), tile.BackColor);
+                using (var list = new FactorListForm(""))
+                {
+                    list.Show();
+                    Field<ObjectListView>(list, "listView1").Items[0].Selected = true;
+                    Accept(() => Field<ToolStripButton>(list, "btnDelete").PerformClick());
+                }
+                Assert.NotEqual(Color.FromArgb(255, 0, 0), tile.BackColor);
+            }
+        }
+
+        [Fact]
+        public void BillGames_SortedByAColumn_DeletesTheSelectedGame()
+        {
+            Person.Insert(new Person(0, "علی رضایی"));
+            var type = AddType("Time", 60000);
+            var fg = Start(AddTable(type, "میز 1"), 600, 1);
+            var other = AddTable(type, "میز 2");
+            using (var form = new FactorGameAddForm(0, fg.FactorInfo.ID, other))
+            {
+                form.Show();
+                Field<NumericTextBox>(form, "txtPlayerCount").Text = "1";
+                Click(form, "btnAdd");
+            }
+            using (var bill = new FactorAddForm(fg.FactorInfo.ID))
+            {
+                bill.Show();
+                var games = Field<ListView>(bill, "lvGames");
+                // The list loads the newest game first; sorted by the table's name, "میز 1" comes first.
+                typeof(FactorAddForm).GetMethod("lvGames_ColumnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bill, new object[] { games, new ColumnClickEventArgs(0) });
+                games.Items[0].Selected = true;
+                Accept(() => Field<ToolStripButton>(bill, "tsbDeleteGame").PerformClick());
+            }
+            Assert.Equal(other, FactorGame.GetList(fg.FactorInfo.ID).Single().GameInfo.ID);
+        }
+
+        [Fact]
         public void GameType_OfEitherKindFromItsForm_PricesByTime_AndTheBillAndReportShowTheTimes()
         {
             Person.Insert(new Person(0, "علی رضایی"));
