@@ -2,12 +2,12 @@ namespace EasyGameClub
 {
     partial class MainForm
     {
-        private System.Windows.Forms.ToolStripMenuItem AIXYcKZNKY;
-        private System.Windows.Forms.ToolStripMenuItem lDAY0upubK;
-        private System.Windows.Forms.ToolStripMenuItem AmEYLPOCr9;
-        private System.Windows.Forms.ToolStripMenuItem iPnY9smJS8;
+        private System.Windows.Forms.ToolStripMenuItem supportMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem internetMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem appRestartMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
         private System.Windows.Forms.StatusStrip xxAYjX34jF;
-        private System.Windows.Forms.ToolStripMenuItem EmrYlusGaD;
+        private System.Windows.Forms.ToolStripMenuItem statusBarMenuItem;
         private System.ComponentModel.IContainer yyWWZaNS0H;
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace EasyGameClub
             this.toolStripMenuItem84 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem83 = new System.Windows.Forms.ToolStripMenuItem();
             this.showToolbarMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.EmrYlusGaD = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusBarMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem85 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem68 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem79 = new System.Windows.Forms.ToolStripMenuItem();
@@ -113,10 +113,10 @@ namespace EasyGameClub
             this.toolStripMenuItem29 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem89 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem90 = new System.Windows.Forms.ToolStripMenuItem();
-            this.AIXYcKZNKY = new System.Windows.Forms.ToolStripMenuItem();
-            this.lDAY0upubK = new System.Windows.Forms.ToolStripMenuItem();
-            this.AmEYLPOCr9 = new System.Windows.Forms.ToolStripMenuItem();
-            this.iPnY9smJS8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.supportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.internetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.appRestartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem69 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem70 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem71 = new System.Windows.Forms.ToolStripMenuItem();
@@ -486,7 +486,7 @@ namespace EasyGameClub
             this.toolStripMenuItem84.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem83,
             this.showToolbarMenuItem,
-            this.EmrYlusGaD});
+            this.statusBarMenuItem});
             this.toolStripMenuItem84.Name = "toolStripMenuItem84";
             this.toolStripMenuItem84.Text = "پنجره ها";
             // toolStripMenuItem83
@@ -497,10 +497,10 @@ namespace EasyGameClub
             this.showToolbarMenuItem.Name = "showToolbarMenuItem";
             this.showToolbarMenuItem.Text = "نوار ابزار";
             this.showToolbarMenuItem.Click += new System.EventHandler(this.ShowToolbarMenuItem_Click);
-            // EmrYlusGaD
-            this.EmrYlusGaD.Name = "EmrYlusGaD";
-            this.EmrYlusGaD.Text = "نوار وضعیت";
-            this.EmrYlusGaD.Click += new System.EventHandler(this.statusMenu_Click);
+            // statusBarMenuItem
+            this.statusBarMenuItem.Name = "statusBarMenuItem";
+            this.statusBarMenuItem.Text = "نوار وضعیت";
+            this.statusBarMenuItem.Click += new System.EventHandler(this.statusMenu_Click);
             // toolStripMenuItem85
             this.toolStripMenuItem85.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem68,
@@ -550,22 +550,22 @@ namespace EasyGameClub
             this.toolStripMenuItem90.Name = "toolStripMenuItem90";
             this.toolStripMenuItem90.Text = "درباره نرم افزار";
             this.toolStripMenuItem90.Click += new System.EventHandler(this.aboutMenu_Click);
-            // AIXYcKZNKY
-            this.AIXYcKZNKY.Name = "AIXYcKZNKY";
-            this.AIXYcKZNKY.Text = "پشتیبانی";
-            this.AIXYcKZNKY.Click += new System.EventHandler(this.SupportLink_Click);
-            // lDAY0upubK
-            this.lDAY0upubK.Name = "lDAY0upubK";
-            this.lDAY0upubK.Text = "سایت گیم کلاب";
-            this.lDAY0upubK.Click += new System.EventHandler(this.internetMenu_Click);
-            // AmEYLPOCr9
-            this.AmEYLPOCr9.Name = "AmEYLPOCr9";
-            this.AmEYLPOCr9.Text = "اجرای مجدد";
-            this.AmEYLPOCr9.Click += new System.EventHandler(this.appRestartMenu_Click);
-            // iPnY9smJS8
-            this.iPnY9smJS8.Name = "iPnY9smJS8";
-            this.iPnY9smJS8.Text = "خروج";
-            this.iPnY9smJS8.Click += new System.EventHandler(this.exitMenu_Click);
+            // supportMenuItem
+            this.supportMenuItem.Name = "supportMenuItem";
+            this.supportMenuItem.Text = "پشتیبانی";
+            this.supportMenuItem.Click += new System.EventHandler(this.SupportLink_Click);
+            // internetMenuItem
+            this.internetMenuItem.Name = "internetMenuItem";
+            this.internetMenuItem.Text = "سایت گیم کلاب";
+            this.internetMenuItem.Click += new System.EventHandler(this.internetMenu_Click);
+            // appRestartMenuItem
+            this.appRestartMenuItem.Name = "appRestartMenuItem";
+            this.appRestartMenuItem.Text = "اجرای مجدد";
+            this.appRestartMenuItem.Click += new System.EventHandler(this.appRestartMenu_Click);
+            // exitMenuItem
+            this.exitMenuItem.Name = "exitMenuItem";
+            this.exitMenuItem.Text = "خروج";
+            this.exitMenuItem.Click += new System.EventHandler(this.exitMenu_Click);
             // menuStrip1
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem1,
@@ -579,10 +579,10 @@ namespace EasyGameClub
             this.toolStripMenuItem60,
             this.toolStripMenuItem84,
             this.toolStripMenuItem85,
-            this.AIXYcKZNKY,
-            this.lDAY0upubK,
-            this.AmEYLPOCr9,
-            this.iPnY9smJS8});
+            this.supportMenuItem,
+            this.internetMenuItem,
+            this.appRestartMenuItem,
+            this.exitMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.MdiWindowListItem = this.toolStripMenuItem84;
             this.menuStrip1.Name = "menuStrip1";

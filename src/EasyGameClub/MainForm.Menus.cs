@@ -56,25 +56,25 @@ public partial class MainForm : LocalForm
         // These four items are taken out and appended again each time so they always sit at the
         // end of the strip, whatever the earlier reordering did. Remove does nothing for an item
         // that is not present.
-        menuStrip1.Items.Remove(AIXYcKZNKY);
-        menuStrip1.Items.Remove(lDAY0upubK);
-        menuStrip1.Items.Remove(AmEYLPOCr9);
-        menuStrip1.Items.Remove(iPnY9smJS8);
+        menuStrip1.Items.Remove(supportMenuItem);
+        menuStrip1.Items.Remove(internetMenuItem);
+        menuStrip1.Items.Remove(appRestartMenuItem);
+        menuStrip1.Items.Remove(exitMenuItem);
         // In Flow layout the four items are appended in reverse order compared with
         // StackWithOverflow, so their visible order differs between the two layouts.
         if (menuStrip1.LayoutStyle == ToolStripLayoutStyle.Flow)
         {
-            menuStrip1.Items.Add(iPnY9smJS8);
-            menuStrip1.Items.Add(AmEYLPOCr9);
-            menuStrip1.Items.Add(lDAY0upubK);
-            menuStrip1.Items.Add(AIXYcKZNKY);
+            menuStrip1.Items.Add(exitMenuItem);
+            menuStrip1.Items.Add(appRestartMenuItem);
+            menuStrip1.Items.Add(internetMenuItem);
+            menuStrip1.Items.Add(supportMenuItem);
         }
         else
         {
-            menuStrip1.Items.Add(AIXYcKZNKY);
-            menuStrip1.Items.Add(lDAY0upubK);
-            menuStrip1.Items.Add(AmEYLPOCr9);
-            menuStrip1.Items.Add(iPnY9smJS8);
+            menuStrip1.Items.Add(supportMenuItem);
+            menuStrip1.Items.Add(internetMenuItem);
+            menuStrip1.Items.Add(appRestartMenuItem);
+            menuStrip1.Items.Add(exitMenuItem);
         }
     }
 
@@ -118,12 +118,12 @@ public partial class MainForm : LocalForm
         if (xxAYjX34jF.Visible)
         {
             xxAYjX34jF.Visible = false;
-            EmrYlusGaD.Image = Resources.up_1_16;
+            statusBarMenuItem.Image = Resources.up_1_16;
         }
         else
         {
             xxAYjX34jF.Visible = true;
-            EmrYlusGaD.Image = Resources.down_1_16;
+            statusBarMenuItem.Image = Resources.down_1_16;
         }
     }
 

@@ -209,9 +209,9 @@ namespace EasyGameClub.Tests
             Item(main, "showToolbarMenuItem").PerformClick();
             Assert.False(toolbar.Visible);
             var status = main.Controls.OfType<StatusStrip>().Single();
-            Item(main, "EmrYlusGaD").PerformClick();
+            Item(main, "statusBarMenuItem").PerformClick();
             Assert.False(status.Visible);
-            Item(main, "iPnY9smJS8").PerformClick();
+            Item(main, "exitMenuItem").PerformClick();
             Assert.True(main.IsDisposed);
         }
 
