@@ -6,9 +6,7 @@ namespace EasyGameClub
         private System.Windows.Forms.ToolStripMenuItem internetMenuItem;
         private System.Windows.Forms.ToolStripMenuItem appRestartMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
-        private System.Windows.Forms.StatusStrip xxAYjX34jF;
         private System.Windows.Forms.ToolStripMenuItem statusBarMenuItem;
-        private System.ComponentModel.IContainer yyWWZaNS0H;
 
         /// <summary>
         /// The main window that is open, or null.
@@ -31,7 +29,7 @@ namespace EasyGameClub
 
         private void InitializeComponent()
         {
-            this.yyWWZaNS0H = this.components = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
@@ -137,7 +135,6 @@ namespace EasyGameClub
             this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
             this.StatusStrip1 = new System.Windows.Forms.StatusStrip();
-            this.xxAYjX34jF = this.StatusStrip1;
             this.dateStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.userStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();

@@ -115,14 +115,14 @@ public partial class MainForm : LocalForm
     /// </summary>
     private void statusMenu_Click(object sender, EventArgs e)
     {
-        if (xxAYjX34jF.Visible)
+        if (StatusStrip1.Visible)
         {
-            xxAYjX34jF.Visible = false;
+            StatusStrip1.Visible = false;
             statusBarMenuItem.Image = Resources.up_1_16;
         }
         else
         {
-            xxAYjX34jF.Visible = true;
+            StatusStrip1.Visible = true;
             statusBarMenuItem.Image = Resources.down_1_16;
         }
     }
@@ -618,12 +618,12 @@ public partial class MainForm : LocalForm
 
 
     /// <summary>
-    /// Disposes the extra field along with the form only on an explicit Dispose call, not from the
-    /// finalizer path, then lets the base class release its components.
+    /// Disposes the form's components only on an explicit Dispose call, not from the finalizer
+    /// path, then lets the base class release its own.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
-        if (disposing && yyWWZaNS0H != null) yyWWZaNS0H.Dispose();
+        if (disposing && components != null) components.Dispose();
         base.Dispose(disposing);
     }
 }
