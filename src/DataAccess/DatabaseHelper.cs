@@ -59,7 +59,7 @@ namespace EasyGameClub.Data
 		public static void RefreshData()
 		{
 			Utils.OpenConnection();
-			XG09QNVHgY();
+			ReadDisplayData();
            TMg9xwH0Fu.Close();
 
 		}
@@ -156,45 +156,45 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
         /// </summary>
         public static void UpgradeDatabase()
         {
-            string version = lHK9tYxl53();
+            string version = GetDbVersion();
 
-            if (Cld9KIGv59(version, ""))
+            if (IsOlderVersion(version, ""))
 			{
                 UpgradeStep1();
             }
-			if (Cld9KIGv59(version, ""))
+			if (IsOlderVersion(version, ""))
 			{
 				UpgradeStep2();
 			}
-			if (Cld9KIGv59(version, ""))
+			if (IsOlderVersion(version, ""))
 			{
 				UpgradeStep3();
 			}
-			if (Cld9KIGv59(version, ""))
+			if (IsOlderVersion(version, ""))
 			{
 				UpgradeStep4();
 			}
-			if (Cld9KIGv59(version, ""))
+			if (IsOlderVersion(version, ""))
 			{
 				UpgradeStep5();
 			}
-			if (Cld9KIGv59(version, ""))
+			if (IsOlderVersion(version, ""))
 			{
 				UpgradeStep6();
 			}
-			if (Cld9KIGv59(version, ""))
+			if (IsOlderVersion(version, ""))
 			{
 				UpgradeStep7();
 			}
-			if (Cld9KIGv59(version, ""))
+			if (IsOlderVersion(version, ""))
 			{
 				UpgradeStep8();
 			}
-			if (Cld9KIGv59(version, ""))
+			if (IsOlderVersion(version, ""))
 			{
 				UpgradeStep9();
 			}
-			if (Cld9KIGv59(version, ""))
+			if (IsOlderVersion(version, ""))
 			{
 				UpgradeStep10();
 			}
@@ -208,7 +208,7 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 		{
 			foreach (string statement in statements)
 			{
-				jHHLVBTSae(statement);
+				ExecuteNonQuery(statement);
 			}
 		}
 
@@ -223,9 +223,9 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 				// while no connection is open. Every step follows this order.
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
-				jHHLVBTSae("");
-				jHHLVBTSae("");
+				ExecuteNonQuery("" + version + "");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
 			}
 			finally
 			{
@@ -244,10 +244,10 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			{
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
-				jHHLVBTSae("");
-				jHHLVBTSae("");
-				jHHLVBTSae("");
+				ExecuteNonQuery("" + version + "");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
 
 				var sql = "UPDATE PersonSessions SET AdvancedHostingExpense = {0} WHERE ID = {1}";
 
@@ -308,7 +308,7 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 				// number) and {1} (column 0 of the row). The other arguments are ignored.
 				for (int i = 0; i < rows.GetLength(0); i++)
 				{
-					jHHLVBTSae(string.Format(sql, i + 1, rows[i, 0], rows[i, 1], rows[i, 2], rows[i, 3], rows[i, 4], false, 1));
+					ExecuteNonQuery(string.Format(sql, i + 1, rows[i, 0], rows[i, 1], rows[i, 2], rows[i, 3], rows[i, 4], false, 1));
 				}
 			}
 			finally
@@ -326,11 +326,11 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			{
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
-				jHHLVBTSae("");
-				jHHLVBTSae("");
-				jHHLVBTSae("");
-				jHHLVBTSae("");
+				ExecuteNonQuery("" + version + "");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
 				// The limit of 9 decides how three-digit end times are split. See
 				// ConvertPeriodTimes.
 				ConvertPeriodTimes(9);
@@ -369,7 +369,7 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			foreach (var d in lst)
 			{
 				if (d.TimeEnd < 10)
-					jHHLVBTSae($"Update Periods Set TimeEnd = '{d.TimeEnd}' Where ID = { d.ID}");
+					ExecuteNonQuery($"Update Periods Set TimeEnd = '{d.TimeEnd}' Where ID = { d.ID}");
 				else
 				{
 					// For a two-digit value, the first digit and the second digit are split. For
@@ -387,7 +387,7 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 						else
 							d.TimeText = d.TimeEnd.ToString().Substring(0, 2) + " : " + d.TimeEnd.ToString().Substring(2, 1);
 					}
-					jHHLVBTSae($"Update Periods Set TimeEnd = '{d.TimeText}' Where ID = { d.ID}");
+					ExecuteNonQuery($"Update Periods Set TimeEnd = '{d.TimeText}' Where ID = { d.ID}");
 				}
 			}
 		}
@@ -401,7 +401,7 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			{
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
+				ExecuteNonQuery("" + version + "");
 				ExecuteAll(
 					"", "", "", "", "", "", "", "", "", "",
 					"");
@@ -421,7 +421,7 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			{
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
+				ExecuteNonQuery("" + version + "");
 				ExecuteAll(
 					"", "", "", "", "", "", "", "", "", "",
 					"", "", "", "", "", "", "", "", "", "",
@@ -471,11 +471,11 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			{
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
+				ExecuteNonQuery("" + version + "");
 				UpgradeStep5Tables();
 				UpgradeStep5Columns();
-				jHHLVBTSae("");
-				jHHLVBTSae("");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
 				UpgradeStep5Data();
 			}
 			finally
@@ -522,8 +522,8 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			{
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
-				jHHLVBTSae("");
+				ExecuteNonQuery("" + version + "");
+				ExecuteNonQuery("");
 
 				string[,] rows =
 				{
@@ -568,7 +568,7 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			{
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
+				ExecuteNonQuery("" + version + "");
 				ExecuteAll(
 					"", "", "", "", "", "", "", "", "", "",
 					"", "", "", "", "", "");
@@ -588,14 +588,14 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			{
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
+				ExecuteNonQuery("" + version + "");
 
 				string current = "";
 				// If the lookup throws, the error is swallowed and current keeps its initial
 				// value. The step still continues after that.
 				try
 				{
-					current = U1QLz55SAN("").ToString();
+					current = ExecuteScalar("").ToString();
 				}
 				catch
 				{
@@ -610,21 +610,21 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 					current += "";
 				}
 
-				jHHLVBTSae("");
+				ExecuteNonQuery("");
 				// The cast needs the scalar result to be an int. A null or a different numeric
 				// type throws here.
-				if ((int)U1QLz55SAN("") == 0)
+				if ((int)ExecuteScalar("") == 0)
 				{
-					jHHLVBTSae("" + current + "");
+					ExecuteNonQuery("" + current + "");
 				}
 				else
 				{
-					jHHLVBTSae("" + current + "");
+					ExecuteNonQuery("" + current + "");
 				}
-				jHHLVBTSae("");
-				jHHLVBTSae("");
-				jHHLVBTSae("");
-				jHHLVBTSae("");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
+				ExecuteNonQuery("");
 
 				EasyGameClub.IncomeType.InsertPartial(new EasyGameClub.IncomeType(1, ""));
 			}
@@ -643,8 +643,8 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 			{
 				Utils.CopyDB(Utils.CopyDBTypes.Alter, backupName);
 				Utils.OpenConnection();
-				jHHLVBTSae("" + version + "");
-				jHHLVBTSae("");
+				ExecuteNonQuery("" + version + "");
+				ExecuteNonQuery("");
 			}
 			finally
 			{

@@ -61,17 +61,17 @@ namespace o4r2XbLgovwvTrKaZ6m
             KBS92lvdcK.Close();
         }
 
-        protected static string lHK9tYxl53() => DataAccess.GetDbVersion();
+        protected static string GetDbVersion() => DataAccess.GetDbVersion();
 
         /// <summary>
         /// True when the database version a is older than b.
         /// </summary>
-        protected static bool Cld9KIGv59(string a, string b) => DataAccess.IsOlderVersion(a, b);
+        protected static bool IsOlderVersion(string a, string b) => DataAccess.IsOlderVersion(a, b);
 
-        protected static int jHHLVBTSae(string sql) => DataAccess.ExecuteNonQuery(sql);
+        protected static int ExecuteNonQuery(string sql) => DataAccess.ExecuteNonQuery(sql);
 
-        protected static object U1QLz55SAN(string sql) => DataAccess.ExecuteScalar(sql);
+        protected static object ExecuteScalar(string sql) => DataAccess.ExecuteScalar(sql);
 
-        protected static void XG09QNVHgY() => Utils.DisplayData.Read();
+        protected static void ReadDisplayData() => Utils.DisplayData.Read();
     }
 }
