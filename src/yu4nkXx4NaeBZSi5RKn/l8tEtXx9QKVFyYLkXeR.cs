@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using pKrAg7xLCupKuN1c9Xq;
+using EasyGameClub.Printing;
 
 namespace yu4nkXx4NaeBZSi5RKn
 {
@@ -12,7 +12,7 @@ namespace yu4nkXx4NaeBZSi5RKn
     class l8tEtXx9QKVFyYLkXeR
     {
         public string QiyxxdacGA;
-        public cwB12Hx0qjQZ6G3d1yR ilrx2cDvkM;
+        public ReceiptFieldKind ilrx2cDvkM;
         public int KtJxpeVDD7;
         public int edyx7HftwX;
 
@@ -20,7 +20,7 @@ namespace yu4nkXx4NaeBZSi5RKn
         /// Same as the four-argument constructor with an empty suffix, so nothing is appended to
         /// the template.
         /// </summary>
-        public l8tEtXx9QKVFyYLkXeR(string text, cwB12Hx0qjQZ6G3d1yR kind, int value)
+        public l8tEtXx9QKVFyYLkXeR(string text, ReceiptFieldKind kind, int value)
             : this(text, kind, value, "")
         {
 
@@ -31,7 +31,7 @@ namespace yu4nkXx4NaeBZSi5RKn
         public int TOhxFiJ23v = 4;
         public string YOwxHvUSYF = "";
 
-        public l8tEtXx9QKVFyYLkXeR(string text, cwB12Hx0qjQZ6G3d1yR kind, int value, string suffix)
+        public l8tEtXx9QKVFyYLkXeR(string text, ReceiptFieldKind kind, int value, string suffix)
         {
             QiyxxdacGA = text;
             ilrx2cDvkM = kind;
@@ -40,55 +40,55 @@ namespace yu4nkXx4NaeBZSi5RKn
             // A kind not listed here keeps the field defaults: an empty template and 4.
             switch (kind)
             {
-                case cwB12Hx0qjQZ6G3d1yR.Session:
+                case ReceiptFieldKind.Session:
                     mBqxJvEoJX = "%s午别";
                     TOhxFiJ23v = 4;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.VoucherNumber:
+                case ReceiptFieldKind.VoucherNumber:
                     mBqxJvEoJX = "%s凭证号";
                     TOhxFiJ23v = 4;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.PaymentItem:
+                case ReceiptFieldKind.PaymentItem:
                     mBqxJvEoJX = "%s代缴项目";
                     TOhxFiJ23v = 4;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.Blank:
+                case ReceiptFieldKind.Blank:
                     mBqxJvEoJX = "";
                     TOhxFiJ23v = 4;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.UserName:
+                case ReceiptFieldKind.UserName:
                     mBqxJvEoJX = "%s用户名称";
                     TOhxFiJ23v = 4;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.MachineNumber:
+                case ReceiptFieldKind.MachineNumber:
                     mBqxJvEoJX = "%s机号";
                     TOhxFiJ23v = 4;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.Address:
+                case ReceiptFieldKind.Address:
                     mBqxJvEoJX = "%s地址";
                     TOhxFiJ23v = 4;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.CardNumber:
+                case ReceiptFieldKind.CardNumber:
                     mBqxJvEoJX = "%s卡号";
                     TOhxFiJ23v = 3;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.Branch:
+                case ReceiptFieldKind.Branch:
                     mBqxJvEoJX = "%s网点";
                     TOhxFiJ23v = 3;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.CardBalance:
+                case ReceiptFieldKind.CardBalance:
                     mBqxJvEoJX = "%s卡余额";
                     TOhxFiJ23v = 3;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.AmountDue:
+                case ReceiptFieldKind.AmountDue:
                     mBqxJvEoJX = "%s应收金额";
                     TOhxFiJ23v = 3;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.RefundAmount:
+                case ReceiptFieldKind.RefundAmount:
                     mBqxJvEoJX = "%s应退金额";
                     TOhxFiJ23v = 3;
                     break;
-                case cwB12Hx0qjQZ6G3d1yR.PreviousBalance:
+                case ReceiptFieldKind.PreviousBalance:
                     mBqxJvEoJX = "%s上月余额";
                     TOhxFiJ23v = 3;
                     break;

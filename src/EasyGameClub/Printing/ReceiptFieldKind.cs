@@ -1,7 +1,7 @@
-namespace pKrAg7xLCupKuN1c9Xq
+namespace EasyGameClub.Printing
 {
 	/// <summary>Kind of a labelled receipt field (l8tEtXx9QKVFyYLkXeR).</summary>
-	internal enum cwB12Hx0qjQZ6G3d1yR
+	internal enum ReceiptFieldKind
 	{
 		Session,
 		VoucherNumber,
