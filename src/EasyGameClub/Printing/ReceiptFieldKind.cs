@@ -1,6 +1,6 @@
 namespace EasyGameClub.Printing
 {
-	/// <summary>Kind of a labelled receipt field (l8tEtXx9QKVFyYLkXeR).</summary>
+	/// <summary>Kind of a labelled receipt field (ReceiptField).</summary>
 	internal enum ReceiptFieldKind
 	{
 		Session,

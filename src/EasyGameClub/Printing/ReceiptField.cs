@@ -1,15 +1,14 @@
 using System;
 using System.Linq;
-using EasyGameClub.Printing;
 
-namespace yu4nkXx4NaeBZSi5RKn
+namespace EasyGameClub.Printing
 {
     using System;
     /// <summary>
     /// A labelled field on a printed receipt. It holds the text, the kind, a value, a %s template
     /// in mBqxJvEoJX, and TOhxFiJ23v, which is 4 or 3 depending on the kind.
     /// </summary>
-    class l8tEtXx9QKVFyYLkXeR
+    class ReceiptField
     {
         public string QiyxxdacGA;
         public ReceiptFieldKind ilrx2cDvkM;
@@ -20,7 +19,7 @@ namespace yu4nkXx4NaeBZSi5RKn
         /// Same as the four-argument constructor with an empty suffix, so nothing is appended to
         /// the template.
         /// </summary>
-        public l8tEtXx9QKVFyYLkXeR(string text, ReceiptFieldKind kind, int value)
+        public ReceiptField(string text, ReceiptFieldKind kind, int value)
             : this(text, kind, value, "")
         {
 
@@ -31,7 +30,7 @@ namespace yu4nkXx4NaeBZSi5RKn
         public int TOhxFiJ23v = 4;
         public string YOwxHvUSYF = "";
 
-        public l8tEtXx9QKVFyYLkXeR(string text, ReceiptFieldKind kind, int value, string suffix)
+        public ReceiptField(string text, ReceiptFieldKind kind, int value, string suffix)
         {
             QiyxxdacGA = text;
             ilrx2cDvkM = kind;
