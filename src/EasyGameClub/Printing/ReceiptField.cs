@@ -10,7 +10,7 @@ namespace EasyGameClub.Printing
     /// </summary>
     class ReceiptField
     {
-        public string QiyxxdacGA;
+        public string Text;
         public ReceiptFieldKind ilrx2cDvkM;
         public int KtJxpeVDD7;
         public int edyx7HftwX;
@@ -32,7 +32,7 @@ namespace EasyGameClub.Printing
 
         public ReceiptField(string text, ReceiptFieldKind kind, int value, string suffix)
         {
-            QiyxxdacGA = text;
+            Text = text;
             ilrx2cDvkM = kind;
             KtJxpeVDD7 = value;
             YOwxHvUSYF = suffix;
