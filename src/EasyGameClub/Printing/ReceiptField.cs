@@ -11,7 +11,7 @@ namespace EasyGameClub.Printing
     class ReceiptField
     {
         public string Text;
-        public ReceiptFieldKind ilrx2cDvkM;
+        public ReceiptFieldKind Kind;
         public int KtJxpeVDD7;
         public int edyx7HftwX;
 
@@ -33,7 +33,7 @@ namespace EasyGameClub.Printing
         public ReceiptField(string text, ReceiptFieldKind kind, int value, string suffix)
         {
             Text = text;
-            ilrx2cDvkM = kind;
+            Kind = kind;
             KtJxpeVDD7 = value;
             YOwxHvUSYF = suffix;
             // A kind not listed here keeps the field defaults: an empty template and 4.
