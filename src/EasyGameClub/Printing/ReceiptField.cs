@@ -12,7 +12,7 @@ namespace EasyGameClub.Printing
     {
         public string Text;
         public ReceiptFieldKind Kind;
-        public int KtJxpeVDD7;
+        public int Value;
         public int edyx7HftwX;
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace EasyGameClub.Printing
         {
             Text = text;
             Kind = kind;
-            KtJxpeVDD7 = value;
+            Value = value;
             YOwxHvUSYF = suffix;
             // A kind not listed here keeps the field defaults: an empty template and 4.
             switch (kind)
