@@ -6,7 +6,7 @@ namespace EasyGameClub.Printing
     using System;
     /// <summary>
     /// A labelled field on a printed receipt. It holds the text, the kind, a value, a %s template
-    /// in mBqxJvEoJX, and TOhxFiJ23v, which is 4 or 3 depending on the kind.
+    /// in Template, and TOhxFiJ23v, which is 4 or 3 depending on the kind.
     /// </summary>
     class ReceiptField
     {
@@ -26,7 +26,7 @@ namespace EasyGameClub.Printing
 
         }
 
-        public string mBqxJvEoJX="";
+        public string Template="";
         public int TOhxFiJ23v = 4;
         public string YOwxHvUSYF = "";
 
@@ -40,55 +40,55 @@ namespace EasyGameClub.Printing
             switch (kind)
             {
                 case ReceiptFieldKind.Session:
-                    mBqxJvEoJX = "%s午别";
+                    Template = "%s午别";
                     TOhxFiJ23v = 4;
                     break;
                 case ReceiptFieldKind.VoucherNumber:
-                    mBqxJvEoJX = "%s凭证号";
+                    Template = "%s凭证号";
                     TOhxFiJ23v = 4;
                     break;
                 case ReceiptFieldKind.PaymentItem:
-                    mBqxJvEoJX = "%s代缴项目";
+                    Template = "%s代缴项目";
                     TOhxFiJ23v = 4;
                     break;
                 case ReceiptFieldKind.Blank:
-                    mBqxJvEoJX = "";
+                    Template = "";
                     TOhxFiJ23v = 4;
                     break;
                 case ReceiptFieldKind.UserName:
-                    mBqxJvEoJX = "%s用户名称";
+                    Template = "%s用户名称";
                     TOhxFiJ23v = 4;
                     break;
                 case ReceiptFieldKind.MachineNumber:
-                    mBqxJvEoJX = "%s机号";
+                    Template = "%s机号";
                     TOhxFiJ23v = 4;
                     break;
                 case ReceiptFieldKind.Address:
-                    mBqxJvEoJX = "%s地址";
+                    Template = "%s地址";
                     TOhxFiJ23v = 4;
                     break;
                 case ReceiptFieldKind.CardNumber:
-                    mBqxJvEoJX = "%s卡号";
+                    Template = "%s卡号";
                     TOhxFiJ23v = 3;
                     break;
                 case ReceiptFieldKind.Branch:
-                    mBqxJvEoJX = "%s网点";
+                    Template = "%s网点";
                     TOhxFiJ23v = 3;
                     break;
                 case ReceiptFieldKind.CardBalance:
-                    mBqxJvEoJX = "%s卡余额";
+                    Template = "%s卡余额";
                     TOhxFiJ23v = 3;
                     break;
                 case ReceiptFieldKind.AmountDue:
-                    mBqxJvEoJX = "%s应收金额";
+                    Template = "%s应收金额";
                     TOhxFiJ23v = 3;
                     break;
                 case ReceiptFieldKind.RefundAmount:
-                    mBqxJvEoJX = "%s应退金额";
+                    Template = "%s应退金额";
                     TOhxFiJ23v = 3;
                     break;
                 case ReceiptFieldKind.PreviousBalance:
-                    mBqxJvEoJX = "%s上月余额";
+                    Template = "%s上月余额";
                     TOhxFiJ23v = 3;
                     break;
             }
@@ -99,14 +99,14 @@ namespace EasyGameClub.Printing
                 // When the template has no <br>, two non-breaking spaces, the suffix and a
                 // trailing %s are appended. Example: Blank with suffix "X" gives
                 // "&nbsp;&nbsp;X%s".
-                if (!mBqxJvEoJX.ToLower().Contains("<br>"))
+                if (!Template.ToLower().Contains("<br>"))
                 {
-                    mBqxJvEoJX = mBqxJvEoJX + "&nbsp;&nbsp;" + YOwxHvUSYF + "%s";
+                    Template = Template + "&nbsp;&nbsp;" + YOwxHvUSYF + "%s";
                     return;
                 }
                 // When the template has a <br>, its last character is removed first and the result
                 // ends with %s</FONT>.
-                mBqxJvEoJX = (mBqxJvEoJX.Substring(0, mBqxJvEoJX.Length - 1) + "&nbsp;&nbsp;") + YOwxHvUSYF + "%s</FONT>";
+                Template = (Template.Substring(0, Template.Length - 1) + "&nbsp;&nbsp;") + YOwxHvUSYF + "%s</FONT>";
             }
         }
     }
