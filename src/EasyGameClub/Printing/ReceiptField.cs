@@ -28,14 +28,14 @@ namespace EasyGameClub.Printing
 
         public string Template="";
         public int TOhxFiJ23v = 4;
-        public string YOwxHvUSYF = "";
+        public string Suffix = "";
 
         public ReceiptField(string text, ReceiptFieldKind kind, int value, string suffix)
         {
             Text = text;
             Kind = kind;
             Value = value;
-            YOwxHvUSYF = suffix;
+            Suffix = suffix;
             // A kind not listed here keeps the field defaults: an empty template and 4.
             switch (kind)
             {
@@ -94,19 +94,19 @@ namespace EasyGameClub.Printing
             }
             // suffix must not be null, because Trim is called on it. A suffix that is only
             // whitespace is ignored.
-            if (!string.IsNullOrEmpty(YOwxHvUSYF.Trim()))
+            if (!string.IsNullOrEmpty(Suffix.Trim()))
             {
                 // When the template has no <br>, two non-breaking spaces, the suffix and a
                 // trailing %s are appended. Example: Blank with suffix "X" gives
                 // "&nbsp;&nbsp;X%s".
                 if (!Template.ToLower().Contains("<br>"))
                 {
-                    Template = Template + "&nbsp;&nbsp;" + YOwxHvUSYF + "%s";
+                    Template = Template + "&nbsp;&nbsp;" + Suffix + "%s";
                     return;
                 }
                 // When the template has a <br>, its last character is removed first and the result
                 // ends with %s</FONT>.
-                Template = (Template.Substring(0, Template.Length - 1) + "&nbsp;&nbsp;") + YOwxHvUSYF + "%s</FONT>";
+                Template = (Template.Substring(0, Template.Length - 1) + "&nbsp;&nbsp;") + Suffix + "%s</FONT>";
             }
         }
     }
