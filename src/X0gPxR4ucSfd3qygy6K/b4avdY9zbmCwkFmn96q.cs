@@ -4,7 +4,7 @@ using ValdaLor.Code;
 namespace X0gPxR4ucSfd3qygy6K
 {
 	/// <summary>
-	/// Display text for the report builder (laRM1N4ORjdir68EgsR), from the Persian helpers of
+	/// Display text for the report builder (HtmlPageBuilder), from the Persian helpers of
 	/// Utils: digits in Persian, and dates, months and seasons in the Persian calendar.
 	/// </summary>
 	internal static class b4avdY9zbmCwkFmn96q

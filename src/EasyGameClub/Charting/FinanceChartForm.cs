@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using nbtiUw41lkyaL1yxHRU;
+using EasyGameClub.Printing;
 using ValdaLor.Classes;
 using ValdaLor.Classes.Chart;
 using ValdaLor.Code;
@@ -61,7 +61,7 @@ namespace EasyGameClub.Charting
                 DataExcel.Add(ReportRows.Checked(chkListItems, new[] { (++no).ToString(), point.text, point.amount.ToNumberString(true) }));
             // The chart's table is headed by the second and third headings (the chart is left out when they are not
             // shown); period 5 labels the points by their text.
-            webBrowser1.DocumentText = laRM1N4ORjdir68EgsR.leWxPSS5wL(ReportRows.Title("نمودار مالی" + SepratorTitle + cmbFinType.Text + SepratorTitle + cmbDateType.Text,
+            webBrowser1.DocumentText = HtmlPageBuilder.leWxPSS5wL(ReportRows.Title("نمودار مالی" + SepratorTitle + cmbFinType.Text + SepratorTitle + cmbDateType.Text,
                 faDateFrom.Value, faDateTo.Value, cmbBank), HeadersExcel, DataExcel, null, A4, HeadersExcel.Count > 2 ? data : new List<ChartData>(), ChartModel.Pie, 5);
         }
     }

@@ -3,7 +3,6 @@ using System.Drawing;
 using ValdaLor.Classes;
 using ValdaLor.Classes.Chart;
 using ValdaLor.Code;
-using nbtiUw41lkyaL1yxHRU;
 
 namespace EasyGameClub.Printing
 {
@@ -17,44 +16,44 @@ namespace EasyGameClub.Printing
         static string GetPrintHeader(PrintTypes type, out Font[] fonts)
         {
             string fontSize;
-            return (type == PrintTypes.Thermal ? laRM1N4ORjdir68EgsR.QIXxwdDmJh(out fonts, out fontSize)
-                : laRM1N4ORjdir68EgsR.CsQ4XdSWFx(type == PrintTypes.A4, out fonts, out fontSize)) + "<hClass>";
+            return (type == PrintTypes.Thermal ? HtmlPageBuilder.QIXxwdDmJh(out fonts, out fontSize)
+                : HtmlPageBuilder.CsQ4XdSWFx(type == PrintTypes.A4, out fonts, out fontSize)) + "<hClass>";
         }
 
         /// <summary>Closes what GetPrintHeader opened for the same printer.</summary>
         static string GetPrintFooter(PrintTypes type, Font[] fonts)
         {
-            return (type == PrintTypes.Thermal ? "" : laRM1N4ORjdir68EgsR.KPTxu9L8ny(null)) + "</body>";
+            return (type == PrintTypes.Thermal ? "" : HtmlPageBuilder.KPTxu9L8ny(null)) + "</body>";
         }
 
         static string GetPrintHeaderBackground(bool bold, out Font[] fonts, out string background)
         {
-            return laRM1N4ORjdir68EgsR.CsQ4XdSWFx(bold, out fonts, out background);
+            return HtmlPageBuilder.CsQ4XdSWFx(bold, out fonts, out background);
         }
 
         static string GetChartFooter(string background)
         {
-            return laRM1N4ORjdir68EgsR.KPTxu9L8ny(background);
+            return HtmlPageBuilder.KPTxu9L8ny(background);
         }
 
         static string GetChartString(List<string> contents, List<ChartData> data, ChartModel model, int period, bool bold)
         {
-            return laRM1N4ORjdir68EgsR.BuildChartSection(contents, data, model, period, bold);
+            return HtmlPageBuilder.BuildChartSection(contents, data, model, period, bold);
         }
 
         static string GetFontText(Font font, string text)
         {
-            return laRM1N4ORjdir68EgsR.tfJ4mlKH2o(font, text);
+            return HtmlPageBuilder.tfJ4mlKH2o(font, text);
         }
 
         static string GetPcPosFont(Font font)
         {
-            return laRM1N4ORjdir68EgsR.DWX48WfAhL(font);
+            return HtmlPageBuilder.DWX48WfAhL(font);
         }
 
         static string GetPcPosInteger(Font font, int width)
         {
-            return laRM1N4ORjdir68EgsR.IMy4vITQwG(font, width);
+            return HtmlPageBuilder.IMy4vITQwG(font, width);
         }
     }
 }

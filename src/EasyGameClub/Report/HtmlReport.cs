@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using nbtiUw41lkyaL1yxHRU;
+using EasyGameClub.Printing;
 using ValdaLor.Classes;
 using ValdaLor.Classes.Chart;
 using ValdaLor.Code;
@@ -8,7 +8,7 @@ using ValdaLor.Code;
 namespace EasyGameClub.Report
 {
     /// <summary>
-    /// The report forms' names for the report builder laRM1N4ORjdir68EgsR: a plain table goes to
+    /// The report forms' names for the report builder HtmlPageBuilder: a plain table goes to
     /// its table report leWxPSS5wL (with no chart), and rows of cells are first read as that
     /// table's title, headings, rows and totals row.
     /// </summary>
@@ -87,7 +87,7 @@ namespace EasyGameClub.Report
     {
         public static string HTMLTable(string title, List<string> headers, List<string[]> rows, string[] totals, bool a4)
         {
-            return laRM1N4ORjdir68EgsR.leWxPSS5wL(title, headers, rows, totals, a4, new List<ChartData>(), ChartModel.Pie, 0);
+            return HtmlPageBuilder.leWxPSS5wL(title, headers, rows, totals, a4, new List<ChartData>(), ChartModel.Pie, 0);
         }
     }
 }

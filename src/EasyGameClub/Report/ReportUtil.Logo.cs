@@ -1,5 +1,5 @@
 using System.Drawing;
-using nbtiUw41lkyaL1yxHRU;
+using EasyGameClub.Printing;
 
 namespace EasyGameClub.Report
 {
@@ -8,13 +8,13 @@ namespace EasyGameClub.Report
         /// <summary>The club's name, phone and address block, from the report builder.</summary>
         public static string GetLogoHtml(Font[] pFon, string pLogoSize)
         {
-            return laRM1N4ORjdir68EgsR.Gjkxbtb7w6(pFon, pLogoSize);
+            return HtmlPageBuilder.Gjkxbtb7w6(pFon, pLogoSize);
         }
 
         /// <summary>The invoice header's block; the builder has one block for both.</summary>
         public static string GetFactorLogoHtml(Font[] pFon, string pLogoSize)
         {
-            return laRM1N4ORjdir68EgsR.Gjkxbtb7w6(pFon, pLogoSize);
+            return HtmlPageBuilder.Gjkxbtb7w6(pFon, pLogoSize);
         }
     }
 }

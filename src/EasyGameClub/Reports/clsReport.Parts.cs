@@ -1,5 +1,5 @@
 using System.Drawing;
-using nbtiUw41lkyaL1yxHRU;
+using EasyGameClub.Printing;
 
 namespace EasyGameClub.Reports
 {
@@ -7,12 +7,12 @@ namespace EasyGameClub.Reports
 	{
 		static string FontText(Font font, string text)
 		{
-			return laRM1N4ORjdir68EgsR.tfJ4mlKH2o(font, text);
+			return HtmlPageBuilder.tfJ4mlKH2o(font, text);
 		}
 
 		static string GetLogoHtml(Font[] fonts, string logoSize)
 		{
-			return laRM1N4ORjdir68EgsR.Gjkxbtb7w6(fonts, logoSize);
+			return HtmlPageBuilder.Gjkxbtb7w6(fonts, logoSize);
 		}
 
 		/// <summary>The A4 or A5 title line: the program's report name in the given font height.</summary>

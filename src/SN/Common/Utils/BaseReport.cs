@@ -1,5 +1,5 @@
 using System.Drawing;
-using nbtiUw41lkyaL1yxHRU;
+using EasyGameClub.Printing;
 using ValdaLor.Code;
 
 namespace SN.Common.Utils
@@ -48,17 +48,17 @@ namespace SN.Common.Utils
 
         protected static string PritinerFont(Font font)
         {
-            return laRM1N4ORjdir68EgsR.DWX48WfAhL(font);
+            return HtmlPageBuilder.DWX48WfAhL(font);
         }
 
         protected static string PritinerText(Font font, string text)
         {
-            return laRM1N4ORjdir68EgsR.tfJ4mlKH2o(font, text);
+            return HtmlPageBuilder.tfJ4mlKH2o(font, text);
         }
 
         protected static string PritinerLine(Font font, int width)
         {
-            return laRM1N4ORjdir68EgsR.IMy4vITQwG(font, width);
+            return HtmlPageBuilder.IMy4vITQwG(font, width);
         }
     }
 }

@@ -3,9 +3,9 @@ using System.Text;
 using ValdaLor.Code;
 using X0gPxR4ucSfd3qygy6K;
 
-namespace nbtiUw41lkyaL1yxHRU
+namespace EasyGameClub.Printing
 {
-	internal partial class laRM1N4ORjdir68EgsR
+	internal partial class HtmlPageBuilder
 	{
 		/// <summary>
 		/// Opening of the table report (.2) and the invoice (.3): the same page head as

@@ -6,12 +6,12 @@ using ValdaLor.Code;
 using System.Drawing;
 using X0gPxR4ucSfd3qygy6K;
 
-namespace nbtiUw41lkyaL1yxHRU
+namespace EasyGameClub.Printing
 {
 
     using System;
 
-    internal partial class laRM1N4ORjdir68EgsR
+    internal partial class HtmlPageBuilder
     {
         /// <summary>
         /// Builds the whole report page in this order: opening markup from CsQ4XdSWFx, a title row

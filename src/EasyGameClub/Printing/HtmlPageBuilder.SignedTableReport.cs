@@ -7,12 +7,12 @@ using System.Management;
 using System.Text;
 using System.Windows.Forms;
 using ValdaLor.Code;
-using nbtiUw41lkyaL1yxHRU;
+using EasyGameClub.Printing;
 using Newtonsoft.Json;
 
-namespace nbtiUw41lkyaL1yxHRU
+namespace EasyGameClub.Printing
 {
-	internal partial class laRM1N4ORjdir68EgsR
+	internal partial class HtmlPageBuilder
 	{
 		/// <summary>
 		/// Builds the whole report as one HTML string in a fixed order: page head, title row,

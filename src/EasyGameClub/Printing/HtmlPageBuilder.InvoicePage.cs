@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-namespace nbtiUw41lkyaL1yxHRU
+namespace EasyGameClub.Printing
 {
-    internal partial class laRM1N4ORjdir68EgsR
+    internal partial class HtmlPageBuilder
     {
         /// <summary>
         /// Builds the invoice markup as one string, appending sections in a fixed order: header,

@@ -5,9 +5,9 @@ using System.Globalization;
 using System.ComponentModel;
 using System.Text;
 using ValdaLor.Code;
-namespace nbtiUw41lkyaL1yxHRU
+namespace EasyGameClub.Printing
 {
-	internal partial class laRM1N4ORjdir68EgsR
+	internal partial class HtmlPageBuilder
 	{
 		/// <summary>
 		/// Builds a one-line text description of a font. Bold and Italic are each written both
@@ -318,7 +318,7 @@ namespace nbtiUw41lkyaL1yxHRU
 			}
 			// The fonts and logo size must already be chosen for the paper size before this header
 			// block is built.
-			string text4 = laRM1N4ORjdir68EgsR.Gjkxbtb7w6(fonts, text2);
+			string text4 = HtmlPageBuilder.Gjkxbtb7w6(fonts, text2);
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\">");
 			stringBuilder.Append("<head>	<style type=\"text/css\">");
@@ -345,7 +345,7 @@ namespace nbtiUw41lkyaL1yxHRU
 				text5 = "white";
 			}
 			stringBuilder.Append("<tr>");
-			stringBuilder.Append(laRM1N4ORjdir68EgsR.XBu4efPlTx());
+			stringBuilder.Append(HtmlPageBuilder.XBu4efPlTx());
 			stringBuilder.Append("<td align=\"center\" colspan=\"14\">");
 			stringBuilder.Append("<font size=\"5\">");
 			stringBuilder.Append(string.Concat(new string[]

@@ -3,9 +3,9 @@ using System.Drawing.Printing;
 using System.Collections.Generic;
 using System.Drawing;
 
-namespace nbtiUw41lkyaL1yxHRU
+namespace EasyGameClub.Printing
 {
-    partial class laRM1N4ORjdir68EgsR
+    partial class HtmlPageBuilder
     {
         
         public static string NHQxsFQQDZ(string fullName, List<string> infoT, List<string> infoMt, List<string> signList, List<string[]> detail)
