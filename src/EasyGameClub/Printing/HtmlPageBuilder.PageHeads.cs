@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Text;
 using ValdaLor.Code;
-using X0gPxR4ucSfd3qygy6K;
+using EasyGameClub.Printing;
 
 namespace EasyGameClub.Printing
 {
@@ -57,11 +57,11 @@ namespace EasyGameClub.Printing
 			string html = "";
 			if (displayData.Name == 2)
 			{
-				html += tfJ4mlKH2o(fonts[0], b4avdY9zbmCwkFmn96q.lOm4UVM945(displayData.NameText)) + "<br>";
+				html += tfJ4mlKH2o(fonts[0], PrintText.lOm4UVM945(displayData.NameText)) + "<br>";
 			}
 			if (displayData.Tel == 2)
 			{
-				html += tfJ4mlKH2o(fonts[1], b4avdY9zbmCwkFmn96q.lOm4UVM945(displayData.TelText)) + "<br>";
+				html += tfJ4mlKH2o(fonts[1], PrintText.lOm4UVM945(displayData.TelText)) + "<br>";
 			}
 			if (displayData.Address == 2)
 			{

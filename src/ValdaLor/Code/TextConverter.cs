@@ -5,7 +5,7 @@ namespace ValdaLor.Code
     {
         public static string Convert(string text)
         {
-            return X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(text);
+            return EasyGameClub.Printing.PrintText.lOm4UVM945(text);
         }
     }
 }

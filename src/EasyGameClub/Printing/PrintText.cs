@@ -1,13 +1,13 @@
 using System;
 using ValdaLor.Code;
 
-namespace X0gPxR4ucSfd3qygy6K
+namespace EasyGameClub.Printing
 {
 	/// <summary>
 	/// Display text for the report builder (HtmlPageBuilder), from the Persian helpers of
 	/// Utils: digits in Persian, and dates, months and seasons in the Persian calendar.
 	/// </summary>
-	internal static class b4avdY9zbmCwkFmn96q
+	internal static class PrintText
 	{
 		/// <summary>Latin digits become Persian digits; a null cell becomes an empty text.</summary>
 		public static string lOm4UVM945(string text)
