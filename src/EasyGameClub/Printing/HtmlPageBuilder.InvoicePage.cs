@@ -29,7 +29,7 @@ namespace EasyGameClub.Printing
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1777764845 - 1304262193) ^ 1212911816));
             // The path argument is written as header text after passing through the same text
             // conversion as the field values. Path also steers the signature layout further down.
-            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1511212709 + -172713384) ^ -1683675465) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(path)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1745792911 ^ -1745797745));
+            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1511212709 + -172713384) ^ -1683675465) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(path)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1745792911 ^ -1745797745));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1924736411 + 192651238) ^ 2117380803));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1683732779 ^ 1683740161));
             // An empty values[0] selects the layout with only the labels[1]/values[1] pair. A
@@ -39,15 +39,15 @@ namespace EasyGameClub.Printing
             {
                 // Labels go through tfJ4mlKH2o with fontArray[3]; values get only the text
                 // conversion. Every labelled pair below keeps this split.
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(858685871 << 6 ^ -878436610) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[1])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-88001702 ^ 87990619));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-16264893 ^ 1267766192 ^ -1265420339) + PrintText.lOm4UVM945(values[1]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-884263251 ^ -884253869));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483536112) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[0])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1142722206 - -643700265) ^ -498996619));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(988479724 ^ 988771794) + PrintText.lOm4UVM945(values[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(251911794)) ^ -251900816));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(858685871 << 6 ^ -878436610) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[1])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-88001702 ^ 87990619));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-16264893 ^ 1267766192 ^ -1265420339) + PrintText.PersianDigits(values[1]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-884263251 ^ -884253869));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483536112) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[0])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1142722206 - -643700265) ^ -498996619));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(988479724 ^ 988771794) + PrintText.PersianDigits(values[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(251911794)) ^ -251900816));
             }
             else
             {
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -391055889) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[1])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483271728));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-795068740 ^ 692456098 ^ -102870788) + PrintText.lOm4UVM945(values[1]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(877161189 ^ 877135643));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -391055889) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[1])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483271728));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-795068740 ^ 692456098 ^ -102870788) + PrintText.PersianDigits(values[1]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(877161189 ^ 877135643));
             }
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1764215962 ^ 1764205528));
             // Index 9 is read only when values has more than nine entries, so shorter lists skip
@@ -60,15 +60,15 @@ namespace EasyGameClub.Printing
                 // pair 8 is written alone.
                 if (values[9] != "")
                 {
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-5408053 ^ 5697546) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(359645491 ^ 359640269));
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(329637548 + 1356135001) ^ 1686023227) + PrintText.lOm4UVM945(values[8]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-44082304 ^ -44091778));
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-44082304 ^ -44355906) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[9])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1367325728 ^ 1367331294));
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-978743483 ^ -978453893) + PrintText.lOm4UVM945(values[9]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(-95136960)) ^ 95142206));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-5408053 ^ 5697546) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(359645491 ^ 359640269));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(329637548 + 1356135001) ^ 1686023227) + PrintText.PersianDigits(values[8]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-44082304 ^ -44091778));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-44082304 ^ -44355906) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[9])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1367325728 ^ 1367331294));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-978743483 ^ -978453893) + PrintText.PersianDigits(values[9]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(-95136960)) ^ 95142206));
                 }
                 else
                 {
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1587358316 - -1108946231) ^ -478644235) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1003899486 ^ -1003890596));
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1583689150 >> 5 ^ -49759632) + PrintText.lOm4UVM945(values[8]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -533976856));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1587358316 - -1108946231) ^ -478644235) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1003899486 ^ -1003890596));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1583689150 >> 5 ^ -49759632) + PrintText.PersianDigits(values[8]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -533976856));
                 }
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1583364810 ^ 1583371656));
             }
@@ -77,8 +77,8 @@ namespace EasyGameClub.Printing
             if (values[2] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -26976595));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1312202563 ^ 1311959677) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[2])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-305089435 ^ -305079909));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1286157066 ^ -1286430700) + PrintText.lOm4UVM945(values[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1673923178 ^ -1673947032));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1312202563 ^ 1311959677) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[2])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-305089435 ^ -305079909));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1286157066 ^ -1286430700) + PrintText.PersianDigits(values[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1673923178 ^ -1673947032));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1551823366 ^ 1551801668));
             }
             // values[3] gates a row that also holds labels[4]/values[4], so pair 4 is printed only
@@ -86,10 +86,10 @@ namespace EasyGameClub.Printing
             if (values[3] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-978743483 ^ -978722705));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(809408131 ^ 809165757) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[3])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(760878517 >> 5 ^ 23772499));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -534237144) + PrintText.lOm4UVM945(values[3]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478391622));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1890540000 ^ -1890266338) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[4])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044364289));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1084876351 + 1491012906) ^ 405885909) + PrintText.lOm4UVM945(values[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1003899486 ^ -1003890596));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(809408131 ^ 809165757) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[3])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(760878517 >> 5 ^ 23772499));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -534237144) + PrintText.PersianDigits(values[3]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478391622));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1890540000 ^ -1890266338) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[4])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044364289));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1084876351 + 1491012906) ^ 405885909) + PrintText.PersianDigits(values[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1003899486 ^ -1003890596));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1088726664 << 6 ^ 959040834));
             }
             // The count check comes first so the && short-circuits; a list of ten or fewer entries
@@ -97,27 +97,27 @@ namespace EasyGameClub.Printing
             if (values.Count > 10 && values[10] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1817726195 ^ -1817715673));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446798504) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[10])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1160859680 >> 6 ^ -18131135));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1846885646 ^ 1846628844) + PrintText.lOm4UVM945(values[10]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483271728));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446798504) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[10])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1160859680 >> 6 ^ -18131135));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1846885646 ^ 1846628844) + PrintText.PersianDigits(values[10]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483271728));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(-1116724118)) ^ 1116714196));
             }
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1890540000 ^ -1890531062));
-            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1088726664 << 6 ^ 959305640) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[5])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1367325728 ^ 1367331294));
+            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1088726664 << 6 ^ 959305640) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[5])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1367325728 ^ 1367331294));
             // Unlike the other values, values[5] goes through tfJ4mlKH2o with fontArray[3], the
             // same treatment the labels get.
-            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(539119472 - 1375872535) ^ -836477765) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(values[5])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-926705066 ^ -926681176));
+            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(539119472 - 1375872535) ^ -836477765) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(values[5])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-926705066 ^ -926681176));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-884263251 ^ -884254225));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(483595195 ^ 483622033));
             // Pair 6 has no emptiness check and is always printed, together with its label.
-            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -27244645) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[6])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2118019999 ^ 2118018449) + PrintText.lOm4UVM945(values[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1707745671 ^ -1707756665));
+            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -27244645) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[6])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2118019999 ^ 2118018449) + PrintText.PersianDigits(values[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1707745671 ^ -1707756665));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-628374928 << 4 ^ -1464055742));
             // values[7] has one substring replaced by another before conversion. The replacement
-            // runs on the raw text, ahead of lOm4UVM945, so the substituted text passes through
+            // runs on the raw text, ahead of PersianDigits, so the substituted text passes through
             // the conversion too.
             if (values[7] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1116319166 + -1117240869) ^ -950093));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-(-893583590) ^ 893875888) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[7])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1769129403 - 1366997747) ^ 1158836572) + PrintText.lOm4UVM945(values[7].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(483595195 ^ 483599527), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -533976238))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(329637548 + 1356135001) ^ 1685763323));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-(-893583590) ^ 893875888) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[7])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1769129403 - 1366997747) ^ 1158836572) + PrintText.PersianDigits(values[7].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(483595195 ^ 483599527), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -533976238))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(329637548 + 1356135001) ^ 1685763323));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-837685018 ^ -837705820));
             }
             // This block reads index 8 again with its own count guard. It runs only when values
@@ -125,14 +125,14 @@ namespace EasyGameClub.Printing
             if (values.Count == 9 && values[8] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-495324912 ^ -495346118));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1298447309 ^ 1298189723) + tfJ4mlKH2o(fontArray[3], PrintText.lOm4UVM945(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478366390) + PrintText.lOm4UVM945(values[8].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1116725527 - -1496918388) ^ 380206913), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25288008))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1924736411 + 192651238) ^ 2117380223));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1298447309 ^ 1298189723) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478366390) + PrintText.PersianDigits(values[8].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1116725527 - -1496918388) ^ 380206913), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25288008))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1924736411 + 192651238) ^ 2117380223));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(251911794)) ^ -251900212));
             }
             // The constant note is printed only when FactorConstDesc is 2 and ConstDesc is not
             // empty. ConstDesc has one substring replaced before conversion, like values[7].
             if (info.FactorConstDesc == 2 && info.ConstDesc != "")
             {
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-628374928 << 4 ^ -1464315456) + PrintText.lOm4UVM945(info.ConstDesc.Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1422485660 ^ -1422483336), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(676035919 ^ 676008715))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1640171071 ^ 1640196397));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-628374928 << 4 ^ -1464315456) + PrintText.PersianDigits(info.ConstDesc.Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1422485660 ^ -1422483336), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(676035919 ^ 676008715))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1640171071 ^ 1640196397));
             }
             // Signature boxes are drawn only when FactorSign is 2. SignList is read at even
             // indexes 0, 2, 4 and 6 only, so SignCount n needs at least 2n-1 entries; for example,
@@ -154,7 +154,7 @@ namespace EasyGameClub.Printing
                     if (info.SignCount == 1)
                     {
                         // SignList entries are passed to tfJ4mlKH2o directly, without the
-                        // lOm4UVM945 conversion applied to field values.
+                        // PersianDigits conversion applied to field values.
                         sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1968786951 << 4 ^ 1435539266) + tfJ4mlKH2o(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25288008) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044630001));
                     }
                     else if (info.SignCount == 2)
@@ -201,11 +201,11 @@ namespace EasyGameClub.Printing
                 string s = "";
                 if (info.Tel == 3)
                 {
-                    s = s + tfJ4mlKH2o(fontArray[1], PrintText.lOm4UVM945(info.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1776061723 ^ 1776083807);
+                    s = s + tfJ4mlKH2o(fontArray[1], PrintText.PersianDigits(info.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1776061723 ^ 1776083807);
                 }
                 if (info.Address == 3)
                 {
-                    // AddressText skips lOm4UVM945, while TelText goes through it.
+                    // AddressText skips PersianDigits, while TelText goes through it.
                     s = s + tfJ4mlKH2o(fontArray[2], info.AddressText) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -390795627);
                 }
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~964511408 ^ -964504001));

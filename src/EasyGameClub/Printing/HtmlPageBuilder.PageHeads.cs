@@ -57,11 +57,11 @@ namespace EasyGameClub.Printing
 			string html = "";
 			if (displayData.Name == 2)
 			{
-				html += tfJ4mlKH2o(fonts[0], PrintText.lOm4UVM945(displayData.NameText)) + "<br>";
+				html += tfJ4mlKH2o(fonts[0], PrintText.PersianDigits(displayData.NameText)) + "<br>";
 			}
 			if (displayData.Tel == 2)
 			{
-				html += tfJ4mlKH2o(fonts[1], PrintText.lOm4UVM945(displayData.TelText)) + "<br>";
+				html += tfJ4mlKH2o(fonts[1], PrintText.PersianDigits(displayData.TelText)) + "<br>";
 			}
 			if (displayData.Address == 2)
 			{

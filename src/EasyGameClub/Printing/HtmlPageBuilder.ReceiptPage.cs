@@ -24,7 +24,7 @@ namespace EasyGameClub.Printing
             Str.Append(QIXxwdDmJh(out f, out x));
             Str.Append("  <div fish-width=\"" + width.ToString() + "\" line-height=\"2\" font-size=\"" + IMy4vITQwG(f[4], width) + "\" data-width=\"298\">");
             Str.Append("<DIV style=\"TEXT-ALIGN: center\">");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(fullName)) + "</b>");
+            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(fullName)) + "</b>");
             Str.Append("</DIV>");
             // infoT holds labels and infoMt holds values at matching indexes. Indexes 0 to 7 are
             // always read, while 8 to 10 are read only behind Count checks. An empty value hides
@@ -32,13 +32,13 @@ namespace EasyGameClub.Printing
             if (infoMt[0] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[0])) + "</b>");
-                Str.Append("  <b>" + PrintText.lOm4UVM945(infoMt[0]) + "</b>");
+                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[0])) + "</b>");
+                Str.Append("  <b>" + PrintText.PersianDigits(infoMt[0]) + "</b>");
                 Str.Append("</DIV>");
             }
             Str.Append("<DIV>");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[1])) + "</b>");
-            Str.Append("  <b>" + PrintText.lOm4UVM945(infoMt[1]) + "</b>");
+            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[1])) + "</b>");
+            Str.Append("  <b>" + PrintText.PersianDigits(infoMt[1]) + "</b>");
             Str.Append("</DIV>");
 
             // A count above 9 guarantees that both index 8 and index 9 exist.
@@ -47,15 +47,15 @@ namespace EasyGameClub.Printing
                 if (infoMt[8] != "")
                 {
                     Str.Append("<DIV>");
-                    Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[8])) + "</b>");
-                    Str.Append("  <b>" + PrintText.lOm4UVM945(infoMt[8]) + "</b>");
+                    Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[8])) + "</b>");
+                    Str.Append("  <b>" + PrintText.PersianDigits(infoMt[8]) + "</b>");
                     Str.Append("</DIV>");
                 }
                 if (infoMt[9] != "")
                 {
                     Str.Append("<DIV>");
-                    Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[9])) + "</b>");
-                    Str.Append("  <b>" + PrintText.lOm4UVM945(infoMt[9]) + "</b>");
+                    Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[9])) + "</b>");
+                    Str.Append("  <b>" + PrintText.PersianDigits(infoMt[9]) + "</b>");
                     Str.Append("</DIV>");
                 }
             }
@@ -63,45 +63,45 @@ namespace EasyGameClub.Printing
             if (infoMt[2] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[2])) + PrintText.lOm4UVM945(infoMt[2]) + "</b>");
+                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[2])) + PrintText.PersianDigits(infoMt[2]) + "</b>");
                 Str.Append("</DIV>");
             }
             // A non-empty value at index 3 also prints row 4, whatever the value at index 4 is.
             if (infoMt[3] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[3])) + "</b>");
-                Str.Append("  <b>" + PrintText.lOm4UVM945(infoMt[3]) + "</b>");
+                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[3])) + "</b>");
+                Str.Append("  <b>" + PrintText.PersianDigits(infoMt[3]) + "</b>");
                 Str.Append("</DIV>");
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[4])) + "</b>");
-                Str.Append("  <b>" + PrintText.lOm4UVM945(infoMt[4]) + "</b>");
+                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[4])) + "</b>");
+                Str.Append("  <b>" + PrintText.PersianDigits(infoMt[4]) + "</b>");
                 Str.Append("</DIV>");
             }
             // The count check comes first, so a list without index 10 is never indexed.
             if (infoMt.Count > 10 && infoMt[10] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[10])) + "</b>");
-                Str.Append("  <b>" + PrintText.lOm4UVM945(infoMt[10]) + "</b>");
+                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[10])) + "</b>");
+                Str.Append("  <b>" + PrintText.PersianDigits(infoMt[10]) + "</b>");
                 Str.Append("</DIV>");
             }
 
             // Rows 5 and 6 always print, even when their values are empty.
             Str.Append("<DIV>");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[5])) + "</b>");
-            Str.Append(" <b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoMt[5])) + "</b>");
+            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[5])) + "</b>");
+            Str.Append(" <b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoMt[5])) + "</b>");
             Str.Append("</DIV>");
             Str.Append("<DIV>");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[6])) + " " + PrintText.lOm4UVM945(infoMt[6]) + "</b>");
+            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[6])) + " " + PrintText.PersianDigits(infoMt[6]) + "</b>");
             Str.Append("</DIV>");
             
             if (infoMt[7] != "")
             {
                 Str.Append("<DIV>");
-                // The emoji is stripped before lOm4UVM945 runs, so it never reaches the printed
+                // The emoji is stripped before PersianDigits runs, so it never reaches the printed
                 // text.
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[7])) + " " + PrintText.lOm4UVM945(infoMt[7].Replace("😊", "")) + "</b>");
+                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[7])) + " " + PrintText.PersianDigits(infoMt[7].Replace("😊", "")) + "</b>");
                 Str.Append("</DIV>");
             }
 
@@ -110,14 +110,14 @@ namespace EasyGameClub.Printing
             if (infoMt.Count == 9 && infoMt[8] != "")
             {
                 Str.Append("<div style=\"text-align: center;\">");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.lOm4UVM945(infoT[8])) + " " + PrintText.lOm4UVM945(infoMt[8].Replace("😊", "")) + "</b>");
+                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[8])) + " " + PrintText.PersianDigits(infoMt[8].Replace("😊", "")) + "</b>");
                 Str.Append("</DIV>");
             }
             // The fixed note prints only when FactorConstDesc is 2 and the text is not empty.
             // Spaces become &nbsp; so that runs of spaces survive HTML whitespace collapsing.
             if (da.FactorConstDesc == 2 && da.ConstDesc != "")
             {
-                Str.Append("<div style=\"text-align: right !important; margin: 0px; width: auto;\"><b>" + PrintText.lOm4UVM945(da.ConstDesc.Replace(" ", "&nbsp;")) + "</b></div>");
+                Str.Append("<div style=\"text-align: right !important; margin: 0px; width: auto;\"><b>" + PrintText.PersianDigits(da.ConstDesc.Replace(" ", "&nbsp;")) + "</b></div>");
             }
             // Sign lines print only when FactorSign is 2.
             if (da.FactorSign == 2)
@@ -192,9 +192,9 @@ namespace EasyGameClub.Printing
                 string text = "";
                 if (da.Tel == 3)
                 {
-                    // The phone text goes through lOm4UVM945, while the address text below is
+                    // The phone text goes through PersianDigits, while the address text below is
                     // passed to tfJ4mlKH2o unchanged.
-                    text += tfJ4mlKH2o(f[1], PrintText.lOm4UVM945(da.TelText)) + "  <i class=\"fa\">&#xf098;</i>  ";
+                    text += tfJ4mlKH2o(f[1], PrintText.PersianDigits(da.TelText)) + "  <i class=\"fa\">&#xf098;</i>  ";
                 }
                 if (da.Address == 3)
                 {
@@ -218,7 +218,7 @@ namespace EasyGameClub.Printing
                 Str.Append("<DIV style=\"HEIGHT: 2px\">  </DIV>");
                 // The time uses the 24-hour HH:mm:ss format. The date comes from xCF43JVuqb
                 // applied to today's date.
-                Str.Append("  " + PrintText.lOm4UVM945(DateTime.Now.ToString("HH:mm:ss")) + "    " + PrintText.lOm4UVM945(PrintText.xCF43JVuqb(DateTime.Today)));
+                Str.Append("  " + PrintText.PersianDigits(DateTime.Now.ToString("HH:mm:ss")) + "    " + PrintText.PersianDigits(PrintText.xCF43JVuqb(DateTime.Today)));
                 Str.Append("</font>");
             }
 

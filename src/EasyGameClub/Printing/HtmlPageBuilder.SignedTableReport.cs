@@ -34,11 +34,11 @@ namespace EasyGameClub.Printing
 			int count = headers.Count;
             stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(724814784 ^ 724804928) + DWX48WfAhL(fonts[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-285884907 ^ -285880117));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483534304));
-			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1136009666 >> 1 ^ -568032773) + count.ToString() + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1587358316 - -1108946231) ^ -478646549) + tfJ4mlKH2o(fonts[3], PrintText.lOm4UVM945(title)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2012869698));
+			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1136009666 >> 1 ^ -568032773) + count.ToString() + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1587358316 - -1108946231) ^ -478646549) + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(title)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2012869698));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-369722712 ^ 369748605));
 			foreach (string item in headers)
 			{
-				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1286157066 ^ -1286430520) + tfJ4mlKH2o(fonts[3], PrintText.lOm4UVM945(item)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(676035919 ^ 676008113));
+				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1286157066 ^ -1286430520) + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(item)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(676035919 ^ 676008113));
 			}
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1286157066 ^ -1286167628));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044626847));
@@ -50,7 +50,7 @@ namespace EasyGameClub.Printing
 				// are dropped. The loop body never runs when rows is empty.
 				for (int i = 0; i < rows[0].Length; i++)
 				{
-					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(391164932 ^ 391174996) + PrintText.lOm4UVM945(row[i]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1475786013 ^ 1475795171));
+					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(391164932 ^ 391174996) + PrintText.PersianDigits(row[i]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1475786013 ^ 1475795171));
 				}
 				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(676035919 ^ 676008461));
 			}
@@ -73,14 +73,14 @@ namespace EasyGameClub.Printing
 				// no summary row is written at all.
 				if (count - filledCount > 0)
 				{
-					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-321617390 ^ -321590026) + (count - filledCount).ToString() + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1555876309 ^ 1555604897) + tfJ4mlKH2o(fonts[3], PrintText.lOm4UVM945(summary[0])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-801627043 ^ -801617501));
+					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-321617390 ^ -321590026) + (count - filledCount).ToString() + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1555876309 ^ 1555604897) + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(summary[0])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-801627043 ^ -801617501));
 					for (int j = 1; j < summary.Length; j++)
 					{
 						// Empty value cells are skipped rather than written as blank cells, which
 						// is why the label's span absorbs them.
 						if (b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-179016020 ^ -179016020) != summary[j])
 						{
-							stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446804904) + tfJ4mlKH2o(fonts[3], PrintText.lOm4UVM945(summary[j])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(2004618847 - -1821784108) ^ -468571275));
+							stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446804904) + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(summary[j])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(2004618847 - -1821784108) ^ -468571275));
 						}
 					}
 					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(1533298538)) ^ -1533290540));
@@ -93,7 +93,7 @@ namespace EasyGameClub.Printing
 				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1551823366 ^ 1551801644));
 				// The text substitution runs before encoding, so the inserted replacement is
 				// encoded along with the rest of the note.
-				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(-95136960)) ^ 95404066) + PrintText.lOm4UVM945(textInfo.Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483257038), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(724814784 ^ 724804996))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2012870318));
+				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(-95136960)) ^ 95404066) + PrintText.PersianDigits(textInfo.Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483257038), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(724814784 ^ 724804996))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2012870318));
 				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-285884907 ^ -285879977));
 			}
 			// Signature boxes appear only when FactorSign is 2; every other value omits them.
@@ -167,7 +167,7 @@ namespace EasyGameClub.Printing
 				{
 					// The phone text is encoded before font styling, but the address text below is
 					// passed to tfJ4mlKH2o as it stands.
-					contactInfo = contactInfo + tfJ4mlKH2o(fonts[1], PrintText.lOm4UVM945(displayData.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1686694153 ^ -1686669133);
+					contactInfo = contactInfo + tfJ4mlKH2o(fonts[1], PrintText.PersianDigits(displayData.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1686694153 ^ -1686669133);
 				}
 				if (displayData.Address == 3)
 				{

@@ -31,11 +31,11 @@ namespace EasyGameClub.Printing
             int columnCount = headers.Count;
             html.Append("<TABLE class=\"font" + DWX48WfAhL(fonts[4]) + "\">");
             html.Append("<tbody>");
-            html.Append("<TR><TD align=center colspan=" + columnCount.ToString() + ">" + tfJ4mlKH2o(fonts[3], PrintText.lOm4UVM945(title)) + "</TR><TR>");
+            html.Append("<TR><TD align=center colspan=" + columnCount.ToString() + ">" + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(title)) + "</TR><TR>");
             html.Append("<TR>");
             foreach (string header in headers)
             {
-                html.Append("<TD align=center>" + tfJ4mlKH2o(fonts[3], PrintText.lOm4UVM945(header)) + "</TD>");
+                html.Append("<TD align=center>" + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(header)) + "</TD>");
             }
             html.Append("</TR>");
             html.Append("<tbody>");
@@ -47,14 +47,14 @@ namespace EasyGameClub.Printing
                 for (int col = 0; col < rows[0].Length; col++)
                 {
                     // A cell that already holds a closing FONT tag is written as it is, so its
-                    // markup survives. Every other cell, null included, goes through lOm4UVM945.
+                    // markup survives. Every other cell, null included, goes through PersianDigits.
                     if (row[col] != null && row[col].Contains("</FONT>"))
                     {
                         html.Append("<TD align=center width=\"10\">" + row[col] + "</TD>");
                     }
                     else
                     {
-                        html.Append("<TD align=center width=\"10\">" + PrintText.lOm4UVM945(row[col]) + "</TD>");
+                        html.Append("<TD align=center width=\"10\">" + PrintText.PersianDigits(row[col]) + "</TD>");
                     }
                 }
                 html.Append("</TR>");
@@ -78,12 +78,12 @@ namespace EasyGameClub.Printing
                 // row is skipped.
                 if (columnCount - filledCount > 0)
                 {
-                    html.Append("<TR><TD align=center colspan=" + (columnCount - filledCount).ToString() + ">" + tfJ4mlKH2o(fonts[3], PrintText.lOm4UVM945(footer[0])) + "</TD>");
+                    html.Append("<TR><TD align=center colspan=" + (columnCount - filledCount).ToString() + ">" + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(footer[0])) + "</TD>");
                     for (int j = 1; j < footer.Length; j++)
                     {
                         if (footer[j] != "")
                         {
-                            html.Append("<TD align=center>" + tfJ4mlKH2o(fonts[3], PrintText.lOm4UVM945(footer[j])) + "</TD>");
+                            html.Append("<TD align=center>" + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(footer[j])) + "</TD>");
                         }
                     }
                     html.Append("</TR>");
@@ -103,11 +103,11 @@ namespace EasyGameClub.Printing
                 string contact = "";
                 if (display.Tel == 3)
                 {
-                    contact = contact + tfJ4mlKH2o(fonts[1], PrintText.lOm4UVM945(display.TelText)) + "\r\n";
+                    contact = contact + tfJ4mlKH2o(fonts[1], PrintText.PersianDigits(display.TelText)) + "\r\n";
                 }
                 if (display.Address == 3)
                 {
-                    // Unlike the phone text, the address text does not go through lOm4UVM945, so
+                    // Unlike the phone text, the address text does not go through PersianDigits, so
                     // any markup in it is kept.
                     contact = contact + tfJ4mlKH2o(fonts[2], display.AddressText) + "\r\n";
                 }
@@ -139,49 +139,49 @@ namespace EasyGameClub.Printing
             {
                 for (int i = 0; i < data.Count - 1; i++)
                 {
-                    table = table + "<TR><TD>" + PrintText.lOm4UVM945(PrintText.xCF43JVuqb(data[i].date)) + "</TD><TD>" +
+                    table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.xCF43JVuqb(data[i].date)) + "</TD><TD>" +
                         data[i].amount + "</TD></TR>";
                 }
-                table = table + "<TR><TD>" + PrintText.lOm4UVM945(PrintText.xCF43JVuqb(data[data.Count - 1].date)) +
+                table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.xCF43JVuqb(data[data.Count - 1].date)) +
                     "</TD><TD>" + data[data.Count - 1].amount + "</TD></TR>";
             }
             else if (period == 2)
             {
                 for (int i = 0; i < data.Count - 1; i++)
                 {
-                    table = table + "<TR><TD>" + PrintText.lOm4UVM945(PrintText.f2c4dCPAev(data[i].month)) + "</TD><TD>" +
+                    table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.f2c4dCPAev(data[i].month)) + "</TD><TD>" +
                         data[i].amount + "</TD></TR>";
                 }
-                table = table + "<TR><TD>" + PrintText.lOm4UVM945(PrintText.f2c4dCPAev(data[data.Count - 1].month)) +
+                table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.f2c4dCPAev(data[data.Count - 1].month)) +
                     "</TD><TD>" + data[data.Count - 1].amount + "</TD></TR>";
             }
             else if (period == 3)
             {
                 for (int i = 0; i < data.Count - 1; i++)
                 {
-                    table = table + "<TR><TD>" + PrintText.lOm4UVM945(PrintText.xQo4RTeNNH(data[i].season)) + "</TD><TD>" +
+                    table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.xQo4RTeNNH(data[i].season)) + "</TD><TD>" +
                         data[i].amount + "</TD></TR>";
                 }
-                table = table + "<TR><TD>" + PrintText.lOm4UVM945(PrintText.xQo4RTeNNH(data[data.Count - 1].season)) +
+                table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.xQo4RTeNNH(data[data.Count - 1].season)) +
                     "</TD><TD>" + data[data.Count - 1].amount + "</TD></TR>";
             }
             else if (period == 4)
             {
                 for (int i = 0; i < data.Count - 1; i++)
                 {
-                    table = table + "<TR><TD>" + PrintText.lOm4UVM945(data[i].year.ToString()) + "</TD><TD>" + data[i].amount +
+                    table = table + "<TR><TD>" + PrintText.PersianDigits(data[i].year.ToString()) + "</TD><TD>" + data[i].amount +
                         "</TD></TR>";
                 }
-                table = table + "<TR><TD>" + PrintText.lOm4UVM945(data[data.Count - 1].year.ToString()) + "</TD><TD>" +
+                table = table + "<TR><TD>" + PrintText.PersianDigits(data[data.Count - 1].year.ToString()) + "</TD><TD>" +
                     data[data.Count - 1].amount + "</TD></TR>";
             }
             else if (period == 5)
             {
                 for (int i = 0; i < data.Count - 1; i++)
                 {
-                    table = table + "<TR><TD>" + PrintText.lOm4UVM945(data[i].text) + "</TD><TD>" + data[i].amount + "</TD></TR>";
+                    table = table + "<TR><TD>" + PrintText.PersianDigits(data[i].text) + "</TD><TD>" + data[i].amount + "</TD></TR>";
                 }
-                table = table + "<TR><TD>" + PrintText.lOm4UVM945(data[data.Count - 1].text) + "</TD><TD>" + data[data.Count - 1].amount +
+                table = table + "<TR><TD>" + PrintText.PersianDigits(data[data.Count - 1].text) + "</TD><TD>" + data[data.Count - 1].amount +
                     "</TD></TR>";
             }
             pageParam = "<PARAM name=\"Page\" value=\"1\">";

@@ -10,7 +10,7 @@ namespace EasyGameClub.Printing
 	internal static class PrintText
 	{
 		/// <summary>Latin digits become Persian digits; a null cell becomes an empty text.</summary>
-		public static string lOm4UVM945(string text)
+		public static string PersianDigits(string text)
 		{
 			return text == null ? "" : text.ToPersianDigits();
 		}

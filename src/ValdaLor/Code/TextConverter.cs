@@ -5,7 +5,7 @@ namespace ValdaLor.Code
     {
         public static string Convert(string text)
         {
-            return EasyGameClub.Printing.PrintText.lOm4UVM945(text);
+            return EasyGameClub.Printing.PrintText.PersianDigits(text);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ValdaLor.Code
         /// <summary>A receipt cell's text as the report builder writes its cells: Persian digits.</summary>
         public static string Escape(string text)
         {
-            return EasyGameClub.Printing.PrintText.lOm4UVM945(text);
+            return EasyGameClub.Printing.PrintText.PersianDigits(text);
         }
     }
 }

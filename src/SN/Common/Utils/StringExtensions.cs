@@ -5,7 +5,7 @@ namespace SN.Common.Utils
         /// <summary>A printed receipt's text as the report builder writes its cells: Persian digits.</summary>
         public static string ToUnicode(this string text)
         {
-            return EasyGameClub.Printing.PrintText.lOm4UVM945(text);
+            return EasyGameClub.Printing.PrintText.PersianDigits(text);
         }
     }
 }
