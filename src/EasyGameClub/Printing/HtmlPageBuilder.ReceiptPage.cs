@@ -216,9 +216,9 @@ namespace EasyGameClub.Printing
                 }
                 Str.Append("<font color=\"" + clr + "\" size=\"" + x + "\">");
                 Str.Append("<DIV style=\"HEIGHT: 2px\">  </DIV>");
-                // The time uses the 24-hour HH:mm:ss format. The date comes from xCF43JVuqb
+                // The time uses the 24-hour HH:mm:ss format. The date comes from ShamsiDate
                 // applied to today's date.
-                Str.Append("  " + PrintText.PersianDigits(DateTime.Now.ToString("HH:mm:ss")) + "    " + PrintText.PersianDigits(PrintText.xCF43JVuqb(DateTime.Today)));
+                Str.Append("  " + PrintText.PersianDigits(DateTime.Now.ToString("HH:mm:ss")) + "    " + PrintText.PersianDigits(PrintText.ShamsiDate(DateTime.Today)));
                 Str.Append("</font>");
             }
 

@@ -139,10 +139,10 @@ namespace EasyGameClub.Printing
             {
                 for (int i = 0; i < data.Count - 1; i++)
                 {
-                    table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.xCF43JVuqb(data[i].date)) + "</TD><TD>" +
+                    table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.ShamsiDate(data[i].date)) + "</TD><TD>" +
                         data[i].amount + "</TD></TR>";
                 }
-                table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.xCF43JVuqb(data[data.Count - 1].date)) +
+                table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.ShamsiDate(data[data.Count - 1].date)) +
                     "</TD><TD>" + data[data.Count - 1].amount + "</TD></TR>";
             }
             else if (period == 2)

@@ -363,7 +363,7 @@ namespace EasyGameClub.Printing
 			// The date and time row is added only when PrintDate is 2.
 			if (displayData.PrintDate == 2)
 			{
-				stringBuilder.Append("<tr><td align=\"center\" colspan=\"16\">" + PrintText.PersianDigits(PrintText.xCF43JVuqb(DateTime.Today)) + " | " + PrintText.PersianDigits(DateTime.Now.ToString("HH:mm:ss")));
+				stringBuilder.Append("<tr><td align=\"center\" colspan=\"16\">" + PrintText.PersianDigits(PrintText.ShamsiDate(DateTime.Today)) + " | " + PrintText.PersianDigits(DateTime.Now.ToString("HH:mm:ss")));
 			}
 			stringBuilder.Append("</thead>");
 			stringBuilder.Append("<tbody>");

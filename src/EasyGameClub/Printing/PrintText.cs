@@ -15,7 +15,7 @@ namespace EasyGameClub.Printing
 			return text == null ? "" : text.ToPersianDigits();
 		}
 
-		public static string xCF43JVuqb(DateTime date)
+		public static string ShamsiDate(DateTime date)
 		{
 			return Utils.MiladiToShamsi(date);
 		}
