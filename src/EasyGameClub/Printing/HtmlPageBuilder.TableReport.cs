@@ -149,10 +149,10 @@ namespace EasyGameClub.Printing
             {
                 for (int i = 0; i < data.Count - 1; i++)
                 {
-                    table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.f2c4dCPAev(data[i].month)) + "</TD><TD>" +
+                    table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.MonthName(data[i].month)) + "</TD><TD>" +
                         data[i].amount + "</TD></TR>";
                 }
-                table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.f2c4dCPAev(data[data.Count - 1].month)) +
+                table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.MonthName(data[data.Count - 1].month)) +
                     "</TD><TD>" + data[data.Count - 1].amount + "</TD></TR>";
             }
             else if (period == 3)

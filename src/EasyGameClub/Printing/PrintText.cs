@@ -20,7 +20,7 @@ namespace EasyGameClub.Printing
 			return Utils.MiladiToShamsi(date);
 		}
 
-		public static string f2c4dCPAev(MonthOfYear month)
+		public static string MonthName(MonthOfYear month)
 		{
 			return month.FormatMonth();
 		}
