@@ -159,10 +159,10 @@ namespace EasyGameClub.Printing
             {
                 for (int i = 0; i < data.Count - 1; i++)
                 {
-                    table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.xQo4RTeNNH(data[i].season)) + "</TD><TD>" +
+                    table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.SeasonName(data[i].season)) + "</TD><TD>" +
                         data[i].amount + "</TD></TR>";
                 }
-                table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.xQo4RTeNNH(data[data.Count - 1].season)) +
+                table = table + "<TR><TD>" + PrintText.PersianDigits(PrintText.SeasonName(data[data.Count - 1].season)) +
                     "</TD><TD>" + data[data.Count - 1].amount + "</TD></TR>";
             }
             else if (period == 4)

@@ -25,7 +25,7 @@ namespace EasyGameClub.Printing
 			return month.FormatMonth();
 		}
 
-		public static string xQo4RTeNNH(SeasonOfYear season)
+		public static string SeasonName(SeasonOfYear season)
 		{
 			return season.FormatSeason();
 		}
