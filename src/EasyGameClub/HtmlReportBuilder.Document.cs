@@ -18,7 +18,7 @@ namespace EasyGameClub
 
         private static string ApplyFont(Font font, string text)
         {
-            return HtmlPageBuilder.tfJ4mlKH2o(font, text);
+            return HtmlPageBuilder.StyledText(font, text);
         }
 
         private static string FontStyle(Font font)

@@ -29,7 +29,7 @@ namespace EasyGameClub.Printing
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1777764845 - 1304262193) ^ 1212911816));
             // The path argument is written as header text after passing through the same text
             // conversion as the field values. Path also steers the signature layout further down.
-            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1511212709 + -172713384) ^ -1683675465) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(path)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1745792911 ^ -1745797745));
+            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1511212709 + -172713384) ^ -1683675465) + StyledText(fontArray[3], PrintText.PersianDigits(path)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1745792911 ^ -1745797745));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1924736411 + 192651238) ^ 2117380803));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1683732779 ^ 1683740161));
             // An empty values[0] selects the layout with only the labels[1]/values[1] pair. A
@@ -37,16 +37,16 @@ namespace EasyGameClub.Printing
             // against the empty string only, so a null entry takes the first branch.
             if (values[0] != "")
             {
-                // Labels go through tfJ4mlKH2o with fontArray[3]; values get only the text
+                // Labels go through StyledText with fontArray[3]; values get only the text
                 // conversion. Every labelled pair below keeps this split.
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(858685871 << 6 ^ -878436610) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[1])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-88001702 ^ 87990619));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(858685871 << 6 ^ -878436610) + StyledText(fontArray[3], PrintText.PersianDigits(labels[1])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-88001702 ^ 87990619));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-16264893 ^ 1267766192 ^ -1265420339) + PrintText.PersianDigits(values[1]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-884263251 ^ -884253869));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483536112) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[0])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1142722206 - -643700265) ^ -498996619));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483536112) + StyledText(fontArray[3], PrintText.PersianDigits(labels[0])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1142722206 - -643700265) ^ -498996619));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(988479724 ^ 988771794) + PrintText.PersianDigits(values[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(251911794)) ^ -251900816));
             }
             else
             {
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -391055889) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[1])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483271728));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -391055889) + StyledText(fontArray[3], PrintText.PersianDigits(labels[1])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483271728));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-795068740 ^ 692456098 ^ -102870788) + PrintText.PersianDigits(values[1]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(877161189 ^ 877135643));
             }
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1764215962 ^ 1764205528));
@@ -60,14 +60,14 @@ namespace EasyGameClub.Printing
                 // pair 8 is written alone.
                 if (values[9] != "")
                 {
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-5408053 ^ 5697546) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(359645491 ^ 359640269));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-5408053 ^ 5697546) + StyledText(fontArray[3], PrintText.PersianDigits(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(359645491 ^ 359640269));
                     sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(329637548 + 1356135001) ^ 1686023227) + PrintText.PersianDigits(values[8]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-44082304 ^ -44091778));
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-44082304 ^ -44355906) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[9])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1367325728 ^ 1367331294));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-44082304 ^ -44355906) + StyledText(fontArray[3], PrintText.PersianDigits(labels[9])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1367325728 ^ 1367331294));
                     sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-978743483 ^ -978453893) + PrintText.PersianDigits(values[9]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(-95136960)) ^ 95142206));
                 }
                 else
                 {
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1587358316 - -1108946231) ^ -478644235) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1003899486 ^ -1003890596));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1587358316 - -1108946231) ^ -478644235) + StyledText(fontArray[3], PrintText.PersianDigits(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1003899486 ^ -1003890596));
                     sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1583689150 >> 5 ^ -49759632) + PrintText.PersianDigits(values[8]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -533976856));
                 }
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1583364810 ^ 1583371656));
@@ -77,7 +77,7 @@ namespace EasyGameClub.Printing
             if (values[2] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -26976595));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1312202563 ^ 1311959677) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[2])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-305089435 ^ -305079909));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1312202563 ^ 1311959677) + StyledText(fontArray[3], PrintText.PersianDigits(labels[2])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-305089435 ^ -305079909));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1286157066 ^ -1286430700) + PrintText.PersianDigits(values[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1673923178 ^ -1673947032));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1551823366 ^ 1551801668));
             }
@@ -86,9 +86,9 @@ namespace EasyGameClub.Printing
             if (values[3] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-978743483 ^ -978722705));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(809408131 ^ 809165757) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[3])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(760878517 >> 5 ^ 23772499));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(809408131 ^ 809165757) + StyledText(fontArray[3], PrintText.PersianDigits(labels[3])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(760878517 >> 5 ^ 23772499));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -534237144) + PrintText.PersianDigits(values[3]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478391622));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1890540000 ^ -1890266338) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[4])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044364289));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1890540000 ^ -1890266338) + StyledText(fontArray[3], PrintText.PersianDigits(labels[4])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044364289));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1084876351 + 1491012906) ^ 405885909) + PrintText.PersianDigits(values[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1003899486 ^ -1003890596));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1088726664 << 6 ^ 959040834));
             }
@@ -97,19 +97,19 @@ namespace EasyGameClub.Printing
             if (values.Count > 10 && values[10] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1817726195 ^ -1817715673));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446798504) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[10])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1160859680 >> 6 ^ -18131135));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446798504) + StyledText(fontArray[3], PrintText.PersianDigits(labels[10])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1160859680 >> 6 ^ -18131135));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1846885646 ^ 1846628844) + PrintText.PersianDigits(values[10]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483271728));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(-1116724118)) ^ 1116714196));
             }
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1890540000 ^ -1890531062));
-            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1088726664 << 6 ^ 959305640) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[5])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1367325728 ^ 1367331294));
-            // Unlike the other values, values[5] goes through tfJ4mlKH2o with fontArray[3], the
+            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1088726664 << 6 ^ 959305640) + StyledText(fontArray[3], PrintText.PersianDigits(labels[5])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1367325728 ^ 1367331294));
+            // Unlike the other values, values[5] goes through StyledText with fontArray[3], the
             // same treatment the labels get.
-            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(539119472 - 1375872535) ^ -836477765) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(values[5])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-926705066 ^ -926681176));
+            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(539119472 - 1375872535) ^ -836477765) + StyledText(fontArray[3], PrintText.PersianDigits(values[5])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-926705066 ^ -926681176));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-884263251 ^ -884254225));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(483595195 ^ 483622033));
             // Pair 6 has no emptiness check and is always printed, together with its label.
-            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -27244645) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[6])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2118019999 ^ 2118018449) + PrintText.PersianDigits(values[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1707745671 ^ -1707756665));
+            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -27244645) + StyledText(fontArray[3], PrintText.PersianDigits(labels[6])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2118019999 ^ 2118018449) + PrintText.PersianDigits(values[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1707745671 ^ -1707756665));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-628374928 << 4 ^ -1464055742));
             // values[7] has one substring replaced by another before conversion. The replacement
             // runs on the raw text, ahead of PersianDigits, so the substituted text passes through
@@ -117,7 +117,7 @@ namespace EasyGameClub.Printing
             if (values[7] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1116319166 + -1117240869) ^ -950093));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-(-893583590) ^ 893875888) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[7])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1769129403 - 1366997747) ^ 1158836572) + PrintText.PersianDigits(values[7].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(483595195 ^ 483599527), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -533976238))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(329637548 + 1356135001) ^ 1685763323));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-(-893583590) ^ 893875888) + StyledText(fontArray[3], PrintText.PersianDigits(labels[7])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1769129403 - 1366997747) ^ 1158836572) + PrintText.PersianDigits(values[7].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(483595195 ^ 483599527), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-629806604 - -95836962) ^ -533976238))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(329637548 + 1356135001) ^ 1685763323));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-837685018 ^ -837705820));
             }
             // This block reads index 8 again with its own count guard. It runs only when values
@@ -125,7 +125,7 @@ namespace EasyGameClub.Printing
             if (values.Count == 9 && values[8] != "")
             {
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-495324912 ^ -495346118));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1298447309 ^ 1298189723) + tfJ4mlKH2o(fontArray[3], PrintText.PersianDigits(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478366390) + PrintText.PersianDigits(values[8].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1116725527 - -1496918388) ^ 380206913), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25288008))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1924736411 + 192651238) ^ 2117380223));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1298447309 ^ 1298189723) + StyledText(fontArray[3], PrintText.PersianDigits(labels[8])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478366390) + PrintText.PersianDigits(values[8].Replace(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1116725527 - -1496918388) ^ 380206913), b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25288008))) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1924736411 + 192651238) ^ 2117380223));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(251911794)) ^ -251900212));
             }
             // The constant note is printed only when FactorConstDesc is 2 and ConstDesc is not
@@ -153,42 +153,42 @@ namespace EasyGameClub.Printing
                 {
                     if (info.SignCount == 1)
                     {
-                        // SignList entries are passed to tfJ4mlKH2o directly, without the
+                        // SignList entries are passed to StyledText directly, without the
                         // PersianDigits conversion applied to field values.
-                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1968786951 << 4 ^ 1435539266) + tfJ4mlKH2o(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25288008) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044630001));
+                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1968786951 << 4 ^ 1435539266) + StyledText(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25288008) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044630001));
                     }
                     else if (info.SignCount == 2)
                     {
-                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1343938525 - -834794908) ^ -509386099) + tfJ4mlKH2o(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-369722712 ^ 369748755) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~1241175827 ^ -1241427568) + tfJ4mlKH2o(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(809408131 ^ 809166813));
+                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1343938525 - -834794908) ^ -509386099) + StyledText(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-369722712 ^ 369748755) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~1241175827 ^ -1241427568) + StyledText(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(809408131 ^ 809166813));
                     }
                     else if (info.SignCount == 3)
                     {
-                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-603683260 ^ -603917962) + tfJ4mlKH2o(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1312202563 ^ 1312223495) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-196788432 ^ -197048756) + tfJ4mlKH2o(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1116319166 + -1117240869) ^ -680249));
-                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -391055389) + tfJ4mlKH2o(fontArray[3], info.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1846885646 ^ 1846626216));
+                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-603683260 ^ -603917962) + StyledText(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1312202563 ^ 1312223495) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-196788432 ^ -197048756) + StyledText(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1116319166 + -1117240869) ^ -680249));
+                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -391055389) + StyledText(fontArray[3], info.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1846885646 ^ 1846626216));
                     }
                     else if (info.SignCount == 4)
                     {
-                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(28846723 ^ 29121969) + tfJ4mlKH2o(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1673923178 ^ -1673946158) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(-893583590)) ^ 893876634) + tfJ4mlKH2o(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2118019999 ^ 2117737153));
-                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(472104834 ^ 472369328) + tfJ4mlKH2o(fontArray[3], info.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25546568) + tfJ4mlKH2o(fontArray[3], info.SignList[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1116725527 - -1496918388) ^ 380451075));
+                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(28846723 ^ 29121969) + StyledText(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1673923178 ^ -1673946158) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(-893583590)) ^ 893876634) + StyledText(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2118019999 ^ 2117737153));
+                        sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(472104834 ^ 472369328) + StyledText(fontArray[3], info.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1617740007 >> 6 ^ -25546568) + StyledText(fontArray[3], info.SignList[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1116725527 - -1496918388) ^ 380451075));
                     }
                 }
                 else if (info.SignCount == 1)
                 {
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483535588) + tfJ4mlKH2o(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(539119472 - 1375872535) ^ -836745443) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(896685404 ^ 896937298));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483535588) + StyledText(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(539119472 - 1375872535) ^ -836745443) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(896685404 ^ 896937298));
                 }
                 else if (info.SignCount == 2)
                 {
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-563963386 ^ -563679948) + tfJ4mlKH2o(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(278259051 >> 5 ^ 8442735) + tfJ4mlKH2o(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2110825339 ^ 2110836031) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1945400473 - 1232229856) ^ 1117346453));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-563963386 ^ -563679948) + StyledText(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(278259051 >> 5 ^ 8442735) + StyledText(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2110825339 ^ 2110836031) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1945400473 - 1232229856) ^ 1117346453));
                 }
                 else if (info.SignCount == 3)
                 {
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-801627043 ^ -801352849) + tfJ4mlKH2o(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(727120475 ^ 726828575) + tfJ4mlKH2o(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2019452648 << 3 ^ -1024239356) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(170623252 - 1866442020) ^ -1695828766));
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(1533298538)) ^ -1533030492) + tfJ4mlKH2o(fontArray[3], info.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446800192));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-801627043 ^ -801352849) + StyledText(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(727120475 ^ 726828575) + StyledText(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2019452648 << 3 ^ -1024239356) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(170623252 - 1866442020) ^ -1695828766));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(1533298538)) ^ -1533030492) + StyledText(fontArray[3], info.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446800192));
                 }
                 else if (info.SignCount == 4)
                 {
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(789839634 ^ 733474353 ^ 77620753) + tfJ4mlKH2o(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1924736411 + 192651238) ^ 2117122501) + tfJ4mlKH2o(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1960222291 ^ 1960243223) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(324616899 ^ 324611537));
-                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1266139850 << 2 ^ 769358874) + tfJ4mlKH2o(fontArray[3], info.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(324616899 ^ 324877959) + tfJ4mlKH2o(fontArray[3], info.SignList[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-926705066 ^ -926422264));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(789839634 ^ 733474353 ^ 77620753) + StyledText(fontArray[3], info.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1924736411 + 192651238) ^ 2117122501) + StyledText(fontArray[3], info.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1960222291 ^ 1960243223) + filepath + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(324616899 ^ 324611537));
+                    sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1266139850 << 2 ^ 769358874) + StyledText(fontArray[3], info.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(324616899 ^ 324877959) + StyledText(fontArray[3], info.SignList[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-926705066 ^ -926422264));
                 }
             }
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-664144560 ^ -664167924));
@@ -201,12 +201,12 @@ namespace EasyGameClub.Printing
                 string s = "";
                 if (info.Tel == 3)
                 {
-                    s = s + tfJ4mlKH2o(fontArray[1], PrintText.PersianDigits(info.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1776061723 ^ 1776083807);
+                    s = s + StyledText(fontArray[1], PrintText.PersianDigits(info.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1776061723 ^ 1776083807);
                 }
                 if (info.Address == 3)
                 {
                     // AddressText skips PersianDigits, while TelText goes through it.
-                    s = s + tfJ4mlKH2o(fontArray[2], info.AddressText) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -390795627);
+                    s = s + StyledText(fontArray[2], info.AddressText) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -390795627);
                 }
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~964511408 ^ -964504001));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044632977) + s + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2079988783 >> 1 ^ 1040016361));

@@ -57,15 +57,15 @@ namespace EasyGameClub.Printing
 			string html = "";
 			if (displayData.Name == 2)
 			{
-				html += tfJ4mlKH2o(fonts[0], PrintText.PersianDigits(displayData.NameText)) + "<br>";
+				html += StyledText(fonts[0], PrintText.PersianDigits(displayData.NameText)) + "<br>";
 			}
 			if (displayData.Tel == 2)
 			{
-				html += tfJ4mlKH2o(fonts[1], PrintText.PersianDigits(displayData.TelText)) + "<br>";
+				html += StyledText(fonts[1], PrintText.PersianDigits(displayData.TelText)) + "<br>";
 			}
 			if (displayData.Address == 2)
 			{
-				html += tfJ4mlKH2o(fonts[2], displayData.AddressText) + "<br>";
+				html += StyledText(fonts[2], displayData.AddressText) + "<br>";
 			}
 			return html;
 		}

@@ -24,7 +24,7 @@ namespace EasyGameClub.Printing
             Str.Append(QIXxwdDmJh(out f, out x));
             Str.Append("  <div fish-width=\"" + width.ToString() + "\" line-height=\"2\" font-size=\"" + IMy4vITQwG(f[4], width) + "\" data-width=\"298\">");
             Str.Append("<DIV style=\"TEXT-ALIGN: center\">");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(fullName)) + "</b>");
+            Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(fullName)) + "</b>");
             Str.Append("</DIV>");
             // infoT holds labels and infoMt holds values at matching indexes. Indexes 0 to 7 are
             // always read, while 8 to 10 are read only behind Count checks. An empty value hides
@@ -32,12 +32,12 @@ namespace EasyGameClub.Printing
             if (infoMt[0] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[0])) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[0])) + "</b>");
                 Str.Append("  <b>" + PrintText.PersianDigits(infoMt[0]) + "</b>");
                 Str.Append("</DIV>");
             }
             Str.Append("<DIV>");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[1])) + "</b>");
+            Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[1])) + "</b>");
             Str.Append("  <b>" + PrintText.PersianDigits(infoMt[1]) + "</b>");
             Str.Append("</DIV>");
 
@@ -47,14 +47,14 @@ namespace EasyGameClub.Printing
                 if (infoMt[8] != "")
                 {
                     Str.Append("<DIV>");
-                    Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[8])) + "</b>");
+                    Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[8])) + "</b>");
                     Str.Append("  <b>" + PrintText.PersianDigits(infoMt[8]) + "</b>");
                     Str.Append("</DIV>");
                 }
                 if (infoMt[9] != "")
                 {
                     Str.Append("<DIV>");
-                    Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[9])) + "</b>");
+                    Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[9])) + "</b>");
                     Str.Append("  <b>" + PrintText.PersianDigits(infoMt[9]) + "</b>");
                     Str.Append("</DIV>");
                 }
@@ -63,18 +63,18 @@ namespace EasyGameClub.Printing
             if (infoMt[2] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[2])) + PrintText.PersianDigits(infoMt[2]) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[2])) + PrintText.PersianDigits(infoMt[2]) + "</b>");
                 Str.Append("</DIV>");
             }
             // A non-empty value at index 3 also prints row 4, whatever the value at index 4 is.
             if (infoMt[3] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[3])) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[3])) + "</b>");
                 Str.Append("  <b>" + PrintText.PersianDigits(infoMt[3]) + "</b>");
                 Str.Append("</DIV>");
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[4])) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[4])) + "</b>");
                 Str.Append("  <b>" + PrintText.PersianDigits(infoMt[4]) + "</b>");
                 Str.Append("</DIV>");
             }
@@ -82,18 +82,18 @@ namespace EasyGameClub.Printing
             if (infoMt.Count > 10 && infoMt[10] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[10])) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[10])) + "</b>");
                 Str.Append("  <b>" + PrintText.PersianDigits(infoMt[10]) + "</b>");
                 Str.Append("</DIV>");
             }
 
             // Rows 5 and 6 always print, even when their values are empty.
             Str.Append("<DIV>");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[5])) + "</b>");
-            Str.Append(" <b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoMt[5])) + "</b>");
+            Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[5])) + "</b>");
+            Str.Append(" <b>" + StyledText(f[3], PrintText.PersianDigits(infoMt[5])) + "</b>");
             Str.Append("</DIV>");
             Str.Append("<DIV>");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[6])) + " " + PrintText.PersianDigits(infoMt[6]) + "</b>");
+            Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[6])) + " " + PrintText.PersianDigits(infoMt[6]) + "</b>");
             Str.Append("</DIV>");
             
             if (infoMt[7] != "")
@@ -101,7 +101,7 @@ namespace EasyGameClub.Printing
                 Str.Append("<DIV>");
                 // The emoji is stripped before PersianDigits runs, so it never reaches the printed
                 // text.
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[7])) + " " + PrintText.PersianDigits(infoMt[7].Replace("😊", "")) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[7])) + " " + PrintText.PersianDigits(infoMt[7].Replace("😊", "")) + "</b>");
                 Str.Append("</DIV>");
             }
 
@@ -110,7 +110,7 @@ namespace EasyGameClub.Printing
             if (infoMt.Count == 9 && infoMt[8] != "")
             {
                 Str.Append("<div style=\"text-align: center;\">");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], PrintText.PersianDigits(infoT[8])) + " " + PrintText.PersianDigits(infoMt[8].Replace("😊", "")) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[8])) + " " + PrintText.PersianDigits(infoMt[8].Replace("😊", "")) + "</b>");
                 Str.Append("</DIV>");
             }
             // The fixed note prints only when FactorConstDesc is 2 and the text is not empty.
@@ -143,42 +143,42 @@ namespace EasyGameClub.Printing
                     // 1 to 4 adds no sign rows at all.
                     if (da.SignCount == 1)
                     {
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr></tbody></table>");
                     }
                     else if(da.SignCount == 2)
                     {
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
                     }
                     else if (da.SignCount == 3)
                     {
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[4]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[4]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
                     }
                     else if (da.SignCount == 4)
                     {
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[4]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[6]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[4]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[6]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
                     }
                 }
                 else
                 {
                     if (da.SignCount == 1)
                     {
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + " " + im + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[0]) + " " + im + "</div>");
                     }
                     else if (da.SignCount == 2)
                     {
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + " " + im + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + StyledText(f[3], da.SignList[2]) + " " + im + "</div>");
                     }
                     else if (da.SignCount == 3)
                     {
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + " " + im + "</div>");
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[4]) + " " + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + StyledText(f[3], da.SignList[2]) + " " + im + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[4]) + " " + "</div>");
                     }
                     else if (da.SignCount == 4)
                     {
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + " " + im + "</div>");
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[4]) + "</div><div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[6]) + " " + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + StyledText(f[3], da.SignList[2]) + " " + im + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[4]) + "</div><div style=\"text-align: right\">" + StyledText(f[3], da.SignList[6]) + " " + "</div>");
                     }
                 }
                 
@@ -193,12 +193,12 @@ namespace EasyGameClub.Printing
                 if (da.Tel == 3)
                 {
                     // The phone text goes through PersianDigits, while the address text below is
-                    // passed to tfJ4mlKH2o unchanged.
-                    text += tfJ4mlKH2o(f[1], PrintText.PersianDigits(da.TelText)) + "  <i class=\"fa\">&#xf098;</i>  ";
+                    // passed to StyledText unchanged.
+                    text += StyledText(f[1], PrintText.PersianDigits(da.TelText)) + "  <i class=\"fa\">&#xf098;</i>  ";
                 }
                 if (da.Address == 3)
                 {
-                    text += tfJ4mlKH2o(f[2], da.AddressText) + "  <i class=\"fa\">&#xf041;</i>   ";
+                    text += StyledText(f[2], da.AddressText) + "  <i class=\"fa\">&#xf041;</i>   ";
                 }
                 Str.Append("<div style=\"text-align:center;direction:rtl;SB-LINE-HEIGHT: 2\">");
                 Str.Append("<div style=\"MARGIN: 5px; TEXT-ALIGN: right\">  <i class=\"fa\">&#xf015;</i> " + text + "</div>");

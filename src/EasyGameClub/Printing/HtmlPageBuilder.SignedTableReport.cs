@@ -34,11 +34,11 @@ namespace EasyGameClub.Printing
 			int count = headers.Count;
             stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(724814784 ^ 724804928) + DWX48WfAhL(fonts[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-285884907 ^ -285880117));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483534304));
-			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1136009666 >> 1 ^ -568032773) + count.ToString() + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1587358316 - -1108946231) ^ -478646549) + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(title)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2012869698));
+			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1136009666 >> 1 ^ -568032773) + count.ToString() + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1587358316 - -1108946231) ^ -478646549) + StyledText(fonts[3], PrintText.PersianDigits(title)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2012869698));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-369722712 ^ 369748605));
 			foreach (string item in headers)
 			{
-				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1286157066 ^ -1286430520) + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(item)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(676035919 ^ 676008113));
+				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1286157066 ^ -1286430520) + StyledText(fonts[3], PrintText.PersianDigits(item)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(676035919 ^ 676008113));
 			}
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1286157066 ^ -1286167628));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044626847));
@@ -73,14 +73,14 @@ namespace EasyGameClub.Printing
 				// no summary row is written at all.
 				if (count - filledCount > 0)
 				{
-					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-321617390 ^ -321590026) + (count - filledCount).ToString() + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1555876309 ^ 1555604897) + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(summary[0])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-801627043 ^ -801617501));
+					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-321617390 ^ -321590026) + (count - filledCount).ToString() + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1555876309 ^ 1555604897) + StyledText(fonts[3], PrintText.PersianDigits(summary[0])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-801627043 ^ -801617501));
 					for (int j = 1; j < summary.Length; j++)
 					{
 						// Empty value cells are skipped rather than written as blank cells, which
 						// is why the label's span absorbs them.
 						if (b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-179016020 ^ -179016020) != summary[j])
 						{
-							stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446804904) + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(summary[j])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(2004618847 - -1821784108) ^ -468571275));
+							stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446804904) + StyledText(fonts[3], PrintText.PersianDigits(summary[j])) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(2004618847 - -1821784108) ^ -468571275));
 						}
 					}
 					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(1533298538)) ^ -1533290540));
@@ -116,42 +116,42 @@ namespace EasyGameClub.Printing
 					// to 4 writes no boxes.
 					if (displayData.SignCount == 1)
 					{
-						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1411243040 - 1910524322 ^ -499516340) + tfJ4mlKH2o(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-(1452095246) ^ -1452104010) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-563963386 ^ -563677968));
+						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1411243040 - 1910524322 ^ -499516340) + StyledText(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-(1452095246) ^ -1452104010) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-563963386 ^ -563677968));
 					}
 					else if (displayData.SignCount == 2)
 					{
-						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-884263251 ^ -883992417) + tfJ4mlKH2o(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(724814784 ^ 724804996) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(359645491 ^ 359379327) + tfJ4mlKH2o(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(546673340 + 1143485608) ^ 1689892410));
+						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-884263251 ^ -883992417) + StyledText(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(724814784 ^ 724804996) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(359645491 ^ 359379327) + StyledText(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(546673340 + 1143485608) ^ 1689892410));
 					}
 					else if (displayData.SignCount == 3)
 					{
-						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1142722206 - -643700265 ^ -498734663) + tfJ4mlKH2o(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2019452648 << 3 ^ -1024239356) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-563963386 ^ -563680694) + tfJ4mlKH2o(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-20407689 + 1776991443 ^ 1756833300));
+						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1142722206 - -643700265 ^ -498734663) + StyledText(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2019452648 << 3 ^ -1024239356) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-563963386 ^ -563680694) + StyledText(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-20407689 + 1776991443 ^ 1756833300));
 						// Three or four signers take a second row holding SignList[4] and, for
 						// four, SignList[6].
-						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2019452648 << 3 ^ -1023977102) + tfJ4mlKH2o(fonts[3], displayData.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(251911794)) ^ -252162008));
+						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2019452648 << 3 ^ -1023977102) + StyledText(fonts[3], displayData.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-(251911794)) ^ -252162008));
 					}
 					else if (displayData.SignCount == 4)
 					{
-						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2013132130) + tfJ4mlKH2o(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1960222291 ^ 1960243223) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(789839634 ^ 733474353 ^ 77619567) + tfJ4mlKH2o(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1817726195 ^ -1817984429));
-						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(139800666 << 6 ^ 357071026) + tfJ4mlKH2o(fonts[3], displayData.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1673923178 ^ -1673689414) + tfJ4mlKH2o(fonts[3], displayData.SignList[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(28846723 ^ 29121501));
+						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2013132130) + StyledText(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1960222291 ^ 1960243223) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(789839634 ^ 733474353 ^ 77619567) + StyledText(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1817726195 ^ -1817984429));
+						stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(139800666 << 6 ^ 357071026) + StyledText(fonts[3], displayData.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1673923178 ^ -1673689414) + StyledText(fonts[3], displayData.SignList[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(28846723 ^ 29121501));
 					}
 				}
 				else if (displayData.SignCount == 1)
 				{
-                    stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1211929235 - -785284074) ^ 1997496399) + tfJ4mlKH2o(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1312202563 ^ 1312223495) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1968786951 << 4 ^ 1435537030));
+                    stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1211929235 - -785284074) ^ 1997496399) + StyledText(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1312202563 ^ 1312223495) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1968786951 << 4 ^ 1435537030));
 				}
 				else if (displayData.SignCount == 2)
 				{
-					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-(-893583590) ^ 893873876) + tfJ4mlKH2o(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478125972) + tfJ4mlKH2o(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1116725527 - -1496918388 ^ 380184089) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1583364810 ^ 1583371736));
+					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-(-893583590) ^ 893873876) + StyledText(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1478367928 ^ 1478125972) + StyledText(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1116725527 - -1496918388 ^ 380184089) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1583364810 ^ 1583371736));
 				}
 				else if (displayData.SignCount == 3)
 				{
-					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1968786951 << 4 ^ 1435536962) + tfJ4mlKH2o(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2013128828) + tfJ4mlKH2o(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1769129403 - 1366997747) ^ 1158811926) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(329637548 + 1356135001 ^ 1685763607));
-					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-563963386 ^ -563678156) + tfJ4mlKH2o(fonts[3], displayData.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1211929235 - -785284074) ^ 1997504475));
+					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1968786951 << 4 ^ 1435536962) + StyledText(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2013128828) + StyledText(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1769129403 - 1366997747) ^ 1158811926) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(329637548 + 1356135001 ^ 1685763607));
+					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-563963386 ^ -563678156) + StyledText(fonts[3], displayData.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1211929235 - -785284074) ^ 1997504475));
 				}
 				else if (displayData.SignCount == 4)
 				{
-					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446805420) + tfJ4mlKH2o(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1334569360 ^ 1334811324) + tfJ4mlKH2o(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(359645491 ^ 359640951) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -390795325));
-					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-884263251 ^ -883992417) + tfJ4mlKH2o(fonts[3], displayData.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-321617390 ^ -321851074) + tfJ4mlKH2o(fonts[3], displayData.SignList[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1343938525 - -834794908) ^ -509385503));
+					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446805420) + StyledText(fonts[3], displayData.SignList[0]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1334569360 ^ 1334811324) + StyledText(fonts[3], displayData.SignList[2]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(359645491 ^ 359640951) + signImage + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -390795325));
+					stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-884263251 ^ -883992417) + StyledText(fonts[3], displayData.SignList[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-321617390 ^ -321851074) + StyledText(fonts[3], displayData.SignList[6]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1343938525 - -834794908) ^ -509385503));
 				}
 			}
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-2032666033 ^ -2032691949));
@@ -166,12 +166,12 @@ namespace EasyGameClub.Printing
 				if (displayData.Tel == 3)
 				{
 					// The phone text is encoded before font styling, but the address text below is
-					// passed to tfJ4mlKH2o as it stands.
-					contactInfo = contactInfo + tfJ4mlKH2o(fonts[1], PrintText.PersianDigits(displayData.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1686694153 ^ -1686669133);
+					// passed to StyledText as it stands.
+					contactInfo = contactInfo + StyledText(fonts[1], PrintText.PersianDigits(displayData.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1686694153 ^ -1686669133);
 				}
 				if (displayData.Address == 3)
 				{
-					contactInfo += tfJ4mlKH2o(fonts[2], displayData.AddressText) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1968786951 << 4 ^ 1435799092);
+					contactInfo += StyledText(fonts[2], displayData.AddressText) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1968786951 << 4 ^ 1435799092);
 				}
 				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-926705066 ^ -926681818));
 				stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1334569360 ^ 1334812158) + contactInfo + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1555876309 ^ 1555866667));

@@ -31,11 +31,11 @@ namespace EasyGameClub.Printing
             int columnCount = headers.Count;
             html.Append("<TABLE class=\"font" + DWX48WfAhL(fonts[4]) + "\">");
             html.Append("<tbody>");
-            html.Append("<TR><TD align=center colspan=" + columnCount.ToString() + ">" + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(title)) + "</TR><TR>");
+            html.Append("<TR><TD align=center colspan=" + columnCount.ToString() + ">" + StyledText(fonts[3], PrintText.PersianDigits(title)) + "</TR><TR>");
             html.Append("<TR>");
             foreach (string header in headers)
             {
-                html.Append("<TD align=center>" + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(header)) + "</TD>");
+                html.Append("<TD align=center>" + StyledText(fonts[3], PrintText.PersianDigits(header)) + "</TD>");
             }
             html.Append("</TR>");
             html.Append("<tbody>");
@@ -78,12 +78,12 @@ namespace EasyGameClub.Printing
                 // row is skipped.
                 if (columnCount - filledCount > 0)
                 {
-                    html.Append("<TR><TD align=center colspan=" + (columnCount - filledCount).ToString() + ">" + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(footer[0])) + "</TD>");
+                    html.Append("<TR><TD align=center colspan=" + (columnCount - filledCount).ToString() + ">" + StyledText(fonts[3], PrintText.PersianDigits(footer[0])) + "</TD>");
                     for (int j = 1; j < footer.Length; j++)
                     {
                         if (footer[j] != "")
                         {
-                            html.Append("<TD align=center>" + tfJ4mlKH2o(fonts[3], PrintText.PersianDigits(footer[j])) + "</TD>");
+                            html.Append("<TD align=center>" + StyledText(fonts[3], PrintText.PersianDigits(footer[j])) + "</TD>");
                         }
                     }
                     html.Append("</TR>");
@@ -103,13 +103,13 @@ namespace EasyGameClub.Printing
                 string contact = "";
                 if (display.Tel == 3)
                 {
-                    contact = contact + tfJ4mlKH2o(fonts[1], PrintText.PersianDigits(display.TelText)) + "\r\n";
+                    contact = contact + StyledText(fonts[1], PrintText.PersianDigits(display.TelText)) + "\r\n";
                 }
                 if (display.Address == 3)
                 {
                     // Unlike the phone text, the address text does not go through PersianDigits, so
                     // any markup in it is kept.
-                    contact = contact + tfJ4mlKH2o(fonts[2], display.AddressText) + "\r\n";
+                    contact = contact + StyledText(fonts[2], display.AddressText) + "\r\n";
                 }
                 html.Append("<BR>");
                 html.Append("<BR><HR Width=\"100%\"  align=\"center\" SIZE=\"1\" COLOR=\"BLACK\">" + contact +

@@ -38,7 +38,7 @@ namespace EasyGameClub.Printing
 			result += "; ";
 			return result;
 		}
-		public static string tfJ4mlKH2o(Font font, string suffix)
+		public static string StyledText(Font font, string suffix)
 		{
 			string result = "Font: Name={0}" + font.FontFamily.Name;
 			result = result + ", Size=" + font.Size.ToString() + ", style=";

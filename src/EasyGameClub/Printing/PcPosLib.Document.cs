@@ -43,7 +43,7 @@ namespace EasyGameClub.Printing
 
         static string GetFontText(Font font, string text)
         {
-            return HtmlPageBuilder.tfJ4mlKH2o(font, text);
+            return HtmlPageBuilder.StyledText(font, text);
         }
 
         static string GetPcPosFont(Font font)

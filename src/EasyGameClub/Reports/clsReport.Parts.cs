@@ -7,7 +7,7 @@ namespace EasyGameClub.Reports
 	{
 		static string FontText(Font font, string text)
 		{
-			return HtmlPageBuilder.tfJ4mlKH2o(font, text);
+			return HtmlPageBuilder.StyledText(font, text);
 		}
 
 		static string GetLogoHtml(Font[] fonts, string logoSize)

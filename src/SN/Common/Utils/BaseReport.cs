@@ -53,7 +53,7 @@ namespace SN.Common.Utils
 
         protected static string PritinerText(Font font, string text)
         {
-            return HtmlPageBuilder.tfJ4mlKH2o(font, text);
+            return HtmlPageBuilder.StyledText(font, text);
         }
 
         protected static string PritinerLine(Font font, int width)
