@@ -13,7 +13,7 @@ namespace EasyGameClub.Printing
 		/// Builds a one-line text description of a font. Bold and Italic are each written both
 		/// before and after the suffix.
 		/// </summary>
-		public static string S1H4qM5RWA(Font font, string suffix, string units)
+		public static string StyledTextWithUnits(Font font, string suffix, string units)
 		{
 			string result = "Font: Name={0}" + font.FontFamily.Name;
 			result = result + ", Size=" + font.Size.ToString() + "; ";
