@@ -23,7 +23,7 @@ namespace EasyGameClub
 
         private static string FontStyle(Font font)
         {
-            return HtmlPageBuilder.DWX48WfAhL(font);
+            return HtmlPageBuilder.FontDescription(font);
         }
     }
 }

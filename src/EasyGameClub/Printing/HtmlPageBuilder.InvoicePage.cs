@@ -25,7 +25,7 @@ namespace EasyGameClub.Printing
             // Must run first: it fills fontArray and str, which the rest of the method uses.
             // fontArray is indexed up to 4, so it needs at least five fonts.
             sb.Append(sAn4nr3qec(ispreview, out fontArray, out str));
-            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~964511408 ^ -964503601) + DWX48WfAhL(fontArray[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -26976423));
+            sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~964511408 ^ -964503601) + FontDescription(fontArray[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -26976423));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1777764845 - 1304262193) ^ 1212911816));
             // The path argument is written as header text after passing through the same text
             // conversion as the field values. Path also steers the signature layout further down.

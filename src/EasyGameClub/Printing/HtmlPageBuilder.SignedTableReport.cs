@@ -32,7 +32,7 @@ namespace EasyGameClub.Printing
 			// The header count drives both the title row's column span and the width of the
 			// summary row, so headers must not be empty if the title is to span the table.
 			int count = headers.Count;
-            stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(724814784 ^ 724804928) + DWX48WfAhL(fonts[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-285884907 ^ -285880117));
+            stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(724814784 ^ 724804928) + FontDescription(fonts[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-285884907 ^ -285880117));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1483244498 ^ -1483534304));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1136009666 >> 1 ^ -568032773) + count.ToString() + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1587358316 - -1108946231) ^ -478646549) + StyledText(fonts[3], PrintText.PersianDigits(title)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2012846928 ^ 2012869698));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~-369722712 ^ 369748605));

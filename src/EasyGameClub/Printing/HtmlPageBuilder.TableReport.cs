@@ -29,7 +29,7 @@ namespace EasyGameClub.Printing
             // indices 1 to 4 are read below, and closing is written near the end.
             html.Append(CsQ4XdSWFx(useMainFonts, out fonts, out closing));
             int columnCount = headers.Count;
-            html.Append("<TABLE class=\"font" + DWX48WfAhL(fonts[4]) + "\">");
+            html.Append("<TABLE class=\"font" + FontDescription(fonts[4]) + "\">");
             html.Append("<tbody>");
             html.Append("<TR><TD align=center colspan=" + columnCount.ToString() + ">" + StyledText(fonts[3], PrintText.PersianDigits(title)) + "</TR><TR>");
             html.Append("<TR>");

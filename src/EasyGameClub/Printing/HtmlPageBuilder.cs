@@ -62,7 +62,7 @@ namespace EasyGameClub.Printing
 			result += "; ";
 			return result;
 		}
-		public static string DWX48WfAhL(Font font)
+		public static string FontDescription(Font font)
 		{
 			string result = "Font: Name=" + font.FontFamily.Name + ", Size=" + font.Size.ToString() + ", style=";
 			if (font.Bold)

@@ -48,7 +48,7 @@ namespace EasyGameClub.Printing
 
         static string GetPcPosFont(Font font)
         {
-            return HtmlPageBuilder.DWX48WfAhL(font);
+            return HtmlPageBuilder.FontDescription(font);
         }
 
         static string GetPcPosInteger(Font font, int width)

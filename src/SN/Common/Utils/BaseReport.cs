@@ -48,7 +48,7 @@ namespace SN.Common.Utils
 
         protected static string PritinerFont(Font font)
         {
-            return HtmlPageBuilder.DWX48WfAhL(font);
+            return HtmlPageBuilder.FontDescription(font);
         }
 
         protected static string PritinerText(Font font, string text)
