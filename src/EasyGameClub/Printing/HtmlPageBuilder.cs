@@ -79,7 +79,7 @@ namespace EasyGameClub.Printing
 		/// <summary>
 		/// Height is written only when it is non-zero, and Width is then always 0.
 		/// </summary>
-		public static string dQ34Sc6Zx8(Font font, int height, int escapement, int orientation)
+		public static string FontDescriptionWithAngle(Font font, int height, int escapement, int orientation)
 		{
 			string result = "Font: Name=" + font.FontFamily.Name + ", Size=" + font.Size.ToString() + ", style=";
 			if (font.Bold)
