@@ -99,7 +99,7 @@ namespace EasyGameClub.Printing
 			result += "; ";
 			return result;
 		}
-		public static string IMy4vITQwG(Font font, int size)
+		public static string FontDescriptionWithSize(Font font, int size)
 		{
 			string result = "Font: Name=" + font.FontFamily.Name + ", Size=" + font.Size.ToString() + ", Height=" + size.ToString() + ", Width=" + size.ToString() + ", style=";
 			if (font.Bold)

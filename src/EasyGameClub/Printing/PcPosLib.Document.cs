@@ -53,7 +53,7 @@ namespace EasyGameClub.Printing
 
         static string GetPcPosInteger(Font font, int width)
         {
-            return HtmlPageBuilder.IMy4vITQwG(font, width);
+            return HtmlPageBuilder.FontDescriptionWithSize(font, width);
         }
     }
 }

@@ -58,7 +58,7 @@ namespace SN.Common.Utils
 
         protected static string PritinerLine(Font font, int width)
         {
-            return HtmlPageBuilder.IMy4vITQwG(font, width);
+            return HtmlPageBuilder.FontDescriptionWithSize(font, width);
         }
     }
 }
