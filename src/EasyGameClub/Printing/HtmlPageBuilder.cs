@@ -118,7 +118,7 @@ namespace EasyGameClub.Printing
 		/// or blank input returns null; with no separator after the first character, the whole
 		/// trimmed text is the family name at 8.25 points, regular.
 		/// </summary>
-		public static Font mnf4fEe7Bq(string fontString)
+		public static Font ParseFontText(string fontString)
 		{
 			CultureInfo invariantCulture = CultureInfo.InvariantCulture;
 			string text = fontString;
