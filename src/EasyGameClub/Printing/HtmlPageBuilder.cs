@@ -280,7 +280,7 @@ namespace EasyGameClub.Printing
 			// The unit text is parsed but never used; the font is always built in points.
 			return new Font(text3, emSize, fontStyle, graphicsUnit);
 		}
-		private static string XBu4efPlTx()
+		private static string TableRowTag()
 		{
 			return "<tr>";
 		}
@@ -345,7 +345,7 @@ namespace EasyGameClub.Printing
 				text5 = "white";
 			}
 			stringBuilder.Append("<tr>");
-			stringBuilder.Append(HtmlPageBuilder.XBu4efPlTx());
+			stringBuilder.Append(HtmlPageBuilder.TableRowTag());
 			stringBuilder.Append("<td align=\"center\" colspan=\"14\">");
 			stringBuilder.Append("<font size=\"5\">");
 			stringBuilder.Append(string.Concat(new string[]
