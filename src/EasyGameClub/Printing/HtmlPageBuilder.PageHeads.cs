@@ -9,11 +9,11 @@ namespace EasyGameClub.Printing
 	{
 		/// <summary>
 		/// Opening of the table report (.2) and the invoice (.3): the same page head as
-		/// CsQ4XdSWFx, with the same A4 or A5 fonts and base font size.
+		/// BuildPageHead, with the same A4 or A5 fonts and base font size.
 		/// </summary>
 		internal static string sAn4nr3qec(bool isA4, out Font[] fonts, out string fontSize)
 		{
-			return CsQ4XdSWFx(isA4, out fonts, out fontSize);
+			return BuildPageHead(isA4, out fonts, out fontSize);
 		}
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace EasyGameClub.Printing
     internal partial class HtmlPageBuilder
     {
         /// <summary>
-        /// Builds the whole report page in this order: opening markup from CsQ4XdSWFx, a title row
+        /// Builds the whole report page in this order: opening markup from BuildPageHead, a title row
         /// spanning every header column, the header row, the data rows, an optional totals row, an
         /// optional chart section, a contact footer, and then the closing markup.
         /// </summary>
@@ -25,9 +25,9 @@ namespace EasyGameClub.Printing
             string closing;
             Font[] fonts;
             StringBuilder html = new StringBuilder();
-            // CsQ4XdSWFx fills fonts and closing. fonts needs at least five entries because
+            // BuildPageHead fills fonts and closing. fonts needs at least five entries because
             // indices 1 to 4 are read below, and closing is written near the end.
-            html.Append(CsQ4XdSWFx(useMainFonts, out fonts, out closing));
+            html.Append(BuildPageHead(useMainFonts, out fonts, out closing));
             int columnCount = headers.Count;
             html.Append("<TABLE class=\"font" + FontDescription(fonts[4]) + "\">");
             html.Append("<tbody>");

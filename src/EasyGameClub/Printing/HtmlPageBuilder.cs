@@ -288,7 +288,7 @@ namespace EasyGameClub.Printing
 		/// Builds the opening HTML for a report table up to the open tbody, and returns through the
 		/// out parameters the five fonts and the base font size for the chosen paper size.
 		/// </summary>
-		public static string CsQ4XdSWFx(bool isA4, out Font[] fonts, out string fontSize)
+		public static string BuildPageHead(bool isA4, out Font[] fonts, out string fontSize)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			// A4 uses display fonts 0 to 4 with size "10"; A5 uses fonts 5 to 9 with size "9", a

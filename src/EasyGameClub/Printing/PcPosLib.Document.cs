@@ -17,7 +17,7 @@ namespace EasyGameClub.Printing
         {
             string fontSize;
             return (type == PrintTypes.Thermal ? HtmlPageBuilder.QIXxwdDmJh(out fonts, out fontSize)
-                : HtmlPageBuilder.CsQ4XdSWFx(type == PrintTypes.A4, out fonts, out fontSize)) + "<hClass>";
+                : HtmlPageBuilder.BuildPageHead(type == PrintTypes.A4, out fonts, out fontSize)) + "<hClass>";
         }
 
         /// <summary>Closes what GetPrintHeader opened for the same printer.</summary>
@@ -28,7 +28,7 @@ namespace EasyGameClub.Printing
 
         static string GetPrintHeaderBackground(bool bold, out Font[] fonts, out string background)
         {
-            return HtmlPageBuilder.CsQ4XdSWFx(bold, out fonts, out background);
+            return HtmlPageBuilder.BuildPageHead(bold, out fonts, out background);
         }
 
         static string GetChartFooter(string background)
