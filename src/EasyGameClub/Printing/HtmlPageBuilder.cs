@@ -373,7 +373,7 @@ namespace EasyGameClub.Printing
 		/// Builds a shorter header that holds only the style block and the title row, with a
 		/// 10-column title cell instead of 12, and the same A4 or A5 font choice.
 		/// </summary>
-		public static string Dw24An06Kb(bool isA4, out Font[] fonts, out string fontSize)
+		public static string BuildShortPageHead(bool isA4, out Font[] fonts, out string fontSize)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			fonts = new Font[5];
