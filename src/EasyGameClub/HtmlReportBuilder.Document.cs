@@ -8,7 +8,7 @@ namespace EasyGameClub
     {
         private static string BeginDocument(bool forPrint, out Font[] fonts, out string footer)
         {
-            return HtmlPageBuilder.sAn4nr3qec(forPrint, out fonts, out footer);
+            return HtmlPageBuilder.BuildDocumentHead(forPrint, out fonts, out footer);
         }
 
         private static string EndDocument(string footer)

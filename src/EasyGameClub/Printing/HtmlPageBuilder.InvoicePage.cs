@@ -24,7 +24,7 @@ namespace EasyGameClub.Printing
             StringBuilder sb = new StringBuilder();
             // Must run first: it fills fontArray and str, which the rest of the method uses.
             // fontArray is indexed up to 4, so it needs at least five fonts.
-            sb.Append(sAn4nr3qec(ispreview, out fontArray, out str));
+            sb.Append(BuildDocumentHead(ispreview, out fontArray, out str));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~964511408 ^ -964503601) + FontDescription(fontArray[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -26976423));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1777764845 - 1304262193) ^ 1212911816));
             // The path argument is written as header text after passing through the same text
@@ -212,7 +212,7 @@ namespace EasyGameClub.Printing
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044632977) + s + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2079988783 >> 1 ^ 1040016361));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1088726664 << 6 ^ 959040610));
             }
-            // str comes from the sAn4nr3qec call at the top, so the closing section matches the
+            // str comes from the BuildDocumentHead call at the top, so the closing section matches the
             // header built from the same preview flag.
             sb.Append(KPTxu9L8ny(str));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1945400473 - 1232229856) ^ 1117349731));

@@ -11,7 +11,7 @@ namespace EasyGameClub.Printing
 		/// Opening of the table report (.2) and the invoice (.3): the same page head as
 		/// BuildPageHead, with the same A4 or A5 fonts and base font size.
 		/// </summary>
-		internal static string sAn4nr3qec(bool isA4, out Font[] fonts, out string fontSize)
+		internal static string BuildDocumentHead(bool isA4, out Font[] fonts, out string fontSize)
 		{
 			return BuildPageHead(isA4, out fonts, out fontSize);
 		}

@@ -28,7 +28,7 @@ namespace EasyGameClub.Printing
             StringBuilder stringBuilder = new StringBuilder();
 			// The head is emitted first because it also fills fonts and paperSize; fonts[1] to
 			// fonts[4] are read below and paperSize is only consumed at the very end.
-			stringBuilder.Append(sAn4nr3qec(printOption, out fonts, out paperSize));
+			stringBuilder.Append(BuildDocumentHead(printOption, out fonts, out paperSize));
 			// The header count drives both the title row's column span and the width of the
 			// summary row, so headers must not be empty if the title is to span the table.
 			int count = headers.Count;
