@@ -13,7 +13,7 @@ namespace EasyGameClub
 
         private static string EndDocument(string footer)
         {
-            return HtmlPageBuilder.KPTxu9L8ny(footer);
+            return HtmlPageBuilder.PageHeadEnd(footer);
         }
 
         private static string ApplyFont(Font font, string text)

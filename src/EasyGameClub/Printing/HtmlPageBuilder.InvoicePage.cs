@@ -214,7 +214,7 @@ namespace EasyGameClub.Printing
             }
             // str comes from the BuildDocumentHead call at the top, so the closing section matches the
             // header built from the same preview flag.
-            sb.Append(KPTxu9L8ny(str));
+            sb.Append(PageHeadEnd(str));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1945400473 - 1232229856) ^ 1117349731));
             return sb.ToString();
         }

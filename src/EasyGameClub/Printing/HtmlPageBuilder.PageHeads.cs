@@ -20,7 +20,7 @@ namespace EasyGameClub.Printing
 		/// Closes what the page head opened: the outer table body and table. The head's base font
 		/// size is handed back here by every caller; the closing tags do not need it.
 		/// </summary>
-		internal static string KPTxu9L8ny(string fontSize)
+		internal static string PageHeadEnd(string fontSize)
 		{
 			return "</tbody></table>";
 		}

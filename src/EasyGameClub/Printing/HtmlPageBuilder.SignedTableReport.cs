@@ -179,7 +179,7 @@ namespace EasyGameClub.Printing
 			}
 			// The paper-size tail goes after all content so the sizing chosen in the head applies
 			// to the finished page.
-			stringBuilder.Append(KPTxu9L8ny(paperSize));
+			stringBuilder.Append(PageHeadEnd(paperSize));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1211929235 - -785284074) ^ 1997233305));
 			return stringBuilder.ToString();
 		}

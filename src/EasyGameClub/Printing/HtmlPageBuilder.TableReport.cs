@@ -116,7 +116,7 @@ namespace EasyGameClub.Printing
                          "<HR Width=\"100%\"  align=\"center\" SIZE=\"1\" COLOR=\"BLACK\">");
                 html.Append("<BR>");
             }
-            html.Append(KPTxu9L8ny(closing));
+            html.Append(PageHeadEnd(closing));
             html.Append("</body>");
             return html.ToString();
         }

@@ -23,7 +23,7 @@ namespace EasyGameClub.Printing
         /// <summary>Closes what GetPrintHeader opened for the same printer.</summary>
         static string GetPrintFooter(PrintTypes type, Font[] fonts)
         {
-            return (type == PrintTypes.Thermal ? "" : HtmlPageBuilder.KPTxu9L8ny(null)) + "</body>";
+            return (type == PrintTypes.Thermal ? "" : HtmlPageBuilder.PageHeadEnd(null)) + "</body>";
         }
 
         static string GetPrintHeaderBackground(bool bold, out Font[] fonts, out string background)
@@ -33,7 +33,7 @@ namespace EasyGameClub.Printing
 
         static string GetChartFooter(string background)
         {
-            return HtmlPageBuilder.KPTxu9L8ny(background);
+            return HtmlPageBuilder.PageHeadEnd(background);
         }
 
         static string GetChartString(List<string> contents, List<ChartData> data, ChartModel model, int period, bool bold)
