@@ -29,7 +29,7 @@ namespace EasyGameClub.Printing
 		/// Receipt head: the receipt fonts 10 to 14 and LogoSizeFish, with no A4 or A5 choice; the
 		/// out string is the small font size that the receipt's date and footer lines use.
 		/// </summary>
-		internal static string QIXxwdDmJh(out Font[] fonts, out string fontSize)
+		internal static string BuildReceiptHead(out Font[] fonts, out string fontSize)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			fonts = new Font[5];

@@ -19,9 +19,9 @@ namespace EasyGameClub.Printing
             System.Text.StringBuilder Str = new System.Text.StringBuilder();
             Font[] f;
 
-            // QIXxwdDmJh fills the font array and the size string x that is used by the later font
+            // BuildReceiptHead fills the font array and the size string x that is used by the later font
             // tags. At least five fonts are needed, because f[4] is read on the next line.
-            Str.Append(QIXxwdDmJh(out f, out x));
+            Str.Append(BuildReceiptHead(out f, out x));
             Str.Append("  <div fish-width=\"" + width.ToString() + "\" line-height=\"2\" font-size=\"" + FontDescriptionWithSize(f[4], width) + "\" data-width=\"298\">");
             Str.Append("<DIV style=\"TEXT-ALIGN: center\">");
             Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(fullName)) + "</b>");

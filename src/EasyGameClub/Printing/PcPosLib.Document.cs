@@ -16,7 +16,7 @@ namespace EasyGameClub.Printing
         static string GetPrintHeader(PrintTypes type, out Font[] fonts)
         {
             string fontSize;
-            return (type == PrintTypes.Thermal ? HtmlPageBuilder.QIXxwdDmJh(out fonts, out fontSize)
+            return (type == PrintTypes.Thermal ? HtmlPageBuilder.BuildReceiptHead(out fonts, out fontSize)
                 : HtmlPageBuilder.BuildPageHead(type == PrintTypes.A4, out fonts, out fontSize)) + "<hClass>";
         }
 
