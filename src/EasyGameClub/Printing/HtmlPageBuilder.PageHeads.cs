@@ -41,7 +41,7 @@ namespace EasyGameClub.Printing
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\">");
 			stringBuilder.Append("<head><meta charset=\"utf-8\"></head><body dir=\"rtl\">");
-			stringBuilder.Append("<DIV style=\"TEXT-ALIGN: center\">" + Gjkxbtb7w6(fonts, displayData.LogoSizeFish) + "</DIV>");
+			stringBuilder.Append("<DIV style=\"TEXT-ALIGN: center\">" + BuildLogoBlock(fonts, displayData.LogoSizeFish) + "</DIV>");
 			return stringBuilder.ToString();
 		}
 
@@ -51,7 +51,7 @@ namespace EasyGameClub.Printing
 		/// the logo picture's file name is one of the hidden strings, so no picture is written.
 		/// logoSize is the "width/height" setting of the page size.
 		/// </summary>
-		internal static string Gjkxbtb7w6(Font[] fonts, string logoSize)
+		internal static string BuildLogoBlock(Font[] fonts, string logoSize)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			string html = "";

@@ -318,7 +318,7 @@ namespace EasyGameClub.Printing
 			}
 			// The fonts and logo size must already be chosen for the paper size before this header
 			// block is built.
-			string text4 = HtmlPageBuilder.Gjkxbtb7w6(fonts, text2);
+			string text4 = HtmlPageBuilder.BuildLogoBlock(fonts, text2);
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\">");
 			stringBuilder.Append("<head>	<style type=\"text/css\">");

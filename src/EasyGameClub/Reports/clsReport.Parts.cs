@@ -12,7 +12,7 @@ namespace EasyGameClub.Reports
 
 		static string GetLogoHtml(Font[] fonts, string logoSize)
 		{
-			return HtmlPageBuilder.Gjkxbtb7w6(fonts, logoSize);
+			return HtmlPageBuilder.BuildLogoBlock(fonts, logoSize);
 		}
 
 		/// <summary>The A4 or A5 title line: the program's report name in the given font height.</summary>
