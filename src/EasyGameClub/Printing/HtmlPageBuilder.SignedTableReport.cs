@@ -20,7 +20,7 @@ namespace EasyGameClub.Printing
 		/// footer, paper-size tail. Reordering the appends changes the markup nesting, so each
 		/// block must stay where it is.
 		/// </summary>
-		public static string hXoxtSk0dx(string title, List<string> headers, List<string[]> rows, string[] summary, bool printOption, string textInfo)
+		public static string BuildSignedTableReport(string title, List<string> headers, List<string[]> rows, string[] summary, bool printOption, string textInfo)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			Font[] fonts;
