@@ -14,7 +14,7 @@ namespace EasyGameClub.Printing
         /// eight entries. Indexes 8, 9 and 10 are guarded only on values; labels must be at least
         /// as long wherever those guards pass. The size and textArray parameters are not read here.
         /// </summary>
-        public static string Gd6xQWT1V2(string path, bool ispreview, List<string> labels, List<string> values, List<string> size, List<string[]> textArray)
+        public static string BuildInvoicePage(string path, bool ispreview, List<string> labels, List<string> values, List<string> size, List<string[]> textArray)
         {
             // Read once so every later check sees the same display settings; the signature and
             // footer sections depend on its flags.
