@@ -8,7 +8,7 @@ namespace EasyGameClub.Printing
     partial class HtmlPageBuilder
     {
         
-        public static string NHQxsFQQDZ(string fullName, List<string> infoT, List<string> infoMt, List<string> signList, List<string[]> detail)
+        public static string BuildReceiptPage(string fullName, List<string> infoT, List<string> infoMt, List<string> signList, List<string[]> detail)
         {
             var da = ValdaLor.Code.Utils.DisplayData;
             // The usable width is the configured width minus 6, for example "80" gives 74.
