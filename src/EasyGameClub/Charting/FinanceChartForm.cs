@@ -61,7 +61,7 @@ namespace EasyGameClub.Charting
                 DataExcel.Add(ReportRows.Checked(chkListItems, new[] { (++no).ToString(), point.text, point.amount.ToNumberString(true) }));
             // The chart's table is headed by the second and third headings (the chart is left out when they are not
             // shown); period 5 labels the points by their text.
-            webBrowser1.DocumentText = HtmlPageBuilder.leWxPSS5wL(ReportRows.Title("نمودار مالی" + SepratorTitle + cmbFinType.Text + SepratorTitle + cmbDateType.Text,
+            webBrowser1.DocumentText = HtmlPageBuilder.BuildTableReport(ReportRows.Title("نمودار مالی" + SepratorTitle + cmbFinType.Text + SepratorTitle + cmbDateType.Text,
                 faDateFrom.Value, faDateTo.Value, cmbBank), HeadersExcel, DataExcel, null, A4, HeadersExcel.Count > 2 ? data : new List<ChartData>(), ChartModel.Pie, 5);
         }
     }

@@ -18,7 +18,7 @@ namespace EasyGameClub.Printing
         /// spanning every header column, the header row, the data rows, an optional totals row, an
         /// optional chart section, a contact footer, and then the closing markup.
         /// </summary>
-        public static string leWxPSS5wL(string title, List<string> headers, List<string[]> rows,
+        public static string BuildTableReport(string title, List<string> headers, List<string[]> rows,
             string[] footer, bool useMainFonts, List<ChartData> chartData, ChartModel chartModel, int period)
         {
             DisplayInfo display = Utils.DisplayData;

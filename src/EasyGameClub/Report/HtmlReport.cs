@@ -9,7 +9,7 @@ namespace EasyGameClub.Report
 {
     /// <summary>
     /// The report forms' names for the report builder HtmlPageBuilder: a plain table goes to
-    /// its table report leWxPSS5wL (with no chart), and rows of cells are first read as that
+    /// its table report BuildTableReport (with no chart), and rows of cells are first read as that
     /// table's title, headings, rows and totals row.
     /// </summary>
     public static class HtmlReport
@@ -87,7 +87,7 @@ namespace EasyGameClub.Report
     {
         public static string HTMLTable(string title, List<string> headers, List<string[]> rows, string[] totals, bool a4)
         {
-            return HtmlPageBuilder.leWxPSS5wL(title, headers, rows, totals, a4, new List<ChartData>(), ChartModel.Pie, 0);
+            return HtmlPageBuilder.BuildTableReport(title, headers, rows, totals, a4, new List<ChartData>(), ChartModel.Pie, 0);
         }
     }
 }
