@@ -1,26 +1,26 @@
 using System.Drawing;
 using System.Text;
 using ValdaLor.Code;
-using X0gPxR4ucSfd3qygy6K;
+using EasyGameClub.Printing;
 
-namespace nbtiUw41lkyaL1yxHRU
+namespace EasyGameClub.Printing
 {
-	internal partial class laRM1N4ORjdir68EgsR
+	internal partial class HtmlPageBuilder
 	{
 		/// <summary>
 		/// Opening of the table report (.2) and the invoice (.3): the same page head as
-		/// CsQ4XdSWFx, with the same A4 or A5 fonts and base font size.
+		/// BuildPageHead, with the same A4 or A5 fonts and base font size.
 		/// </summary>
-		internal static string sAn4nr3qec(bool isA4, out Font[] fonts, out string fontSize)
+		internal static string BuildDocumentHead(bool isA4, out Font[] fonts, out string fontSize)
 		{
-			return CsQ4XdSWFx(isA4, out fonts, out fontSize);
+			return BuildPageHead(isA4, out fonts, out fontSize);
 		}
 
 		/// <summary>
 		/// Closes what the page head opened: the outer table body and table. The head's base font
 		/// size is handed back here by every caller; the closing tags do not need it.
 		/// </summary>
-		internal static string KPTxu9L8ny(string fontSize)
+		internal static string PageHeadEnd(string fontSize)
 		{
 			return "</tbody></table>";
 		}
@@ -29,7 +29,7 @@ namespace nbtiUw41lkyaL1yxHRU
 		/// Receipt head: the receipt fonts 10 to 14 and LogoSizeFish, with no A4 or A5 choice; the
 		/// out string is the small font size that the receipt's date and footer lines use.
 		/// </summary>
-		internal static string QIXxwdDmJh(out Font[] fonts, out string fontSize)
+		internal static string BuildReceiptHead(out Font[] fonts, out string fontSize)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			fonts = new Font[5];
@@ -41,7 +41,7 @@ namespace nbtiUw41lkyaL1yxHRU
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\">");
 			stringBuilder.Append("<head><meta charset=\"utf-8\"></head><body dir=\"rtl\">");
-			stringBuilder.Append("<DIV style=\"TEXT-ALIGN: center\">" + Gjkxbtb7w6(fonts, displayData.LogoSizeFish) + "</DIV>");
+			stringBuilder.Append("<DIV style=\"TEXT-ALIGN: center\">" + BuildLogoBlock(fonts, displayData.LogoSizeFish) + "</DIV>");
 			return stringBuilder.ToString();
 		}
 
@@ -51,21 +51,21 @@ namespace nbtiUw41lkyaL1yxHRU
 		/// the logo picture's file name is one of the hidden strings, so no picture is written.
 		/// logoSize is the "width/height" setting of the page size.
 		/// </summary>
-		internal static string Gjkxbtb7w6(Font[] fonts, string logoSize)
+		internal static string BuildLogoBlock(Font[] fonts, string logoSize)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			string html = "";
 			if (displayData.Name == 2)
 			{
-				html += tfJ4mlKH2o(fonts[0], b4avdY9zbmCwkFmn96q.lOm4UVM945(displayData.NameText)) + "<br>";
+				html += StyledText(fonts[0], PrintText.PersianDigits(displayData.NameText)) + "<br>";
 			}
 			if (displayData.Tel == 2)
 			{
-				html += tfJ4mlKH2o(fonts[1], b4avdY9zbmCwkFmn96q.lOm4UVM945(displayData.TelText)) + "<br>";
+				html += StyledText(fonts[1], PrintText.PersianDigits(displayData.TelText)) + "<br>";
 			}
 			if (displayData.Address == 2)
 			{
-				html += tfJ4mlKH2o(fonts[2], displayData.AddressText) + "<br>";
+				html += StyledText(fonts[2], displayData.AddressText) + "<br>";
 			}
 			return html;
 		}

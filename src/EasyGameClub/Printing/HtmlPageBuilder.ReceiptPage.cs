@@ -3,12 +3,12 @@ using System.Drawing.Printing;
 using System.Collections.Generic;
 using System.Drawing;
 
-namespace nbtiUw41lkyaL1yxHRU
+namespace EasyGameClub.Printing
 {
-    partial class laRM1N4ORjdir68EgsR
+    partial class HtmlPageBuilder
     {
         
-        public static string NHQxsFQQDZ(string fullName, List<string> infoT, List<string> infoMt, List<string> signList, List<string[]> detail)
+        public static string BuildReceiptPage(string fullName, List<string> infoT, List<string> infoMt, List<string> signList, List<string[]> detail)
         {
             var da = ValdaLor.Code.Utils.DisplayData;
             // The usable width is the configured width minus 6, for example "80" gives 74.
@@ -19,12 +19,12 @@ namespace nbtiUw41lkyaL1yxHRU
             System.Text.StringBuilder Str = new System.Text.StringBuilder();
             Font[] f;
 
-            // QIXxwdDmJh fills the font array and the size string x that is used by the later font
+            // BuildReceiptHead fills the font array and the size string x that is used by the later font
             // tags. At least five fonts are needed, because f[4] is read on the next line.
-            Str.Append(QIXxwdDmJh(out f, out x));
-            Str.Append("  <div fish-width=\"" + width.ToString() + "\" line-height=\"2\" font-size=\"" + IMy4vITQwG(f[4], width) + "\" data-width=\"298\">");
+            Str.Append(BuildReceiptHead(out f, out x));
+            Str.Append("  <div fish-width=\"" + width.ToString() + "\" line-height=\"2\" font-size=\"" + FontDescriptionWithSize(f[4], width) + "\" data-width=\"298\">");
             Str.Append("<DIV style=\"TEXT-ALIGN: center\">");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(fullName)) + "</b>");
+            Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(fullName)) + "</b>");
             Str.Append("</DIV>");
             // infoT holds labels and infoMt holds values at matching indexes. Indexes 0 to 7 are
             // always read, while 8 to 10 are read only behind Count checks. An empty value hides
@@ -32,13 +32,13 @@ namespace nbtiUw41lkyaL1yxHRU
             if (infoMt[0] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[0])) + "</b>");
-                Str.Append("  <b>" + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[0]) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[0])) + "</b>");
+                Str.Append("  <b>" + PrintText.PersianDigits(infoMt[0]) + "</b>");
                 Str.Append("</DIV>");
             }
             Str.Append("<DIV>");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[1])) + "</b>");
-            Str.Append("  <b>" + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[1]) + "</b>");
+            Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[1])) + "</b>");
+            Str.Append("  <b>" + PrintText.PersianDigits(infoMt[1]) + "</b>");
             Str.Append("</DIV>");
 
             // A count above 9 guarantees that both index 8 and index 9 exist.
@@ -47,15 +47,15 @@ namespace nbtiUw41lkyaL1yxHRU
                 if (infoMt[8] != "")
                 {
                     Str.Append("<DIV>");
-                    Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[8])) + "</b>");
-                    Str.Append("  <b>" + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[8]) + "</b>");
+                    Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[8])) + "</b>");
+                    Str.Append("  <b>" + PrintText.PersianDigits(infoMt[8]) + "</b>");
                     Str.Append("</DIV>");
                 }
                 if (infoMt[9] != "")
                 {
                     Str.Append("<DIV>");
-                    Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[9])) + "</b>");
-                    Str.Append("  <b>" + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[9]) + "</b>");
+                    Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[9])) + "</b>");
+                    Str.Append("  <b>" + PrintText.PersianDigits(infoMt[9]) + "</b>");
                     Str.Append("</DIV>");
                 }
             }
@@ -63,45 +63,45 @@ namespace nbtiUw41lkyaL1yxHRU
             if (infoMt[2] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[2])) + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[2]) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[2])) + PrintText.PersianDigits(infoMt[2]) + "</b>");
                 Str.Append("</DIV>");
             }
             // A non-empty value at index 3 also prints row 4, whatever the value at index 4 is.
             if (infoMt[3] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[3])) + "</b>");
-                Str.Append("  <b>" + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[3]) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[3])) + "</b>");
+                Str.Append("  <b>" + PrintText.PersianDigits(infoMt[3]) + "</b>");
                 Str.Append("</DIV>");
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[4])) + "</b>");
-                Str.Append("  <b>" + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[4]) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[4])) + "</b>");
+                Str.Append("  <b>" + PrintText.PersianDigits(infoMt[4]) + "</b>");
                 Str.Append("</DIV>");
             }
             // The count check comes first, so a list without index 10 is never indexed.
             if (infoMt.Count > 10 && infoMt[10] != "")
             {
                 Str.Append("<DIV>");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[10])) + "</b>");
-                Str.Append("  <b>" + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[10]) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[10])) + "</b>");
+                Str.Append("  <b>" + PrintText.PersianDigits(infoMt[10]) + "</b>");
                 Str.Append("</DIV>");
             }
 
             // Rows 5 and 6 always print, even when their values are empty.
             Str.Append("<DIV>");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[5])) + "</b>");
-            Str.Append(" <b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[5])) + "</b>");
+            Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[5])) + "</b>");
+            Str.Append(" <b>" + StyledText(f[3], PrintText.PersianDigits(infoMt[5])) + "</b>");
             Str.Append("</DIV>");
             Str.Append("<DIV>");
-            Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[6])) + " " + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[6]) + "</b>");
+            Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[6])) + " " + PrintText.PersianDigits(infoMt[6]) + "</b>");
             Str.Append("</DIV>");
             
             if (infoMt[7] != "")
             {
                 Str.Append("<DIV>");
-                // The emoji is stripped before lOm4UVM945 runs, so it never reaches the printed
+                // The emoji is stripped before PersianDigits runs, so it never reaches the printed
                 // text.
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[7])) + " " + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[7].Replace("😊", "")) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[7])) + " " + PrintText.PersianDigits(infoMt[7].Replace("😊", "")) + "</b>");
                 Str.Append("</DIV>");
             }
 
@@ -110,14 +110,14 @@ namespace nbtiUw41lkyaL1yxHRU
             if (infoMt.Count == 9 && infoMt[8] != "")
             {
                 Str.Append("<div style=\"text-align: center;\">");
-                Str.Append("<b>" + tfJ4mlKH2o(f[3], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoT[8])) + " " + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(infoMt[8].Replace("😊", "")) + "</b>");
+                Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(infoT[8])) + " " + PrintText.PersianDigits(infoMt[8].Replace("😊", "")) + "</b>");
                 Str.Append("</DIV>");
             }
             // The fixed note prints only when FactorConstDesc is 2 and the text is not empty.
             // Spaces become &nbsp; so that runs of spaces survive HTML whitespace collapsing.
             if (da.FactorConstDesc == 2 && da.ConstDesc != "")
             {
-                Str.Append("<div style=\"text-align: right !important; margin: 0px; width: auto;\"><b>" + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(da.ConstDesc.Replace(" ", "&nbsp;")) + "</b></div>");
+                Str.Append("<div style=\"text-align: right !important; margin: 0px; width: auto;\"><b>" + PrintText.PersianDigits(da.ConstDesc.Replace(" ", "&nbsp;")) + "</b></div>");
             }
             // Sign lines print only when FactorSign is 2.
             if (da.FactorSign == 2)
@@ -143,42 +143,42 @@ namespace nbtiUw41lkyaL1yxHRU
                     // 1 to 4 adds no sign rows at all.
                     if (da.SignCount == 1)
                     {
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr></tbody></table>");
                     }
                     else if(da.SignCount == 2)
                     {
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
                     }
                     else if (da.SignCount == 3)
                     {
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[4]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[4]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
                     }
                     else if (da.SignCount == 4)
                     {
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
-                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[4]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr><tr><td width=\"70%\" align=\"right\">" + tfJ4mlKH2o(f[3], da.SignList[6]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[0]) + "</td><td width=\"30%\" align=\"left\">" + im + "</td></tr><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[2]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
+                        Str.Append("<table width=\"" + width + "\"><tbody><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[4]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr><tr><td width=\"70%\" align=\"right\">" + StyledText(f[3], da.SignList[6]) + "</td><td width=\"30%\" align=\"left\"><span></span></td></tr></tbody></table>");
                     }
                 }
                 else
                 {
                     if (da.SignCount == 1)
                     {
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + " " + im + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[0]) + " " + im + "</div>");
                     }
                     else if (da.SignCount == 2)
                     {
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + " " + im + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + StyledText(f[3], da.SignList[2]) + " " + im + "</div>");
                     }
                     else if (da.SignCount == 3)
                     {
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + " " + im + "</div>");
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[4]) + " " + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + StyledText(f[3], da.SignList[2]) + " " + im + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[4]) + " " + "</div>");
                     }
                     else if (da.SignCount == 4)
                     {
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[2]) + " " + im + "</div>");
-                        Str.Append("<div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[4]) + "</div><div style=\"text-align: right\">" + tfJ4mlKH2o(f[3], da.SignList[6]) + " " + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[0]) + "</div><div style=\"text-align: right\">" + StyledText(f[3], da.SignList[2]) + " " + im + "</div>");
+                        Str.Append("<div style=\"text-align: right\">" + StyledText(f[3], da.SignList[4]) + "</div><div style=\"text-align: right\">" + StyledText(f[3], da.SignList[6]) + " " + "</div>");
                     }
                 }
                 
@@ -192,13 +192,13 @@ namespace nbtiUw41lkyaL1yxHRU
                 string text = "";
                 if (da.Tel == 3)
                 {
-                    // The phone text goes through lOm4UVM945, while the address text below is
-                    // passed to tfJ4mlKH2o unchanged.
-                    text += tfJ4mlKH2o(f[1], X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(da.TelText)) + "  <i class=\"fa\">&#xf098;</i>  ";
+                    // The phone text goes through PersianDigits, while the address text below is
+                    // passed to StyledText unchanged.
+                    text += StyledText(f[1], PrintText.PersianDigits(da.TelText)) + "  <i class=\"fa\">&#xf098;</i>  ";
                 }
                 if (da.Address == 3)
                 {
-                    text += tfJ4mlKH2o(f[2], da.AddressText) + "  <i class=\"fa\">&#xf041;</i>   ";
+                    text += StyledText(f[2], da.AddressText) + "  <i class=\"fa\">&#xf041;</i>   ";
                 }
                 Str.Append("<div style=\"text-align:center;direction:rtl;SB-LINE-HEIGHT: 2\">");
                 Str.Append("<div style=\"MARGIN: 5px; TEXT-ALIGN: right\">  <i class=\"fa\">&#xf015;</i> " + text + "</div>");
@@ -216,9 +216,9 @@ namespace nbtiUw41lkyaL1yxHRU
                 }
                 Str.Append("<font color=\"" + clr + "\" size=\"" + x + "\">");
                 Str.Append("<DIV style=\"HEIGHT: 2px\">  </DIV>");
-                // The time uses the 24-hour HH:mm:ss format. The date comes from xCF43JVuqb
+                // The time uses the 24-hour HH:mm:ss format. The date comes from ShamsiDate
                 // applied to today's date.
-                Str.Append("  " + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(DateTime.Now.ToString("HH:mm:ss")) + "    " + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.xCF43JVuqb(DateTime.Today)));
+                Str.Append("  " + PrintText.PersianDigits(DateTime.Now.ToString("HH:mm:ss")) + "    " + PrintText.PersianDigits(PrintText.ShamsiDate(DateTime.Today)));
                 Str.Append("</font>");
             }
 

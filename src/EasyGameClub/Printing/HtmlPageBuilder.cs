@@ -5,15 +5,15 @@ using System.Globalization;
 using System.ComponentModel;
 using System.Text;
 using ValdaLor.Code;
-namespace nbtiUw41lkyaL1yxHRU
+namespace EasyGameClub.Printing
 {
-	internal partial class laRM1N4ORjdir68EgsR
+	internal partial class HtmlPageBuilder
 	{
 		/// <summary>
 		/// Builds a one-line text description of a font. Bold and Italic are each written both
 		/// before and after the suffix.
 		/// </summary>
-		public static string S1H4qM5RWA(Font font, string suffix, string units)
+		public static string StyledTextWithUnits(Font font, string suffix, string units)
 		{
 			string result = "Font: Name={0}" + font.FontFamily.Name;
 			result = result + ", Size=" + font.Size.ToString() + "; ";
@@ -38,7 +38,7 @@ namespace nbtiUw41lkyaL1yxHRU
 			result += "; ";
 			return result;
 		}
-		public static string tfJ4mlKH2o(Font font, string suffix)
+		public static string StyledText(Font font, string suffix)
 		{
 			string result = "Font: Name={0}" + font.FontFamily.Name;
 			result = result + ", Size=" + font.Size.ToString() + ", style=";
@@ -62,7 +62,7 @@ namespace nbtiUw41lkyaL1yxHRU
 			result += "; ";
 			return result;
 		}
-		public static string DWX48WfAhL(Font font)
+		public static string FontDescription(Font font)
 		{
 			string result = "Font: Name=" + font.FontFamily.Name + ", Size=" + font.Size.ToString() + ", style=";
 			if (font.Bold)
@@ -79,7 +79,7 @@ namespace nbtiUw41lkyaL1yxHRU
 		/// <summary>
 		/// Height is written only when it is non-zero, and Width is then always 0.
 		/// </summary>
-		public static string dQ34Sc6Zx8(Font font, int height, int escapement, int orientation)
+		public static string FontDescriptionWithAngle(Font font, int height, int escapement, int orientation)
 		{
 			string result = "Font: Name=" + font.FontFamily.Name + ", Size=" + font.Size.ToString() + ", style=";
 			if (font.Bold)
@@ -99,7 +99,7 @@ namespace nbtiUw41lkyaL1yxHRU
 			result += "; ";
 			return result;
 		}
-		public static string IMy4vITQwG(Font font, int size)
+		public static string FontDescriptionWithSize(Font font, int size)
 		{
 			string result = "Font: Name=" + font.FontFamily.Name + ", Size=" + font.Size.ToString() + ", Height=" + size.ToString() + ", Width=" + size.ToString() + ", style=";
 			if (font.Bold)
@@ -118,7 +118,7 @@ namespace nbtiUw41lkyaL1yxHRU
 		/// or blank input returns null; with no separator after the first character, the whole
 		/// trimmed text is the family name at 8.25 points, regular.
 		/// </summary>
-		public static Font mnf4fEe7Bq(string fontString)
+		public static Font ParseFontText(string fontString)
 		{
 			CultureInfo invariantCulture = CultureInfo.InvariantCulture;
 			string text = fontString;
@@ -280,7 +280,7 @@ namespace nbtiUw41lkyaL1yxHRU
 			// The unit text is parsed but never used; the font is always built in points.
 			return new Font(text3, emSize, fontStyle, graphicsUnit);
 		}
-		private static string XBu4efPlTx()
+		private static string TableRowTag()
 		{
 			return "<tr>";
 		}
@@ -288,7 +288,7 @@ namespace nbtiUw41lkyaL1yxHRU
 		/// Builds the opening HTML for a report table up to the open tbody, and returns through the
 		/// out parameters the five fonts and the base font size for the chosen paper size.
 		/// </summary>
-		public static string CsQ4XdSWFx(bool isA4, out Font[] fonts, out string fontSize)
+		public static string BuildPageHead(bool isA4, out Font[] fonts, out string fontSize)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			// A4 uses display fonts 0 to 4 with size "10"; A5 uses fonts 5 to 9 with size "9", a
@@ -318,7 +318,7 @@ namespace nbtiUw41lkyaL1yxHRU
 			}
 			// The fonts and logo size must already be chosen for the paper size before this header
 			// block is built.
-			string text4 = laRM1N4ORjdir68EgsR.Gjkxbtb7w6(fonts, text2);
+			string text4 = HtmlPageBuilder.BuildLogoBlock(fonts, text2);
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\">");
 			stringBuilder.Append("<head>	<style type=\"text/css\">");
@@ -345,7 +345,7 @@ namespace nbtiUw41lkyaL1yxHRU
 				text5 = "white";
 			}
 			stringBuilder.Append("<tr>");
-			stringBuilder.Append(laRM1N4ORjdir68EgsR.XBu4efPlTx());
+			stringBuilder.Append(HtmlPageBuilder.TableRowTag());
 			stringBuilder.Append("<td align=\"center\" colspan=\"14\">");
 			stringBuilder.Append("<font size=\"5\">");
 			stringBuilder.Append(string.Concat(new string[]
@@ -363,7 +363,7 @@ namespace nbtiUw41lkyaL1yxHRU
 			// The date and time row is added only when PrintDate is 2.
 			if (displayData.PrintDate == 2)
 			{
-				stringBuilder.Append("<tr><td align=\"center\" colspan=\"16\">" + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.xCF43JVuqb(DateTime.Today)) + " | " + X0gPxR4ucSfd3qygy6K.b4avdY9zbmCwkFmn96q.lOm4UVM945(DateTime.Now.ToString("HH:mm:ss")));
+				stringBuilder.Append("<tr><td align=\"center\" colspan=\"16\">" + PrintText.PersianDigits(PrintText.ShamsiDate(DateTime.Today)) + " | " + PrintText.PersianDigits(DateTime.Now.ToString("HH:mm:ss")));
 			}
 			stringBuilder.Append("</thead>");
 			stringBuilder.Append("<tbody>");
@@ -373,7 +373,7 @@ namespace nbtiUw41lkyaL1yxHRU
 		/// Builds a shorter header that holds only the style block and the title row, with a
 		/// 10-column title cell instead of 12, and the same A4 or A5 font choice.
 		/// </summary>
-		public static string Dw24An06Kb(bool isA4, out Font[] fonts, out string fontSize)
+		public static string BuildShortPageHead(bool isA4, out Font[] fonts, out string fontSize)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			fonts = new Font[5];
