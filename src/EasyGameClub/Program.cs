@@ -31,7 +31,6 @@ namespace EasyGameClub
             // Only the number format of this culture is replaced below. Its other settings, such
             // as calendar and names, stay as the culture defines them.
             CultureInfo culture = new CultureInfo(nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-505070571 - -735520537) ^ 229907630));
-            NumberFormatInfo ni;
             NumberFormatInfo nfi = new NumberFormatInfo();
             nfi.CurrencyDecimalSeparator = nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-801627043 ^ -801557739);
             nfi.CurrencyGroupSeparator = nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2079988783 >> 1 ^ 1039931737);
@@ -45,8 +44,7 @@ namespace EasyGameClub
             nfi.PercentDecimalSeparator = nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~964511408 ^ -964448761);
             nfi.PercentGroupSeparator = nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-1446515098 ^ -1446577880);
             nfi.PercentGroupSizes = new int[] { 3 };
-            ni = nfi;
-            culture.NumberFormat = ni;
+            culture.NumberFormat = nfi;
             // Both thread cultures are set before any form is created, so every later parse and
             // display uses these separators.
             Thread.CurrentThread.CurrentCulture = culture;
