@@ -24,119 +24,119 @@ namespace EasyGameClub.Data
         public static string ServerPath = "";
 
 
-        public static DBField FindBySubID(int a, DBField[] b)
+        public static DBField FindBySubID(int subID, DBField[] fields)
         {
-            return Array.Find(b, c => c.SubID == a);
+            return Array.Find(fields, field => field.SubID == subID);
         }
 
         /// <summary>
         /// Returns -1 when no field has the given SubID.
         /// </summary>
-        public static int IndexOfSubID(int a, DBField[] b)
+        public static int IndexOfSubID(int subID, DBField[] fields)
         {
-            for (var i = 0; i < b.Length; i++)
-                if (b[i].SubID == a)
+            for (var i = 0; i < fields.Length; i++)
+                if (fields[i].SubID == subID)
                     return i;
             return -1;
         }
 
 
-        public static bool Exists(string a, string b, string c, string d, int e)
+        public static bool Exists(string table, string column, string value, string idColumn, int id)
         {
-            return Exists(a, b, c, null, null, d, e, false);
+            return Exists(table, column, value, null, null, idColumn, id, false);
         }
 
-        public static bool Exists(string a, string b, string c, string d, int e, bool g)
+        public static bool Exists(string table, string column, string value, string idColumn, int id, bool callerOwnsConnection)
         {
-            return Exists(a, b, c, null, null, d, e, g);
+            return Exists(table, column, value, null, null, idColumn, id, callerOwnsConnection);
         }
 
-        public static bool Exists(string a, string b, string c, string d, string e, string g, int h)
+        public static bool Exists(string table, string column, string value, string column2, string value2, string idColumn, int id)
         {
-            return Exists(a, b, c, d, e, null, null, g, h, false);
+            return Exists(table, column, value, column2, value2, null, null, idColumn, id, false);
         }
 
-        public static bool Exists(string a, string b, string c, string d, string e, string g, int h, bool m)
+        public static bool Exists(string table, string column, string value, string column2, string value2, string idColumn, int id, bool callerOwnsConnection)
         {
-            return Exists(a, b, c, d, e, null, null, g, h, m);
+            return Exists(table, column, value, column2, value2, null, null, idColumn, id, callerOwnsConnection);
         }
 
-        public static bool Exists(string a, string b, string c, string d, string e, string g, string h, string m,
-            int n)
+        public static bool Exists(string table, string column, string value, string column2, string value2, string column3, string value3, string idColumn,
+            int id)
         {
-            return Exists(a, b, c, d, e, g, h, m, n, false);
+            return Exists(table, column, value, column2, value2, column3, value3, idColumn, id, false);
         }
 
         /// <summary>
-        /// Returns true when at least one row in table a has b equal to c. Up to two more equality
-        /// filters apply when both their column and value are non-null, and rows whose column m
-        /// equals n are excluded when n is 0 or more, so an edited record is not counted against
-        /// itself. When o is true the caller owns the connection and it is neither opened nor
+        /// Returns true when at least one row in table has column equal to value. Up to two more equality
+        /// filters apply when both their column and value are non-null, and rows whose idColumn
+        /// equals id are excluded when id is 0 or more, so an edited record is not counted against
+        /// itself. When callerOwnsConnection is true the caller owns the connection and it is neither opened nor
         /// closed here.
         /// </summary>
-        public static bool Exists(string a, string b, string c, string d, string e, string g, string h, string m, int n, bool o)
+        public static bool Exists(string table, string column, string value, string column2, string value2, string column3, string value3, string idColumn, int id, bool callerOwnsConnection)
         {
-            var flag = false;
-            var text = "Select * from " + a + " Where " + b + "= ? ";
+            var exists = false;
+            var sql = "Select * from " + table + " Where " + column + "= ? ";
 
-            if (d != null && e != null) text = text + " And " + d + " = ? ";
-            if (g != null && h != null) text = text + " And " + g + " = ? ";
-            // n is an int joined straight into the text, so this clause needs no parameter. OLE DB
+            if (column2 != null && value2 != null) sql = sql + " And " + column2 + " = ? ";
+            if (column3 != null && value3 != null) sql = sql + " And " + column3 + " = ? ";
+            // id is an int joined straight into sql, so this clause needs no parameter. OLE DB
             // placeholders are positional, so the parameters below must be added in the same order
             // as the question marks above.
-            if (n >= 0) text = text + " And " + m + " <> " + n;
+            if (id >= 0) sql = sql + " And " + idColumn + " <> " + id;
 
-            if (!o) Utils.OpenConnection();
-            var oleDbCommand = new OleDbCommand(text, Connection);
-            oleDbCommand.Parameters.AddWithValue("@" + b, c);
-            if (d != null && e != null) oleDbCommand.Parameters.AddWithValue("@" + d, e);
-            if (g != null && h != null) oleDbCommand.Parameters.AddWithValue("@" + g, h);
+            if (!callerOwnsConnection) Utils.OpenConnection();
+            var oleDbCommand = new OleDbCommand(sql, Connection);
+            oleDbCommand.Parameters.AddWithValue("@" + column, value);
+            if (column2 != null && value2 != null) oleDbCommand.Parameters.AddWithValue("@" + column2, value2);
+            if (column3 != null && value3 != null) oleDbCommand.Parameters.AddWithValue("@" + column3, value3);
             var oleDbDataReader = oleDbCommand.ExecuteReader();
-            if (oleDbDataReader.HasRows) flag = true;
+            if (oleDbDataReader.HasRows) exists = true;
             oleDbDataReader.Close();
-            if (!o) Connection.Close();
-            return flag;
+            if (!callerOwnsConnection) Connection.Close();
+            return exists;
         }
 
-        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, int h)
+        public static bool IsDuplicate(string table, string column, string value, string column2, string value2, string idColumn, int id)
         {
-            return IsDuplicate(a, b, c, d, e, null, null, g, h, false);
+            return IsDuplicate(table, column, value, column2, value2, null, null, idColumn, id, false);
         }
 
-        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, int h, bool m)
+        public static bool IsDuplicate(string table, string column, string value, string column2, string value2, string idColumn, int id, bool callerOwnsConnection)
         {
-            return IsDuplicate(a, b, c, d, e, null, null, g, h, m);
+            return IsDuplicate(table, column, value, column2, value2, null, null, idColumn, id, callerOwnsConnection);
         }
 
-        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, string h, string m,
-            int n)
+        public static bool IsDuplicate(string table, string column, string value, string column2, string value2, string column3, string value3, string idColumn,
+            int id)
         {
-            return IsDuplicate(a, b, c, d, e, g, h, m, n, false);
+            return IsDuplicate(table, column, value, column2, value2, column3, value3, idColumn, id, false);
         }
 
         /// <summary>
         /// Does the same query as Exists with the same arguments and the same connection rules.
         /// </summary>
-        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, string h, string m,
-            int n, bool o)
+        public static bool IsDuplicate(string table, string column, string value, string column2, string value2, string column3, string value3, string idColumn,
+            int id, bool callerOwnsConnection)
         {
-            var flag = false;
-            var text = "Select * from " + a + " Where " + b + "= ? ";
+            var duplicate = false;
+            var sql = "Select * from " + table + " Where " + column + "= ? ";
 
-            if (d != null && e != null) text = text + " And " + d + " = ? ";
-            if (g != null && h != null) text = text + " And " + g + " = ? ";
-            if (n >= 0) text = text + " And " + m + " <> " + n;
+            if (column2 != null && value2 != null) sql = sql + " And " + column2 + " = ? ";
+            if (column3 != null && value3 != null) sql = sql + " And " + column3 + " = ? ";
+            if (id >= 0) sql = sql + " And " + idColumn + " <> " + id;
 
-            if (!o) Utils.OpenConnection();
-            var oleDbCommand = new OleDbCommand(text, Connection);
-            oleDbCommand.Parameters.AddWithValue("@" + b, c);
-            if (d != null && e != null) oleDbCommand.Parameters.AddWithValue("@" + d, e);
-            if (g != null && h != null) oleDbCommand.Parameters.AddWithValue("@" + g, h);
+            if (!callerOwnsConnection) Utils.OpenConnection();
+            var oleDbCommand = new OleDbCommand(sql, Connection);
+            oleDbCommand.Parameters.AddWithValue("@" + column, value);
+            if (column2 != null && value2 != null) oleDbCommand.Parameters.AddWithValue("@" + column2, value2);
+            if (column3 != null && value3 != null) oleDbCommand.Parameters.AddWithValue("@" + column3, value3);
             var oleDbDataReader = oleDbCommand.ExecuteReader();
-            if (oleDbDataReader.HasRows) flag = true;
+            if (oleDbDataReader.HasRows) duplicate = true;
             oleDbDataReader.Close();
-            if (!o) Connection.Close();
-            return flag;
+            if (!callerOwnsConnection) Connection.Close();
+            return duplicate;
         }
 
         private static void AddParameter(OleDbCommand a, DBQueryField b)
