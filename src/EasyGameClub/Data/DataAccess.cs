@@ -139,96 +139,96 @@ namespace EasyGameClub.Data
             return duplicate;
         }
 
-        private static void AddParameter(OleDbCommand a, DBQueryField b)
+        private static void AddParameter(OleDbCommand command, DBQueryField field)
         {
             // Null and DBNull both bind as DBNull. Types not listed in the switch add no
             // parameter.
-            if (b.DataType == DBDataType.Ignore) return;
-            if (b.Value == DBNull.Value || b.Value == null)
+            if (field.DataType == DBDataType.Ignore) return;
+            if (field.Value == DBNull.Value || field.Value == null)
             {
-                a.Parameters.AddWithValue("@" + b.Name, DBNull.Value);
+                command.Parameters.AddWithValue("@" + field.Name, DBNull.Value);
                 return;
             }
 
-            switch (b.DataType)
+            switch (field.DataType)
             {
                 case DBDataType.String:
                 case DBDataType.StringTrim:
-                    a.Parameters.AddWithValue("@" + b.Name, (string)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (string)field.Value);
                     break;
                 case DBDataType.Integer:
-                    a.Parameters.AddWithValue("@" + b.Name, (int)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (int)field.Value);
                     break;
                 case DBDataType.Double:
-                    a.Parameters.AddWithValue("@" + b.Name, (double)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (double)field.Value);
                     break;
                 case DBDataType.Date:
                 case DBDataType.Now:
-                    a.Parameters.AddWithValue("@" + b.Name, (DateTime)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (DateTime)field.Value);
                     break;
                 case DBDataType.Boolean:
-                    a.Parameters.AddWithValue("@" + b.Name, (bool)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (bool)field.Value);
                     break;
             }
         }
 
         /// <summary>
-        /// Gives a[0] the value of the column's maximum plus one and then inserts the row. If the
+        /// Gives fields[0] the value of the column's maximum plus one and then inserts the row. If the
         /// table is empty, Max returns DBNull, the cast throws, and the ID stays 1. The connection
         /// is opened here and closed after the insert.
         /// </summary>
-        public static int InsertWithNewID(List<DBQueryField> a, string b)
+        public static int InsertWithNewID(List<DBQueryField> fields, string table)
         {
             Utils.OpenConnection();
-            var oleDbCommand = new OleDbCommand("Select Max(" + a[0].Name + ") from " + b, Connection);
-            var num = 1;
+            var oleDbCommand = new OleDbCommand("Select Max(" + fields[0].Name + ") from " + table, Connection);
+            var newID = 1;
             try
             {
-                num = (int)oleDbCommand.ExecuteScalar() + 1;
+                newID = (int)oleDbCommand.ExecuteScalar() + 1;
             }
             catch
             {
             }
 
-            a[0].Value = num;
-            Insert(a, b);
+            fields[0].Value = newID;
+            Insert(fields, table);
             Connection.Close();
-            return num;
+            return newID;
         }
 
         /// <summary>
         /// Expects Connection to be open already. Columns whose type is Ignore are left out. The
         /// leading ", " is trimmed with Substring(2), so at least one column must remain.
         /// </summary>
-        public static void Insert(List<DBQueryField> a, string b)
+        public static void Insert(List<DBQueryField> fields, string table)
         {
-            var text = "";
-            var text2 = "";
-            foreach (var dbqueryField in a)
+            var columns = "";
+            var values = "";
+            foreach (var field in fields)
             {
-                if (dbqueryField.DataType == DBDataType.Ignore) continue;
+                if (field.DataType == DBDataType.Ignore) continue;
                 
-                if (dbqueryField.Value != DBNull.Value && dbqueryField.DataType == DBDataType.DateTime)
+                if (field.Value != DBNull.Value && field.DataType == DBDataType.DateTime)
                 {
-                    text = text + ", " + dbqueryField.Name;
-                    text2 = text2 + ",'" + ((DateTime)dbqueryField.Value).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                    columns = columns + ", " + field.Name;
+                    values = values + ",'" + ((DateTime)field.Value).ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 }
-                else if (dbqueryField.Value != DBNull.Value && dbqueryField.DataType == DBDataType.Now)
+                else if (field.Value != DBNull.Value && field.DataType == DBDataType.Now)
                 {
-                    text = text + ", " + dbqueryField.Name;
-                    text2 = text2 + ",@";
+                    columns = columns + ", " + field.Name;
+                    values = values + ",@";
                 }
                 else
                 {
-                    text = text + ", " + dbqueryField.Name;
-                    text2 = text2 + ", @" + dbqueryField.Name;
+                    columns = columns + ", " + field.Name;
+                    values = values + ", @" + field.Name;
                 }
             }
 
-            var oleDbCommand = new OleDbCommand("INSERT INTO " + b + " (" + text.Substring(2) + ") VALUES (" + text2.Substring(2) + ")", Connection);
+            var oleDbCommand = new OleDbCommand("INSERT INTO " + table + " (" + columns.Substring(2) + ") VALUES (" + values.Substring(2) + ")", Connection);
             // Parameters are bound in list order, and AddParameter skips Ignore fields, matching
             // the loop above.
-            foreach (var dbqueryField2 in a) AddParameter(oleDbCommand, dbqueryField2);
+            foreach (var field in fields) AddParameter(oleDbCommand, field);
             oleDbCommand.ExecuteNonQuery();
         }
 
@@ -236,75 +236,75 @@ namespace EasyGameClub.Data
         /// Opens the connection, runs UpdateOpen, closes the connection, and returns the number of
         /// affected rows.
         /// </summary>
-        public static int Update(List<DBQueryField> a, string b)
+        public static int Update(List<DBQueryField> fields, string table)
         {
             Utils.OpenConnection();
-            var result = UpdateOpen(a, b);
+            var result = UpdateOpen(fields, table);
             Connection.Close();
             return result;
         }
 
         /// <summary>
-        /// a[0] is the key column used in the WHERE clause, and the fields after it are the ones
+        /// fields[0] is the key column used in the WHERE clause, and the fields after it are the ones
         /// updated. The caller must have Connection open.
         /// </summary>
-        public static int UpdateOpen(List<DBQueryField> a, string b)
+        public static int UpdateOpen(List<DBQueryField> fields, string table)
         {
-            var text = "";
-            for (var i = 1; i < a.Count; i++)
-                if (a[i].DataType != DBDataType.Ignore)
+            var assignments = "";
+            for (var i = 1; i < fields.Count; i++)
+                if (fields[i].DataType != DBDataType.Ignore)
                 {
-                    if (a[i].Value != DBNull.Value && a[i].DataType == DBDataType.DateTime)
+                    if (fields[i].Value != DBNull.Value && fields[i].DataType == DBDataType.DateTime)
                     {
-                        var text2 = ((DateTime)a[i].Value).ToString("yyyy-MM-dd HH:mm:ss");
-                        text = text + ", " + a[i].Name + "='" + text2 + "'";
+                        var dateText = ((DateTime)fields[i].Value).ToString("yyyy-MM-dd HH:mm:ss");
+                        assignments = assignments + ", " + fields[i].Name + "='" + dateText + "'";
                     }
-                    else if (a[i].Value != DBNull.Value && a[i].DataType == DBDataType.Now)
+                    else if (fields[i].Value != DBNull.Value && fields[i].DataType == DBDataType.Now)
                     {
-                        text = text + ", " + a[i].Name + "= @";
+                        assignments = assignments + ", " + fields[i].Name + "= @";
                     }
                     else
                     {
-                        text = text + ", " + a[i].Name + "= @" + a[i].Name;
+                        assignments = assignments + ", " + fields[i].Name + "= @" + fields[i].Name;
                     }
                 }
 
-            var oleDbCommand = new OleDbCommand("UPDATE " + b + " SET " + text.Substring(2) + " WHERE " + a[0].Name + "= @" + a[0].Name, Connection);
+            var oleDbCommand = new OleDbCommand("UPDATE " + table + " SET " + assignments.Substring(2) + " WHERE " + fields[0].Name + "= @" + fields[0].Name, Connection);
             // The key parameter is added last because its placeholder comes after all the SET
             // placeholders, and OLE DB binds by position.
-            for (var j = 1; j < a.Count; j++) AddParameter(oleDbCommand, a[j]);
-            AddParameter(oleDbCommand, a[0]);
+            for (var j = 1; j < fields.Count; j++) AddParameter(oleDbCommand, fields[j]);
+            AddParameter(oleDbCommand, fields[0]);
             return oleDbCommand.ExecuteNonQuery();
         }
 
-        public static int UpdateAll(string a, List<DBQueryField> b)
+        public static int UpdateAll(string table, List<DBQueryField> fields)
         {
-            var text = "";
-            foreach (var dbqueryField in b)
-                text = text + ", " + dbqueryField.Name + "= @" + dbqueryField.Name;
-            var cmd = "UPDATE " + a + " SET " + text.Substring(4);
+            var assignments = "";
+            foreach (var field in fields)
+                assignments = assignments + ", " + field.Name + "= @" + field.Name;
+            var sql = "UPDATE " + table + " SET " + assignments.Substring(4);
             Utils.OpenConnection();
-            var oleDbCommand = new OleDbCommand(cmd, Connection);
-            foreach (var dbqueryField2 in b)
-                AddParameter(oleDbCommand, dbqueryField2);
+            var oleDbCommand = new OleDbCommand(sql, Connection);
+            foreach (var field in fields)
+                AddParameter(oleDbCommand, field);
             var result = oleDbCommand.ExecuteNonQuery();
             Connection.Close();
             return result;
         }
 
-        public static int ExecuteNonQuery(string a)
+        public static int ExecuteNonQuery(string sql)
         {
-            return new OleDbCommand(a, Connection).ExecuteNonQuery();
+            return new OleDbCommand(sql, Connection).ExecuteNonQuery();
         }
 
-        public static int ExecuteNonQueryLocal(string a)
+        public static int ExecuteNonQueryLocal(string sql)
         {
-            return new OleDbCommand(a, LocalConnection).ExecuteNonQuery();
+            return new OleDbCommand(sql, LocalConnection).ExecuteNonQuery();
         }
 
-        public static object ExecuteScalar(string a)
+        public static object ExecuteScalar(string sql)
         {
-            return new OleDbCommand(a, Connection).ExecuteScalar();
+            return new OleDbCommand(sql, Connection).ExecuteScalar();
         }
 
         /// <summary>
