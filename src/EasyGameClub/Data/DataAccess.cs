@@ -308,54 +308,54 @@ namespace EasyGameClub.Data
         }
 
         /// <summary>
-        /// Builds the next invoice number for the pattern whose ID equals e. b is the table, a is a
-        /// filter clause placed straight into the WHERE text, c is the value bound to it, and d is
-        /// the column that holds the number text.
+        /// Builds the next invoice number for the pattern whose ID equals factorPattern. condition is a
+        /// filter clause placed straight into the WHERE text, dateColumn is the date column of the
+        /// reset range, and numberColumn is the column that holds the number text.
         /// </summary>
-        public static string GetNewFactorNumber(string a, string b, string c, string d, FactorPatterns e)
+        public static string GetNewFactorNumber(string condition, string table, string dateColumn, string numberColumn, FactorPatterns factorPattern)
         {
-            DateTime? date = null;
-            DateTime? date2 = null;
-            var num = 0;
-            // If no pattern has a matching ID, num stays 0 and the first pattern in the list is
-            // used.
+            DateTime? dateFrom = null;
+            DateTime? dateTo = null;
+            var patternIndex = 0;
+            // If no pattern has a matching ID, patternIndex stays 0 and the first pattern in the list
+            // is used.
             for (var i = 0; i < Spec.FactorPatternsList.Length; i++)
-                if (Spec.FactorPatternsList[i].ID == (int)e)
+                if (Spec.FactorPatternsList[i].ID == (int)factorPattern)
                 {
-                    num = i;
+                    patternIndex = i;
                     break;
                 }
 
-            var num2 = 1;
-            var resetID = Pattern.GetResetID(Spec.FactorPatternsList[num].ResetCode);
+            var counter = 1;
+            var resetID = Pattern.GetResetID(Spec.FactorPatternsList[patternIndex].ResetCode);
             // Reset IDs below 4 and those of 4 or more share a date-range kind in pairs (1 and 4,
-            // 2 and 5, 3 and 6). This flag tells SetDates which variant of the pair to use.
-            var flag = resetID < 4;
-            var num3 = 0;
+            // 2 and 5, 3 and 6). wholeYear tells SetDates which variant of the pair to use.
+            var wholeYear = resetID < 4;
+            var period = 0;
             switch (resetID)
             {
                 case 0:
-                    num3 = 1;
+                    period = 1;
                     break;
                 case 1:
                 case 4:
-                    num3 = 2;
+                    period = 2;
                     break;
                 case 2:
                 case 5:
-                    num3 = 3;
+                    period = 3;
                     break;
                 case 3:
                 case 6:
-                    num3 = 4;
+                    period = 4;
                     break;
                 case 7:
-                    num3 = 7;
+                    period = 7;
                     break;
             }
 
-            Utils.SetDates(num3, ref date, ref date2, flag);
-            var pattern = Spec.FactorPatternsList[num];
+            Utils.SetDates(period, ref dateFrom, ref dateTo, wholeYear);
+            var pattern = Spec.FactorPatternsList[patternIndex];
             // TempNumber begins at MaxNumber and is overwritten below with the counter before the
             // loop's first increment.
             pattern.TempNumber = pattern.MaxNumber;
@@ -364,61 +364,61 @@ namespace EasyGameClub.Data
             // used number is 0.
             if (pattern.MaxNumber < 0)
             {
-                var dateCmd = Utils.GetDateCmd("Select Count(*) from " + b + " Where " + a + " = ?", c, date, date2);
+                var dateCmd = Utils.GetDateCmd("Select Count(*) from " + table + " Where " + condition + " = ?", dateColumn, dateFrom, dateTo);
                 try
                 {
-                    num2 = (int)dateCmd.ExecuteScalar();
+                    counter = (int)dateCmd.ExecuteScalar();
                 }
                 catch
                 {
-                    num2 = 0;
+                    counter = 0;
                 }
             }
             else
             {
-                var flag2 = true;
+                var counterInRange = true;
                 // A stored counter only carries on when its date lies inside the current reset
-                // range. Otherwise num2 keeps its initial 1, so numbering starts again near the
+                // range. Otherwise counter keeps its initial 1, so numbering starts again near the
                 // bottom.
-                if (date != null && Spec.FactorPatternsList[num].MaxDate < date.Value)
-                    flag2 = false;
-                else if (date2 != null && Spec.FactorPatternsList[num].MaxDate > date2.Value) flag2 = false;
-                if (flag2) num2 = Spec.FactorPatternsList[num].MaxNumber + 1;
+                if (dateFrom != null && Spec.FactorPatternsList[patternIndex].MaxDate < dateFrom.Value)
+                    counterInRange = false;
+                else if (dateTo != null && Spec.FactorPatternsList[patternIndex].MaxDate > dateTo.Value) counterInRange = false;
+                if (counterInRange) counter = Spec.FactorPatternsList[patternIndex].MaxNumber + 1;
             }
 
             // Moves the counter up to one below Start, so the first number tried is at least
-            // Start. For example, with Start 100 and 5 rows counted, num2 becomes 99 and 100 is
+            // Start. For example, with Start 100 and 5 rows counted, counter becomes 99 and 100 is
             // tried first.
-            if (num2 < Spec.FactorPatternsList[num].Start - 1)
-                num2 = Spec.FactorPatternsList[num].Start - 1;
-            pattern.TempNumber = num2;
-            var text = "";
-            string text3;
-            int num4;
+            if (counter < Spec.FactorPatternsList[patternIndex].Start - 1)
+                counter = Spec.FactorPatternsList[patternIndex].Start - 1;
+            pattern.TempNumber = counter;
+            var previous = "";
+            string candidate;
+            int count;
             // Tries successive numbers until no row with the same number text exists. If the
             // pattern gives the same text for two counters in a row, it cannot produce anything
             // new, so the loop stops and returns that text even if it is taken.
             do
             {
-                num2++;
-                text3 = Pattern.GetFactorNumber(DateTime.Today, num2, Spec.FactorPatternsList[num].PatternCode);
-                if (text == text3) break;
-                text = text3;
-                var oleDbCommand = new OleDbCommand("Select Count(*) From " + b + " Where " + a + " And " + d + " = ?", Connection);
-                oleDbCommand.Parameters.AddWithValue("@" + d, text3);
-                num4 = 0;
+                counter++;
+                candidate = Pattern.GetFactorNumber(DateTime.Today, counter, Spec.FactorPatternsList[patternIndex].PatternCode);
+                if (previous == candidate) break;
+                previous = candidate;
+                var oleDbCommand = new OleDbCommand("Select Count(*) From " + table + " Where " + condition + " And " + numberColumn + " = ?", Connection);
+                oleDbCommand.Parameters.AddWithValue("@" + numberColumn, candidate);
+                count = 0;
                 try
                 {
-                    // A failed count leaves num4 at 0, which ends the loop with the current
+                    // A failed count leaves count at 0, which ends the loop with the current
                     // candidate.
-                    num4 = (int)oleDbCommand.ExecuteScalar();
+                    count = (int)oleDbCommand.ExecuteScalar();
                 }
                 catch
                 {
                 }
-            } while (num4 != 0);
+            } while (count != 0);
 
-            return text3;
+            return candidate;
         }
 
         public static bool IsDuplicateValue(string a, string b, int c)
