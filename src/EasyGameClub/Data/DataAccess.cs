@@ -421,24 +421,24 @@ namespace EasyGameClub.Data
             return candidate;
         }
 
-        public static bool IsDuplicateValue(string a, string b, int c)
+        public static bool IsDuplicateValue(string table, string idColumn, int id)
         {
-            return IsDuplicateValue(a, b, c, "");
+            return IsDuplicateValue(table, idColumn, id, "");
         }
 
-        public static bool IsDuplicateValue(string a, string b, int c, string d)
+        public static bool IsDuplicateValue(string table, string idColumn, int id, string condition)
         {
             Utils.OpenConnection();
-            var flag = "Select Count(*) From " + a + " Where " + a + " = ?" + b + " <> " + c;
-            var num = (int)ExecuteScalar(flag + d);
+            var sql = "Select Count(*) From " + table + " Where " + table + " = ?" + idColumn + " <> " + id;
+            var count = (int)ExecuteScalar(sql + condition);
             Connection.Close();
-            return num > 0;
+            return count > 0;
         }
 
-        public static bool IsOlderVersion(string a, string b)
+        public static bool IsOlderVersion(string current, string target)
         {
-            var version = new Version(b);
-            return new Version(a).CompareTo(version) < 0;
+            var targetVersion = new Version(target);
+            return new Version(current).CompareTo(targetVersion) < 0;
         }
 
         /// <summary>
@@ -449,11 +449,11 @@ namespace EasyGameClub.Data
         {
             try
             {
-                var version = new Version((string)ExecuteScalar("Select Version from Info"));
-                var version2 = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                if (version2 > version)
+                var dbVersion = new Version((string)ExecuteScalar("Select Version from Info"));
+                var programVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+                if (programVersion > dbVersion)
                 {
-                    ExecuteNonQuery("UPDATE Info SET Version='" + version2 + "'");
+                    ExecuteNonQuery("UPDATE Info SET Version='" + programVersion + "'");
                     return true;
                 }
             }
@@ -475,22 +475,22 @@ namespace EasyGameClub.Data
             try
             {
                 Utils.OpenConnection();
-                var version = new Version((string)ExecuteScalar("Select Version from Info"));
-                var version2 = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                if (version2 > version)
+                var dbVersion = new Version((string)ExecuteScalar("Select Version from Info"));
+                var programVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+                if (programVersion > dbVersion)
                 {
 // باید حتما کد اسمبلی و ویرایش بانک با هم یکی باشند تا برنامه به درستی عمل کند
                     Connection.Close();
-                    MessageBoxFa.Show("کد برنامه: " + version2 + " و کد ویرایش بانک اطلاعاتی " + version, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    MessageBoxFa.Show("کد برنامه: " + programVersion + " و کد ویرایش بانک اطلاعاتی " + dbVersion, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 
                     return false;
                 }
 
-                if (version2 < version)
+                if (programVersion < dbVersion)
                 {
 // باید حتما کد اسمبلی و ویرایش بانک با هم یکی باشند تا برنامه به درستی عمل کند
                     Connection.Close();
-                    if (MessageBoxFa.Show("کد برنامه: " + version2 + " و کد ویرایش بانک اطلاعاتی " + version, "تغییر نسخه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
+                    if (MessageBoxFa.Show("کد برنامه: " + programVersion + " و کد ویرایش بانک اطلاعاتی " + dbVersion, "تغییر نسخه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
                     {
                         Utils.CheckUpdatesNet();
                         Application.Exit();
@@ -513,44 +513,44 @@ namespace EasyGameClub.Data
 
         /// <summary>
         /// Compares the database version with a minimum chosen by SoftwareName. An unknown name
-        /// leaves the text empty, new Version then throws, and the catch makes the method return
+        /// leaves minimum empty, new Version then throws, and the catch makes the method return
         /// true.
         /// </summary>
         public static bool CheckSoftwareVersion()
         {
             try
             {
-                var text = "";
+                var minimum = "";
                 switch (SoftwareName)
                 {
                     case "Bluefield":
-                        text = "2.3.0.0";
+                        minimum = "2.3.0.0";
                         break;
                     case "glass-test":
-                        text = "2.3.0.0";
+                        minimum = "2.3.0.0";
                         break;
                     case "Halden":
-                        text = "2.2.0.0";
+                        minimum = "2.2.0.0";
                         break;
                     case "Roadmap":
-                        text = "2.3.2.2";
+                        minimum = "2.3.2.2";
                         break;
                     case "Sorrento":
-                        text = "2.3.0.0";
+                        minimum = "2.3.0.0";
                         break;
                     case "Westmark":
-                        text = "2.4.0.0";
+                        minimum = "2.4.0.0";
                         break;
                 }
 
                 Utils.OpenConnection();
-                var version = new Version((string)ExecuteScalar("Select Version from Info"));
-                var version2 = new Version(text);
-                if (version2 > version)
+                var dbVersion = new Version((string)ExecuteScalar("Select Version from Info"));
+                var minimumVersion = new Version(minimum);
+                if (minimumVersion > dbVersion)
                 {
 // باید حتما کد اسمبلی و ویرایش بانک با هم یکی باشند تا برنامه به درستی عمل کند
                     Connection.Close();
-                    MessageBoxFa.Show("کد برنامه: " + version2 + " و کد ویرایش بانک اطلاعاتی " + version, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    MessageBoxFa.Show("کد برنامه: " + minimumVersion + " و کد ویرایش بانک اطلاعاتی " + dbVersion, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
             }
