@@ -593,28 +593,28 @@ namespace EasyGameClub.Data
         /// </summary>
         public static void EnsureStruct2Column()
         {
-            var flag = true;
+            var columnMissing = true;
             var oleDbCommand = new OleDbCommand("SELECT Struct2 FROM Factor", Connection);
             try
             {
                 oleDbCommand.ExecuteReader().Close();
-                flag = false;
+                columnMissing = false;
             }
             catch
             {
-                flag = true;
+                columnMissing = true;
             }
 
-            if (flag) ExecuteNonQuery("ALTER TABLE Factor ADD Struct2 INTEGER");
+            if (columnMissing) ExecuteNonQuery("ALTER TABLE Factor ADD Struct2 INTEGER");
         }
 
 
         /// <summary>
         /// Document types with no finance equivalent map to Pay.
         /// </summary>
-        public static FinanceTypes ToFinanceType(DocTypes a)
+        public static FinanceTypes ToFinanceType(DocTypes docType)
         {
-            switch (a)
+            switch (docType)
             {
                 case DocTypes.Received:
                     return FinanceTypes.Received;
@@ -646,9 +646,9 @@ namespace EasyGameClub.Data
         /// <summary>
         /// Document types without an SMS section map to Pay.
         /// </summary>
-        public static SMSSections ToSmsSection(DocTypes a)
+        public static SMSSections ToSmsSection(DocTypes docType)
         {
-            switch (a)
+            switch (docType)
             {
                 case DocTypes.Received:
                     return SMSSections.Receive;
@@ -691,12 +691,12 @@ namespace EasyGameClub.Data
         /// Opens the connection only if it was closed and restores that state afterwards. The
         /// scalar is the first matching row's value, not a count.
         /// </summary>
-        public static bool HasOtherRecords(string a, string b, int c)
+        public static bool HasOtherRecords(string column, string table, int id)
         {
-            var dsd = OpenIfClosed();
-            var num = (int)ExecuteScalar(string.Format("Select {0} from {1} Where {0} <> {2}", a, b, c));
-            CloseIfOpened(dsd);
-            return num > 0;
+            var opened = OpenIfClosed();
+            var firstValue = (int)ExecuteScalar(string.Format("Select {0} from {1} Where {0} <> {2}", column, table, id));
+            CloseIfOpened(opened);
+            return firstValue > 0;
         }
 
         /// <summary>
@@ -708,18 +708,18 @@ namespace EasyGameClub.Data
         {
             try
             {
-                var data = ExecuteScalar("Select LRNum from Info");
-                if (data != DBNull.Value && data.ToString().ToLower() == "free")
+                var registrationNumber = ExecuteScalar("Select LRNum from Info");
+                if (registrationNumber != DBNull.Value && registrationNumber.ToString().ToLower() == "free")
                 {
                     return 0;
                 }
 
-                var data2 = ExecuteScalar("Select LRDate from Info");
-                if (data2 == DBNull.Value)
+                var registrationDate = ExecuteScalar("Select LRDate from Info");
+                if (registrationDate == DBNull.Value)
                     return -1;
                 // For example, on the 20th of a month a date of the 12th returns 1, while the 13th
                 // still returns 0.
-                if (((DateTime)data2).Date < DateTime.Today.AddDays(-7.0))
+                if (((DateTime)registrationDate).Date < DateTime.Today.AddDays(-7.0))
                     return 1;
             }
             catch
@@ -731,10 +731,10 @@ namespace EasyGameClub.Data
 
         public static bool CheckDbFileExists()
         {
-            var text = Spec.CurrentDirectory + "\\" + Spec.DBName + ".accdb";
-            if (!System.IO.File.Exists(text))
+            var dbPath = Spec.CurrentDirectory + "\\" + Spec.DBName + ".accdb";
+            if (!System.IO.File.Exists(dbPath))
             {
-                MessageBoxFa.Show("بانک اطلاعاتی سال جدید تنظیم نشده است" + text, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                MessageBoxFa.Show("بانک اطلاعاتی سال جدید تنظیم نشده است" + dbPath, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return false;
             }
 
@@ -782,13 +782,13 @@ namespace EasyGameClub.Data
                     // with a separator.
                     Connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + ServerPath + Spec.DBNameServer + ";Jet OLEDB:Database Password=" + Spec.DBPassServer);
                     Spec.CurrentDirectory = ServerPath;
-                    var text = ServerPath + Spec.DBNameServer + ".accdb";
-                    if (!System.IO.File.Exists(text))
+                    var dbPath = ServerPath + Spec.DBNameServer + ".accdb";
+                    if (!System.IO.File.Exists(dbPath))
                     {
-                        var text2 = text;
-                        if (text.StartsWith("ftp://"))
-                            text2 = text.Replace("ftp://", "") + "/";
-                        MessageBoxFa.Show("بانک اطلاعاتی جدید تنظیم نشده است" + text2, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                        var shownPath = dbPath;
+                        if (dbPath.StartsWith("ftp://"))
+                            shownPath = dbPath.Replace("ftp://", "") + "/";
+                        MessageBoxFa.Show("بانک اطلاعاتی جدید تنظیم نشده است" + shownPath, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                         return false;
                     }
                 }
@@ -817,18 +817,18 @@ namespace EasyGameClub.Data
             LocalConnection.Close();
         }
 
-        public static List<string> GetTableNames(OleDbConnection a)
+        public static List<string> GetTableNames(OleDbConnection connection)
         {
             // The restriction array filters on the fourth column, the table type, so only user
             // tables are listed. The table name is in column 2 of each schema row.
-            var array = new string[4];
-            array[3] = "TABLE";
-            a.Open();
-            var schema = a.GetSchema("Tables", array);
-            a.Close();
-            var list = new List<string>();
-            for (var i = 0; i < schema.Rows.Count; i++) list.Add(schema.Rows[i][2].ToString());
-            return list;
+            var restrictions = new string[4];
+            restrictions[3] = "TABLE";
+            connection.Open();
+            var schema = connection.GetSchema("Tables", restrictions);
+            connection.Close();
+            var tableNames = new List<string>();
+            for (var i = 0; i < schema.Rows.Count; i++) tableNames.Add(schema.Rows[i][2].ToString());
+            return tableNames;
         }
 
         /// <summary>
@@ -837,14 +837,14 @@ namespace EasyGameClub.Data
         /// </summary>
         public static bool OpenIfClosed()
         {
-            var flag = Connection.State != System.Data.ConnectionState.Open;
-            if (flag) Utils.OpenConnection();
-            return flag;
+            var opened = Connection.State != System.Data.ConnectionState.Open;
+            if (opened) Utils.OpenConnection();
+            return opened;
         }
 
-        public static void CloseIfOpened(bool a)
+        public static void CloseIfOpened(bool opened)
         {
-            if (a) Connection.Close();
+            if (opened) Connection.Close();
         }
     }
 }
