@@ -34,7 +34,7 @@ namespace EasyGameClub.Data
 						Sex = "انثى" ;
 						break;
 				}
-				var prs = new EasyGameClub.Person()
+				var person = new EasyGameClub.Person()
 				{
 					ID = (int)rs["ID"],
 					FirstName = rs["FirstName"].ToString(),
@@ -44,7 +44,7 @@ namespace EasyGameClub.Data
 					Mobile = rs["Mobile"].ToString(),
 					Sex = Sex,
 				};
-				Persons.Add(prs);
+				Persons.Add(person);
 			}
 			rs.Close();
             TMg9xwH0Fu.Close();
@@ -354,40 +354,40 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 		/// </summary>
 		private static void ConvertPeriodTimes(int limit)
 		{
-			List<PeriodRow> lst = new List<PeriodRow>();
+			List<PeriodRow> periods = new List<PeriodRow>();
 			var rs = new OleDbCommand("SELECT * FROM Periods", TMg9xwH0Fu).ExecuteReader();
 			while (rs.Read())
 			{
-				PeriodRow per = new PeriodRow();
-				per.ID = int.Parse(rs["ID"].ToString());
-				per.TimeBegin = int.Parse(rs["TimeBegin"].ToString());
-				per.TimeEnd = int.Parse(rs["TimeEnd"].ToString());
-				lst.Add(per);
+				PeriodRow period = new PeriodRow();
+				period.ID = int.Parse(rs["ID"].ToString());
+				period.TimeBegin = int.Parse(rs["TimeBegin"].ToString());
+				period.TimeEnd = int.Parse(rs["TimeEnd"].ToString());
+				periods.Add(period);
 			}
 			rs.Close();
 
-			foreach (var d in lst)
+			foreach (var period in periods)
 			{
-				if (d.TimeEnd < 10)
-					ExecuteNonQuery($"Update Periods Set TimeEnd = '{d.TimeEnd}' Where ID = { d.ID}");
+				if (period.TimeEnd < 10)
+					ExecuteNonQuery($"Update Periods Set TimeEnd = '{period.TimeEnd}' Where ID = { period.ID}");
 				else
 				{
 					// For a two-digit value, the first digit and the second digit are split. For
 					// example, 45 becomes "4 : 5".
-					if (d.TimeEnd < 100)
-						d.TimeText = d.TimeEnd.ToString().Substring(0, 1) + " : " + d.TimeEnd.ToString().Substring(1, 1);
+					if (period.TimeEnd < 100)
+						period.TimeText = period.TimeEnd.ToString().Substring(0, 1) + " : " + period.TimeEnd.ToString().Substring(1, 1);
 					else
 					{
 						// For a three-digit value, the first two digits are always 10 or more.
 						// With limit 9 this branch always gives one digit, then the remaining two.
 						// For example, 130 becomes "1 : 30". The other split, such as "13 : 0", is
 						// reached only when the first two digits do not exceed limit.
-						if (int.Parse(d.TimeEnd.ToString().Substring(0, 2)) > limit)
-							d.TimeText = d.TimeEnd.ToString().Substring(0, 1) + " : " + d.TimeEnd.ToString().Substring(1, 2);
+						if (int.Parse(period.TimeEnd.ToString().Substring(0, 2)) > limit)
+							period.TimeText = period.TimeEnd.ToString().Substring(0, 1) + " : " + period.TimeEnd.ToString().Substring(1, 2);
 						else
-							d.TimeText = d.TimeEnd.ToString().Substring(0, 2) + " : " + d.TimeEnd.ToString().Substring(2, 1);
+							period.TimeText = period.TimeEnd.ToString().Substring(0, 2) + " : " + period.TimeEnd.ToString().Substring(2, 1);
 					}
-					ExecuteNonQuery($"Update Periods Set TimeEnd = '{d.TimeText}' Where ID = { d.ID}");
+					ExecuteNonQuery($"Update Periods Set TimeEnd = '{period.TimeText}' Where ID = { period.ID}");
 				}
 			}
 		}
