@@ -24,211 +24,211 @@ namespace EasyGameClub.Data
         public static string ServerPath = "";
 
 
-        public static DBField FindBySubID(int a, DBField[] b)
+        public static DBField FindBySubID(int subID, DBField[] fields)
         {
-            return Array.Find(b, c => c.SubID == a);
+            return Array.Find(fields, field => field.SubID == subID);
         }
 
         /// <summary>
         /// Returns -1 when no field has the given SubID.
         /// </summary>
-        public static int IndexOfSubID(int a, DBField[] b)
+        public static int IndexOfSubID(int subID, DBField[] fields)
         {
-            for (var i = 0; i < b.Length; i++)
-                if (b[i].SubID == a)
+            for (var i = 0; i < fields.Length; i++)
+                if (fields[i].SubID == subID)
                     return i;
             return -1;
         }
 
 
-        public static bool Exists(string a, string b, string c, string d, int e)
+        public static bool Exists(string table, string column, string value, string idColumn, int id)
         {
-            return Exists(a, b, c, null, null, d, e, false);
+            return Exists(table, column, value, null, null, idColumn, id, false);
         }
 
-        public static bool Exists(string a, string b, string c, string d, int e, bool g)
+        public static bool Exists(string table, string column, string value, string idColumn, int id, bool callerOwnsConnection)
         {
-            return Exists(a, b, c, null, null, d, e, g);
+            return Exists(table, column, value, null, null, idColumn, id, callerOwnsConnection);
         }
 
-        public static bool Exists(string a, string b, string c, string d, string e, string g, int h)
+        public static bool Exists(string table, string column, string value, string column2, string value2, string idColumn, int id)
         {
-            return Exists(a, b, c, d, e, null, null, g, h, false);
+            return Exists(table, column, value, column2, value2, null, null, idColumn, id, false);
         }
 
-        public static bool Exists(string a, string b, string c, string d, string e, string g, int h, bool m)
+        public static bool Exists(string table, string column, string value, string column2, string value2, string idColumn, int id, bool callerOwnsConnection)
         {
-            return Exists(a, b, c, d, e, null, null, g, h, m);
+            return Exists(table, column, value, column2, value2, null, null, idColumn, id, callerOwnsConnection);
         }
 
-        public static bool Exists(string a, string b, string c, string d, string e, string g, string h, string m,
-            int n)
+        public static bool Exists(string table, string column, string value, string column2, string value2, string column3, string value3, string idColumn,
+            int id)
         {
-            return Exists(a, b, c, d, e, g, h, m, n, false);
+            return Exists(table, column, value, column2, value2, column3, value3, idColumn, id, false);
         }
 
         /// <summary>
-        /// Returns true when at least one row in table a has b equal to c. Up to two more equality
-        /// filters apply when both their column and value are non-null, and rows whose column m
-        /// equals n are excluded when n is 0 or more, so an edited record is not counted against
-        /// itself. When o is true the caller owns the connection and it is neither opened nor
+        /// Returns true when at least one row in table has column equal to value. Up to two more equality
+        /// filters apply when both their column and value are non-null, and rows whose idColumn
+        /// equals id are excluded when id is 0 or more, so an edited record is not counted against
+        /// itself. When callerOwnsConnection is true the caller owns the connection and it is neither opened nor
         /// closed here.
         /// </summary>
-        public static bool Exists(string a, string b, string c, string d, string e, string g, string h, string m, int n, bool o)
+        public static bool Exists(string table, string column, string value, string column2, string value2, string column3, string value3, string idColumn, int id, bool callerOwnsConnection)
         {
-            var flag = false;
-            var text = "Select * from " + a + " Where " + b + "= ? ";
+            var exists = false;
+            var sql = "Select * from " + table + " Where " + column + "= ? ";
 
-            if (d != null && e != null) text = text + " And " + d + " = ? ";
-            if (g != null && h != null) text = text + " And " + g + " = ? ";
-            // n is an int joined straight into the text, so this clause needs no parameter. OLE DB
+            if (column2 != null && value2 != null) sql = sql + " And " + column2 + " = ? ";
+            if (column3 != null && value3 != null) sql = sql + " And " + column3 + " = ? ";
+            // id is an int joined straight into sql, so this clause needs no parameter. OLE DB
             // placeholders are positional, so the parameters below must be added in the same order
             // as the question marks above.
-            if (n >= 0) text = text + " And " + m + " <> " + n;
+            if (id >= 0) sql = sql + " And " + idColumn + " <> " + id;
 
-            if (!o) Utils.OpenConnection();
-            var oleDbCommand = new OleDbCommand(text, Connection);
-            oleDbCommand.Parameters.AddWithValue("@" + b, c);
-            if (d != null && e != null) oleDbCommand.Parameters.AddWithValue("@" + d, e);
-            if (g != null && h != null) oleDbCommand.Parameters.AddWithValue("@" + g, h);
+            if (!callerOwnsConnection) Utils.OpenConnection();
+            var oleDbCommand = new OleDbCommand(sql, Connection);
+            oleDbCommand.Parameters.AddWithValue("@" + column, value);
+            if (column2 != null && value2 != null) oleDbCommand.Parameters.AddWithValue("@" + column2, value2);
+            if (column3 != null && value3 != null) oleDbCommand.Parameters.AddWithValue("@" + column3, value3);
             var oleDbDataReader = oleDbCommand.ExecuteReader();
-            if (oleDbDataReader.HasRows) flag = true;
+            if (oleDbDataReader.HasRows) exists = true;
             oleDbDataReader.Close();
-            if (!o) Connection.Close();
-            return flag;
+            if (!callerOwnsConnection) Connection.Close();
+            return exists;
         }
 
-        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, int h)
+        public static bool IsDuplicate(string table, string column, string value, string column2, string value2, string idColumn, int id)
         {
-            return IsDuplicate(a, b, c, d, e, null, null, g, h, false);
+            return IsDuplicate(table, column, value, column2, value2, null, null, idColumn, id, false);
         }
 
-        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, int h, bool m)
+        public static bool IsDuplicate(string table, string column, string value, string column2, string value2, string idColumn, int id, bool callerOwnsConnection)
         {
-            return IsDuplicate(a, b, c, d, e, null, null, g, h, m);
+            return IsDuplicate(table, column, value, column2, value2, null, null, idColumn, id, callerOwnsConnection);
         }
 
-        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, string h, string m,
-            int n)
+        public static bool IsDuplicate(string table, string column, string value, string column2, string value2, string column3, string value3, string idColumn,
+            int id)
         {
-            return IsDuplicate(a, b, c, d, e, g, h, m, n, false);
+            return IsDuplicate(table, column, value, column2, value2, column3, value3, idColumn, id, false);
         }
 
         /// <summary>
         /// Does the same query as Exists with the same arguments and the same connection rules.
         /// </summary>
-        public static bool IsDuplicate(string a, string b, string c, string d, string e, string g, string h, string m,
-            int n, bool o)
+        public static bool IsDuplicate(string table, string column, string value, string column2, string value2, string column3, string value3, string idColumn,
+            int id, bool callerOwnsConnection)
         {
-            var flag = false;
-            var text = "Select * from " + a + " Where " + b + "= ? ";
+            var duplicate = false;
+            var sql = "Select * from " + table + " Where " + column + "= ? ";
 
-            if (d != null && e != null) text = text + " And " + d + " = ? ";
-            if (g != null && h != null) text = text + " And " + g + " = ? ";
-            if (n >= 0) text = text + " And " + m + " <> " + n;
+            if (column2 != null && value2 != null) sql = sql + " And " + column2 + " = ? ";
+            if (column3 != null && value3 != null) sql = sql + " And " + column3 + " = ? ";
+            if (id >= 0) sql = sql + " And " + idColumn + " <> " + id;
 
-            if (!o) Utils.OpenConnection();
-            var oleDbCommand = new OleDbCommand(text, Connection);
-            oleDbCommand.Parameters.AddWithValue("@" + b, c);
-            if (d != null && e != null) oleDbCommand.Parameters.AddWithValue("@" + d, e);
-            if (g != null && h != null) oleDbCommand.Parameters.AddWithValue("@" + g, h);
+            if (!callerOwnsConnection) Utils.OpenConnection();
+            var oleDbCommand = new OleDbCommand(sql, Connection);
+            oleDbCommand.Parameters.AddWithValue("@" + column, value);
+            if (column2 != null && value2 != null) oleDbCommand.Parameters.AddWithValue("@" + column2, value2);
+            if (column3 != null && value3 != null) oleDbCommand.Parameters.AddWithValue("@" + column3, value3);
             var oleDbDataReader = oleDbCommand.ExecuteReader();
-            if (oleDbDataReader.HasRows) flag = true;
+            if (oleDbDataReader.HasRows) duplicate = true;
             oleDbDataReader.Close();
-            if (!o) Connection.Close();
-            return flag;
+            if (!callerOwnsConnection) Connection.Close();
+            return duplicate;
         }
 
-        private static void AddParameter(OleDbCommand a, DBQueryField b)
+        private static void AddParameter(OleDbCommand command, DBQueryField field)
         {
             // Null and DBNull both bind as DBNull. Types not listed in the switch add no
             // parameter.
-            if (b.DataType == DBDataType.Ignore) return;
-            if (b.Value == DBNull.Value || b.Value == null)
+            if (field.DataType == DBDataType.Ignore) return;
+            if (field.Value == DBNull.Value || field.Value == null)
             {
-                a.Parameters.AddWithValue("@" + b.Name, DBNull.Value);
+                command.Parameters.AddWithValue("@" + field.Name, DBNull.Value);
                 return;
             }
 
-            switch (b.DataType)
+            switch (field.DataType)
             {
                 case DBDataType.String:
                 case DBDataType.StringTrim:
-                    a.Parameters.AddWithValue("@" + b.Name, (string)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (string)field.Value);
                     break;
                 case DBDataType.Integer:
-                    a.Parameters.AddWithValue("@" + b.Name, (int)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (int)field.Value);
                     break;
                 case DBDataType.Double:
-                    a.Parameters.AddWithValue("@" + b.Name, (double)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (double)field.Value);
                     break;
                 case DBDataType.Date:
                 case DBDataType.Now:
-                    a.Parameters.AddWithValue("@" + b.Name, (DateTime)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (DateTime)field.Value);
                     break;
                 case DBDataType.Boolean:
-                    a.Parameters.AddWithValue("@" + b.Name, (bool)b.Value);
+                    command.Parameters.AddWithValue("@" + field.Name, (bool)field.Value);
                     break;
             }
         }
 
         /// <summary>
-        /// Gives a[0] the value of the column's maximum plus one and then inserts the row. If the
+        /// Gives fields[0] the value of the column's maximum plus one and then inserts the row. If the
         /// table is empty, Max returns DBNull, the cast throws, and the ID stays 1. The connection
         /// is opened here and closed after the insert.
         /// </summary>
-        public static int InsertWithNewID(List<DBQueryField> a, string b)
+        public static int InsertWithNewID(List<DBQueryField> fields, string table)
         {
             Utils.OpenConnection();
-            var oleDbCommand = new OleDbCommand("Select Max(" + a[0].Name + ") from " + b, Connection);
-            var num = 1;
+            var oleDbCommand = new OleDbCommand("Select Max(" + fields[0].Name + ") from " + table, Connection);
+            var newID = 1;
             try
             {
-                num = (int)oleDbCommand.ExecuteScalar() + 1;
+                newID = (int)oleDbCommand.ExecuteScalar() + 1;
             }
             catch
             {
             }
 
-            a[0].Value = num;
-            Insert(a, b);
+            fields[0].Value = newID;
+            Insert(fields, table);
             Connection.Close();
-            return num;
+            return newID;
         }
 
         /// <summary>
         /// Expects Connection to be open already. Columns whose type is Ignore are left out. The
         /// leading ", " is trimmed with Substring(2), so at least one column must remain.
         /// </summary>
-        public static void Insert(List<DBQueryField> a, string b)
+        public static void Insert(List<DBQueryField> fields, string table)
         {
-            var text = "";
-            var text2 = "";
-            foreach (var dbqueryField in a)
+            var columns = "";
+            var values = "";
+            foreach (var field in fields)
             {
-                if (dbqueryField.DataType == DBDataType.Ignore) continue;
+                if (field.DataType == DBDataType.Ignore) continue;
                 
-                if (dbqueryField.Value != DBNull.Value && dbqueryField.DataType == DBDataType.DateTime)
+                if (field.Value != DBNull.Value && field.DataType == DBDataType.DateTime)
                 {
-                    text = text + ", " + dbqueryField.Name;
-                    text2 = text2 + ",'" + ((DateTime)dbqueryField.Value).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                    columns = columns + ", " + field.Name;
+                    values = values + ",'" + ((DateTime)field.Value).ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 }
-                else if (dbqueryField.Value != DBNull.Value && dbqueryField.DataType == DBDataType.Now)
+                else if (field.Value != DBNull.Value && field.DataType == DBDataType.Now)
                 {
-                    text = text + ", " + dbqueryField.Name;
-                    text2 = text2 + ",@";
+                    columns = columns + ", " + field.Name;
+                    values = values + ",@";
                 }
                 else
                 {
-                    text = text + ", " + dbqueryField.Name;
-                    text2 = text2 + ", @" + dbqueryField.Name;
+                    columns = columns + ", " + field.Name;
+                    values = values + ", @" + field.Name;
                 }
             }
 
-            var oleDbCommand = new OleDbCommand("INSERT INTO " + b + " (" + text.Substring(2) + ") VALUES (" + text2.Substring(2) + ")", Connection);
+            var oleDbCommand = new OleDbCommand("INSERT INTO " + table + " (" + columns.Substring(2) + ") VALUES (" + values.Substring(2) + ")", Connection);
             // Parameters are bound in list order, and AddParameter skips Ignore fields, matching
             // the loop above.
-            foreach (var dbqueryField2 in a) AddParameter(oleDbCommand, dbqueryField2);
+            foreach (var field in fields) AddParameter(oleDbCommand, field);
             oleDbCommand.ExecuteNonQuery();
         }
 
@@ -236,126 +236,126 @@ namespace EasyGameClub.Data
         /// Opens the connection, runs UpdateOpen, closes the connection, and returns the number of
         /// affected rows.
         /// </summary>
-        public static int Update(List<DBQueryField> a, string b)
+        public static int Update(List<DBQueryField> fields, string table)
         {
             Utils.OpenConnection();
-            var result = UpdateOpen(a, b);
+            var result = UpdateOpen(fields, table);
             Connection.Close();
             return result;
         }
 
         /// <summary>
-        /// a[0] is the key column used in the WHERE clause, and the fields after it are the ones
+        /// fields[0] is the key column used in the WHERE clause, and the fields after it are the ones
         /// updated. The caller must have Connection open.
         /// </summary>
-        public static int UpdateOpen(List<DBQueryField> a, string b)
+        public static int UpdateOpen(List<DBQueryField> fields, string table)
         {
-            var text = "";
-            for (var i = 1; i < a.Count; i++)
-                if (a[i].DataType != DBDataType.Ignore)
+            var assignments = "";
+            for (var i = 1; i < fields.Count; i++)
+                if (fields[i].DataType != DBDataType.Ignore)
                 {
-                    if (a[i].Value != DBNull.Value && a[i].DataType == DBDataType.DateTime)
+                    if (fields[i].Value != DBNull.Value && fields[i].DataType == DBDataType.DateTime)
                     {
-                        var text2 = ((DateTime)a[i].Value).ToString("yyyy-MM-dd HH:mm:ss");
-                        text = text + ", " + a[i].Name + "='" + text2 + "'";
+                        var dateText = ((DateTime)fields[i].Value).ToString("yyyy-MM-dd HH:mm:ss");
+                        assignments = assignments + ", " + fields[i].Name + "='" + dateText + "'";
                     }
-                    else if (a[i].Value != DBNull.Value && a[i].DataType == DBDataType.Now)
+                    else if (fields[i].Value != DBNull.Value && fields[i].DataType == DBDataType.Now)
                     {
-                        text = text + ", " + a[i].Name + "= @";
+                        assignments = assignments + ", " + fields[i].Name + "= @";
                     }
                     else
                     {
-                        text = text + ", " + a[i].Name + "= @" + a[i].Name;
+                        assignments = assignments + ", " + fields[i].Name + "= @" + fields[i].Name;
                     }
                 }
 
-            var oleDbCommand = new OleDbCommand("UPDATE " + b + " SET " + text.Substring(2) + " WHERE " + a[0].Name + "= @" + a[0].Name, Connection);
+            var oleDbCommand = new OleDbCommand("UPDATE " + table + " SET " + assignments.Substring(2) + " WHERE " + fields[0].Name + "= @" + fields[0].Name, Connection);
             // The key parameter is added last because its placeholder comes after all the SET
             // placeholders, and OLE DB binds by position.
-            for (var j = 1; j < a.Count; j++) AddParameter(oleDbCommand, a[j]);
-            AddParameter(oleDbCommand, a[0]);
+            for (var j = 1; j < fields.Count; j++) AddParameter(oleDbCommand, fields[j]);
+            AddParameter(oleDbCommand, fields[0]);
             return oleDbCommand.ExecuteNonQuery();
         }
 
-        public static int UpdateAll(string a, List<DBQueryField> b)
+        public static int UpdateAll(string table, List<DBQueryField> fields)
         {
-            var text = "";
-            foreach (var dbqueryField in b)
-                text = text + ", " + dbqueryField.Name + "= @" + dbqueryField.Name;
-            var cmd = "UPDATE " + a + " SET " + text.Substring(4);
+            var assignments = "";
+            foreach (var field in fields)
+                assignments = assignments + ", " + field.Name + "= @" + field.Name;
+            var sql = "UPDATE " + table + " SET " + assignments.Substring(4);
             Utils.OpenConnection();
-            var oleDbCommand = new OleDbCommand(cmd, Connection);
-            foreach (var dbqueryField2 in b)
-                AddParameter(oleDbCommand, dbqueryField2);
+            var oleDbCommand = new OleDbCommand(sql, Connection);
+            foreach (var field in fields)
+                AddParameter(oleDbCommand, field);
             var result = oleDbCommand.ExecuteNonQuery();
             Connection.Close();
             return result;
         }
 
-        public static int ExecuteNonQuery(string a)
+        public static int ExecuteNonQuery(string sql)
         {
-            return new OleDbCommand(a, Connection).ExecuteNonQuery();
+            return new OleDbCommand(sql, Connection).ExecuteNonQuery();
         }
 
-        public static int ExecuteNonQueryLocal(string a)
+        public static int ExecuteNonQueryLocal(string sql)
         {
-            return new OleDbCommand(a, LocalConnection).ExecuteNonQuery();
+            return new OleDbCommand(sql, LocalConnection).ExecuteNonQuery();
         }
 
-        public static object ExecuteScalar(string a)
+        public static object ExecuteScalar(string sql)
         {
-            return new OleDbCommand(a, Connection).ExecuteScalar();
+            return new OleDbCommand(sql, Connection).ExecuteScalar();
         }
 
         /// <summary>
-        /// Builds the next invoice number for the pattern whose ID equals e. b is the table, a is a
-        /// filter clause placed straight into the WHERE text, c is the value bound to it, and d is
-        /// the column that holds the number text.
+        /// Builds the next invoice number for the pattern whose ID equals factorPattern. condition is a
+        /// filter clause placed straight into the WHERE text, dateColumn is the date column of the
+        /// reset range, and numberColumn is the column that holds the number text.
         /// </summary>
-        public static string GetNewFactorNumber(string a, string b, string c, string d, FactorPatterns e)
+        public static string GetNewFactorNumber(string condition, string table, string dateColumn, string numberColumn, FactorPatterns factorPattern)
         {
-            DateTime? date = null;
-            DateTime? date2 = null;
-            var num = 0;
-            // If no pattern has a matching ID, num stays 0 and the first pattern in the list is
-            // used.
+            DateTime? dateFrom = null;
+            DateTime? dateTo = null;
+            var patternIndex = 0;
+            // If no pattern has a matching ID, patternIndex stays 0 and the first pattern in the list
+            // is used.
             for (var i = 0; i < Spec.FactorPatternsList.Length; i++)
-                if (Spec.FactorPatternsList[i].ID == (int)e)
+                if (Spec.FactorPatternsList[i].ID == (int)factorPattern)
                 {
-                    num = i;
+                    patternIndex = i;
                     break;
                 }
 
-            var num2 = 1;
-            var resetID = Pattern.GetResetID(Spec.FactorPatternsList[num].ResetCode);
+            var counter = 1;
+            var resetID = Pattern.GetResetID(Spec.FactorPatternsList[patternIndex].ResetCode);
             // Reset IDs below 4 and those of 4 or more share a date-range kind in pairs (1 and 4,
-            // 2 and 5, 3 and 6). This flag tells SetDates which variant of the pair to use.
-            var flag = resetID < 4;
-            var num3 = 0;
+            // 2 and 5, 3 and 6). wholeYear tells SetDates which variant of the pair to use.
+            var wholeYear = resetID < 4;
+            var period = 0;
             switch (resetID)
             {
                 case 0:
-                    num3 = 1;
+                    period = 1;
                     break;
                 case 1:
                 case 4:
-                    num3 = 2;
+                    period = 2;
                     break;
                 case 2:
                 case 5:
-                    num3 = 3;
+                    period = 3;
                     break;
                 case 3:
                 case 6:
-                    num3 = 4;
+                    period = 4;
                     break;
                 case 7:
-                    num3 = 7;
+                    period = 7;
                     break;
             }
 
-            Utils.SetDates(num3, ref date, ref date2, flag);
-            var pattern = Spec.FactorPatternsList[num];
+            Utils.SetDates(period, ref dateFrom, ref dateTo, wholeYear);
+            var pattern = Spec.FactorPatternsList[patternIndex];
             // TempNumber begins at MaxNumber and is overwritten below with the counter before the
             // loop's first increment.
             pattern.TempNumber = pattern.MaxNumber;
@@ -364,81 +364,81 @@ namespace EasyGameClub.Data
             // used number is 0.
             if (pattern.MaxNumber < 0)
             {
-                var dateCmd = Utils.GetDateCmd("Select Count(*) from " + b + " Where " + a + " = ?", c, date, date2);
+                var dateCmd = Utils.GetDateCmd("Select Count(*) from " + table + " Where " + condition + " = ?", dateColumn, dateFrom, dateTo);
                 try
                 {
-                    num2 = (int)dateCmd.ExecuteScalar();
+                    counter = (int)dateCmd.ExecuteScalar();
                 }
                 catch
                 {
-                    num2 = 0;
+                    counter = 0;
                 }
             }
             else
             {
-                var flag2 = true;
+                var counterInRange = true;
                 // A stored counter only carries on when its date lies inside the current reset
-                // range. Otherwise num2 keeps its initial 1, so numbering starts again near the
+                // range. Otherwise counter keeps its initial 1, so numbering starts again near the
                 // bottom.
-                if (date != null && Spec.FactorPatternsList[num].MaxDate < date.Value)
-                    flag2 = false;
-                else if (date2 != null && Spec.FactorPatternsList[num].MaxDate > date2.Value) flag2 = false;
-                if (flag2) num2 = Spec.FactorPatternsList[num].MaxNumber + 1;
+                if (dateFrom != null && Spec.FactorPatternsList[patternIndex].MaxDate < dateFrom.Value)
+                    counterInRange = false;
+                else if (dateTo != null && Spec.FactorPatternsList[patternIndex].MaxDate > dateTo.Value) counterInRange = false;
+                if (counterInRange) counter = Spec.FactorPatternsList[patternIndex].MaxNumber + 1;
             }
 
             // Moves the counter up to one below Start, so the first number tried is at least
-            // Start. For example, with Start 100 and 5 rows counted, num2 becomes 99 and 100 is
+            // Start. For example, with Start 100 and 5 rows counted, counter becomes 99 and 100 is
             // tried first.
-            if (num2 < Spec.FactorPatternsList[num].Start - 1)
-                num2 = Spec.FactorPatternsList[num].Start - 1;
-            pattern.TempNumber = num2;
-            var text = "";
-            string text3;
-            int num4;
+            if (counter < Spec.FactorPatternsList[patternIndex].Start - 1)
+                counter = Spec.FactorPatternsList[patternIndex].Start - 1;
+            pattern.TempNumber = counter;
+            var previous = "";
+            string candidate;
+            int count;
             // Tries successive numbers until no row with the same number text exists. If the
             // pattern gives the same text for two counters in a row, it cannot produce anything
             // new, so the loop stops and returns that text even if it is taken.
             do
             {
-                num2++;
-                text3 = Pattern.GetFactorNumber(DateTime.Today, num2, Spec.FactorPatternsList[num].PatternCode);
-                if (text == text3) break;
-                text = text3;
-                var oleDbCommand = new OleDbCommand("Select Count(*) From " + b + " Where " + a + " And " + d + " = ?", Connection);
-                oleDbCommand.Parameters.AddWithValue("@" + d, text3);
-                num4 = 0;
+                counter++;
+                candidate = Pattern.GetFactorNumber(DateTime.Today, counter, Spec.FactorPatternsList[patternIndex].PatternCode);
+                if (previous == candidate) break;
+                previous = candidate;
+                var oleDbCommand = new OleDbCommand("Select Count(*) From " + table + " Where " + condition + " And " + numberColumn + " = ?", Connection);
+                oleDbCommand.Parameters.AddWithValue("@" + numberColumn, candidate);
+                count = 0;
                 try
                 {
-                    // A failed count leaves num4 at 0, which ends the loop with the current
+                    // A failed count leaves count at 0, which ends the loop with the current
                     // candidate.
-                    num4 = (int)oleDbCommand.ExecuteScalar();
+                    count = (int)oleDbCommand.ExecuteScalar();
                 }
                 catch
                 {
                 }
-            } while (num4 != 0);
+            } while (count != 0);
 
-            return text3;
+            return candidate;
         }
 
-        public static bool IsDuplicateValue(string a, string b, int c)
+        public static bool IsDuplicateValue(string table, string idColumn, int id)
         {
-            return IsDuplicateValue(a, b, c, "");
+            return IsDuplicateValue(table, idColumn, id, "");
         }
 
-        public static bool IsDuplicateValue(string a, string b, int c, string d)
+        public static bool IsDuplicateValue(string table, string idColumn, int id, string condition)
         {
             Utils.OpenConnection();
-            var flag = "Select Count(*) From " + a + " Where " + a + " = ?" + b + " <> " + c;
-            var num = (int)ExecuteScalar(flag + d);
+            var sql = "Select Count(*) From " + table + " Where " + table + " = ?" + idColumn + " <> " + id;
+            var count = (int)ExecuteScalar(sql + condition);
             Connection.Close();
-            return num > 0;
+            return count > 0;
         }
 
-        public static bool IsOlderVersion(string a, string b)
+        public static bool IsOlderVersion(string current, string target)
         {
-            var version = new Version(b);
-            return new Version(a).CompareTo(version) < 0;
+            var targetVersion = new Version(target);
+            return new Version(current).CompareTo(targetVersion) < 0;
         }
 
         /// <summary>
@@ -449,11 +449,11 @@ namespace EasyGameClub.Data
         {
             try
             {
-                var version = new Version((string)ExecuteScalar("Select Version from Info"));
-                var version2 = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                if (version2 > version)
+                var dbVersion = new Version((string)ExecuteScalar("Select Version from Info"));
+                var programVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+                if (programVersion > dbVersion)
                 {
-                    ExecuteNonQuery("UPDATE Info SET Version='" + version2 + "'");
+                    ExecuteNonQuery("UPDATE Info SET Version='" + programVersion + "'");
                     return true;
                 }
             }
@@ -475,22 +475,22 @@ namespace EasyGameClub.Data
             try
             {
                 Utils.OpenConnection();
-                var version = new Version((string)ExecuteScalar("Select Version from Info"));
-                var version2 = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                if (version2 > version)
+                var dbVersion = new Version((string)ExecuteScalar("Select Version from Info"));
+                var programVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+                if (programVersion > dbVersion)
                 {
 // باید حتما کد اسمبلی و ویرایش بانک با هم یکی باشند تا برنامه به درستی عمل کند
                     Connection.Close();
-                    MessageBoxFa.Show("کد برنامه: " + version2 + " و کد ویرایش بانک اطلاعاتی " + version, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    MessageBoxFa.Show("کد برنامه: " + programVersion + " و کد ویرایش بانک اطلاعاتی " + dbVersion, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 
                     return false;
                 }
 
-                if (version2 < version)
+                if (programVersion < dbVersion)
                 {
 // باید حتما کد اسمبلی و ویرایش بانک با هم یکی باشند تا برنامه به درستی عمل کند
                     Connection.Close();
-                    if (MessageBoxFa.Show("کد برنامه: " + version2 + " و کد ویرایش بانک اطلاعاتی " + version, "تغییر نسخه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
+                    if (MessageBoxFa.Show("کد برنامه: " + programVersion + " و کد ویرایش بانک اطلاعاتی " + dbVersion, "تغییر نسخه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
                     {
                         Utils.CheckUpdatesNet();
                         Application.Exit();
@@ -513,44 +513,44 @@ namespace EasyGameClub.Data
 
         /// <summary>
         /// Compares the database version with a minimum chosen by SoftwareName. An unknown name
-        /// leaves the text empty, new Version then throws, and the catch makes the method return
+        /// leaves minimum empty, new Version then throws, and the catch makes the method return
         /// true.
         /// </summary>
         public static bool CheckSoftwareVersion()
         {
             try
             {
-                var text = "";
+                var minimum = "";
                 switch (SoftwareName)
                 {
                     case "Bluefield":
-                        text = "2.3.0.0";
+                        minimum = "2.3.0.0";
                         break;
                     case "glass-test":
-                        text = "2.3.0.0";
+                        minimum = "2.3.0.0";
                         break;
                     case "Halden":
-                        text = "2.2.0.0";
+                        minimum = "2.2.0.0";
                         break;
                     case "Roadmap":
-                        text = "2.3.2.2";
+                        minimum = "2.3.2.2";
                         break;
                     case "Sorrento":
-                        text = "2.3.0.0";
+                        minimum = "2.3.0.0";
                         break;
                     case "Westmark":
-                        text = "2.4.0.0";
+                        minimum = "2.4.0.0";
                         break;
                 }
 
                 Utils.OpenConnection();
-                var version = new Version((string)ExecuteScalar("Select Version from Info"));
-                var version2 = new Version(text);
-                if (version2 > version)
+                var dbVersion = new Version((string)ExecuteScalar("Select Version from Info"));
+                var minimumVersion = new Version(minimum);
+                if (minimumVersion > dbVersion)
                 {
 // باید حتما کد اسمبلی و ویرایش بانک با هم یکی باشند تا برنامه به درستی عمل کند
                     Connection.Close();
-                    MessageBoxFa.Show("کد برنامه: " + version2 + " و کد ویرایش بانک اطلاعاتی " + version, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    MessageBoxFa.Show("کد برنامه: " + minimumVersion + " و کد ویرایش بانک اطلاعاتی " + dbVersion, "تغییر نسخه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
             }
@@ -593,28 +593,28 @@ namespace EasyGameClub.Data
         /// </summary>
         public static void EnsureStruct2Column()
         {
-            var flag = true;
+            var columnMissing = true;
             var oleDbCommand = new OleDbCommand("SELECT Struct2 FROM Factor", Connection);
             try
             {
                 oleDbCommand.ExecuteReader().Close();
-                flag = false;
+                columnMissing = false;
             }
             catch
             {
-                flag = true;
+                columnMissing = true;
             }
 
-            if (flag) ExecuteNonQuery("ALTER TABLE Factor ADD Struct2 INTEGER");
+            if (columnMissing) ExecuteNonQuery("ALTER TABLE Factor ADD Struct2 INTEGER");
         }
 
 
         /// <summary>
         /// Document types with no finance equivalent map to Pay.
         /// </summary>
-        public static FinanceTypes ToFinanceType(DocTypes a)
+        public static FinanceTypes ToFinanceType(DocTypes docType)
         {
-            switch (a)
+            switch (docType)
             {
                 case DocTypes.Received:
                     return FinanceTypes.Received;
@@ -646,9 +646,9 @@ namespace EasyGameClub.Data
         /// <summary>
         /// Document types without an SMS section map to Pay.
         /// </summary>
-        public static SMSSections ToSmsSection(DocTypes a)
+        public static SMSSections ToSmsSection(DocTypes docType)
         {
-            switch (a)
+            switch (docType)
             {
                 case DocTypes.Received:
                     return SMSSections.Receive;
@@ -691,12 +691,12 @@ namespace EasyGameClub.Data
         /// Opens the connection only if it was closed and restores that state afterwards. The
         /// scalar is the first matching row's value, not a count.
         /// </summary>
-        public static bool HasOtherRecords(string a, string b, int c)
+        public static bool HasOtherRecords(string column, string table, int id)
         {
-            var dsd = OpenIfClosed();
-            var num = (int)ExecuteScalar(string.Format("Select {0} from {1} Where {0} <> {2}", a, b, c));
-            CloseIfOpened(dsd);
-            return num > 0;
+            var opened = OpenIfClosed();
+            var firstValue = (int)ExecuteScalar(string.Format("Select {0} from {1} Where {0} <> {2}", column, table, id));
+            CloseIfOpened(opened);
+            return firstValue > 0;
         }
 
         /// <summary>
@@ -708,18 +708,18 @@ namespace EasyGameClub.Data
         {
             try
             {
-                var data = ExecuteScalar("Select LRNum from Info");
-                if (data != DBNull.Value && data.ToString().ToLower() == "free")
+                var registrationNumber = ExecuteScalar("Select LRNum from Info");
+                if (registrationNumber != DBNull.Value && registrationNumber.ToString().ToLower() == "free")
                 {
                     return 0;
                 }
 
-                var data2 = ExecuteScalar("Select LRDate from Info");
-                if (data2 == DBNull.Value)
+                var registrationDate = ExecuteScalar("Select LRDate from Info");
+                if (registrationDate == DBNull.Value)
                     return -1;
                 // For example, on the 20th of a month a date of the 12th returns 1, while the 13th
                 // still returns 0.
-                if (((DateTime)data2).Date < DateTime.Today.AddDays(-7.0))
+                if (((DateTime)registrationDate).Date < DateTime.Today.AddDays(-7.0))
                     return 1;
             }
             catch
@@ -731,10 +731,10 @@ namespace EasyGameClub.Data
 
         public static bool CheckDbFileExists()
         {
-            var text = Spec.CurrentDirectory + "\\" + Spec.DBName + ".accdb";
-            if (!System.IO.File.Exists(text))
+            var dbPath = Spec.CurrentDirectory + "\\" + Spec.DBName + ".accdb";
+            if (!System.IO.File.Exists(dbPath))
             {
-                MessageBoxFa.Show("بانک اطلاعاتی سال جدید تنظیم نشده است" + text, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                MessageBoxFa.Show("بانک اطلاعاتی سال جدید تنظیم نشده است" + dbPath, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return false;
             }
 
@@ -782,13 +782,13 @@ namespace EasyGameClub.Data
                     // with a separator.
                     Connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + ServerPath + Spec.DBNameServer + ";Jet OLEDB:Database Password=" + Spec.DBPassServer);
                     Spec.CurrentDirectory = ServerPath;
-                    var text = ServerPath + Spec.DBNameServer + ".accdb";
-                    if (!System.IO.File.Exists(text))
+                    var dbPath = ServerPath + Spec.DBNameServer + ".accdb";
+                    if (!System.IO.File.Exists(dbPath))
                     {
-                        var text2 = text;
-                        if (text.StartsWith("ftp://"))
-                            text2 = text.Replace("ftp://", "") + "/";
-                        MessageBoxFa.Show("بانک اطلاعاتی جدید تنظیم نشده است" + text2, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                        var shownPath = dbPath;
+                        if (dbPath.StartsWith("ftp://"))
+                            shownPath = dbPath.Replace("ftp://", "") + "/";
+                        MessageBoxFa.Show("بانک اطلاعاتی جدید تنظیم نشده است" + shownPath, "خطای اجرا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                         return false;
                     }
                 }
@@ -817,18 +817,18 @@ namespace EasyGameClub.Data
             LocalConnection.Close();
         }
 
-        public static List<string> GetTableNames(OleDbConnection a)
+        public static List<string> GetTableNames(OleDbConnection connection)
         {
             // The restriction array filters on the fourth column, the table type, so only user
             // tables are listed. The table name is in column 2 of each schema row.
-            var array = new string[4];
-            array[3] = "TABLE";
-            a.Open();
-            var schema = a.GetSchema("Tables", array);
-            a.Close();
-            var list = new List<string>();
-            for (var i = 0; i < schema.Rows.Count; i++) list.Add(schema.Rows[i][2].ToString());
-            return list;
+            var restrictions = new string[4];
+            restrictions[3] = "TABLE";
+            connection.Open();
+            var schema = connection.GetSchema("Tables", restrictions);
+            connection.Close();
+            var tableNames = new List<string>();
+            for (var i = 0; i < schema.Rows.Count; i++) tableNames.Add(schema.Rows[i][2].ToString());
+            return tableNames;
         }
 
         /// <summary>
@@ -837,14 +837,14 @@ namespace EasyGameClub.Data
         /// </summary>
         public static bool OpenIfClosed()
         {
-            var flag = Connection.State != System.Data.ConnectionState.Open;
-            if (flag) Utils.OpenConnection();
-            return flag;
+            var opened = Connection.State != System.Data.ConnectionState.Open;
+            if (opened) Utils.OpenConnection();
+            return opened;
         }
 
-        public static void CloseIfOpened(bool a)
+        public static void CloseIfOpened(bool opened)
         {
-            if (a) Connection.Close();
+            if (opened) Connection.Close();
         }
     }
 }
