@@ -121,19 +121,18 @@ namespace EasyGameClub.Printing
 		public static Font ParseFontText(string fontString)
 		{
 			CultureInfo invariantCulture = CultureInfo.InvariantCulture;
-			string text = fontString;
-			if (text == null)
+			if (fontString == null)
 			{
 				return null;
 			}
-			string text2 = text.Trim();
-			if (text2.Length == 0)
+			string trimmed = fontString.Trim();
+			if (trimmed.Length == 0)
 			{
 				return null;
 			}
 			// Separators are tried in this order and the first one found past index 0 wins; it is
 			// also used later to split the style list and to trim the size text.
-			char[] array = new char[]
+			char[] separators = new char[]
 			{
 				'؛',
 				';',
@@ -143,51 +142,50 @@ namespace EasyGameClub.Printing
 			// The third slot is replaced with the invariant culture's list separator, so the
 			// search order is the Arabic semicolon, the ASCII semicolon, the list separator, then
 			// the comma.
-			array[2] = invariantCulture.TextInfo.ListSeparator[0];
-			char c = array[0];
-			string text3 = text2;
-			string text4 = null;
+			separators[2] = invariantCulture.TextInfo.ListSeparator[0];
+			char chosenSeparator = separators[0];
+			string familyName = trimmed;
+			string styleText = null;
 			float emSize = 8.25f;
 			FontStyle fontStyle = FontStyle.Regular;
 			GraphicsUnit graphicsUnit = GraphicsUnit.Point;
-			int num = -1;
-			char[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			int separatorIndex = -1;
+			for (int i = 0; i < separators.Length; i++)
 			{
-				char separator = array2[i];
-				num = text2.IndexOf(separator);
-				c = separator;
+				char separator = separators[i];
+				separatorIndex = trimmed.IndexOf(separator);
+				chosenSeparator = separator;
 				// An index of 0 is treated like not found, so a string that starts with a
 				// separator keeps looking with the next separator.
-				if (num > 0)
+				if (separatorIndex > 0)
 				{
 					break;
 				}
 			}
-			if (num > 0)
+			if (separatorIndex > 0)
 			{
-				text3 = text2.Substring(0, num);
-				if (num < text2.Length - 1)
+				familyName = trimmed.Substring(0, separatorIndex);
+				if (separatorIndex < trimmed.Length - 1)
 				{
 					// Everything from the first hyphen after the separator to the end is treated as
 					// the style list, and the size text stops just before it.
-					int num2 = text2.IndexOf("-", num + 1);
+					int hyphenIndex = trimmed.IndexOf("-", separatorIndex + 1);
 					string rawUnitSizeString;
-					if (num2 != -1)
+					if (hyphenIndex != -1)
 					{
-						text4 = text2.Substring(num2, text2.Length - num2);
-						if (!text4.StartsWith("-"))
+						styleText = trimmed.Substring(hyphenIndex, trimmed.Length - hyphenIndex);
+						if (!styleText.StartsWith("-"))
 						{
 							throw new Exception();
 						}
-						rawUnitSizeString = text2.Substring(num + 1, num2 - num - 1);
+						rawUnitSizeString = trimmed.Substring(separatorIndex + 1, hyphenIndex - separatorIndex - 1);
 					}
 					else
 					{
-						rawUnitSizeString = text2.Substring(num + 1, text2.Length - num - 1);
+						rawUnitSizeString = trimmed.Substring(separatorIndex + 1, trimmed.Length - separatorIndex - 1);
 					}
-					string text5 = null;
-					string text6 = null;
+					string sizeText = null;
+					string unitText = null;
 					rawUnitSizeString = rawUnitSizeString.Trim();
 					int length = rawUnitSizeString.Length;
 					if (length > 0)
@@ -201,62 +199,61 @@ namespace EasyGameClub.Printing
 						}
 						char[] trimChars = new char[]
 						{
-							c,
+							chosenSeparator,
 							' '
 						};
 						if (k > 0)
 						{
-							text5 = rawUnitSizeString.Substring(0, k).Trim(trimChars);
+							sizeText = rawUnitSizeString.Substring(0, k).Trim(trimChars);
 						}
 						if (k < length)
 						{
-							text6 = rawUnitSizeString.Substring(k).TrimEnd(trimChars);
+							unitText = rawUnitSizeString.Substring(k).TrimEnd(trimChars);
 						}
 					}
-					if (text5 != null)
+					if (sizeText != null)
 					{
 						// Any "pt" left in the numeric part is removed before conversion, since
 						// the invariant float converter would reject it.
-						text5 = text5.Replace("pt", "");
+						sizeText = sizeText.Replace("pt", "");
 					}
-					string[] array3 = new string[]
+					string[] sizeAndUnit = new string[]
 					{
-						text5,
-						text6
+						sizeText,
+						unitText
 					};
-					if (array3[0] != null)
+					if (sizeAndUnit[0] != null)
 					{
 						try
 						{
 							// The size is parsed with the invariant culture, so "9.5" reads the
 							// same on every system locale; a bad number is rethrown as a plain
 							// Exception.
-							emSize = (float)TypeDescriptor.GetConverter(typeof(float)).ConvertFromString(null, invariantCulture, array3[0]);
+							emSize = (float)TypeDescriptor.GetConverter(typeof(float)).ConvertFromString(null, invariantCulture, sizeAndUnit[0]);
 						}
 						catch
 						{
 							throw new Exception();
 						}
 					}
-					if (text4 != null)
+					if (styleText != null)
 					{
-						int num3 = text4.IndexOf("-");
-						string value = text4.Substring(num3 + 1, text4.Length - "-".Length);
+						int styleDashIndex = styleText.IndexOf("-");
+						string value = styleText.Substring(styleDashIndex + 1, styleText.Length - "-".Length);
 						char[] separator = new char[]
 						{
-							c
+							chosenSeparator
 						};
-						string[] array4 = value.Split(separator);
-						for (int j = 0; j < array4.Length; j++)
+						string[] styleNames = value.Split(separator);
+						for (int j = 0; j < styleNames.Length; j++)
 						{
-							string text7 = array4[j];
-							string text8 = text7.Trim();
+							string styleName = styleNames[j].Trim();
 							try
 							{
 								// Style names are case-insensitive and are ORed together, so
 								// "-bold, italic" yields Bold | Italic, and a repeated name has no
 								// further effect.
-								fontStyle |= (FontStyle)Enum.Parse(typeof(FontStyle), text8, true);
+								fontStyle |= (FontStyle)Enum.Parse(typeof(FontStyle), styleName, true);
 							}
 							catch (Exception ex)
 							{
@@ -266,10 +263,10 @@ namespace EasyGameClub.Printing
 								}
 								throw;
 							}
-							FontStyle fontStyle2 = FontStyle.Bold | FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout;
+							FontStyle allowedStyles = FontStyle.Bold | FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout;
 							// The combined style may hold only the Bold, Italic, Underline and
 							// Strikeout bits; a numeric style such as "16" fails here.
-							if ((fontStyle | fontStyle2) != fontStyle2)
+							if ((fontStyle | allowedStyles) != allowedStyles)
 							{
 								throw new InvalidEnumArgumentException("style", (int)fontStyle, typeof(FontStyle));
 							}
@@ -278,7 +275,7 @@ namespace EasyGameClub.Printing
 				}
 			}
 			// The unit text is parsed but never used; the font is always built in points.
-			return new Font(text3, emSize, fontStyle, graphicsUnit);
+			return new Font(familyName, emSize, fontStyle, graphicsUnit);
 		}
 		private static string TableRowTag()
 		{
@@ -300,10 +297,10 @@ namespace EasyGameClub.Printing
 			fonts[2] = displayData.Fonts[2];
 			fonts[3] = displayData.Fonts[3];
 			fonts[4] = displayData.Fonts[4];
-			string text = "<p align=\"center\">";
+			string paragraphTag = "<p align=\"center\">";
 			fontSize = "10";
-			string text2 = displayData.LogoSizeA4;
-			string text3 = "A4";
+			string logoSize = displayData.LogoSizeA4;
+			string paperName = "A4";
 			if (!isA4)
 			{
 				fonts[0] = displayData.Fonts[5];
@@ -311,14 +308,14 @@ namespace EasyGameClub.Printing
 				fonts[2] = displayData.Fonts[7];
 				fonts[3] = displayData.Fonts[8];
 				fonts[4] = displayData.Fonts[9];
-				text = "<p align=\"center\" dir=\"rtl\">";
+				paragraphTag = "<p align=\"center\" dir=\"rtl\">";
 				fontSize = "9";
-				text2 = displayData.LogoSizeA5;
-				text3 = "A5";
+				logoSize = displayData.LogoSizeA5;
+				paperName = "A5";
 			}
 			// The fonts and logo size must already be chosen for the paper size before this header
 			// block is built.
-			string text4 = HtmlPageBuilder.BuildLogoBlock(fonts, text2);
+			string logoBlock = HtmlPageBuilder.BuildLogoBlock(fonts, logoSize);
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\">");
 			stringBuilder.Append("<head>	<style type=\"text/css\">");
@@ -338,11 +335,11 @@ namespace EasyGameClub.Printing
 			stringBuilder.Append("<th bgcolor=\"" + displayData.BackColorTitle + "\">");
 			stringBuilder.Append("<th bgcolor=\"" + displayData.BackColorOdd + "\">");
 			stringBuilder.Append("</tr>");
-			string text5 = "black";
+			string dateColor = "black";
 			// PrintDateColor 1 selects white date text; any other value gives black.
 			if (displayData.PrintDateColor == 1)
 			{
-				text5 = "white";
+				dateColor = "white";
 			}
 			stringBuilder.Append("<tr>");
 			stringBuilder.Append(HtmlPageBuilder.TableRowTag());
@@ -351,15 +348,15 @@ namespace EasyGameClub.Printing
 			stringBuilder.Append(string.Concat(new string[]
 			{
 				" | <b>",
-				text3,
+				paperName,
 				"-gram</b> | ",
-				text,
+				paragraphTag,
 				" | ",
 				ValdaLor.Code.Spec.SoftwareNameFaReport,
 				" | </p>"
 			}));
-			stringBuilder.Append(text4);
-			stringBuilder.Append("<tr><td>" + text3 + " | " + text + "<font color=\"" + text5 + "\">");
+			stringBuilder.Append(logoBlock);
+			stringBuilder.Append("<tr><td>" + paperName + " | " + paragraphTag + "<font color=\"" + dateColor + "\">");
 			// The date and time row is added only when PrintDate is 2.
 			if (displayData.PrintDate == 2)
 			{
