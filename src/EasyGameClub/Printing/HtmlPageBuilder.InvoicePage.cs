@@ -14,17 +14,17 @@ namespace EasyGameClub.Printing
         /// eight entries. Indexes 8, 9 and 10 are guarded only on values; labels must be at least
         /// as long wherever those guards pass. The size and textArray parameters are not read here.
         /// </summary>
-        public static string BuildInvoicePage(string path, bool ispreview, List<string> labels, List<string> values, List<string> size, List<string[]> textArray)
+        public static string BuildInvoicePage(string path, bool isA4, List<string> labels, List<string> values, List<string> size, List<string[]> textArray)
         {
             // Read once so every later check sees the same display settings; the signature and
             // footer sections depend on its flags.
             ValdaLor.Code.DisplayInfo info = ValdaLor.Code.Utils.DisplayData;
-            string str;
+            string fontSize;
             System.Drawing.Font[] fontArray;
             StringBuilder sb = new StringBuilder();
-            // Must run first: it fills fontArray and str, which the rest of the method uses.
+            // Must run first: it fills fontArray and fontSize, which the rest of the method uses.
             // fontArray is indexed up to 4, so it needs at least five fonts.
-            sb.Append(BuildDocumentHead(ispreview, out fontArray, out str));
+            sb.Append(BuildDocumentHead(isA4, out fontArray, out fontSize));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~964511408 ^ -964503601) + FontDescription(fontArray[4]) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1141668121 - 1168656274) ^ -26976423));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1777764845 - 1304262193) ^ 1212911816));
             // The path argument is written as header text after passing through the same text
@@ -196,25 +196,25 @@ namespace EasyGameClub.Printing
             // values of those settings leave that part out.
             if (info.Tel == 3 || info.Address == 3)
             {
-                // s collects the phone and address parts in that order; each has its own font and
+                // contactLine collects the phone and address parts in that order; each has its own font and
                 // a trailing separator.
-                string s = "";
+                string contactLine = "";
                 if (info.Tel == 3)
                 {
-                    s = s + StyledText(fontArray[1], PrintText.PersianDigits(info.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1776061723 ^ 1776083807);
+                    contactLine = contactLine + StyledText(fontArray[1], PrintText.PersianDigits(info.TelText)) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1776061723 ^ 1776083807);
                 }
                 if (info.Address == 3)
                 {
                     // AddressText skips PersianDigits, while TelText goes through it.
-                    s = s + StyledText(fontArray[2], info.AddressText) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -390795627);
+                    contactLine = contactLine + StyledText(fontArray[2], info.AddressText) + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(-439104882 ^ 224873055 ^ -390795627);
                 }
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(~964511408 ^ -964504001));
-                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044632977) + s + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2079988783 >> 1 ^ 1040016361));
+                sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(246351621 + 1798038778) ^ 2044632977) + contactLine + b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(2079988783 >> 1 ^ 1040016361));
                 sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(1088726664 << 6 ^ 959040610));
             }
-            // str comes from the BuildDocumentHead call at the top, so the closing section matches the
-            // header built from the same preview flag.
-            sb.Append(PageHeadEnd(str));
+            // fontSize comes from the BuildDocumentHead call at the top, so the closing section matches the
+            // header built from the same isA4 flag.
+            sb.Append(PageHeadEnd(fontSize));
             sb.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(-1945400473 - 1232229856) ^ 1117349731));
             return sb.ToString();
         }

@@ -15,13 +15,13 @@ namespace EasyGameClub.Printing
             // int.Parse throws if FishWidth is not a whole number.
             var width = int.Parse(da.FishWidth) - 6;
             
-            string x;
+            string fontSize;
             System.Text.StringBuilder Str = new System.Text.StringBuilder();
             Font[] f;
 
-            // BuildReceiptHead fills the font array and the size string x that is used by the later font
+            // BuildReceiptHead fills the font array and the size string fontSize that is used by the later font
             // tags. At least five fonts are needed, because f[4] is read on the next line.
-            Str.Append(BuildReceiptHead(out f, out x));
+            Str.Append(BuildReceiptHead(out f, out fontSize));
             Str.Append("  <div fish-width=\"" + width.ToString() + "\" line-height=\"2\" font-size=\"" + FontDescriptionWithSize(f[4], width) + "\" data-width=\"298\">");
             Str.Append("<DIV style=\"TEXT-ALIGN: center\">");
             Str.Append("<b>" + StyledText(f[3], PrintText.PersianDigits(fullName)) + "</b>");
@@ -189,19 +189,19 @@ namespace EasyGameClub.Printing
             // one is set, the home icon is emitted.
             if (da.Tel == 3 || da.Address == 3)
             {
-                string text = "";
+                string contactLine = "";
                 if (da.Tel == 3)
                 {
                     // The phone text goes through PersianDigits, while the address text below is
                     // passed to StyledText unchanged.
-                    text += StyledText(f[1], PrintText.PersianDigits(da.TelText)) + "  <i class=\"fa\">&#xf098;</i>  ";
+                    contactLine += StyledText(f[1], PrintText.PersianDigits(da.TelText)) + "  <i class=\"fa\">&#xf098;</i>  ";
                 }
                 if (da.Address == 3)
                 {
-                    text += StyledText(f[2], da.AddressText) + "  <i class=\"fa\">&#xf041;</i>   ";
+                    contactLine += StyledText(f[2], da.AddressText) + "  <i class=\"fa\">&#xf041;</i>   ";
                 }
                 Str.Append("<div style=\"text-align:center;direction:rtl;SB-LINE-HEIGHT: 2\">");
-                Str.Append("<div style=\"MARGIN: 5px; TEXT-ALIGN: right\">  <i class=\"fa\">&#xf015;</i> " + text + "</div>");
+                Str.Append("<div style=\"MARGIN: 5px; TEXT-ALIGN: right\">  <i class=\"fa\">&#xf015;</i> " + contactLine + "</div>");
                 Str.Append("</div><br/>");
             }
 
@@ -214,7 +214,7 @@ namespace EasyGameClub.Printing
                 {
                     clr = "#ffffff";
                 }
-                Str.Append("<font color=\"" + clr + "\" size=\"" + x + "\">");
+                Str.Append("<font color=\"" + clr + "\" size=\"" + fontSize + "\">");
                 Str.Append("<DIV style=\"HEIGHT: 2px\">  </DIV>");
                 // The time uses the 24-hour HH:mm:ss format. The date comes from ShamsiDate
                 // applied to today's date.
@@ -222,7 +222,7 @@ namespace EasyGameClub.Printing
                 Str.Append("</font>");
             }
 
-            Str.Append("<font size=\"" + x + "\">");
+            Str.Append("<font size=\"" + fontSize + "\">");
             Str.Append("<DIV style=\"TEXT-ALIGN: center\">");
             Str.Append("<span>سیستم امتیاز دهی " + ValdaLor.Code.Spec.SoftwareNameFaReport + "</span>");
             Str.Append("</DIV>");

@@ -20,15 +20,15 @@ namespace EasyGameClub.Printing
 		/// footer, paper-size tail. Reordering the appends changes the markup nesting, so each
 		/// block must stay where it is.
 		/// </summary>
-		public static string BuildSignedTableReport(string title, List<string> headers, List<string[]> rows, string[] summary, bool printOption, string textInfo)
+		public static string BuildSignedTableReport(string title, List<string> headers, List<string[]> rows, string[] summary, bool isA4, string textInfo)
 		{
 			DisplayInfo displayData = Utils.DisplayData;
 			Font[] fonts;
-			string paperSize="";
+			string fontSize="";
             StringBuilder stringBuilder = new StringBuilder();
-			// The head is emitted first because it also fills fonts and paperSize; fonts[1] to
-			// fonts[4] are read below and paperSize is only consumed at the very end.
-			stringBuilder.Append(BuildDocumentHead(printOption, out fonts, out paperSize));
+			// The head is emitted first because it also fills fonts and fontSize; fonts[1] to
+			// fonts[4] are read below and fontSize is only consumed at the very end.
+			stringBuilder.Append(BuildDocumentHead(isA4, out fonts, out fontSize));
 			// The header count drives both the title row's column span and the width of the
 			// summary row, so headers must not be empty if the title is to span the table.
 			int count = headers.Count;
@@ -179,7 +179,7 @@ namespace EasyGameClub.Printing
 			}
 			// The paper-size tail goes after all content so the sizing chosen in the head applies
 			// to the finished page.
-			stringBuilder.Append(PageHeadEnd(paperSize));
+			stringBuilder.Append(PageHeadEnd(fontSize));
 			stringBuilder.Append(b6FWYswpCaAakTY5OKY4.nL38lxwprJBE3T9tpUiC.Eumw7R3vvPV(unchecked(1211929235 - -785284074) ^ 1997233305));
 			return stringBuilder.ToString();
 		}

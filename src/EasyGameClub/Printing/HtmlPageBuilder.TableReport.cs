@@ -22,12 +22,12 @@ namespace EasyGameClub.Printing
             string[] footer, bool useMainFonts, List<ChartData> chartData, ChartModel chartModel, int period)
         {
             DisplayInfo display = Utils.DisplayData;
-            string closing;
+            string fontSize;
             Font[] fonts;
             StringBuilder html = new StringBuilder();
-            // BuildPageHead fills fonts and closing. fonts needs at least five entries because
-            // indices 1 to 4 are read below, and closing is written near the end.
-            html.Append(BuildPageHead(useMainFonts, out fonts, out closing));
+            // BuildPageHead fills fonts and fontSize. fonts needs at least five entries because
+            // indices 1 to 4 are read below, and fontSize is handed on near the end.
+            html.Append(BuildPageHead(useMainFonts, out fonts, out fontSize));
             int columnCount = headers.Count;
             html.Append("<TABLE class=\"font" + FontDescription(fonts[4]) + "\">");
             html.Append("<tbody>");
@@ -116,7 +116,7 @@ namespace EasyGameClub.Printing
                          "<HR Width=\"100%\"  align=\"center\" SIZE=\"1\" COLOR=\"BLACK\">");
                 html.Append("<BR>");
             }
-            html.Append(PageHeadEnd(closing));
+            html.Append(PageHeadEnd(fontSize));
             html.Append("</body>");
             return html.ToString();
         }
