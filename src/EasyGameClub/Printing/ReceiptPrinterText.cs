@@ -413,18 +413,18 @@ namespace EasyGameClub.Printing
             sb.Append("^^N15,70,\n");
             // aList entries are column headings printed one after another on the same line
             // position.
-            foreach (string a in aList)
+            foreach (string heading in aList)
             {
-                sb.Append("^^T15,28," + PritinerText(fonts[3], a.ToUnicode()) + "\n");
+                sb.Append("^^T15,28," + PritinerText(fonts[3], heading.ToUnicode()) + "\n");
             }
             sb.Append("^^N15,72,\n");
-            foreach (string[] b in bList)
+            foreach (string[] row in bList)
             {
                 sb.Append("^^N15,72,\n");
                 // The column count is taken from the first row for every row.
                 for (int j = 0; j < bList[0].Length; j++)
                 {
-                    sb.Append("^^T15,72," + PritinerText(fonts[4], b[j].ToUnicode()) + "\n");
+                    sb.Append("^^T15,72," + PritinerText(fonts[4], row[j].ToUnicode()) + "\n");
                 }
                 sb.Append("^^N15,94,\n");
             }
@@ -515,9 +515,9 @@ namespace EasyGameClub.Printing
             sb.Append("^^N15,65,\n");
 
 
-            foreach (var a in aList)
+            foreach (var heading in aList)
             {
-                sb.Append("^^T25,88," + PritinerText(fonts[3], a.ToUnicode()) + "\n");
+                sb.Append("^^T25,88," + PritinerText(fonts[3], heading.ToUnicode()) + "\n");
             }
 
             sb.Append("^^N15,111,\n");
@@ -541,14 +541,14 @@ namespace EasyGameClub.Printing
 
             }
 
-            foreach (var b in bList)
+            foreach (var row in bList)
             {
                 sb.Append("^^N15,134,\n");
                 // Row cells are printed raw, without PritinerText, and the width of every row
                 // comes from bList[0].
                 for (int j = 0; j < bList[0].Length; j++)
                 {
-                    sb.Append("^^T15,134," + b[j].ToUnicode() + "\n");
+                    sb.Append("^^T15,134," + row[j].ToUnicode() + "\n");
                 }
                 sb.Append("^^N15,157,\n");
             }
