@@ -26,7 +26,7 @@ namespace EasyGameClub.Report
             Init(this);
         }
 
-        private void ReportForm_Load(object a, EventArgs b)
+        private void ReportForm_Load(object sender, EventArgs e)
         {
             // The first entry of cmbFactorType means every invoice, so index 0 starts the
             // receive-type filter with nothing excluded.
@@ -82,7 +82,7 @@ namespace EasyGameClub.Report
         /// Every optional filter is hidden first, and then only the filters that apply to the
         /// chosen report are shown. The checklist is rebuilt, so earlier column choices are lost.
         /// </summary>
-        private void cmbView_SelectedIndexChanged(object a, EventArgs b)
+        private void cmbView_SelectedIndexChanged(object sender, EventArgs e)
         {
             lblBank.Visible = cmbBank.Visible = false;
             lblFactorType.Visible = cmbFactorType.Visible = false;
@@ -183,7 +183,7 @@ namespace EasyGameClub.Report
                 var data = new[] { row.ToString(), item.RegTime.TimeShort(), item.ID.ToString(), item.Number, item.PersonInfo.Name, item.Date.ToPersian(), item.PayType.ReceiveType(), item.BankInfo.Name, item.Desc, item.SumPrice.ToNumberString(true), item.Discount.ToNumberString(true), item.Tax.ToNumberString(true), item.Price.ToNumberString(true) };
 
                 info.Add(new List<LineItem>());
-                int n = 0;
+                int excelColumn = 0;
                 // Checked values are packed from index 0 in checklist order, so each export row
                 // lines up with the checked headers and any unused trailing slots stay null.
                 string[] dataExcel = new string[HeadersExcel.Count];
@@ -197,7 +197,7 @@ namespace EasyGameClub.Report
                         // Rows start at info[2], after the title row and the header row, so row
                         // number r lands at info[r + 1].
                         info[row + 1].Add(new LineItem(data[i], ReportCssClass.tdText, 1));
-                        dataExcel[n++] = data[i];
+                        dataExcel[excelColumn++] = data[i];
                     }
                 }
                 DataExcel.Add(dataExcel);
@@ -208,33 +208,33 @@ namespace EasyGameClub.Report
                 the_Price += item.Price;
             }
 
-            var m = 0;
+            var checkedTotals = 0;
             // The last four checklist entries map to sum, discount, tax and price, so totals
             // depend on those four staying at the end of Factor.SortItems in that order.
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 4))
             {
                 SumDetail[1] = the_sumPrice.ToNumberString(true);
-                m++;
+                checkedTotals++;
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 3))
             {
                 SumDetail[2] = the_Discount.ToNumberString(true);
-                m++;
+                checkedTotals++;
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 2))
             {
                 SumDetail[3] = the_Tax.ToNumberString(true);
-                m++;
+                checkedTotals++;
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 1))
             {
                 SumDetail[4] = the_Price.ToNumberString(true);
-                m++;
+                checkedTotals++;
             }
             // The totals row is skipped when no money column is checked or when there is at most
             // one data row, since a total would then only repeat that row. SumDetail is set to
             // null so it is not used past this point.
-            if (m == 0 || Count <= 1 || row <= 1)
+            if (checkedTotals == 0 || Count <= 1 || row <= 1)
             {
                 SumDetail = null;
             }
@@ -244,9 +244,9 @@ namespace EasyGameClub.Report
                 // The label cell spans the non-total columns; for example 9 checked columns with 4
                 // totals gives a label spanning 5. If every checked column is a total, the label
                 // is left out.
-                if (Count - m > 0)
+                if (Count - checkedTotals > 0)
                 {
-                    info[row + 2].Add(new LineItem(SumDetail[0], ReportCssClass.rowHeader, Count - m));
+                    info[row + 2].Add(new LineItem(SumDetail[0], ReportCssClass.rowHeader, Count - checkedTotals));
                 }
 
                 for (int i = 1; i < SumDetail.Length; i++)
@@ -328,7 +328,7 @@ namespace EasyGameClub.Report
                 var data = new[] { row.ToString(), item.RegTime.TimeShort(), item.ID.ToString(), item.FactorInfo.Number, item.PersonInfo.Name, item.FactorInfo.Date.ToPersian(), item.GameInfo.GameName, item.GameInfo.Name, item.PlayerCount.ToString(), item.StartDate.ToPersian(), Zaman.GetTime(item.StartTime), item.EndDate == null ? "" : item.EndDate.Value.ToPersian(), item.EndTime == null ? "" : Zaman.GetTime(item.EndTime.Value), Zaman.GetTime((int)item.Time), item.Count.ToString(), item.Price.ToNumberString(true) };
 
                 info.Add(new List<LineItem>());
-                int n = 0;
+                int excelColumn = 0;
                 string[] dataExcel = new string[HeadersExcel.Count];
 
                 for (int i = 0; i < chkListItems.Items.Count; i++)
@@ -336,7 +336,7 @@ namespace EasyGameClub.Report
                     if (chkListItems.GetItemChecked(i))
                     {
                         info[row + 1].Add(new LineItem(data[i], ReportCssClass.tdText, 1));
-                        dataExcel[n++] = data[i];
+                        dataExcel[excelColumn++] = data[i];
                     }
                 }
                 DataExcel.Add(dataExcel);
@@ -422,7 +422,7 @@ namespace EasyGameClub.Report
                 var data = new[] { row.ToString(), item.RegTime.TimeShort(), item.FactorInfo.ID.ToString(), item.FactorInfo.Number, item.FactorInfo.PersonInfo.Name, item.FactorInfo.Date.ToPersian(), item.ProductInfo.Name, item.UnitPrice.ToNumberString(true), item.Count.ToNumberString(), (item.UnitPrice * item.Count).ToNumberString(true) };
 
                 info.Add(new List<LineItem>());
-                int n = 0;
+                int excelColumn = 0;
                 string[] dataExcel = new string[HeadersExcel.Count];
 
                 for (int i = 0; i < chkListItems.Items.Count; i++)
@@ -430,7 +430,7 @@ namespace EasyGameClub.Report
                     if (chkListItems.GetItemChecked(i))
                     {
                         info[row + 1].Add(new LineItem(data[i], ReportCssClass.tdText, 1));
-                        dataExcel[n++] = data[i];
+                        dataExcel[excelColumn++] = data[i];
                     }
                 }
                 DataExcel.Add(dataExcel);
@@ -516,7 +516,7 @@ namespace EasyGameClub.Report
                 var data = new[] { row.ToString(), item.RegTime.TimeShort(), item.FactorInfo.ID.ToString(), item.FactorInfo.Number, item.FactorInfo.PersonInfo.Name, item.FactorInfo.Date.ToPersian(), item.ServiceInfo.Name, item.UnitPrice.ToNumberString(true), item.Count.ToNumberString(), (item.UnitPrice * item.Count).ToNumberString(true) };
 
                 info.Add(new List<LineItem>());
-                int n = 0;
+                int excelColumn = 0;
                 string[] dataExcel = new string[HeadersExcel.Count];
 
                 for (int i = 0; i < chkListItems.Items.Count; i++)
@@ -524,7 +524,7 @@ namespace EasyGameClub.Report
                     if (chkListItems.GetItemChecked(i))
                     {
                         info[row + 1].Add(new LineItem(data[i], ReportCssClass.tdText, 1));
-                        dataExcel[n++] = data[i];
+                        dataExcel[excelColumn++] = data[i];
                     }
                 }
                 DataExcel.Add(dataExcel);
