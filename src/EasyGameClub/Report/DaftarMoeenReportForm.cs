@@ -68,12 +68,12 @@ namespace EasyGameClub.Report
             // stay in the same order the combo was filled in.
             string Group = cmbGroups.SelectedIndex >= 0 ? Settings.PersonGroup + ":" + PersonGroups[cmbGroups.SelectedIndex].Name : "";
             string Person = cmbPersons.SelectedIndex >= 0 ? Settings.Person + ":" + Persons[cmbPersons.SelectedIndex].Name : "";
-            string x = Settings.Filter + ": " + Group + Person;
+            string filter = Settings.Filter + ": " + Group + Person;
             if (faDateFrom.Value.HasValue)
-                x += " " + Settings.From + " " + faDateFrom.Value.Value.ToPersianDate().ToPersianNumbers();
+                filter += " " + Settings.From + " " + faDateFrom.Value.Value.ToPersianDate().ToPersianNumbers();
             if (faDateTo.Value.HasValue)
-                x += " " + Settings.To + " " + faDateTo.Value.Value.ToPersianDate().ToPersianNumbers();
-            return x;
+                filter += " " + Settings.To + " " + faDateTo.Value.Value.ToPersianDate().ToPersianNumbers();
+            return filter;
         }
 
         private void DoReport()
@@ -113,9 +113,9 @@ namespace EasyGameClub.Report
                         DebtorSum += forward.Remain * -1;
             }
             Rows.Add(new List<Helper.Box>());
-            foreach (string s in HeadersExcel)
+            foreach (string header in HeadersExcel)
             {
-                Rows[rowNo].Add(new Helper.Box(s, FontStyle.Bold, 1));
+                Rows[rowNo].Add(new Helper.Box(header, FontStyle.Bold, 1));
             }
 
             int row = 0;
