@@ -149,9 +149,9 @@ namespace EasyGameClub.Report
             // table width.
             data[0].Add(new ReportItem(this.GetGamesTitle(), fontSizeEnum.small12, this.chkListItems.CheckedItems.Count));
             data.Add(new List<ReportItem>());
-            foreach (object o in this.chkListItems.CheckedItems)
+            foreach (object checkedItem in this.chkListItems.CheckedItems)
             {
-                data[1].Add(new ReportItem(o.ToString(), fontSizeEnum.small10, 1));
+                data[1].Add(new ReportItem(checkedItem.ToString(), fontSizeEnum.small10, 1));
             }
 
             double SumGame = 0;
@@ -249,9 +249,9 @@ namespace EasyGameClub.Report
             List<List<ReportItem>> data = new List<List<ReportItem>>() { new List<ReportItem>() };
             data[0].Add(new ReportItem(this.GetProductsTitle(), fontSizeEnum.small12, this.chkListItems.CheckedItems.Count));
             data.Add(new List<ReportItem>());
-            foreach (object o in this.chkListItems.CheckedItems)
+            foreach (object checkedItem in this.chkListItems.CheckedItems)
             {
-                data[1].Add(new ReportItem(o.ToString(), fontSizeEnum.small10, 1));
+                data[1].Add(new ReportItem(checkedItem.ToString(), fontSizeEnum.small10, 1));
             }
 
             double SumProduct = 0;
@@ -338,9 +338,9 @@ namespace EasyGameClub.Report
             data[0].Add(new ReportItem(this.GetServiceTitle(), fontSizeEnum.small12, this.chkListItems.CheckedItems.Count));
             data.Add(new List<ReportItem>());
 
-            foreach (object o in this.chkListItems.CheckedItems)
+            foreach (object checkedItem in this.chkListItems.CheckedItems)
             {
-                data[1].Add(new ReportItem(o.ToString(), fontSizeEnum.small10, 1));
+                data[1].Add(new ReportItem(checkedItem.ToString(), fontSizeEnum.small10, 1));
             }
 
             double SumService = 0;
