@@ -96,18 +96,18 @@ namespace EasyGameClub.Report
             stringBuilder.Append(StringTable.Get(741920377 ^ 742172779) + displayData.BackColorTitle + StringTable.Get(-1686694153 ^ -1686668143));
             stringBuilder.Append(StringTable.Get(~-5408053 ^ 5694302) + displayData.BackColorOdd + StringTable.Get(-1390685122 ^ -1390690728));
             stringBuilder.Append(StringTable.Get(-2129179894 ^ -2129190460));
-            string v = StringTable.Get(1713724204 ^ 1713713614);
+            string dateColor = StringTable.Get(1713724204 ^ 1713713614);
             // The print-date colour value starts from one table entry and switches to another only
             // when PrintDateColor is exactly 1; every other value keeps the first.
             if (displayData.PrintDateColor == 1)
             {
-                v = StringTable.Get((1833524713 + -909752536) ^ 923782677);
+                dateColor = StringTable.Get((1833524713 + -909752536) ^ 923782677);
             }
             stringBuilder.Append(StringTable.Get(324616899 ^ 324610533));
             stringBuilder.Append(StringTable.Get((-1084876351 + 1491012906) ^ 406146375));
             stringBuilder.Append(StringTable.Get((329637548 + 1356135001) ^ 1685763421) + txt + StringTable.Get(-1890540000 ^ -1890530734) + str + StringTable.Get(~1241175827 ^ -1241168426) + Spec.SoftwareNameFaReport + StringTable.Get(-837685018 ^ -837706368));
             stringBuilder.Append(StringTable.Get(483595195 ^ 483622437) + strLogo + StringTable.Get((318885130 + 1525516381) ^ 1844394137));
-            stringBuilder.Append(StringTable.Get(unchecked(-1945400473 - 1232229856) ^ 1117346271) + txt + StringTable.Get(-1602679626 ^ -1602658108) + str + StringTable.Get(-563963386 ^ -563940342) + v + StringTable.Get(-44082304 ^ -44092008));
+            stringBuilder.Append(StringTable.Get(unchecked(-1945400473 - 1232229856) ^ 1117346271) + txt + StringTable.Get(-1602679626 ^ -1602658108) + str + StringTable.Get(-563963386 ^ -563940342) + dateColor + StringTable.Get(-44082304 ^ -44092008));
             if (displayData.PrintDate == 2)
             {
                 // Only a PrintDate setting of exactly 2 adds the print date; any other value
