@@ -26,19 +26,19 @@ namespace EasyGameClub.Printing
             return (type == PrintTypes.Thermal ? "" : HtmlPageBuilder.PageHeadEnd(null)) + "</body>";
         }
 
-        static string GetPrintHeaderBackground(bool bold, out Font[] fonts, out string background)
+        static string GetPrintHeaderBackground(bool isA4, out Font[] fonts, out string fontSize)
         {
-            return HtmlPageBuilder.BuildPageHead(bold, out fonts, out background);
+            return HtmlPageBuilder.BuildPageHead(isA4, out fonts, out fontSize);
         }
 
-        static string GetChartFooter(string background)
+        static string GetChartFooter(string fontSize)
         {
-            return HtmlPageBuilder.PageHeadEnd(background);
+            return HtmlPageBuilder.PageHeadEnd(fontSize);
         }
 
-        static string GetChartString(List<string> contents, List<ChartData> data, ChartModel model, int period, bool bold)
+        static string GetChartString(List<string> contents, List<ChartData> data, ChartModel model, int period, bool useMainFonts)
         {
-            return HtmlPageBuilder.BuildChartSection(contents, data, model, period, bold);
+            return HtmlPageBuilder.BuildChartSection(contents, data, model, period, useMainFonts);
         }
 
         static string GetFontText(Font font, string text)

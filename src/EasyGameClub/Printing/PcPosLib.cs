@@ -19,83 +19,83 @@ namespace EasyGameClub.Printing
         /// two rows; any other count returns an empty string. Only even SignList indexes (0, 2, 4,
         /// 6) are read, so SignList must hold at least 2×SignCount−1 entries.
         /// </summary>
-        static String GetFactorString(ValdaLor.Code.DisplayInfo Test, Font[] fonts, int left, int right, bool first)
+        static String GetFactorString(ValdaLor.Code.DisplayInfo display, Font[] fonts, int left, int right, bool first)
         {
             StringBuilder Result = new StringBuilder();
-            String TempStr = "";
-            // TempStr stays empty unless FactorSignPic is 2, so the t attribute is written but
+            String signPicture = "";
+            // signPicture stays empty unless FactorSignPic is 2, so the t attribute is written but
             // blank in every other mode.
-            if (Test.FactorSignPic == 2) TempStr = "<p z='" + ValdaLor.Code.Spec.CurrentDirectory + "'>";
+            if (display.FactorSignPic == 2) signPicture = "<p z='" + ValdaLor.Code.Spec.CurrentDirectory + "'>";
             // The first and later rows differ only in which cells carry the t attribute and the
             // x='0' attribute, so keep both switch blocks in step when changing a case.
             if (first == true)
             {
-                switch (Test.SignCount)
+                switch (display.SignCount)
                 {
                     case 1://"1个签名"
                         Result.Append("<nClass>");
-                        Result.Append("<fClass y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[0]) + "' t='" + TempStr + "'/>");
+                        Result.Append("<fClass y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[0]) + "' t='" + signPicture + "'/>");
                         Result.Append("<lClass y='" + right + "'/>");
                         Result.Append("</nClass>"); break;
                     case 2://"2个签名"
                         Result.Append("<nClass>");
-                        Result.Append("<fClass y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[0]) + "'/>");
-                        Result.Append("<lClass y='" + right + "' s='" + GetFontText(fonts[3], Test.SignList[2]) + "' t='" + TempStr + "'/>");
+                        Result.Append("<fClass y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[0]) + "'/>");
+                        Result.Append("<lClass y='" + right + "' s='" + GetFontText(fonts[3], display.SignList[2]) + "' t='" + signPicture + "'/>");
                         Result.Append("</nClass>");
                         break;
                     case 3://"3个签名"
                         Result.Append("<nClass>");
                         // In the two-row layouts, cells written with x='0' carry no t attribute.
-                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[0]) + "' x='0'/>");
-                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], Test.SignList[2]) + "' t='" + TempStr + "'/>");
+                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[0]) + "' x='0'/>");
+                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], display.SignList[2]) + "' t='" + signPicture + "'/>");
                         Result.Append("</nClass>");
                         Result.Append("<nClass>");
-                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[4]) + "' x='0'/>");
+                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[4]) + "' x='0'/>");
                         Result.Append("<l2Class y='" + right + "'/>");
                         Result.Append("</nClass>"); break;
                     case 4://"4个签名":
                         Result.Append("<nClass>");
-                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[0]) + "' x='0'/>");
-                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], Test.SignList[2]) + "' t='" + TempStr + "'/>");
+                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[0]) + "' x='0'/>");
+                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], display.SignList[2]) + "' t='" + signPicture + "'/>");
                         Result.Append("</nClass>");
                         Result.Append("<nClass>");
-                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[4]) + "' x='0'/>");
-                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], Test.SignList[6]) + "' t='" + TempStr + "'/>");
+                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[4]) + "' x='0'/>");
+                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], display.SignList[6]) + "' t='" + signPicture + "'/>");
                         Result.Append("</nClass>"); break;
                 }
             }
             else
             {
-                switch (Test.SignCount)
+                switch (display.SignCount)
                 {
                     case 1://"1个签名"
                         Result.Append("<nClass>");
-                        Result.Append("<fClass y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[0]) + "' t='" + TempStr + "'/>");
+                        Result.Append("<fClass y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[0]) + "' t='" + signPicture + "'/>");
                         Result.Append("<lClass y='" + right + "'/>");
                         Result.Append("</nClass>"); break;
                     case 2://"2个签名"
                         Result.Append("<nClass>");
-                        Result.Append("<fClass y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[0]) + "' t='" + TempStr + "'/>");
-                        Result.Append("<lClass y='" + right + "' s='" + GetFontText(fonts[3], Test.SignList[2]) + "' t='" + TempStr + "'/>");
+                        Result.Append("<fClass y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[0]) + "' t='" + signPicture + "'/>");
+                        Result.Append("<lClass y='" + right + "' s='" + GetFontText(fonts[3], display.SignList[2]) + "' t='" + signPicture + "'/>");
                         Result.Append("</nClass>");
                         break;
                     case 3://"3个签名"
                         Result.Append("<nClass>");
-                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[0]) + "' t='" + TempStr + "'/>");
-                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], Test.SignList[2]) + "'/>");
+                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[0]) + "' t='" + signPicture + "'/>");
+                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], display.SignList[2]) + "'/>");
                         Result.Append("</nClass>");
                         Result.Append("<nClass>");
-                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[4]) + "' x='0'/>");
+                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[4]) + "' x='0'/>");
                         Result.Append("<l2Class y='" + right + "'/>");
                         Result.Append("</nClass>"); break;
                     case 4://"4个签名":
                         Result.Append("<nClass>");
-                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[0]) + "' t='" + TempStr + "'/>");
-                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], Test.SignList[2]) + "' t='" + TempStr + "'/>");
+                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[0]) + "' t='" + signPicture + "'/>");
+                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], display.SignList[2]) + "' t='" + signPicture + "'/>");
                         Result.Append("</nClass>");
                         Result.Append("<nClass>");
-                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], Test.SignList[4]) + "' x='0'/>");
-                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], Test.SignList[6]) + "'/>");
+                        Result.Append("<l2Class y='" + left + "' s='" + GetFontText(fonts[3], display.SignList[4]) + "' x='0'/>");
+                        Result.Append("<l2Class y='" + right + "' s='" + GetFontText(fonts[3], display.SignList[6]) + "'/>");
                         Result.Append("</nClass>"); break;
                 }
             }
@@ -126,32 +126,32 @@ namespace EasyGameClub.Printing
             foreach (List<ItemData> Line in ItemList2D)
             {
                 Result.Append("<nClass>");
-                foreach (ItemData TempChar in Line)
+                foreach (ItemData item in Line)
                 {
                     // Factor items only render when FactorSign is 2. Otherwise break leaves the
                     // whole line, so any items after one on that line are dropped, while the
                     // enclosing nClass is still written.
-                    if (TempChar.Type == ValdaLor.Code.ItemTypes.ItemData1 || TempChar.Type == ValdaLor.Code.ItemTypes.Factor1)
+                    if (item.Type == ValdaLor.Code.ItemTypes.ItemData1 || item.Type == ValdaLor.Code.ItemTypes.Factor1)
                     {
                         if (DisplayData.FactorSign != 2)
                             break;
                         // Splits the item width between the two signature columns, giving the
                         // extra unit to the right. For example, a width of 7 becomes left 3 and
                         // right 4.
-                        int Temp = TempChar.Width / 2;
-                        if (TempChar.Type == ValdaLor.Code.ItemTypes.ItemData1)
+                        int leftWidth = item.Width / 2;
+                        if (item.Type == ValdaLor.Code.ItemTypes.ItemData1)
                         {
-                            Result.Append(GetFactorString(DisplayData, fonts, Temp, TempChar.Width - Temp, true));
+                            Result.Append(GetFactorString(DisplayData, fonts, leftWidth, item.Width - leftWidth, true));
                         }
                         else
                         {
-                            Result.Append(GetFactorString(DisplayData, fonts, Temp, TempChar.Width - Temp, false));
+                            Result.Append(GetFactorString(DisplayData, fonts, leftWidth, item.Width - leftWidth, false));
                         }
                         continue;
                     }
                     // A blank, narrow, uncoloured item that is not an ItemData becomes an empty
                     // nClass instead of an fClass.
-                    if (TempChar.Text.Trim() == "" && TempChar.Width < 2 && TempChar.Type != ValdaLor.Code.ItemTypes.ItemData && TempChar.Color == "")
+                    if (item.Text.Trim() == "" && item.Width < 2 && item.Type != ValdaLor.Code.ItemTypes.ItemData && item.Color == "")
                     {
                         Result.Append("<nClass/>");
                         continue;
@@ -160,22 +160,22 @@ namespace EasyGameClub.Printing
 
                     // Width and height are written only when they are above 1, so 0 or 1 falls
                     // back to the markup's default.
-                    if (TempChar.Width > 1)
-                        Result.Append(" y='" + TempChar.Width + "'");
-                    if (TempChar.Height > 1)
-                        Result.Append(" h='" + TempChar.Height + "'");
-                    // A coloured item uses fonts[TempChar.FontID], so FontID must be a valid index
+                    if (item.Width > 1)
+                        Result.Append(" y='" + item.Width + "'");
+                    if (item.Height > 1)
+                        Result.Append(" h='" + item.Height + "'");
+                    // A coloured item uses fonts[item.FontID], so FontID must be a valid index
                     // into the header's font array.
-                    if (TempChar.Color != "")
+                    if (item.Color != "")
                     {
-                        Result.Append(" s='" + TempChar.Color + "' ");
-                        Result.Append(GetFontText(fonts[TempChar.FontID], TextHelper.Escape(TempChar.Text)));
+                        Result.Append(" s='" + item.Color + "' ");
+                        Result.Append(GetFontText(fonts[item.FontID], TextHelper.Escape(item.Text)));
                     }
                     else
                     {
                         // The uncoloured branch opens the CDATA itself so that both branches can
                         // share the closing on line 156.
-                        Result.Append("><![CDATA[" + TextHelper.Escape(TempChar.Text));
+                        Result.Append("><![CDATA[" + TextHelper.Escape(item.Text));
                     }
                     Result.Append("]]></fClass>");
                 }
@@ -191,22 +191,22 @@ namespace EasyGameClub.Printing
         /// <summary>
         /// Builds the chart page: title, chart body, then an optional phone and address footer.
         /// </summary>
-        public static String ChartPcPosString(String Title, List<String> Contents, List<ChartData> ChartData, Boolean Bold, ChartModel ChartType, int BackgroundType)
+        public static String ChartPcPosString(String Title, List<String> Contents, List<ChartData> ChartData, Boolean isA4, ChartModel ChartType, int BackgroundType)
         {
 
             DisplayInfo DisplayData = ValdaLor.Code.Utils.DisplayData;
-            String BackgroundString;
+            String fontSize;
             Font[] fonts;
             StringBuilder Result = new StringBuilder();
             // The fonts array must hold at least five entries, since indexes 1 to 4 are read
             // below.
-            Result.Append(GetPrintHeaderBackground(Bold, out fonts, out BackgroundString));
+            Result.Append(GetPrintHeaderBackground(isA4, out fonts, out fontSize));
             // The number of content rows is written as the title's y value.
             int Lines = Contents.Count;
             Result.Append("<vClass><nClass f=" + GetPcPosFont(fonts[4]) + "  y='45'/>");
             Result.Append("<wClass y='" + Lines + "' x='0' t='" + GetFontText(fonts[3], TextHelper.Escape(Title)) + "'></wClass>");
             Result.Append("<nClass/>");
-            Result.Append(GetChartString(Contents, ChartData, ChartType, BackgroundType, Bold));
+            Result.Append(GetChartString(Contents, ChartData, ChartType, BackgroundType, isA4));
             // Read is called here, after the chart body is built, so the Tel and Address settings
             // are current when the footer is chosen.
             DisplayData.Read();
@@ -214,20 +214,20 @@ namespace EasyGameClub.Printing
             // its own CDATA and fClass inside the shared nClass.
             if (DisplayData.Tel == 3 || DisplayData.Address == 3)
             {
-                String TempChar = "";
+                String contactLine = "";
                 if (DisplayData.Tel == 3)
                 {
-                    TempChar += GetFontText(fonts[1], TextHelper.Escape(DisplayData.TelText)) + "]]></fClass> ";
+                    contactLine += GetFontText(fonts[1], TextHelper.Escape(DisplayData.TelText)) + "]]></fClass> ";
                 }
                 if (DisplayData.Address == 3)
                 {
                     // The address text is passed without TextHelper.Escape, unlike the phone text.
-                    TempChar += GetFontText(fonts[2], DisplayData.AddressText) + "]]></fClass> ";
+                    contactLine += GetFontText(fonts[2], DisplayData.AddressText) + "]]></fClass> ";
                 }
                 Result.Append("<nClass/>");
-                Result.Append("<nClass y='0' h='1'>" + TempChar + "</nClass>");
+                Result.Append("<nClass y='0' h='1'>" + contactLine + "</nClass>");
             }
-            Result.Append(GetChartFooter(BackgroundString));
+            Result.Append(GetChartFooter(fontSize));
             Result.Append("</vClass>");
             return Result.ToString();
         }
