@@ -61,7 +61,7 @@ namespace EasyGameClub.Reports
 		}
 		public static string GetReportHeader(PrintTypes printType, out Font[] myFonts)
 		{
-			DisplayInfo strSetting = Utils.DisplayData;
+			DisplayInfo displayData = Utils.DisplayData;
 			// The five fonts go out to the caller, and GetReportTitleInfo indexes them. It reads
 			// index 1 for the phone and index 2 for the address, so the array must stay five long
 			// and in this order.
@@ -75,34 +75,34 @@ namespace EasyGameClub.Reports
 				// A5 and 10–14 for thermal. Any other PrintTypes value leaves every font null and
 				// the height strings empty.
 				case PrintTypes.A4:
-					myFonts[0] = strSetting.Fonts[0];
-					myFonts[1] = strSetting.Fonts[1];
-					myFonts[2] = strSetting.Fonts[2];
-					myFonts[3] = strSetting.Fonts[3];
-					myFonts[4] = strSetting.Fonts[4];
+					myFonts[0] = displayData.Fonts[0];
+					myFonts[1] = displayData.Fonts[1];
+					myFonts[2] = displayData.Fonts[2];
+					myFonts[3] = displayData.Fonts[3];
+					myFonts[4] = displayData.Fonts[4];
 					strHeight = StrRes.Res117;
-					strLogo = strSetting.LogoSizeA4;
+					strLogo = displayData.LogoSizeA4;
 					strLineHeight = StrRes.Res85;
 					break;
 				case PrintTypes.A5:
-					myFonts[0] = strSetting.Fonts[5];
-					myFonts[1] = strSetting.Fonts[6];
-					myFonts[2] = strSetting.Fonts[7];
-					myFonts[3] = strSetting.Fonts[8];
-					myFonts[4] = strSetting.Fonts[9];
+					myFonts[0] = displayData.Fonts[5];
+					myFonts[1] = displayData.Fonts[6];
+					myFonts[2] = displayData.Fonts[7];
+					myFonts[3] = displayData.Fonts[8];
+					myFonts[4] = displayData.Fonts[9];
 					strHeight = StrRes.Res120;
-					strLogo = strSetting.LogoSizeA5;
+					strLogo = displayData.LogoSizeA5;
 					strLineHeight = StrRes.Res51;
 					break;
 				// Thermal sets no height or line height, because only the A4/A5 branch below reads
 				// them.
 				case PrintTypes.Thermal:
-					myFonts[0] = strSetting.Fonts[10];
-					myFonts[1] = strSetting.Fonts[11];
-					myFonts[2] = strSetting.Fonts[12];
-					myFonts[3] = strSetting.Fonts[13];
-					myFonts[4] = strSetting.Fonts[14];
-					strLogo = strSetting.LogoSizeFish;
+					myFonts[0] = displayData.Fonts[10];
+					myFonts[1] = displayData.Fonts[11];
+					myFonts[2] = displayData.Fonts[12];
+					myFonts[3] = displayData.Fonts[13];
+					myFonts[4] = displayData.Fonts[14];
+					strLogo = displayData.LogoSizeFish;
 					break;
 			}
 			string strLogoImg = GetLogoHtml(myFonts, strLogo);
@@ -113,7 +113,7 @@ namespace EasyGameClub.Reports
 			// the even, odd, header and title background colours.
 			if (printType == PrintTypes.Thermal)
 			{
-				html.Append(StrRes.Res1 + strSetting.Line + StrRes.Res2);
+				html.Append(StrRes.Res1 + displayData.Line + StrRes.Res2);
 				html.Append(StrRes.Res243);
 				html.Append(StrRes.Res244);
 				html.Append(StrRes.Res245);
@@ -127,21 +127,21 @@ namespace EasyGameClub.Reports
 			}
 			else
 			{
-				html.Append(StrRes.Res241 + strSetting.BackColorEven + StrRes.Res4);
-				html.Append(StrRes.Res253 + strSetting.BackColorOdd + StrRes.Res98);
-				html.Append(StrRes.Res304 + strSetting.Line + StrRes.Res305);
+				html.Append(StrRes.Res241 + displayData.BackColorEven + StrRes.Res4);
+				html.Append(StrRes.Res253 + displayData.BackColorOdd + StrRes.Res98);
+				html.Append(StrRes.Res304 + displayData.Line + StrRes.Res305);
 				html.Append(StrRes.Res306);
 				html.Append(StrRes.Res307);
 				html.Append(StrRes.Res308);
 				html.Append(StrRes.Res309);
-				html.Append(StrRes.Res80 + strSetting.BackColorHeader + StrRes.Res310);
-				html.Append(StrRes.Res56 + strSetting.BackColorHeader + StrRes.Res77);
-				html.Append(StrRes.Res171 + strSetting.BackColorTitle + StrRes.Res311);
-				html.Append(StrRes.Res210 + strSetting.BackColorTitle + StrRes.Res312);
+				html.Append(StrRes.Res80 + displayData.BackColorHeader + StrRes.Res310);
+				html.Append(StrRes.Res56 + displayData.BackColorHeader + StrRes.Res77);
+				html.Append(StrRes.Res171 + displayData.BackColorTitle + StrRes.Res311);
+				html.Append(StrRes.Res210 + displayData.BackColorTitle + StrRes.Res312);
 				html.Append(StrRes.Res160);
-				html.Append(StrRes.Res313 + strSetting.BackColorHeader + StrRes.Res314);
-				html.Append(StrRes.Res134 + strSetting.BackColorTitle + StrRes.Res315);
-				html.Append(StrRes.Res250 + strSetting.BackColorOdd + StrRes.Res316);
+				html.Append(StrRes.Res313 + displayData.BackColorHeader + StrRes.Res314);
+				html.Append(StrRes.Res134 + displayData.BackColorTitle + StrRes.Res315);
+				html.Append(StrRes.Res250 + displayData.BackColorOdd + StrRes.Res316);
 			}
 			html.Append(StrRes.Res317);
 			html.Append(StrRes.Res28);
@@ -155,7 +155,7 @@ namespace EasyGameClub.Reports
 				string strPrintDateColor = StrRes.Res320;
 				// A PrintDateColor of 1 selects the alternate colour markup; any other value keeps
 				// the default.
-				if (strSetting.PrintDateColor == 1)
+				if (displayData.PrintDateColor == 1)
 				{
 					strPrintDateColor = StrRes.Res321;
 				}
@@ -166,7 +166,7 @@ namespace EasyGameClub.Reports
 				// The print time only appears when PrintDate is 2. It shows today's
 				// Persian-calendar date followed by the current time, converted to the numeric
 				// form.
-				if (strSetting.PrintDate == 2)
+				if (displayData.PrintDate == 2)
 				{
 					html.Append(StrRes.Res255 + DateTime.Today.ToShamsi().ToNumericString() + StrRes.Res12 + DateTime.Now.ToString(StrRes.Res95).ToNumericString());
 				}
@@ -177,7 +177,7 @@ namespace EasyGameClub.Reports
 		}
 		public static string GetReportTitleInfo(PrintTypes printType, Font[] myFonts)
 		{
-			DisplayInfo strSetting = Utils.DisplayData;
+			DisplayInfo displayData = Utils.DisplayData;
 			System.Text.StringBuilder html = new System.Text.StringBuilder();
 			string strFontHeight = "";
 			switch (printType)
@@ -196,25 +196,25 @@ namespace EasyGameClub.Reports
 			{
 				// A value of 3 for Tel or Address puts that text in the title area. Other values
 				// leave it to GetAddressText.
-				if (strSetting.Tel == 3 || strSetting.Address == 3)
+				if (displayData.Tel == 3 || displayData.Address == 3)
 				{
-					string kotachkarie = "";
-					if (strSetting.Tel == 3)
+					string contactLine = "";
+					if (displayData.Tel == 3)
 					{
-						kotachkarie = kotachkarie + FontText(myFonts[1], strSetting.TelText.ToNumericString()) + StrRes.Res38;
+						contactLine = contactLine + FontText(myFonts[1], displayData.TelText.ToNumericString()) + StrRes.Res38;
 					}
-					if (strSetting.Address == 3)
+					if (displayData.Address == 3)
 					{
-						kotachkarie = kotachkarie + FontText(myFonts[2], strSetting.AddressText) + StrRes.Res39;
+						contactLine = contactLine + FontText(myFonts[2], displayData.AddressText) + StrRes.Res39;
 					}
 					html.Append(StrRes.Res55);
-					html.Append(StrRes.Res275 + kotachkarie + StrRes.Res218);
+					html.Append(StrRes.Res275 + contactLine + StrRes.Res218);
 					html.Append(StrRes.Res328);
 				}
-				if (strSetting.PrintDate == 2)
+				if (displayData.PrintDate == 2)
 				{
 					string strPrintDateColor = StrRes.Res23;
-					if (strSetting.PrintDateColor == 1)
+					if (displayData.PrintDateColor == 1)
 					{
 						strPrintDateColor = StrRes.Res329;
 					}
@@ -233,19 +233,19 @@ namespace EasyGameClub.Reports
 			}
 			else
 			{
-				if (strSetting.Tel == 3 || strSetting.Address == 3)
+				if (displayData.Tel == 3 || displayData.Address == 3)
 				{
-					string kotachkarie = "";
-					if (strSetting.Tel == 3)
+					string contactLine = "";
+					if (displayData.Tel == 3)
 					{
-						kotachkarie = kotachkarie + FontText(myFonts[1], strSetting.TelText.ToNumericString()) + StrRes.Res78;
+						contactLine = contactLine + FontText(myFonts[1], displayData.TelText.ToNumericString()) + StrRes.Res78;
 					}
-					if (strSetting.Address == 3)
+					if (displayData.Address == 3)
 					{
-						kotachkarie = kotachkarie + FontText(myFonts[2], strSetting.AddressText) + StrRes.Res79;
+						contactLine = contactLine + FontText(myFonts[2], displayData.AddressText) + StrRes.Res79;
 					}
 					html.Append(StrRes.Res55);
-					html.Append(StrRes.Res338 + kotachkarie + StrRes.Res339);
+					html.Append(StrRes.Res338 + contactLine + StrRes.Res339);
 					html.Append(StrRes.Res340);
 				}
 				html.Append(GetTitleHtml(strFontHeight));
