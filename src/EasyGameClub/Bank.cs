@@ -475,7 +475,7 @@ WHERE AA.ID = @ID", ValdaLor.Code.Utils.Cnn);
         {
             // The lock taken here is released before returning. Every path reaches the Release
             // call, because there is no early return.
-            bool para = ValdaLor.Code.DbLock.NoParaLock();
+            bool opened = ValdaLor.Code.DbLock.NoParaLock();
             var result = id == 0 ? BankDeleteState.Default : BankDeleteState.OK;
             result |= HasPay(id) ? BankDeleteState.HasPay : 0;
             result |= HasReceive(id) ? BankDeleteState.HasRec : 0;
@@ -495,7 +495,7 @@ WHERE AA.ID = @ID", ValdaLor.Code.Utils.Cnn);
                     result |= HasFactor(id) ? BankDeleteState.HasFactor : 0;
                     break;
             }
-            ValdaLor.Code.DbLock.Release(para);
+            ValdaLor.Code.DbLock.Release(opened);
             return result;
         }
 
@@ -524,9 +524,9 @@ WHERE AA.ID = @ID", ValdaLor.Code.Utils.Cnn);
         /// </summary>
         public static bool HasTransfer(int id)
         {
-            bool para = ValdaLor.Code.DbLock.NoParaLock();
+            bool opened = ValdaLor.Code.DbLock.NoParaLock();
             int count = (int)ValdaLor.Code.Utils.ExecuteScalar(string.Format("SELECT COUNT(*) FROM {0} WHERE SourBankID = {1} OR DesBankID = {1}", "Transfers", id));
-            ValdaLor.Code.DbLock.Release(para);
+            ValdaLor.Code.DbLock.Release(opened);
             return count > 0;
         }
 

@@ -245,12 +245,12 @@ namespace EasyGameClub
         {
             // The two checks run between CompactTransaction and DecompactTransaction, and the flag
             // it returns is handed back unchanged so that state is restored after the checks.
-            bool compact = ValdaLor.Code.Utils.CompactTransaction();
+            bool opened = ValdaLor.Code.Utils.CompactTransaction();
             // The result is a bit set: 1 means the category is the built-in one (ID 1), 2 means
             // expenses already reference it, so both reasons give 3 and 0 means it can be removed;
             // the enum values must keep these bits.
             int value = (id == 1 ? 1 : 0) | (HasCost(id) ? 2 : 0);
-            ValdaLor.Code.Utils.DecompactTransaction(compact);
+            ValdaLor.Code.Utils.DecompactTransaction(opened);
             return (CostTypeDeleteState)value;
         }
 

@@ -259,7 +259,7 @@ namespace EasyGameClub
         public static List<Entity> GetPlayedTablesNoList()
         {
             var result = new List<Entity>();
-            var b = DB.GetThreadCN();
+            var opened = DB.GetThreadCN();
             // Uses DataAccess.Connection directly; the handle returned by DB.GetThreadCN is passed
             // back to DB.FreeCN once reading ends.
             var rd = new OleDbCommand("select * from tb_FactorPlayedTableNo", DataAccess.Connection).ExecuteReader();
@@ -281,13 +281,13 @@ namespace EasyGameClub
                 }
             }
             rd.Close();
-            DB.FreeCN(b);
+            DB.FreeCN(opened);
             return result;
         }
 
         public static string GetPlayedTablesNo(int factorID)
         {
-            var b = DB.GetThreadCN();
+            var opened = DB.GetThreadCN();
             var result = "";
             var rd = new OleDbCommand("select * from tb_FactorPlayedTableNo where FactorTemp=" + factorID, DataAccess.Connection).
                 ExecuteReader();
@@ -302,7 +302,7 @@ namespace EasyGameClub
             // removed, which matches a separator three characters long.
             if (result != "")
                 result = result.Substring(0, result.Length - 3);
-            DB.FreeCN(b);
+            DB.FreeCN(opened);
             return result;
         }
 
@@ -334,9 +334,9 @@ namespace EasyGameClub
         /// </summary>
         public static bool HasTempFactor()
         {
-            var b = DB.GetThreadCN();
+            var opened = DB.GetThreadCN();
             var cnt = (int)DataAccess.ExecuteScalar("Select Count(*) From Tb_FactorTemp");
-            DB.FreeCN(b);
+            DB.FreeCN(opened);
             return cnt > 0;
         }
 

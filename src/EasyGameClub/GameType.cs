@@ -573,12 +573,12 @@ namespace EasyGameClub
         {
             // The right is read before the usage check, and CheckAuthorized is called with it
             // afterwards, so the usage query runs even when the user lacks the right.
-            bool b1 = Authorization.HasRight();
+            bool opened = Authorization.HasRight();
             // The state value is 2 when any GameAccount row references this type and 0 otherwise;
             // the cast relies on GameTypeDeleteState having members with those numbers, with 0
             // being OK.
             int t=(HasGame(id) ? 2 : 0);
-            Authorization.CheckAuthorized(b1);
+            Authorization.CheckAuthorized(opened);
             return (GameTypeDeleteState)t;
 
         }

@@ -290,9 +290,9 @@ namespace EasyGameClub
         {
             // The flag returned by BeginTransaction is handed back to EndTransaction so the
             // transaction is ended with the state it was begun with.
-            bool tr = ValdaLor.Code.DBBase.BeginTransaction();
+            bool opened = ValdaLor.Code.DBBase.BeginTransaction();
             DBBase.Delete("DELETE FROM gameTypePrice WHERE gameTypeID = " + gameTypeID);
-            ValdaLor.Code.DBBase.EndTransaction(tr);
+            ValdaLor.Code.DBBase.EndTransaction(opened);
         }
 
         /// <summary>

@@ -196,12 +196,12 @@ namespace EasyGameClub
             // This keeps the connection state seen on entry and restores it afterwards. That way a
             // caller such as Delete, which opened the connection itself, still has it open after
             // the check.
-            bool c = Utils.OpenedConnection();
+            bool opened = Utils.OpenedConnection();
             // Bit 1 is set when the ID is 1, and bit 2 is set when income rows still reference the
             // type. Both can be set at once, so 3 means both conditions hold and 0 means OK. Bit 1
             // depends only on the ID, so an ID of 1 always gets a nonzero state.
             int r = (id == 1 ? 1 : 0) | (HasIncome(id) ? 2 : 0);
-            Utils.RestoreConnection(c);
+            Utils.RestoreConnection(opened);
             return (IncomeTypeDeleteState)r;
         }
 

@@ -196,7 +196,7 @@ namespace EasyGameClub
         {
             // NeedOpen and OpenClose leave the connection as they found it, so this can run inside
             // an already open connection.
-            var need = DBSql.NeedOpen();
+            var opened = DBSql.NeedOpen();
 
             int duplicateCount = 0;
             try
@@ -208,7 +208,7 @@ namespace EasyGameClub
             catch
             { }
 
-            DBSql.OpenClose(need);
+            DBSql.OpenClose(opened);
             return duplicateCount;
         }
 
@@ -256,7 +256,7 @@ namespace EasyGameClub
         /// </summary>
         public static PersonGroupDeleteState CanDelete(int id)
         {
-            var need = DBSql.NeedOpen();
+            var opened = DBSql.NeedOpen();
 
             int stat =
                 (id == 1 ? (int)PersonGroupDeleteState.NOT_ALLOWED : (int)PersonGroupDeleteState.OK)
@@ -264,7 +264,7 @@ namespace EasyGameClub
                 (HasPerson(id) ? (int)PersonGroupDeleteState.HAS_PERSON : (int)PersonGroupDeleteState.OK)
                 ;
 
-            DBSql.OpenClose(need);
+            DBSql.OpenClose(opened);
             return (PersonGroupDeleteState)stat;
         }
 

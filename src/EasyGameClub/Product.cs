@@ -357,13 +357,13 @@ namespace EasyGameClub
         {
             // Whatever IsNotAuthenticatedPayment returns is handed back to ReleaseLock after the
             // invoice check, so the two calls stay paired around HasFactor.
-            bool locked = Payment.IsNotAuthenticatedPayment();
+            bool opened = Payment.IsNotAuthenticatedPayment();
             int state = 0;
             // Each blocking reason adds its own flag value; only the invoice reason is checked
             // here, so the result is either OK or Factor.
             if (HasFactor(id))
                 state += (int)ProductDeleteState.Factor;
-            Payment.ReleaseLock(locked);
+            Payment.ReleaseLock(opened);
             return (ProductDeleteState)state;
         }
 
