@@ -193,9 +193,9 @@ namespace EasyGameClub
         /// The bill list's entries (all, cash, card, cash and card, credit) as the PayType the bill
         /// form writes: 0 cash or credit (no receipt), 1 the cash box, 2 a bank.
         /// </summary>
-        private static string PayTypeText(int a)
+        private static string PayTypeText(int payTypeFilter)
         {
-            switch (a)
+            switch (payTypeFilter)
             {
                 case 1:
                     return " And PayType In (0,1)";
@@ -240,14 +240,14 @@ namespace EasyGameClub
             rd.Close();
 
             //بدلیل این که این جستجو داخل یک حلقه بین تمام فاکتورها انجام می شود بهتر است که به صورت مجزا انجام شود
-            var pl = GetPlayedTablesNoList();
-            foreach (var f in result)
+            var playedTables = GetPlayedTablesNoList();
+            foreach (var factor in result)
             {
                 // FindIndex returns the first entry with this ID, so when a factor has several
                 // grouped entries only the first one is used.
-                var i = pl.FindIndex(x => x.ID == f.ID);
-                if (i >= 0)
-                    f.PlayedTablesNo = pl[i].Name;
+                var index = playedTables.FindIndex(x => x.ID == factor.ID);
+                if (index >= 0)
+                    factor.PlayedTablesNo = playedTables[index].Name;
             }
 
             // The connection is closed only here, after the played table lookup has used it.
@@ -265,11 +265,11 @@ namespace EasyGameClub
             var rd = new OleDbCommand("select * from tb_FactorPlayedTableNo", DataAccess.Connection).ExecuteReader();
             while (rd.Read())
             {
-                var cft = (int)rd["FactorTemp"];
+                var factorId = (int)rd["FactorTemp"];
                 // Grouping only checks the last entry added, so rows for the same FactorTemp are
                 // merged only when they come back next to each other. With no ORDER BY, a factor
                 // whose rows are not adjacent gets more than one entry.
-                if (result.Count > 0 && result[result.Count - 1].ID == cft)
+                if (result.Count > 0 && result[result.Count - 1].ID == factorId)
                 {
                     // Table numbers of one factor are joined with "-", e.g. rows 3, 5, 7 for the
                     // same factor give "3-5-7".
@@ -277,7 +277,7 @@ namespace EasyGameClub
                 }
                 else
                 {
-                    result.Add(new Entity(cft, rd["PlayedTableNo"].ToString()));
+                    result.Add(new Entity(factorId, rd["PlayedTableNo"].ToString()));
                 }
             }
             rd.Close();
@@ -493,32 +493,32 @@ namespace EasyGameClub
         {
             // The factor is read before the deletes because its ReceiveID is needed after its row
             // is gone. Get opens and closes the connection itself, so it is opened again below.
-            var o = Get(id);
+            var factor = Get(id);
             // A missing factor counts as already deleted and returns OK without opening the
             // connection.
-            if (o == null) return DeleteStates.OK;
+            if (factor == null) return DeleteStates.OK;
 
             Utils.OpenConnection();
 
-            DeleteStates r = DeleteStates.OK;
-            if (check) r = CanDelete(id);
-            if (r == DeleteStates.OK)
+            DeleteStates state = DeleteStates.OK;
+            if (check) state = CanDelete(id);
+            if (state == DeleteStates.OK)
             {
                 //حذف رسید صندوق مربوط به فاکتور
                 DataAccess.ExecuteNonQuery(string.Format("Delete From " + Constants.TableNames.Receive + " Where FactorID={0}", id));
-                DataAccess.ExecuteNonQuery(string.Format("Delete From Receive Where ID={0}", o.ReceiveID));
+                DataAccess.ExecuteNonQuery(string.Format("Delete From Receive Where ID={0}", factor.ReceiveID));
                 // This runs after the receipts for this FactorID have been deleted, so it reads
                 // from a table where those rows no longer exist.
                 var rd = new OleDbCommand(string.Format("Select ID From tb_Receive Where FactorID={0}", id), DataAccess.Connection).ExecuteReader();
-                var l = new List<int>();
+                var receiptIds = new List<int>();
                 while (rd.Read())
                 {
-                    l.Add((int)rd["ID"]);
+                    receiptIds.Add((int)rd["ID"]);
                 }
                 // The reader is closed before the delete loop because the same connection runs
                 // those commands.
                 rd.Close();
-                foreach (var i in l)
+                foreach (var i in receiptIds)
                     DataAccess.ExecuteNonQuery(string.Format("Delete From " + Constants.TableNames.Numbers + " Where ID={0}", i)); //اضافه کردن شماره رسید به اعداد آزاد صندوق
                 //پایان حذف رسید صندوق مربوط به فاکتور
                 DataAccess.ExecuteNonQuery(string.Format("Delete From " + Constants.TableNames.FactorInfo + " Where Factor={0}", id));
@@ -530,7 +530,7 @@ namespace EasyGameClub
 
             DataAccess.Connection.Close();
 
-            return r;
+            return state;
         }
 
         public static void DeleteAllTemp()
@@ -583,7 +583,7 @@ namespace EasyGameClub
 
         private static Factor CreateInstance(OleDbDataReader rd)
         {
-            var f = new Factor((int)rd["ID"], rd["Name"].ToString())
+            var factor = new Factor((int)rd["ID"], rd["Name"].ToString())
             {
                 PersonInfo = rd["Person"] != DBNull.Value
                     ? new Person((int)rd["Person"], rd["PersonName"].ToString())
@@ -609,14 +609,14 @@ namespace EasyGameClub
                 EditTime = (DateTime)rd["EditTime"],
                 UserInfo = new User((int)rd["User"], "")
             };
-            return f;
+            return factor;
         }
 
         /// <summary>
-        /// hasId is not read; Insert and Update build the same field list, and EditTime is always
+        /// edit is not read; Insert and Update build the same field list, and EditTime is always
         /// set to the current time.
         /// </summary>
-        private static List<DBQueryField> createQueryFields(Factor item, bool hasId)
+        private static List<DBQueryField> createQueryFields(Factor item, bool edit)
         {
             return new List<DBQueryField> {
                 new DBQueryField("ID", item.ID, DBDataType.Integer)
