@@ -147,7 +147,7 @@ namespace EasyGameClub
 
         public static Cost Get(int id)
         {
-            Cost a = null;
+            Cost cost = null;
             Utils.OpenConnection();
             // Unlike GetList, this has no Deleted filters, so a soft-deleted cost can still be
             // fetched by ID, as long as its joined type, user and bank rows exist.
@@ -158,13 +158,13 @@ namespace EasyGameClub
             // Returns null when no row matches the ID, so callers must check for null.
             if (dbReader.Read())
             {
-                a = CreateEntity(dbReader);
+                cost = CreateEntity(dbReader);
             }
             dbReader.Close();
 
             Utils.CurrentConnection.Close();
 
-            return a;
+            return cost;
         }
 
         public static int Insert(Cost item)

@@ -225,7 +225,7 @@ namespace EasyGameClub
         /// Status and RegTime are not in the field list, so inserts and updates never write them;
         /// EditTime and the operator are set from the current time and user on every save.
         /// </summary>
-        private static List<ValdaLor.Code.DBQueryField> BuildFieldList(CostType item, bool buildId)
+        private static List<ValdaLor.Code.DBQueryField> BuildFieldList(CostType item, bool edit)
         {
             return new List<ValdaLor.Code.DBQueryField>
 			{

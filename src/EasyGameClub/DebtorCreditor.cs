@@ -115,8 +115,8 @@ namespace EasyGameClub
         {
             var debtorCreditors = new List<DebtorCreditor>();
 
-            string c1 = "";
-            string c2 = "";
+            string dateRange = "";
+            string dateToNow = "";
             string filterByDate = "";
 
             // Picks the date-filter fragments for the running product. A product not listed here
@@ -126,22 +126,22 @@ namespace EasyGameClub
                 case ValdaLor.Classes.Constants.Softwares.Academy:
                 case ValdaLor.Classes.Constants.Softwares.Fitness:
                 case ValdaLor.Classes.Constants.Softwares.Club:
-                    c1 = ClubDateRange;
-                    c2 = ClubDateToNow;
+                    dateRange = ClubDateRange;
+                    dateToNow = ClubDateToNow;
                     filterByDate = ClubDateFilter;
                     break;
 
                 case ValdaLor.Classes.Constants.Softwares.GameClub:
-                    c1 = GameClubDateRange;
-                    c2 = GameClubDateToNow;
+                    dateRange = GameClubDateRange;
+                    dateToNow = GameClubDateToNow;
                     filterByDate = GameClubDateFilter;
                     break;
 
                 case ValdaLor.Classes.Constants.Softwares.Apartment:
                 case ValdaLor.Classes.Constants.Softwares.Building:
                 case ValdaLor.Classes.Constants.Softwares.Charge:
-                    c1 = ChargeDateRange;
-                    c2 = ChargeDateToNow;
+                    dateRange = ChargeDateRange;
+                    dateToNow = ChargeDateToNow;
                     filterByDate = ChargeDateFilter;
                     break;
             }
@@ -181,7 +181,7 @@ namespace EasyGameClub
 
             // With no DateFrom the "to now" fragment is used. Otherwise the range fragment is
             // used, and it takes the @d parameter added below.
-            var andDateTime = sf.DateFrom == null ? c2 : c1;  // تاریخ دلخواه / حال
+            var andDateTime = sf.DateFrom == null ? dateToNow : dateRange;  // تاریخ دلخواه / حال
 
             // Order matters: the date filter, then the date condition, then the person conditions,
             // all appended directly after the join with no separator added here.
@@ -259,35 +259,35 @@ namespace EasyGameClub
         /// InvalidCastException. PreDebt is parsed from text instead, so it accepts any type that
         /// formats as a number in the current culture.
         /// </summary>
-        private static DebtorCreditor BringDebtorCreditor(OleDbDataReader r)
+        private static DebtorCreditor BringDebtorCreditor(OleDbDataReader reader)
         {
             return new DebtorCreditor
             {
-                ID = (int)r["ID"],
-                GroupName = r["GroupName"].ToString(),
-                PersonCode = r["PersonCode"].ToString(),
-                PersonType = r["PersonType"].ToString(),
-                Name = r["Name"].ToString(),  // نام
-                FirstName = r["FirstName"].ToString(),  // نام چندم
-                LastName = r["LastName"].ToString(),  // نام خانوادگی
-                Sex = r["Sex"].ToString(),
-                Tel = r["Tel"].ToString(),
-                Mobile = r["Mobile"].ToString(),
-                Fax = r["Fax"].ToString(),
-                Email = r["Email"].ToString(),
-                Address = r["Address"].ToString(),
-                Desc = r["Desc"].ToString(),  // توضیحات
-                PreDebt = double.Parse(r["PreDebt"].ToString()),  // باقیمانده قبل از تصفیه
-                SumPay = (double)r["SumPay"],  // دریافت وجه
-                SumReceive = (double)r["SumReceive"],  // پرداخت وجه
-                SumDebtor = (double)r["SumDebtor"],  // بدهکاری بذات خود شخص
-                SumCreditor = (double)r["SumCreditor"],  // بستانکاری بابت بدهکاری شخص
-                SumCharge = (double)r["SumCharge_g"],  // فروش شارژ
-                SumClass = (double)r["SumClass_c"],  // فاکتور فروش کلاس
-                SumService = (double)r["SumService_s"],  // فروش ارائه خدمات
-                SumFactor = (double)r["SumFactor_f"],  // فاکتور خرید
-                State = r["State"].ToString(),  // وضعیت فعال یا غیر فعال
-                SumAll = (double)r["SumAll"],  // باقیمانده های صورت حساب
+                ID = (int)reader["ID"],
+                GroupName = reader["GroupName"].ToString(),
+                PersonCode = reader["PersonCode"].ToString(),
+                PersonType = reader["PersonType"].ToString(),
+                Name = reader["Name"].ToString(),  // نام
+                FirstName = reader["FirstName"].ToString(),  // نام چندم
+                LastName = reader["LastName"].ToString(),  // نام خانوادگی
+                Sex = reader["Sex"].ToString(),
+                Tel = reader["Tel"].ToString(),
+                Mobile = reader["Mobile"].ToString(),
+                Fax = reader["Fax"].ToString(),
+                Email = reader["Email"].ToString(),
+                Address = reader["Address"].ToString(),
+                Desc = reader["Desc"].ToString(),  // توضیحات
+                PreDebt = double.Parse(reader["PreDebt"].ToString()),  // باقیمانده قبل از تصفیه
+                SumPay = (double)reader["SumPay"],  // دریافت وجه
+                SumReceive = (double)reader["SumReceive"],  // پرداخت وجه
+                SumDebtor = (double)reader["SumDebtor"],  // بدهکاری بذات خود شخص
+                SumCreditor = (double)reader["SumCreditor"],  // بستانکاری بابت بدهکاری شخص
+                SumCharge = (double)reader["SumCharge_g"],  // فروش شارژ
+                SumClass = (double)reader["SumClass_c"],  // فاکتور فروش کلاس
+                SumService = (double)reader["SumService_s"],  // فروش ارائه خدمات
+                SumFactor = (double)reader["SumFactor_f"],  // فاکتور خرید
+                State = reader["State"].ToString(),  // وضعیت فعال یا غیر فعال
+                SumAll = (double)reader["SumAll"],  // باقیمانده های صورت حساب
             };
         }
 
