@@ -56,7 +56,7 @@ namespace EasyGameClub
         /// </summary>
         public static List<Finance> GetList(SearchFilter sf, System.Windows.Forms.CheckedListBox.CheckedIndexCollection indices, bool computePreValue, ref double preValue) {
             List<Finance> finances = new List<Finance>();
-            string[] fileds = null;
+            string[] fields = null;
             string preCmdText="";
             // Each software kind gets its own selectable columns and its own opening-balance
             // query; Queue, Factor and AS leave both empty, so any checked column would index a
@@ -66,21 +66,21 @@ namespace EasyGameClub
                 case Softwares.Club:
                 case Softwares.Academy:
                 case Softwares.Fitness:
-                    fileds= new string[]{ NameField, CodeField, PayTypeField, OperationTypeField, BriefField, DescField, PriceField, RegTimeField, DateField };
+                    fields= new string[]{ NameField, CodeField, PayTypeField, OperationTypeField, BriefField, DescField, PriceField, RegTimeField, DateField };
                     // The query ends in AND so a date condition can be appended after it.
                     preCmdText = "SELECT SUM(Price) FROM v_Finance_all where OperationType=N'افزایش موجودی' AND";
                   break;
                 case Softwares.GameClub:
-                    fileds = new string[] { NameField, BriefField, OperationTypeField, FullNameField, DescField, TotalField, DateField, CodeField, PayTypeField, PriceField, RegTimeField };
+                    fields = new string[] { NameField, BriefField, OperationTypeField, FullNameField, DescField, TotalField, DateField, CodeField, PayTypeField, PriceField, RegTimeField };
                     preCmdText = "SELECT isnull(SUM(Price),0) FROM v_Finance_all where (OperationType=N'دریافت/پرداخت' or OperationType=N'فاکتور خرید از' or OperationType=N'فاکتور فروش به') AND";
                     break;
                 case Softwares.Charge:
-                    fileds = new string[] { NameField, CodeField, OperationTypeField, TypeField, TypeIDField, DescField, PriceField, DateField, BankNameField, BankDateField };
+                    fields = new string[] { NameField, CodeField, OperationTypeField, TypeField, TypeIDField, DescField, PriceField, DateField, BankNameField, BankDateField };
                     preCmdText = "SELECT SUM(Price) FROM v_Finance_all where OperationType=N'کارت موبایل' AND";
                     break;
                 case Softwares.Apartment:
                 case Softwares.Building:
-                    fileds = new string[] { NameField, OperationTypeField, TypeField, TypeIDField, DescField, DateField, BankNameField, BankDateField };
+                    fields = new string[] { NameField, OperationTypeField, TypeField, TypeIDField, DescField, DateField, BankNameField, BankDateField };
                     preCmdText = "SELECT SUM(Price) FROM v_Finance_all where (OperationType=N'ورودی' or OperationType=N'خروجی') AND";
                     break;
                 case Softwares.Queue:
@@ -113,7 +113,7 @@ namespace EasyGameClub
             cmdText = "SELECT "; 
             foreach (int col in indices)
             {
-                cmdText += fileds[col] + ",";
+                cmdText += fields[col] + ",";
                  
             }
             // Cuts the trailing comma off the column list.
@@ -126,13 +126,13 @@ namespace EasyGameClub
             cmdText += sf.PersonID!=null ? string.Format("  TypeID ={0} AND", sf.PersonID) : "";
             cmdText += sf.BankID != null ? string.Format(" Type =N'بانک'  AND TypeID ={0} AND", sf.BankID) : "";
             cmdText += Utils.GetBetweenForRegTimeAndDate("RegTime", false, sf);
-            OleDbCommand cmd1 = Utils.GetDateCmd(cmdText, "Date",  sf.DateFrom, sf.DateTo);
-            OleDbDataReader reader = cmd1.ExecuteReader();
+            OleDbCommand listCmd = Utils.GetDateCmd(cmdText, "Date",  sf.DateFrom, sf.DateTo);
+            OleDbDataReader reader = listCmd.ExecuteReader();
             while (reader.Read()) {
                 // Every listed field is read by name from the reader, so all of them must be among
                 // the selected columns or the lookup fails.
-                Finance f = new Finance() { ID = 0, Name = reader["Name"].ToString(), RegTime = (DateTime)reader["RegTime"], Code = reader["Code"].ToString(), OperationType = reader["OperationType"].ToString(), Date = (DateTime)reader["Date"], Brief = reader["Brief"].ToString(), PayType = Utils.GetPayType((int)reader["PayType"]), Desc= reader["Desc"].ToString(), Price = (double)reader["Price"]};
-                finances.Add(f);
+                Finance finance = new Finance() { ID = 0, Name = reader["Name"].ToString(), RegTime = (DateTime)reader["RegTime"], Code = reader["Code"].ToString(), OperationType = reader["OperationType"].ToString(), Date = (DateTime)reader["Date"], Brief = reader["Brief"].ToString(), PayType = Utils.GetPayType((int)reader["PayType"]), Desc= reader["Desc"].ToString(), Price = (double)reader["Price"]};
+                finances.Add(finance);
             }
             reader.Close();
             // The shared connection is closed here after the reader, so each call opens and closes

@@ -16,11 +16,11 @@ namespace EasyGameClub
         public static List<ChartData> GetList(DateTime? from, DateTime? to, int finType, int dateType,int? bankID,int? groupID, int? personID, int? typeID) {
             // finType picks the query: 0 counts rows, 1 lists single prices, 2 to 4 sum prices by
             // registration time, Date or f_Date.
-            string[] cmdText = new string[] { "SELECT RegTime AS Date,count(*) AS Amount FROM v_Finance_all ", "SELECT RegTime AS Date,Price AS Amount FROM v_Finance_all ", "SELECT RegTime AS Date,sum(Price) AS Amount FROM v_Finance_all ", "SELECT Date AS Date,sum(Price) AS Amount FROM v_Finance_all ", "SELECT f_Date AS Date,sum(Price) AS Amount FROM v_Finance_all " };
-            string[] dateFiled = new string[] { "f_Date", "InsuranceDate", "SendDate", "Date" };
+            string[] queries = new string[] { "SELECT RegTime AS Date,count(*) AS Amount FROM v_Finance_all ", "SELECT RegTime AS Date,Price AS Amount FROM v_Finance_all ", "SELECT RegTime AS Date,sum(Price) AS Amount FROM v_Finance_all ", "SELECT Date AS Date,sum(Price) AS Amount FROM v_Finance_all ", "SELECT f_Date AS Date,sum(Price) AS Amount FROM v_Finance_all " };
+            string[] dateFields = new string[] { "f_Date", "InsuranceDate", "SendDate", "Date" };
             // Changes the shared static SortItems, so the date field chosen by dateType stays in
             // effect for later callers too.
-            SortItems[0].FaName = dateFiled[dateType];
+            SortItems[0].FaName = dateFields[dateType];
             List<ChartData> data = new List<ChartData>();
             Utils.OpenConnection();
             // Each filter starts with "and", so it follows the WHERE's first condition: the movements,
@@ -29,17 +29,17 @@ namespace EasyGameClub
             string cmd;
             if (finType == 0 || finType == 1||finType== 4)
             {
-                string cmd2 = bankCmd;
-                cmd2 += groupID != null ? "and TypeID=" + groupID+" and [Type]='اشخاص'"  : "";
-                cmd2 += personID != null ? "and FullName=N'" + personID+"'" : "";
-                cmd = string.Format("{0} where RegTime IS NOT NULL {1}",cmdText[finType],cmd2);
+                string conditions = bankCmd;
+                conditions += groupID != null ? "and TypeID=" + groupID+" and [Type]='اشخاص'"  : "";
+                conditions += personID != null ? "and FullName=N'" + personID+"'" : "";
+                cmd = string.Format("{0} where RegTime IS NOT NULL {1}",queries[finType],conditions);
             }
             else {
-                string cmd2 = bankCmd;
-                // typeID builds an OperationType test from the query text in cmdText, not from a
+                string conditions = bankCmd;
+                // typeID builds an OperationType test from the query text in queries, not from a
                 // type name.
-                cmd2 += typeID != null ? "and v_Finance_all.OperationType=N'" + cmdText[finType] + "' and v_Finance_all.Name="+ typeID.ToString() + "" : "";
-                cmd = string.Format("{0} where RegTime IS NOT NULL {1}",cmdText[finType],cmd2);
+                conditions += typeID != null ? "and v_Finance_all.OperationType=N'" + queries[finType] + "' and v_Finance_all.Name="+ typeID.ToString() + "" : "";
+                cmd = string.Format("{0} where RegTime IS NOT NULL {1}",queries[finType],conditions);
             }
             // The chosen query's date column, which its rows are filtered on and its sums and counts
             // are grouped by.
@@ -55,7 +55,7 @@ namespace EasyGameClub
             data = Chart.GetChartData(dateType + 1, data,  from,  to);
             for (int i = 0; i < data.Count; i++)
             {
-                // A dateType outside 0 to 3 would already have failed above on the dateFiled
+                // A dateType outside 0 to 3 would already have failed above on the dateFields
                 // lookup, so each point gets one of these labels.
                 switch (dateType)
                 {
