@@ -349,13 +349,13 @@ namespace EasyGameClub
 
             Utils.OpenConnection();
 
-            DeleteStates res = DeleteStates.OK;
+            DeleteStates state = DeleteStates.OK;
             // CanDelete always returns OK, so the check currently never blocks a delete.
             if (check)
             {
-                res = CanDelete(id);
+                state = CanDelete(id);
             }
-            if (res == DeleteStates.OK)
+            if (state == DeleteStates.OK)
             {
                 // The session row is removed outright rather than flagged Deleted, and the game's
                 // DeActive flag is then cleared.
@@ -363,7 +363,7 @@ namespace EasyGameClub
                 DBUtil.ExecDelete(string.Format("Update [Game] set DeActive=False where ID={0}", gameID));
             }
             DBUtil.Connection.Close();
-            return res;
+            return state;
         }
 
 

@@ -174,7 +174,7 @@ namespace EasyGameClub
         /// </summary>
         public static List<FactorService> GetList(SearchFilter sf)
         {
-            List<FactorService> li = new List<FactorService>();
+            List<FactorService> list = new List<FactorService>();
             Utils.OpenConnection();
             OleDbDataReader dr =
                 Utils.GetDateCmd("SELECT * FROM FactorService WHERE Deleted=0" +
@@ -188,11 +188,11 @@ namespace EasyGameClub
             // ServiceName), not just this table's own.
             while (dr.Read())
             {
-                li.Add(ReadInfo(dr));
+                list.Add(ReadInfo(dr));
             }
             dr.Close();
             Utils.DBCN.Close();
-            return li;
+            return list;
         }
 
         /// <summary>

@@ -448,14 +448,14 @@ namespace EasyGameClub
         {
             Utils.OpenConnection();
 
-            GameTypeDeleteState d = GameTypeDeleteState.OK;
+            GameTypeDeleteState state = GameTypeDeleteState.OK;
 
             if (check)
             {
-                d = CanDelete(id);
+                state = CanDelete(id);
             }
 
-            if (d == GameTypeDeleteState.OK)
+            if (state == GameTypeDeleteState.OK)
             {
                 // Price rows for this type are removed before the type row itself, so nothing is
                 // left pointing at a deleted ID.
@@ -470,7 +470,7 @@ namespace EasyGameClub
 
             DBHelper.DBConnection.Close();
 
-            return d;
+            return state;
         }
 
         #endregion
@@ -577,9 +577,9 @@ namespace EasyGameClub
             // The state value is 2 when any GameAccount row references this type and 0 otherwise;
             // the cast relies on GameTypeDeleteState having members with those numbers, with 0
             // being OK.
-            int t=(HasGame(id) ? 2 : 0);
+            int state=(HasGame(id) ? 2 : 0);
             Authorization.CheckAuthorized(opened);
-            return (GameTypeDeleteState)t;
+            return (GameTypeDeleteState)state;
 
         }
 

@@ -175,7 +175,7 @@ namespace EasyGameClub
 
         public static List<GameTypePrice> GetList(string sort, bool asc, int? gameTypeID)
         {
-            List<GameTypePrice> rv = new List<GameTypePrice>();
+            List<GameTypePrice> list = new List<GameTypePrice>();
 
             // Only letters, digits, underscores, dots and square brackets are accepted as a sort
             // column, for example "gameType.name" or "[user].id". Anything else, including null,
@@ -191,25 +191,25 @@ namespace EasyGameClub
             OleDbDataReader dr = new OleDbCommand("SELECT * FROM gameTypePrice as price LEFT JOIN gameType ON gameType.id = price.gameTypeID LEFT JOIN [user] ON [user].id = price.userID" + (gameTypeID != null ? " WHERE price.gameTypeID = " + gameTypeID : "") + " ORDER BY " + sort + (asc ? "" : " DESC"), DBBase.Connection).ExecuteReader();
             while (dr.Read())
             {
-                rv.Add(GetFromRecord(dr));
+                list.Add(GetFromRecord(dr));
             }
             dr.Close();
             DBBase.Connection.Close();
-            return rv;
+            return list;
         }
 
         public static GameTypePrice Get(int id)
         {
-            GameTypePrice rv = null;
+            GameTypePrice item = null;
             Utils.OpenConnection();
             OleDbDataReader dr = new OleDbCommand("SELECT * FROM gameTypePrice as price LEFT JOIN gameType ON gameType.id = price.gameTypeID LEFT JOIN [user] ON [user].id = price.userID WHERE price.id = " + id, DBBase.Connection).ExecuteReader();
             if (dr.Read())
             {
-                rv = GetFromRecord(dr);
+                item = GetFromRecord(dr);
             }
             dr.Close();
             DBBase.Connection.Close();
-            return rv;
+            return item;
         }
 
         public static int Insert(GameTypePrice item)

@@ -59,7 +59,7 @@ namespace EasyGameClub
         /// </summary>
         public static List<Income> GetList(SearchFilter sf)
         {
-            var l = new List<Income>();
+            var list = new List<Income>();
 
             Utils.OpenConnection();
             // The category filter compares the Type column, not IncomeType.
@@ -70,28 +70,28 @@ namespace EasyGameClub
 
             while (dr.Read())
             {
-                l.Add(FillEntity(dr));
+                list.Add(FillEntity(dr));
             }
 
             dr.Close();
             Utils.DB.Close();
-            return l;
+            return list;
         }
 
         public static Income Get(int id)
         {
-            Income e = null;
+            Income income = null;
 
             Utils.OpenConnection();
             OleDbDataReader dr = new OleDbCommand("SELECT * FROM incomes WHERE ID=" + id.ToString(), Utils.DB).ExecuteReader();
             if (dr.Read())
             {
-                e = FillEntity(dr);
+                income = FillEntity(dr);
             }
 
             dr.Close();
             Utils.DB.Close();
-            return e;
+            return income;
         }
         public static int Insert(Income item)
         {

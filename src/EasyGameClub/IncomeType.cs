@@ -200,9 +200,9 @@ namespace EasyGameClub
             // Bit 1 is set when the ID is 1, and bit 2 is set when income rows still reference the
             // type. Both can be set at once, so 3 means both conditions hold and 0 means OK. Bit 1
             // depends only on the ID, so an ID of 1 always gets a nonzero state.
-            int r = (id == 1 ? 1 : 0) | (HasIncome(id) ? 2 : 0);
+            int state = (id == 1 ? 1 : 0) | (HasIncome(id) ? 2 : 0);
             Utils.RestoreConnection(opened);
-            return (IncomeTypeDeleteState)r;
+            return (IncomeTypeDeleteState)state;
         }
 
         public static bool HasIncome(int id)
