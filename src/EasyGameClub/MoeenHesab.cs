@@ -113,20 +113,20 @@ namespace EasyGameClub
             OleDbDataReader reader = cmd.ExecuteReader();
             // The running balance starts from preDebt.Remain even when id is null or
             // computepreDebt is false, so the caller's preDebt must carry a usable starting value.
-            Double remainTemp = preDebt.Remain;
-            MoeenHesab moeenH;
+            Double runningTotal = preDebt.Remain;
+            MoeenHesab entry;
             while (reader.Read())
             {
                 // Each row's Remain is the running total after that entry, carried from
                 // preDebt.Remain through every row read before it.
-                moeenH = new MoeenHesab() { ID = (int)reader["ID"], Name = reader["Name"].ToString(), Date = (DateTime)reader["Date"], DocNo = reader["DocNo"].ToString(), Desc = reader["Desc"].ToString(), ExtraDesc = reader["ExtraDesc"].ToString(), Creditor = (Double)reader["Creditor"], Debtor = (Double)reader["Debtor"], State = Applicant_Ghabz.El_CreditorDebtor.Balance.ToString() };
+                entry = new MoeenHesab() { ID = (int)reader["ID"], Name = reader["Name"].ToString(), Date = (DateTime)reader["Date"], DocNo = reader["DocNo"].ToString(), Desc = reader["Desc"].ToString(), ExtraDesc = reader["ExtraDesc"].ToString(), Creditor = (Double)reader["Creditor"], Debtor = (Double)reader["Debtor"], State = Applicant_Ghabz.El_CreditorDebtor.Balance.ToString() };
                 // Creditor minus Debtor is added, so a positive running total is labelled Debtor
                 // and a negative one Creditor; a total of exactly zero stays Balance.
-                remainTemp += (Double)reader["Creditor"] - (Double)reader["Debtor"];
-                moeenH .Remain = remainTemp;
-                if (remainTemp > 0) moeenH.State = Applicant_Ghabz.El_CreditorDebtor.Debtor.ToString();
-                else if (remainTemp < 0) moeenH.State = Applicant_Ghabz.El_CreditorDebtor.Creditor.ToString();
-                output.Add(moeenH);
+                runningTotal += (Double)reader["Creditor"] - (Double)reader["Debtor"];
+                entry .Remain = runningTotal;
+                if (runningTotal > 0) entry.State = Applicant_Ghabz.El_CreditorDebtor.Debtor.ToString();
+                else if (runningTotal < 0) entry.State = Applicant_Ghabz.El_CreditorDebtor.Creditor.ToString();
+                output.Add(entry);
             }
             // The reader is closed before the shared connection, and both are closed on the normal
             // path only.

@@ -62,10 +62,10 @@ namespace EasyGameClub
             // The Class_CodingDate row with ID 4 is read, the same row Save writes to.
             OleDbDataReader reader = new OleDbCommand("Select Top 1 Description from Class_CodingDate NOLOCK where ID=4", Utils.conn).ExecuteReader();
             reader.Read();
-            string temp = reader["Description"].ToString();
+            string description = reader["Description"].ToString();
             Utils.conn.Close();
-            char[] spliter = { '#' };
-            string[] args = temp.Split(spliter);
+            char[] separator = { '#' };
+            string[] args = description.Split(separator);
             // The text holds eight '#'-separated fields in a fixed order: rows, cols, red, green,
             // blue, use-image flag, layout number, alarm flag.
             Rows = Int32.Parse(args[0]); Cols = Int32.Parse(args[1]);

@@ -247,8 +247,8 @@ namespace EasyGameClub
                 //درج مشخصات
                 InsertPartial(pay);
                 //ایجاد متن پیامک
-                string text = CreateSMS(pay, section.Text);
-                messages.Add(new SMSMessage(person.Name, person.Mobile, text));
+                string smsText = CreateSMS(pay, section.Text);
+                messages.Add(new SMSMessage(person.Name, person.Mobile, smsText));
             }
             Utils.Connection.Close();
             //در صورت بودن بارگذاری فرم ارسال پیامک
@@ -342,9 +342,9 @@ namespace EasyGameClub
         /// بارگذاری مقادیر
         /// </summary>
         /// <param name="item">آیتم</param>
-        /// <param name="partial">جزئی</param>
+        /// <param name="edit">ویرایش</param>
         /// <returns>مقادیر</returns>
-        private static List<DBQueryField> LoadFields(Pay item, bool partial)
+        private static List<DBQueryField> LoadFields(Pay item, bool edit)
         {
             return new List<DBQueryField>()
             {
@@ -386,14 +386,14 @@ namespace EasyGameClub
             // The sex title comes from an SQL expression built by Person, so the query returns a
             // text title instead of a code. The order of the selected columns pairs with the
             // variables array above.
-            string pattern = "SELECT Pay_DAT, Pay_PRC, Per_MBL, {0} AS Per_SEX, Per_LNM, Per_FNM FROM Pay INNER JOIN Person ON Pay.Per_ID=Person.ID WHERE Pay.ID={1}".FormatWith(Person.GetSexTitleDB(), id);
+            string query = "SELECT Pay_DAT, Pay_PRC, Per_MBL, {0} AS Per_SEX, Per_LNM, Per_FNM FROM Pay INNER JOIN Person ON Pay.Per_ID=Person.ID WHERE Pay.ID={1}".FormatWith(Person.GetSexTitleDB(), id);
             if (!auto)
             {
                 // Section 1 is the payment message rule used throughout this class.
-                return SMS.SendSectionSMS(1, pattern, variables);
+                return SMS.SendSectionSMS(1, query, variables);
             }
             string message;
-            return SMS.SendAutoSectionSMS(1, pattern, variables, out message);
+            return SMS.SendAutoSectionSMS(1, query, variables, out message);
         }
 
         /// <summary>
@@ -533,7 +533,7 @@ namespace EasyGameClub
                         continue;
                     }
                     //بارگذاری نوع
-                    int typ = -1;
+                    int payType = -1;
                     int bankId = -1;
                     string bankName = row.Values[4].ToString().Trim();
                     string methodEntry = row.Values[3].ToString().Trim();
@@ -543,12 +543,12 @@ namespace EasyGameClub
                     switch (methodEntry)
                     {
                         case "نقدی":
-                            typ = 1;
+                            payType = 1;
                             bankId = 0;
                             bankName = "";
                             break;
                         case "وجه":
-                            typ = 2;
+                            payType = 2;
                             int bankIndex = banks.FindIndex(b => b.Name == bankName);
                             if (bankIndex == -1)
                             {
@@ -564,7 +564,7 @@ namespace EasyGameClub
                             continue;
                     }
                     //درج رکورد
-                    InsertPartial(new Pay(0, "") { PersonInfo = new Person(people[personCodeIndex].ID, ""), Date = (DateTime)row.Values[1], Price = (double)row.Values[2], Desc = row.Values[5].ToString(), Type = typ, BankInfo = new Bank(bankId, bankName), ID = newId });
+                    InsertPartial(new Pay(0, "") { PersonInfo = new Person(people[personCodeIndex].ID, ""), Date = (DateTime)row.Values[1], Price = (double)row.Values[2], Desc = row.Values[5].ToString(), Type = payType, BankInfo = new Bank(bankId, bankName), ID = newId });
                     newId++;
                     row.AddResult = AddDBResult.Insert;
                 }
