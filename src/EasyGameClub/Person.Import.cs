@@ -49,18 +49,18 @@ namespace EasyGameClub
             {
                 try
                 {
-                    var v = row.Values;
-                    var code = v[0].ToString();
+                    var values = row.Values;
+                    var code = values[0].ToString();
                     var old = code == "" ? null : people.Find(p => p.Code == code);
                     if (old != null && !update)
                     {
                         row.AddResult = AddDBResult.Ignored;
                         continue;
                     }
-                    var person = new Person(old == null ? 0 : old.ID, code, (v[1] + " " + v[2]).Trim(), v[1].ToString(), v[2].ToString(), v[4].ToString())
+                    var person = new Person(old == null ? 0 : old.ID, code, (values[1] + " " + values[2]).Trim(), values[1].ToString(), values[2].ToString(), values[4].ToString())
                     {
-                        Sex = v[3].ToString(), Tel = v[5].ToString(), Address = v[6].ToString(),
-                        Birthday = v[7] as DateTime?, PreDebt = (double)v[8], Desc = v[9].ToString(),
+                        Sex = values[3].ToString(), Tel = values[5].ToString(), Address = values[6].ToString(),
+                        Birthday = values[7] as DateTime?, PreDebt = (double)values[8], Desc = values[9].ToString(),
                         GroupInfo = old == null ? null : old.GroupInfo, PersonType = old == null ? type : old.PersonType
                     };
                     if (old == null)

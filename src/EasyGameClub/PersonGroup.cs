@@ -258,14 +258,14 @@ namespace EasyGameClub
         {
             var opened = DBSql.NeedOpen();
 
-            int stat =
+            int state =
                 (id == 1 ? (int)PersonGroupDeleteState.NOT_ALLOWED : (int)PersonGroupDeleteState.OK)
                 |
                 (HasPerson(id) ? (int)PersonGroupDeleteState.HAS_PERSON : (int)PersonGroupDeleteState.OK)
                 ;
 
             DBSql.OpenClose(opened);
-            return (PersonGroupDeleteState)stat;
+            return (PersonGroupDeleteState)state;
         }
 
         public static bool HasPerson(int id)

@@ -386,7 +386,7 @@ namespace EasyGameClub
             new ExcelImportWizardForm(new ExcelData(new string[,] { 
                         { "نام", "سریال", "قیمت", "واحد شمارش", "توضیحات" }, 
                         { "دفترچه یادداشت", "156345360490", "46789", "عدد", "" } },
-                        delegate (List<ExcelRow> rows, bool aggress)
+                        delegate (List<ExcelRow> rows, bool update)
                         {
                             // Active and inactive products are loaded, so a row whose name matches
                             // an inactive product is matched, not inserted again.
@@ -438,7 +438,7 @@ namespace EasyGameClub
                                         Desc = row.Values[4].ToString(),
                                     };
 
-                                    // Existing names are updated only when aggress is set;
+                                    // Existing names are updated only when update is set;
                                     // otherwise the row is reported as ignored and the database is
                                     // left unchanged.
                                     if (id == 0)
@@ -446,7 +446,7 @@ namespace EasyGameClub
                                         Product.Insert(product);
                                         row.AddResult = AddDBResult.Insert;
                                     }
-                                    else if (aggress)
+                                    else if (update)
                                     {
                                         product.ID = id;
                                         Product.Update(product);

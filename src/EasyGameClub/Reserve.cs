@@ -167,16 +167,16 @@ namespace EasyGameClub
 
             // Start and end of a 60-minute window around the given time, clamped to the day: time
             // 20 gives 0..50, time 1420 gives 1390..1440, time 600 gives 570..630.
-            int f = time < 30 ? 0 : time - 30;
-            int t = time > 1410 ? 1440 : time + 30;
+            int fromTime = time < 30 ? 0 : time - 30;
+            int toTime = time > 1410 ? 1440 : time + 30;
 
             var dr = Utils.GetDateCmd(
                 "SELECT r.*,g.Name as GameName,p.Name as PersonName " +
                 "FROM Reserves r,Games g,Persons p " +
                 "WHERE r.GameID=g.ID AND r.PersonID=p.ID AND r.DelDate IS NULL" +
                     " And r.GameID = " + id.ToString() +
-                    " And r.Time >= " + f.ToString() +
-                    " And r.Time <= " + t.ToString() +
+                    " And r.Time >= " + fromTime.ToString() +
+                    " And r.Time <= " + toTime.ToString() +
                 " ORDER BY r.Time", "r.Date", dt.Date, dt.Date).
                 ExecuteReader();
 
@@ -257,20 +257,20 @@ namespace EasyGameClub
         {
             // The UseTransaction setting is captured and written back around the delete so that
             // whatever the call changes is restored afterwards.
-            bool trans = Utils.UseTransaction;
+            bool useTransaction = Utils.UseTransaction;
 
             Utils.conn.Execute("DELETE FROM Reserves WHERE PersonID=" + personID.ToString());
 
-            Utils.UseTransaction = trans;
+            Utils.UseTransaction = useTransaction;
         }
 
         public static void DeleteByGameTable(int gameID)
         {
-            bool trans = Utils.UseTransaction;
+            bool useTransaction = Utils.UseTransaction;
 
             Utils.conn.Execute("DELETE FROM Reserves WHERE GameID=" + gameID.ToString());
 
-            Utils.UseTransaction = trans;
+            Utils.UseTransaction = useTransaction;
         }
 
         #endregion
