@@ -182,7 +182,7 @@ namespace EasyGameClub
             List<Receive> list = new List<Receive>();
 
             Utils.OpenConnection();
-            OleDbDataReader r = Utils.GetDateCmd(
+            OleDbDataReader reader = Utils.GetDateCmd(
                 "select * from Receive where Deleted = false " +
                 (!sf.PersonID.HasValue ? "" : string.Format("and PersonInfoId = {0} ", sf.PersonID)) +
                 (!sf.BankID.HasValue ? "" : string.Format("and BankInfoId = {0} ", sf.BankID)) +
@@ -190,51 +190,51 @@ namespace EasyGameClub
                 SortHelper.GetSort("ReceiveDate", false, sf), "ReceiveDate", sf.DateFrom, sf.DateTo).
                 ExecuteReader();
 
-            while (r.Read())
+            while (reader.Read())
             {
-                list.Add(GetFromReader(r));
+                list.Add(GetFromReader(reader));
             }
-            r.Close();
+            reader.Close();
             App.Conn.Close();
             return list;
         }
 
         public static Receive Get(int id)
         {
-            Receive _infoF = null;
+            Receive item = null;
 
             Utils.OpenConnection();
-            OleDbDataReader r = new OleDbCommand("select * from Receive where ReceiveID=" + id.ToString(),
+            OleDbDataReader reader = new OleDbCommand("select * from Receive where ReceiveID=" + id.ToString(),
                 App.Conn).ExecuteReader();
-            if (r.Read())
+            if (reader.Read())
             {
-                _infoF = GetFromReader(r);
+                item = GetFromReader(reader);
             }
 
-            r.Close();
+            reader.Close();
             App.Conn.Close();
-            return _infoF;
+            return item;
         }
 
-        private static Receive GetFromReader(OleDbDataReader r)
+        private static Receive GetFromReader(OleDbDataReader reader)
         {
             // Column positions are fixed: 0 id, 2 person id, 3 date, 4 price, 5 description, 6
             // type, 7–9 person fields, 10–11 group, 12–13 bank, 14 deleted, 15–16 times, 17 user.
             // The select order must keep this layout. Name is always empty here, so ToString
             // returns an empty string for loaded rows.
-            return new Receive((int)r[0], "")
+            return new Receive((int)reader[0], "")
             {
-                PersonGroupInfo = new PersonGroup((int)r[10], r[11].ToString()),
-                PersonInfo = new Person((int)r[2], r[7].ToString(), r[8].ToString(), "", "", r[9].ToString()),
-                Date = (DateTime)r[3],
-                Price = (double)r[4],
-                Desc = r[5].ToString(),
-                Type = (int)r[6],
-                BankInfo = r[13] == DBNull.Value ? new Bank(-1, "") : new Bank((int)r[12], r[13].ToString()),
-                Deleted = (bool)r[14],
-                RegTime = (DateTime)r[15],
-                EditTime = (DateTime)r[16],
-                UserInfo = new User((int)r[17], "")
+                PersonGroupInfo = new PersonGroup((int)reader[10], reader[11].ToString()),
+                PersonInfo = new Person((int)reader[2], reader[7].ToString(), reader[8].ToString(), "", "", reader[9].ToString()),
+                Date = (DateTime)reader[3],
+                Price = (double)reader[4],
+                Desc = reader[5].ToString(),
+                Type = (int)reader[6],
+                BankInfo = reader[13] == DBNull.Value ? new Bank(-1, "") : new Bank((int)reader[12], reader[13].ToString()),
+                Deleted = (bool)reader[14],
+                RegTime = (DateTime)reader[15],
+                EditTime = (DateTime)reader[16],
+                UserInfo = new User((int)reader[17], "")
             };
         }
 
@@ -274,8 +274,8 @@ namespace EasyGameClub
                 receive.ID = lastId;
                 lastId++;
                 InsertPartial(receive);
-                string text = CreateSMS(receive, section.Text);
-                smsList.Add(new SMSMessage(person.Name, person.Mobile, text));
+                string smsText = CreateSMS(receive, section.Text);
+                smsList.Add(new SMSMessage(person.Name, person.Mobile, smsText));
             }
 
             // The connection stays open across all inserts and is closed once at the end.
@@ -333,23 +333,23 @@ namespace EasyGameClub
 
         private static List<DBQueryField> InitiateQueries(Receive item, bool edit)
         {
-            List<DBQueryField> l = new List<DBQueryField>();
-            l.Add(new DBQueryField("ReceiveID", item.ID, DBDataType.Integer));
+            List<DBQueryField> fields = new List<DBQueryField>();
+            fields.Add(new DBQueryField("ReceiveID", item.ID, DBDataType.Integer));
             // PersonInfo and BankInfo must not be null here. A payment without a bank carries a
             // Bank object with its own id.
-            l.Add(new DBQueryField("PersonInfoId", item.PersonInfo.ID, DBDataType.Integer));            
-            l.Add(new DBQueryField("ReceiveDate", item.Date, DBDataType.Date));
+            fields.Add(new DBQueryField("PersonInfoId", item.PersonInfo.ID, DBDataType.Integer));            
+            fields.Add(new DBQueryField("ReceiveDate", item.Date, DBDataType.Date));
 
-            l.Add(new DBQueryField("ReceivePrice", item.Price, DBDataType.Double));
-            l.Add(new DBQueryField("ReceiveType", item.Type, DBDataType.Integer));
-            l.Add(new DBQueryField("BankInfoId", item.BankInfo.ID, DBDataType.Integer));
+            fields.Add(new DBQueryField("ReceivePrice", item.Price, DBDataType.Double));
+            fields.Add(new DBQueryField("ReceiveType", item.Type, DBDataType.Integer));
+            fields.Add(new DBQueryField("BankInfoId", item.BankInfo.ID, DBDataType.Integer));
 
-            l.Add(new DBQueryField("ReceiveDesc", item.Desc, DBDataType.String));
+            fields.Add(new DBQueryField("ReceiveDesc", item.Desc, DBDataType.String));
 
             // The edit time is stamped with the current time on both insert and update.
-            l.Add(new DBQueryField("ReceiveEditTime", DateTime.Now, DBDataType.Now));
-            l.Add(new DBQueryField("UserInfoId", User.CurrentUser.ID, DBDataType.Integer));            
-            return l;
+            fields.Add(new DBQueryField("ReceiveEditTime", DateTime.Now, DBDataType.Now));
+            fields.Add(new DBQueryField("UserInfoId", User.CurrentUser.ID, DBDataType.Integer));            
+            return fields;
         }
 
         /// <summary>
@@ -413,18 +413,18 @@ namespace EasyGameClub
             };
             // Person id 1 above yields a query that selects that person's sex title as SexText and
             // the mobile the message goes to. The group names are passed along with it to the SMS helper.
-            string text = "Select {0} As SexText, Per_MBL From Person Where PersonId={1}";
-            text = string.Format(text, Person.GetSexTitleDB(), id.ToString());
+            string query = "Select {0} As SexText, Per_MBL From Person Where PersonId={1}";
+            query = string.Format(query, Person.GetSexTitleDB(), id.ToString());
             // When auto is true, the message is sent only if automatic sending is enabled, and the
             // error text is discarded. Otherwise the limit check has no effect.
             if (!auto)
             {
-                return SMS.SendSectionSMS(2, text, groups);
+                return SMS.SendSectionSMS(2, query, groups);
             }
             else
             {
                 string error;
-                return SMS.SendAutoSectionSMS(2, text, groups, out error);
+                return SMS.SendAutoSectionSMS(2, query, groups, out error);
             }
         }
 
@@ -445,8 +445,8 @@ namespace EasyGameClub
         {
             // Fire and forget: the send result is discarded and exceptions are not observed by the
             // caller.
-            System.Threading.Thread t = new System.Threading.Thread(() => SendSMS(mobile, text, auto));
-            t.Start();
+            System.Threading.Thread thread = new System.Threading.Thread(() => SendSMS(mobile, text, auto));
+            thread.Start();
         }
 
         public static string CreateSMS(Receive receive)
@@ -459,16 +459,16 @@ namespace EasyGameClub
         {
             // Replaces placeholders in the pattern. For a price of 50000 dated in the Gregorian
             // calendar, &NUM; becomes the formatted amount and &DATE; becomes the Shamsi date.
-            string text = pattern.Replace("&NUM;", Utils.ToNumberString(receive.Price, true));
-            text = text.Replace("&DATE;", Utils.MiladiToShamsi(receive.Date));
+            string sms = pattern.Replace("&NUM;", Utils.ToNumberString(receive.Price, true));
+            sms = sms.Replace("&DATE;", Utils.MiladiToShamsi(receive.Date));
             // Without a person, &SEX;, &FL; and &LL; are left in the text unchanged.
             if (receive.PersonInfo != null)
             {
-                text = text.Replace("&SEX;", Person.GetSexTitle(receive.PersonInfo.Sex));
-                text = text.Replace("&FL;", receive.PersonInfo.FirstName);
-                text = text.Replace("&LL;", receive.PersonInfo.LastName);
+                sms = sms.Replace("&SEX;", Person.GetSexTitle(receive.PersonInfo.Sex));
+                sms = sms.Replace("&FL;", receive.PersonInfo.FirstName);
+                sms = sms.Replace("&LL;", receive.PersonInfo.LastName);
             }
-            return text;
+            return sms;
         }
 
         /// <summary>
@@ -528,31 +528,31 @@ namespace EasyGameClub
                     string code = row.Values[0].ToString().Trim();
                     // People are matched on Code, trimmed, not on name. The first match wins if
                     // codes repeat.
-                    int indexP = personList.FindIndex(p => p.Code == code);
-                    if (indexP == -1)
+                    int personIndex = personList.FindIndex(p => p.Code == code);
+                    if (personIndex == -1)
                     {
                         row.AddResult = AddDBResult.Fail;
                         row.Desc = "شخصی با این کد پیدا نشد";
                         continue;
                     }
-                    string bankCode = row.Values[4].ToString().Trim();
+                    string bankName = row.Values[4].ToString().Trim();
                     string type = row.Values[3].ToString().Trim();
                     int typeIndex;
                     int bankId = -1;
                     // Only two type texts are accepted. Cash stores type 1 with bank id 0 and an
-                    // empty bank code. Cheque stores type 2 and requires a bank whose name equals
+                    // empty bank name. Cheque stores type 2 and requires a bank whose name equals
                     // the cell text exactly.
                     switch (type)
                     {
                         case "نقدی":
                             typeIndex = 1;
                             bankId = 0;
-                            bankCode = "";
+                            bankName = "";
                             break;
                         case "چک":
                             typeIndex = 2;
-                            int indexB = bankList.FindIndex(b => b.Name == bankCode);
-                            if (indexB == -1)
+                            int bankIndex = bankList.FindIndex(b => b.Name == bankName);
+                            if (bankIndex == -1)
                             {
                                 row.AddResult = AddDBResult.Fail;
                                 row.Desc = "بانک با این نام وجود ندارد";
@@ -560,7 +560,7 @@ namespace EasyGameClub
                             }
                             else
                             {
-                                bankId = bankList[indexB].ID;
+                                bankId = bankList[bankIndex].ID;
                             }
                             break;
                         default:
@@ -570,12 +570,12 @@ namespace EasyGameClub
                     }
                     InsertPartial(new Receive(0, "")
                     {
-                        PersonInfo = new Person(personList[indexP].ID, ""),
+                        PersonInfo = new Person(personList[personIndex].ID, ""),
                         Date = (DateTime)row.Values[1],
                         Price = (double)row.Values[2],
                         Desc = row.Values[5].ToString(),
                         Type = typeIndex,
-                        BankInfo = new Bank(bankId, bankCode),
+                        BankInfo = new Bank(bankId, bankName),
                         ID = lastId
                     });
                     // The id only advances after a successful insert, so failed rows leave no gap.
