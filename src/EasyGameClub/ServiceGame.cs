@@ -286,14 +286,14 @@ namespace EasyGameClub
         public static ServiceDeleteState Delete(int id, bool check)
         {
             Utils.OpenConnection();
-            ServiceDeleteState dr = ServiceDeleteState.OK;
+            ServiceDeleteState state = ServiceDeleteState.OK;
 
             if(check)
             {
-                dr = CanDelete(id); 
+                state = CanDelete(id); 
             }
             
-            if(dr == ServiceDeleteState.OK)
+            if(state == ServiceDeleteState.OK)
             {
                 // A soft delete: the row stays so invoices can keep pointing at it, and its PC
                 // column is cleared at the same time.
@@ -301,7 +301,7 @@ namespace EasyGameClub
             }
 
             DC.Connection.Close();
-            return dr;
+            return state;
         }
 
 
@@ -397,18 +397,18 @@ namespace EasyGameClub
                 { InterfaceText.MyComputer1, InterfaceText.Price500, ""}
 
 
-                }, (list, replaceDuplicate) => {
+                }, (rows, replaceDuplicate) => {
 
                     // Enabled and disabled services are loaded (GetList leaves deleted rows out),
                     // so a disabled service with the same name is matched, not inserted again.
                     List<ServiceGame> olds = GetList((bool?)null);
 
                     // Rows the wizard marked invalid are skipped and keep no AddResult.
-                    foreach (ExcelRow r in list.Where(t => t.IsValid))
+                    foreach (ExcelRow row in rows.Where(t => t.IsValid))
                     {
                         try
                         {
-                            string name = ((string)r.Values[0]).Trim();
+                            string name = ((string)row.Values[0]).Trim();
                             int oldId = 0;
                             try
                             {
@@ -422,16 +422,16 @@ namespace EasyGameClub
                             // The name is stored untrimmed here, but FillQueryFields trims it
                             // before writing, so the saved value equals the name used for the
                             // lookup.
-                            ServiceGame item = new ServiceGame(0, r.Values[0].ToString())
+                            ServiceGame item = new ServiceGame(0, row.Values[0].ToString())
                             {
-                                Price = (double)r.Values[1],
-                                Desc = r.Values[2].ToString()
+                                Price = (double)row.Values[1],
+                                Desc = row.Values[2].ToString()
                             };
 
                             if (oldId == 0)
                             {
                                 Insert(item);
-                                r.AddResult = AddDBResult.Insert;
+                                row.AddResult = AddDBResult.Insert;
                             }
                             else
                             {
@@ -439,19 +439,19 @@ namespace EasyGameClub
                                 {
                                     item.ID = oldId;
                                     Update(item);
-                                    r.AddResult = AddDBResult.Update;
+                                    row.AddResult = AddDBResult.Update;
                                 }
                                 else
                                 {
-                                    r.AddResult = AddDBResult.Ignored;
+                                    row.AddResult = AddDBResult.Ignored;
                                 }
                             }
 
                         }
                         catch 
                         {
-                            r.AddResult = AddDBResult.Fail;
-                            r.Desc = InterfaceText.InvalidData;
+                            row.AddResult = AddDBResult.Fail;
+                            row.Desc = InterfaceText.InvalidData;
                         }
                     }
 

@@ -86,12 +86,12 @@ namespace EasyGameClub
             }
             List<Unit> list = new List<Unit>();
             Utils.OpenConnection();
-            OleDbDataReader read = new OleDbCommand("SELECT * FROM Units ORDER BY " + sort + (asc ? "" : " DESC"), Utils.OleDbConn).ExecuteReader();
-            while (read.Read())
+            OleDbDataReader reader = new OleDbCommand("SELECT * FROM Units ORDER BY " + sort + (asc ? "" : " DESC"), Utils.OleDbConn).ExecuteReader();
+            while (reader.Read())
             {
-                list.Add(FillData(read));
+                list.Add(FillData(reader));
             }
-            read.Close();
+            reader.Close();
             Utils.OleDbConn.Close();
             return list;
         }
@@ -102,12 +102,12 @@ namespace EasyGameClub
             Utils.OpenConnection();
             // The reader and the connection are closed only on the normal path. An exception
             // leaves both open.
-            OleDbDataReader read = new OleDbCommand("SELECT * FROM Units WHERE ID=" + id.ToString(), Utils.OleDbConn).ExecuteReader();
-            if (read.Read())
+            OleDbDataReader reader = new OleDbCommand("SELECT * FROM Units WHERE ID=" + id.ToString(), Utils.OleDbConn).ExecuteReader();
+            if (reader.Read())
             {
-                unit = FillData(read);
+                unit = FillData(reader);
             }
-            read.Close();
+            reader.Close();
             Utils.OleDbConn.Close();
             return unit;
         }
@@ -186,18 +186,18 @@ namespace EasyGameClub
         /// <summary>
         /// Fills a unit data.
         /// </summary>
-        /// <param name="read">The reader object.</param>
+        /// <param name="reader">The reader object.</param>
         /// <returns>Unit data.</returns>
-        private static Unit FillData(OleDbDataReader read)
+        private static Unit FillData(OleDbDataReader reader)
         {
             // Only the user ID is known from the row, so the name is left empty. Columns that are
             // NULL in the database make these casts throw.
-            return new Unit((int)read["ID"], read["Name"].ToString())
+            return new Unit((int)reader["ID"], reader["Name"].ToString())
             {
-                Status = (bool)read["Status"],
-                RegTime = (DateTime)read["RegTime"],
-                EditTime = (DateTime)read["EditTime"],
-                UserInfo = new User((int)read["EditUserID"], "")
+                Status = (bool)reader["Status"],
+                RegTime = (DateTime)reader["RegTime"],
+                EditTime = (DateTime)reader["EditTime"],
+                UserInfo = new User((int)reader["EditUserID"], "")
             };
         }
 
