@@ -109,7 +109,7 @@ namespace EasyGameClub.Helpers
             // -1000 stands for "nothing was selected". If the list ever held an entity with that
             // id, it would be picked anyway. The old id must be read before Items.Clear wipes the
             // selection.
-            int selectedId = ((IEntity)comboBox.SelectedItem)?.ID ?? -1000, iRes = -1;
+            int selectedId = ((IEntity)comboBox.SelectedItem)?.ID ?? -1000, selectedIndex = -1;
             comboBox.Text = "";
             comboBox.Items.Clear();
             foreach (T item in list)
@@ -121,16 +121,16 @@ namespace EasyGameClub.Helpers
                 if (entity.ID == selectedId)
                 {
                     // When ids repeat, the last match wins.
-                    iRes = comboBox.Items.Count - 1;
+                    selectedIndex = comboBox.Items.Count - 1;
                 }
             }
             // -1 leaves nothing selected when the old choice is no longer in the list.
-            comboBox.SelectedIndex = iRes;
+            comboBox.SelectedIndex = selectedIndex;
         }
 
         public static void FillEntityComboBox<T>(List<T> list, ref ToolStripComboBox comboBox)
         {
-            int selectedId = ((IEntity)comboBox.SelectedItem)?.ID ?? -1000, iRes = -1;
+            int selectedId = ((IEntity)comboBox.SelectedItem)?.ID ?? -1000, selectedIndex = -1;
             comboBox.Text = "";
             comboBox.Items.Clear();
             foreach (T item in list)
@@ -139,15 +139,15 @@ namespace EasyGameClub.Helpers
                 comboBox.Items.Add(new Entity(entity.ID, entity.ToString()));
                 if (entity.ID == selectedId)
                 {
-                    iRes = comboBox.Items.Count - 1;
+                    selectedIndex = comboBox.Items.Count - 1;
                 }
             }
-            comboBox.SelectedIndex = iRes;
+            comboBox.SelectedIndex = selectedIndex;
         }
 
         public static void FillEntityComboBox<T>(List<T> list, ref EasyCompletionComboBox comboBox)
         {
-            int selectedId = ((IEntity)comboBox.SelectedItem)?.ID ?? -1000, iRes = -1;
+            int selectedId = ((IEntity)comboBox.SelectedItem)?.ID ?? -1000, selectedIndex = -1;
             comboBox.Text = "";
             comboBox.Items.Clear();
             foreach (T item in list)
@@ -156,15 +156,15 @@ namespace EasyGameClub.Helpers
                 comboBox.Items.Add(new Entity(entity.ID, entity.ToString()));
                 if (entity.ID == selectedId)
                 {
-                    iRes = comboBox.Items.Count - 1;
+                    selectedIndex = comboBox.Items.Count - 1;
                 }
             }
-            comboBox.SelectedIndex = iRes;
+            comboBox.SelectedIndex = selectedIndex;
         }
 
         public static void FillEntityComboBox<T>(List<T> list, ref ComboBox comboBox)
         {
-            int selectedId = ((IEntity)comboBox.SelectedItem)?.ID ?? -1000, iRes = -1;
+            int selectedId = ((IEntity)comboBox.SelectedItem)?.ID ?? -1000, selectedIndex = -1;
             comboBox.Text = "";
             comboBox.Items.Clear();
             foreach (T item in list)
@@ -173,10 +173,10 @@ namespace EasyGameClub.Helpers
                 comboBox.Items.Add(new Entity(entity.ID, entity.ToString()));
                 if (entity.ID == selectedId)
                 {
-                    iRes = comboBox.Items.Count - 1;
+                    selectedIndex = comboBox.Items.Count - 1;
                 }
             }
-            comboBox.SelectedIndex = iRes;
+            comboBox.SelectedIndex = selectedIndex;
         }
 
         public static void FillStringComboBox(List<string> list, ref ComboBox comboBox)
@@ -184,7 +184,7 @@ namespace EasyGameClub.Helpers
             // The match is by exact text. An empty list entry would match "no previous selection"
             // and become selected.
             string selectedText = comboBox.SelectedItem?.ToString() ?? "";
-            int iRes = -1;
+            int selectedIndex = -1;
             comboBox.Text = "";
             comboBox.Items.Clear();
             foreach (string item in list)
@@ -192,16 +192,16 @@ namespace EasyGameClub.Helpers
                 comboBox.Items.Add(item);
                 if (item == selectedText)
                 {
-                    iRes = comboBox.Items.Count - 1;
+                    selectedIndex = comboBox.Items.Count - 1;
                 }
             }
-            comboBox.SelectedIndex = iRes;
+            comboBox.SelectedIndex = selectedIndex;
         }
 
         public static void FillStringComboBox(List<string> list, ref EasyCompletionComboBox comboBox)
         {
             string selectedText = comboBox.SelectedItem?.ToString() ?? "";
-            int iRes = -1;
+            int selectedIndex = -1;
             comboBox.Text = "";
             comboBox.Items.Clear();
             foreach (string item in list)
@@ -209,16 +209,16 @@ namespace EasyGameClub.Helpers
                 comboBox.Items.Add(item);
                 if (item == selectedText)
                 {
-                    iRes = comboBox.Items.Count - 1;
+                    selectedIndex = comboBox.Items.Count - 1;
                 }
             }
-            comboBox.SelectedIndex = iRes;
+            comboBox.SelectedIndex = selectedIndex;
         }
 
         public static void FillStringComboBox(List<string> list, ref EasyCompletionToolStripComboBox comboBox)
         {
             string selectedText = comboBox.SelectedItem?.ToString() ?? "";
-            int iRes = -1;
+            int selectedIndex = -1;
             comboBox.Text = "";
             comboBox.Items.Clear();
             foreach (string item in list)
@@ -226,10 +226,10 @@ namespace EasyGameClub.Helpers
                 comboBox.Items.Add(item);
                 if (item == selectedText)
                 {
-                    iRes = comboBox.Items.Count - 1;
+                    selectedIndex = comboBox.Items.Count - 1;
                 }
             }
-            comboBox.SelectedIndex = iRes;
+            comboBox.SelectedIndex = selectedIndex;
         }
 
         public static void SetBackgroundImage(ToolStripItem item, string sourcePath, string targetPath)
@@ -298,14 +298,14 @@ namespace EasyGameClub.Helpers
             var index = -1;
             // The five columns are id, name, group name (empty when there is no group), code and
             // mobile.
-            string[,] array = new string[persons.Count, 5];
+            string[,] rows = new string[persons.Count, 5];
             for (var i = 0; i < persons.Count; i++)
             {
-                array[i, 0] = persons[i].ID.ToString();
-                array[i, 1] = persons[i].Name;
-                array[i, 2] = persons[i].GroupInfo == null ? "" : persons[i].GroupInfo.Name;
-                array[i, 3] = persons[i].Code;
-                array[i, 4] = persons[i].Mobile;
+                rows[i, 0] = persons[i].ID.ToString();
+                rows[i, 1] = persons[i].Name;
+                rows[i, 2] = persons[i].GroupInfo == null ? "" : persons[i].GroupInfo.Name;
+                rows[i, 3] = persons[i].Code;
+                rows[i, 4] = persons[i].Mobile;
 
                 if (persons[i].ID == selectedId)
                 {
@@ -313,20 +313,20 @@ namespace EasyGameClub.Helpers
                 }
             }
             // Club, Fitness and Academy label the third column as debt. Other products label it as
-            // points. Either way, the array fills it with the group name.
+            // points. Either way, the rows fill it with the group name.
             if (Spec.Software == Softwares.Club || Spec.Software == Softwares.Fitness || Spec.Software == Softwares.Academy)
             {
                 comboBox.SetData(
                     new[] { "نام و نام خانوادگی", "گروه", "بدهی", "کد", "شماره موبایل" },
                     new[] { "NameProperty", "GroupProperty", "StaticsProperty", "CodeProperty", "MobileProperty" },
-                    array);
+                    rows);
             }
             else
             {
                 comboBox.SetData(
                     new[] { "نام و نام خانوادگی", "گروه", "امتیاز", "کد", "شماره موبایل" },
                     new[] { "NameProperty", "GroupProperty", "PointProperty", "CodeProperty", "MobileProperty" },
-                    array);
+                    rows);
             }
             comboBox.SelectedIndex = index;
         }
@@ -346,10 +346,10 @@ namespace EasyGameClub.Helpers
                 case 1:
                     // A single item that is blocked only shows the reason and is not deleted.
                     id = ((IEntity)items[0]).ID;
-                    var info2 = checkDelete(id);
-                    if (info2 != "")
+                    var reason = checkDelete(id);
+                    if (reason != "")
                     {
-                        MessageBoxFa.Show(info2, "حذف مورد", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                        MessageBoxFa.Show(reason, "حذف مورد", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                         return false;
                     }
                     if (MessageBoxFa.Show("آیا از حذف این مورد مطمئن هستید؟", "حذف مورد", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
@@ -375,22 +375,22 @@ namespace EasyGameClub.Helpers
                         foreach (IEntity item in items)
                         {
                             id = item.ID;
-                            var res = checkDelete(id);
+                            var message = checkDelete(id);
                             // An item whose message starts with "نشد" is deleted anyway, and its
                             // message is recorded. Items with any other message are skipped and
                             // their reason is listed.
-                            if (res == "")
+                            if (message == "")
                             {
                                 delete(id);
-                                res = "حذف شد";
+                                message = "حذف شد";
                             }
-                            else if (res.StartsWith("نشد"))
+                            else if (message.StartsWith("نشد"))
                             {
                                 delete(id);
-                                res = "مشکلی در حذف رخ داد:" + res;
+                                message = "مشکلی در حذف رخ داد:" + message;
                             }
 
-                            progressForm.AddResult(id, res);
+                            progressForm.AddResult(id, message);
                         }
                         progressForm.Title = "عملیات حذف به پایان رسید";
                         progressForm.Done();
