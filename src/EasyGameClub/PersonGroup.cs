@@ -196,7 +196,7 @@ namespace EasyGameClub
         {
             // NeedOpen and OpenClose leave the connection as they found it, so this can run inside
             // an already open connection.
-            var need = DBSql.NeedOpen();
+            var opened = DBSql.NeedOpen();
 
             int duplicateCount = 0;
             try
@@ -208,7 +208,7 @@ namespace EasyGameClub
             catch
             { }
 
-            DBSql.OpenClose(need);
+            DBSql.OpenClose(opened);
             return duplicateCount;
         }
 
@@ -256,16 +256,16 @@ namespace EasyGameClub
         /// </summary>
         public static PersonGroupDeleteState CanDelete(int id)
         {
-            var need = DBSql.NeedOpen();
+            var opened = DBSql.NeedOpen();
 
-            int stat =
+            int state =
                 (id == 1 ? (int)PersonGroupDeleteState.NOT_ALLOWED : (int)PersonGroupDeleteState.OK)
                 |
                 (HasPerson(id) ? (int)PersonGroupDeleteState.HAS_PERSON : (int)PersonGroupDeleteState.OK)
                 ;
 
-            DBSql.OpenClose(need);
-            return (PersonGroupDeleteState)stat;
+            DBSql.OpenClose(opened);
+            return (PersonGroupDeleteState)state;
         }
 
         public static bool HasPerson(int id)

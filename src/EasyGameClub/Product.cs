@@ -357,13 +357,13 @@ namespace EasyGameClub
         {
             // Whatever IsNotAuthenticatedPayment returns is handed back to ReleaseLock after the
             // invoice check, so the two calls stay paired around HasFactor.
-            bool locked = Payment.IsNotAuthenticatedPayment();
+            bool opened = Payment.IsNotAuthenticatedPayment();
             int state = 0;
             // Each blocking reason adds its own flag value; only the invoice reason is checked
             // here, so the result is either OK or Factor.
             if (HasFactor(id))
                 state += (int)ProductDeleteState.Factor;
-            Payment.ReleaseLock(locked);
+            Payment.ReleaseLock(opened);
             return (ProductDeleteState)state;
         }
 
@@ -386,7 +386,7 @@ namespace EasyGameClub
             new ExcelImportWizardForm(new ExcelData(new string[,] { 
                         { "نام", "سریال", "قیمت", "واحد شمارش", "توضیحات" }, 
                         { "دفترچه یادداشت", "156345360490", "46789", "عدد", "" } },
-                        delegate (List<ExcelRow> rows, bool aggress)
+                        delegate (List<ExcelRow> rows, bool update)
                         {
                             // Active and inactive products are loaded, so a row whose name matches
                             // an inactive product is matched, not inserted again.
@@ -438,7 +438,7 @@ namespace EasyGameClub
                                         Desc = row.Values[4].ToString(),
                                     };
 
-                                    // Existing names are updated only when aggress is set;
+                                    // Existing names are updated only when update is set;
                                     // otherwise the row is reported as ignored and the database is
                                     // left unchanged.
                                     if (id == 0)
@@ -446,7 +446,7 @@ namespace EasyGameClub
                                         Product.Insert(product);
                                         row.AddResult = AddDBResult.Insert;
                                     }
-                                    else if (aggress)
+                                    else if (update)
                                     {
                                         product.ID = id;
                                         Product.Update(product);
