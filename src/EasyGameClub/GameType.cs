@@ -571,8 +571,8 @@ namespace EasyGameClub
 
         public static GameTypeDeleteState CanDelete(int id)
         {
-            // The right is read before the usage check, and CheckAuthorized is called with it
-            // afterwards, so the usage query runs even when the user lacks the right.
+            // HasRight opens the connection if it is closed, and CheckAuthorized closes it again
+            // after the usage check only when HasRight opened it.
             bool opened = Authorization.HasRight();
             // The state value is 2 when any GameAccount row references this type and 0 otherwise;
             // the cast relies on GameTypeDeleteState having members with those numbers, with 0
