@@ -34,14 +34,11 @@ namespace EasyGameClub.Framework
 
         protected override void ControlsEnable(bool en)
         {
-            ToolStripButton strip = this.btnCopy;
-            ToolStripButton modify = this.btnModify;
             // One flag drives all four selection-dependent buttons, so Delete, Change Status, Copy
             // and Modify are always enabled or disabled together.
-            bool flag = this.btnDelete.Enabled = this.btnChangeStatus.Enabled = en;
-            bool flag2 = flag;
-            modify.Enabled = flag2;
-            strip.Enabled = flag2;
+            bool enabled = this.btnDelete.Enabled = this.btnChangeStatus.Enabled = en;
+            this.btnModify.Enabled = enabled;
+            this.btnCopy.Enabled = enabled;
         }
 
         protected override void btnAdd_Click(object sender, EventArgs e)
@@ -79,18 +76,18 @@ namespace EasyGameClub.Framework
             {
                 return "";
             }
-            string str = "";
+            string message = "";
             // A cost record is checked before child types, so when both flags are set only the
             // cost message is shown.
             if ((state & CostTypeDeleteState.HasCost) != 0)
             {
-                str = "该费用类型已有费用记录，不能删除。";
+                message = "该费用类型已有费用记录，不能删除。";
             }
             else if ((state & CostTypeDeleteState.ChildCostType) != 0)
             {
-                str = "该费用类型下有子类型，不能删除。";
+                message = "该费用类型下有子类型，不能删除。";
             }
-            return str;
+            return message;
         }
 
         protected override void btnDelete_Click(object sender, EventArgs e)
