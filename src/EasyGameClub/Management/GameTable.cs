@@ -53,12 +53,12 @@ namespace EasyGameClub.Management
         {
             this.InitializeComponent();
         }
-        public void SetGame(Game g)
+        public void SetGame(Game game)
         {
             // Sets the table's picture if an image exists for its game type. If the game is marked
             // as playing but has no open game record, the game is marked as not playing both in
             // the database and on this object.
-            this.game = g;
+            this.game = game;
             this.lblName.Text = this.game.Name;
             if (System.IO.File.Exists(Spec.CurrentDirectory + "Res\\Images\\Game\\" + this.game.GameTypeInfo.ID + ".png"))
             {
@@ -67,7 +67,7 @@ namespace EasyGameClub.Management
 
             // اگر بازی در حال انجام است اطلاعات مربوط به حضور افراد در بازی - زمان شروع و زمان مجاز بارا
             //بدست می آوریم
-            if (g.IsPlaying)
+            if (game.IsPlaying)
             {
                 // اطلاعات بازی فاکتوری را بدست می آوریم
                 this.LoadPlayingFactorGame();
@@ -76,10 +76,10 @@ namespace EasyGameClub.Management
                 if (this.fg == null)
                 {
                     // در دیتابیس بازی را از حالت در حال انجام خارج می کنیم
-                    Game.SetPlaying(g.ID, false);
+                    Game.SetPlaying(game.ID, false);
 
                     // وضعیت بازی در شئ جاری نیز از حالت در حال انجام خارج می شود
-                    g.IsPlaying = false;
+                    game.IsPlaying = false;
                 }
                 else
                 {
@@ -114,13 +114,13 @@ namespace EasyGameClub.Management
                 // int.
                 this.lblReserve.Tag = this.reserves[0].ID;
                 this.btnReserveDelete.Visible = (this.lblReserve.Visible = true);
-                string text = "";
-                foreach (Reserve current in this.reserves)
+                string tooltipText = "";
+                foreach (Reserve reserve in this.reserves)
                 {
-                    text = text + current.Time.To_PersianShortTime() + " " + current.PersonInfo.Name + "\r\n";
+                    tooltipText = tooltipText + reserve.Time.To_PersianShortTime() + " " + reserve.PersonInfo.Name + "\r\n";
                 }
-                text = text.Substring(0, text.Length - 1);
-                this.toolTip.SetToolTip(this.lblReserve, text);
+                tooltipText = tooltipText.Substring(0, tooltipText.Length - 1);
+                this.toolTip.SetToolTip(this.lblReserve, tooltipText);
                 return;
             }
             this.btnReserveDelete.Visible = (this.lblReserve.Visible = false);
@@ -447,18 +447,18 @@ namespace EasyGameClub.Management
             ((ISupportInitialize)this.pbxPanel).EndInit();
             base.ResumeLayout(false);
         }
-        private void btnFood_Click(object a, System.EventArgs b)
+        private void btnFood_Click(object sender, System.EventArgs e)
         {
             // Any running alarm is silenced before a dialog opens.
             GamePanelForm.StopAlarm();
             new FactorProductAddForm(0, this.fId).ShowDialog();
         }
-        private void btnService_Click(object a, System.EventArgs b)
+        private void btnService_Click(object sender, System.EventArgs e)
         {
             GamePanelForm.StopAlarm();
             new FactorServiceAddForm(0, this.fId).ShowDialog();
         }
-        private void btnLock_Click(object a, System.EventArgs b)
+        private void btnLock_Click(object sender, System.EventArgs e)
         {
             GamePanelForm.StopAlarm();
             if (this.game.IsPlaying)
@@ -491,32 +491,32 @@ namespace EasyGameClub.Management
                 }
             }
         }
-        private void btnTime_Click(object a, System.EventArgs b)
+        private void btnTime_Click(object sender, System.EventArgs e)
         {
             GamePanelForm.StopAlarm();
             new FactorAddForm(this.fId).ShowDialog();
         }
-        private void ShowTime(System.DateTime a)
+        private void ShowTime(System.DateTime time)
         {
-            System.TimeSpan timeSpan = new System.TimeSpan(a.Ticks);
-            System.TimeSpan t = new System.TimeSpan(this.start.Ticks);
-            int num = (int)timeSpan.Subtract(t).TotalMinutes;
+            System.TimeSpan timeSpan = new System.TimeSpan(time.Ticks);
+            System.TimeSpan startTime = new System.TimeSpan(this.start.Ticks);
+            int minutes = (int)timeSpan.Subtract(startTime).TotalMinutes;
             // This wraps the difference into 0..1439 minutes so a session that crosses midnight
             // still reads correctly. For example, a start at 23:50 and now at 00:10 gives -1420,
             // which wraps to 20. Sessions of a day or longer also wrap, so 1500 minutes shows as
             // 60.
-            num = (num % 1440 + 1440) % 1440;
+            minutes = (minutes % 1440 + 1440) % 1440;
             // An EndTime of zero or less means the session has no time limit, so elapsed time is
             // shown. Otherwise the remaining allowed time is shown.
             if (this.EndTime <= 0)
             {
-                this.lblTime.Text = "زمان: " + Zaman.GetTime(num);
+                this.lblTime.Text = "زمان: " + Zaman.GetTime(minutes);
             }
             else
             {
-                if (this.EndTime > num)
+                if (this.EndTime > minutes)
                 {
-                    this.lblTime.Text = "مجاز: " + Zaman.GetTime(this.EndTime - num);
+                    this.lblTime.Text = "مجاز: " + Zaman.GetTime(this.EndTime - minutes);
                 }
                 else
                 {
@@ -541,11 +541,11 @@ namespace EasyGameClub.Management
                 }
             }
         }
-        private void timer_Tick(object a, System.EventArgs b)
+        private void timer_Tick(object sender, System.EventArgs e)
         {
             this.ShowTime(System.DateTime.Now);
         }
-        private void btnChange_Click(object a, System.EventArgs b)
+        private void btnChange_Click(object sender, System.EventArgs e)
         {
             GamePanelForm.StopAlarm();
             // EndTime is re-read from the database only when the dialog returns OK. An empty
@@ -557,7 +557,7 @@ namespace EasyGameClub.Management
             FactorGame factorGame = FactorGame.Get(this.gfId);
             this.EndTime = factorGame.EndCondition != "" ? int.Parse(factorGame.EndCondition) : 0;
         }
-        private void btnReserveDelete_Click(object a, System.EventArgs b)
+        private void btnReserveDelete_Click(object sender, System.EventArgs e)
         {
             // شناسه رزرو در برچسب نوع رزرو
             int idReserve = (int)this.lblReserve.Tag;
