@@ -122,7 +122,7 @@ namespace EasyGameClub.Management
 
             List<Factor> deletedFactors = listView1.SelectedObjects.Cast<Factor>().ToList();
             if (EntityUtils.ManyDelete(listView1.SelectedObjects,
-                    a => ExtLanguage.Factor + " " + a.ToString().ToEnDigit(),
+                    id => ExtLanguage.Factor + " " + id.ToString().ToEnDigit(),
                     Factor.Delete))
             {
                 FillMethod();
@@ -150,31 +150,31 @@ namespace EasyGameClub.Management
             new FactorPrintForm(((Factor)listView1.SelectedObjects[0]).ID, PrintTypes.Thermal).ShowDialog();
         }
 
-        private void btnSetting_Click(object a, EventArgs b)
+        private void btnSetting_Click(object sender, EventArgs e)
         {
             if (!btnSetting.Enabled) return;
 
             new PrintSettingForm().ShowDialog();
         }
 
-        private void FactorListForm_KeyDown(object a, KeyEventArgs b)
+        private void FactorListForm_KeyDown(object sender, KeyEventArgs e)
         {
-            CheckKeyDown(b);
+            CheckKeyDown(e);
         }
 
-        private void listView1_FormatRow(object a, FormatRowEventArgs b)
+        private void listView1_FormatRow(object sender, FormatRowEventArgs e)
         {
-            if (b.Model == null) return;
+            if (e.Model == null) return;
 
             // Temporary invoices get a pink row. Other rows alternate between white and light grey
             // by row index.
-            b.Item.BackColor =
-                ((Factor)b.Item.RowObject).Type == ExtLanguage.Factor
+            e.Item.BackColor =
+                ((Factor)e.Item.RowObject).Type == ExtLanguage.Factor
                     ? Color.FromArgb(255, 192, 192)
-                    : b.RowIndex % 2 == 0 ? Color.White : Color.FromArgb(244, 244, 244);
+                    : e.RowIndex % 2 == 0 ? Color.White : Color.FromArgb(244, 244, 244);
         }
 
-        private void btnRemoveAllTemp_Click(object a, EventArgs b)
+        private void btnRemoveAllTemp_Click(object sender, EventArgs e)
         {
             // Deleting every temporary invoice is refused while any game is not available.
             if (Game.GetNotAvailableGames().Count > 0)
@@ -190,7 +190,7 @@ namespace EasyGameClub.Management
             }
         }
 
-        private void btnConvertToPerm_Click(object a, EventArgs b)
+        private void btnConvertToPerm_Click(object sender, EventArgs e)
         {
             // Converting to permanent is refused while any game is not available.
             if (Game.GetNotAvailableGames().Count > 0)
