@@ -88,23 +88,23 @@ namespace EasyGameClub.Shop
         /// be deleted. Sales are checked before stock, so a product with both reports only the
         /// sales message.
         /// </summary>
-        private string Can(int a)
+        private string Can(int id)
         {
-            var s = Product.CanDelete(a);
-            if (s == ProductDeleteState.Success)
+            var state = Product.CanDelete(id);
+            if (state == ProductDeleteState.Success)
             {
                 return "";
             }
-            string str = "";
-            if ((s & ProductDeleteState.HaveSale) > 0)
+            string message = "";
+            if ((state & ProductDeleteState.HaveSale) > 0)
             {
-                str = "商品有销售记录不能删除";
+                message = "商品有销售记录不能删除";
             }
-            else if ((s & ProductDeleteState.HaveStock) > 0)
+            else if ((state & ProductDeleteState.HaveStock) > 0)
             {
-                str = "商品有库存记录不能删除";
+                message = "商品有库存记录不能删除";
             }
-            return str;
+            return message;
         }
         protected override void btnDelete_Click(object sender, System.EventArgs e)
         {
