@@ -172,15 +172,15 @@ namespace ValdaLor.Classes
         /// "time_out" after a real result. Null or empty input is passed on as "" without
         /// reformatting.
         /// </summary>
-        private void SendResult(string a)
+        private void SendResult(string result)
         {
             Timer1.Stop();
             if (ResultReceived != null)
             {
-                if (string.IsNullOrEmpty(a))
+                if (string.IsNullOrEmpty(result))
                     ResultReceived("");
                 else
-                    ResultReceived(fillOuputResult(a));
+                    ResultReceived(fillOuputResult(result));
             }
         }
 
@@ -189,20 +189,20 @@ namespace ValdaLor.Classes
         /// "amounttrns" if present. For example, "DLL : Approved AmountTrns 5000" becomes
         /// "approved". Text without "dll" is only lowercased and trimmed.
         /// </summary>
-        private string fillOuputResult(string a)
+        private string fillOuputResult(string output)
         {
             
-            a = a.ToLower();
-            int trans = a.IndexOf("dll");
+            output = output.ToLower();
+            int trans = output.IndexOf("dll");
             if (trans >= 0)
             {
-                 a = a.Substring(trans + 5);
-                int amn = a.IndexOf("amounttrns");
+                 output = output.Substring(trans + 5);
+                int amn = output.IndexOf("amounttrns");
                 if (amn >= 0)
-                a = a.Substring(0, amn);
+                output = output.Substring(0, amn);
                
             }
-            return a.Trim();
+            return output.Trim();
         }
 
         private void Timer1_Tick(object sender, EventArgs e)
@@ -288,26 +288,26 @@ namespace ValdaLor.Classes
             }
         }
 
-        private void posSend(double a)
+        private void posSend(double price)
         {
             switch (DeviceID)
             {
                 case 1:
-                    sadadPOS_p1(a);
+                    sadadPOS_p1(price);
                     break;
 
                 case 2:
-                    sadadP17(a);
+                    sadadP17(price);
                     break;
 
                 case 3:
                     if (ConType == 1 || ConType == 2)
                     {
-                        nhshp1(a);
+                        nhshp1(price);
                     }
                     else if(ConType== 3)
                     {
-                        nhshp1_tcp(a);
+                        nhshp1_tcp(price);
                     }
                     else
                     {
@@ -318,20 +318,20 @@ namespace ValdaLor.Classes
                 case 4:
                     if (ConType == 1 || ConType==2)
                     {
-                        nhshp2(a);
+                        nhshp2(price);
                     }
                     else if(ConType==3||ConType==4)
                     {
-                        nhshp2_tcp(a);
+                        nhshp2_tcp(price);
                     }
                     break;
 
                 case 5:
-                    andis_sendToPos(a);
+                    andis_sendToPos(price);
                     break;
 
                 case 6:
-                    paya_sendToPos(a);
+                    paya_sendToPos(price);
                     break;
                     
             }
@@ -341,7 +341,7 @@ namespace ValdaLor.Classes
         /// The defaults are appended only when a field is empty. They change this instance's
         /// fields, so they also apply to later sends on the same object.
         /// </summary>
-        private void process(double a, string b)
+        private void process(double price, string programPath)
         {
             Terminal += (string.IsNullOrEmpty(Terminal)) ? "123456" : "";
             IP += (string.IsNullOrEmpty(IP)) ? "127.0.0.1":"";
@@ -362,8 +362,8 @@ namespace ValdaLor.Classes
             {
                 StartInfo = new ProcessStartInfo
                 {
-                    FileName = b,
-                    Arguments =  string.Format("{0} {1} {2} {3} {4} {5} {6} \"{7}\"",PSPID,DeviceID,Terminal,ConType,IP,Com,a.ToString(),OutputFile),
+                    FileName = programPath,
+                    Arguments =  string.Format("{0} {1} {2} {3} {4} {5} {6} \"{7}\"",PSPID,DeviceID,Terminal,ConType,IP,Com,price.ToString(),OutputFile),
                     UseShellExecute = false,
                     CreateNoWindow = true
                 }
@@ -423,15 +423,15 @@ namespace ValdaLor.Classes
         /// callers then use their own default port. The colon test is made on the IP field, not on
         /// the argument.
         /// </summary>
-        private string[] GetIP(string a)
+        private string[] GetIP(string address)
         {
             if (!IP.Contains(":"))
-                return new string[] { a };
+                return new string[] { address };
 
-            return a.Split(':');
+            return address.Split(':');
         }
 
-        private void sadadPOS_p1(double a)
+        private void sadadPOS_p1(double price)
         {
             if (ConType == 1)
             {
@@ -448,14 +448,14 @@ namespace ValdaLor.Classes
 
             Thread t = new Thread(() =>
             {
-                if (a < 0)
+                if (price < 0)
                 {
                     sadadPOS.ConnectionTest();
                     return;
                 }
 
                 // The amount is sent with no decimals.
-                sadadPOS.PcStarterPurchase(a.ToString("0"), "", "", "", "", "", "", -1, null, -1L);
+                sadadPOS.PcStarterPurchase(price.ToString("0"), "", "", "", "", "", "", -1, null, -1L);
             });
             t.Start();
         }
@@ -465,7 +465,7 @@ namespace ValdaLor.Classes
             SendResult(result.ResponseDescription);
         }
 
-        private void sadadP17(double a)
+        private void sadadP17(double price)
         {
             // The default port is 17000. A new listener is created each send, so the callbacks go
             // to this instance.
@@ -481,7 +481,7 @@ namespace ValdaLor.Classes
             else if (ConType == 2)
                 sadapP17POS.InitSerial(Com, 115200);
 
-            sadapP17POS.DoASyncPayment(a.ToString(),
+            sadapP17POS.DoASyncPayment(price.ToString(),
                 "", "", DateTime.Now, this);
         }
  
@@ -529,7 +529,7 @@ namespace ValdaLor.Classes
         /// of at most 10025 bytes and parses it as a flat JSON object of strings. The default port
         /// is 1024.
         /// </summary>
-        private void nhshp1_tcp(double a)
+        private void nhshp1_tcp(double price)
         {
             Thread t = new Thread(() =>
             {
@@ -552,7 +552,7 @@ namespace ValdaLor.Classes
 
                     NetworkStream stream = client.GetStream();
                     string request = "{";
-                    request = request + "\"amount\":" + a.ToString();
+                    request = request + "\"amount\":" + price.ToString();
                     request += "}";
                     byte[] data = Encoding.ASCII.GetBytes(request);
                     stream.Write(data, 0, data.Length);
@@ -596,7 +596,7 @@ namespace ValdaLor.Classes
             t.Start();
         }
 
-        private void nhshp1(double a)
+        private void nhshp1(double price)
         {
             Thread t = new Thread(() =>
             {
@@ -619,7 +619,7 @@ namespace ValdaLor.Classes
 
                 try
                 {
-                    POS_PC_v3.Result res = new POS_PC_v3.Transaction(con).Debits_Goods_And_Service("0", "", "1", a.ToString(), "", "", "");
+                    POS_PC_v3.Result res = new POS_PC_v3.Transaction(con).Debits_Goods_And_Service("0", "", "1", price.ToString(), "", "", "");
                     SendResult(nhsp_codeToString(res.ReturnCode.ToString()));
                 }
                 catch (Exception ex)
@@ -632,14 +632,14 @@ namespace ValdaLor.Classes
 
         /// <summary>
         /// Maps a device 3 return code to a message key. 100 means "successful", and a non-numeric
-        /// value gives "response_error". codes and strs are parallel arrays, so entry b of one
-        /// matches entry b of the other. Keep their order and length equal when editing. A code not
+        /// value gives "response_error". codes and strs are parallel arrays, so entry i of one
+        /// matches entry i of the other. Keep their order and length equal when editing. A code not
         /// listed gives "unk_error".
         /// </summary>
-        private string nhsp_codeToString(string a)
+        private string nhsp_codeToString(string returnCode)
         {
             int code;
-            if (!int.TryParse(a, out code))
+            if (!int.TryParse(returnCode, out code))
                 return "response_error";
 
             if (code == 100)
@@ -702,10 +702,10 @@ namespace ValdaLor.Classes
 "error_176",
 "error_200"};
 
-            for (int b = 0; b < codes.Length; b++)
+            for (int i = 0; i < codes.Length; i++)
             {
-                if (codes[b] == code)
-                    return strs[b];
+                if (codes[i] == code)
+                    return strs[i];
             }
 
             return "unk_error";
@@ -716,7 +716,7 @@ namespace ValdaLor.Classes
         /// response still ends in "time_out". The file name has second resolution, so two sends in
         /// the same second share one name.
         /// </summary>
-        private void nhshp2_tcp(double a)
+        private void nhshp2_tcp(double price)
         {
             Timer1.Start();
             Thread t = new Thread(() =>
@@ -732,7 +732,7 @@ namespace ValdaLor.Classes
                 };
                 ResponseWatcher.Changed += ResponseWatcher_Changed;
 
-                string input = "3*" + a.ToString();
+                string input = "3*" + price.ToString();
                 if (ConType == 1 || ConType == 3)
                 {
                     input += "*0";
@@ -812,7 +812,7 @@ namespace ValdaLor.Classes
             }
         }
 
-        private void nhshp2(double a)
+        private void nhshp2(double price)
         {
             Timer1.Start();
             // LAN uses port 1362 by default.
@@ -837,10 +837,10 @@ namespace ValdaLor.Classes
                 sadadPre.SetComPort(Com);
             }
 
-            sadadPre.Amount = a.ToString();
+            sadadPre.Amount = price.ToString();
             Thread t = new Thread(() =>
             {
-                if (a < 0)
+                if (price < 0)
                 {
                     if (sadadPre.TestConnection())
                     {
@@ -867,7 +867,7 @@ namespace ValdaLor.Classes
             SendResult(sadadPre.GetResponse().ResponseText(res));
         }
 
-        private void andis_sendToPos(double a)
+        private void andis_sendToPos(double price)
         {
             Thread t = new Thread(() =>
             {
@@ -877,7 +877,7 @@ namespace ValdaLor.Classes
                     string[] s = GetIP(IP);
                     pos = new PcPosBusiness()
                     {
-                        Amount = a.ToString(),
+                        Amount = price.ToString(),
                         ConnectionType = PcPosConnectionType.Lan,
                         Ip = s[0],
                         Port = s.Length > 1 ? int.Parse(s[1]) : 8888
@@ -887,7 +887,7 @@ namespace ValdaLor.Classes
                 {
                     pos = new PcPosBusiness()
                     {
-                        Amount = a.ToString(),
+                        Amount = price.ToString(),
                         ConnectionType = PcPosConnectionType.Serial,
                         ComPortName = Com
                     };
@@ -906,7 +906,7 @@ namespace ValdaLor.Classes
             t.Start();
         }
 
-        private void paya_sendToPos(double a)
+        private void paya_sendToPos(double price)
         {
             Thread t = new Thread(() =>
             {
@@ -925,7 +925,7 @@ namespace ValdaLor.Classes
                 try
                 {
                     // The cast to long drops any fractional part of the amount.
-                    PcPosClassLibrary.RecievedData res = pos.SyncSale((long)a);
+                    PcPosClassLibrary.RecievedData res = pos.SyncSale((long)price);
                     if (res == null)
                         SendResult("no_response");
                     else if (res.HasError)
@@ -950,63 +950,63 @@ namespace ValdaLor.Classes
         /// </summary>
         public static List<Pos> GetList(bool? status, bool useDefaultOrder)
         {
-            List<Pos> a = new List<Pos>();
+            List<Pos> list = new List<Pos>();
             Utils.OpenConnection();
-            OleDbDataReader r =
+            OleDbDataReader reader =
                 new OleDbCommand("SELECT [Pos].* FROM [Pos] " + 
                 ((status == null) ? "" : string.Format(" WHERE Status={0} ", status)) + 
                 (useDefaultOrder? " ORDER BY [Default] DESC": " ORDER BY [Name] ASC"), DBEngine.Connection)
                     .ExecuteReader();
-            while (r.Read())
+            while (reader.Read())
             {
-                Pos p = ReadItem(r);
-                a.Add(p);
+                Pos p = ReadItem(reader);
+                list.Add(p);
             }
-            r.Close();
+            reader.Close();
             DBEngine.Connection.Close();
-            return a;
+            return list;
         }
 
         public static Pos Get(int id)
         {
-            Pos a = null;
+            Pos pos = null;
             Utils.OpenConnection();
-            OleDbDataReader r =
+            OleDbDataReader reader =
                 new OleDbCommand(
                     string.Format("SELECT [Pos].* FROM [Pos] WHERE ID={0}",id),
                     DBEngine.Connection).ExecuteReader();
-            if (r.Read())
+            if (reader.Read())
             {
-                a = ReadItem(r);
+                pos = ReadItem(reader);
             }
 
-            r.Close();
+            reader.Close();
 
             DBEngine.Connection.Close();
 
-            return a;
+            return pos;
         }
 
         public static Pos GetDefault()
         {
-            Pos a = null;
+            Pos pos = null;
             Utils.OpenConnection();
-            OleDbDataReader r =
+            OleDbDataReader reader =
                 new OleDbCommand(
                     "SELECT Pos.*" +
                     "FROM Pos " +
                     "WHERE [Default]=true",
                     DBEngine.Connection).ExecuteReader();
-            if (r.Read())
+            if (reader.Read())
             {
-                a = ReadItem(r);
+                pos = ReadItem(reader);
             }
 
-            r.Close();
+            reader.Close();
 
             DBEngine.Connection.Close();
 
-            return a;
+            return pos;
         }
 
         public static void SetDefault(int id)
@@ -1062,22 +1062,22 @@ namespace ValdaLor.Classes
         /// The column names differ from the field names: "Method" holds MethodID and "Bank" holds
         /// BankID. Default is read as an int and Status as a bool.
         /// </summary>
-        private static Pos ReadItem(OleDbDataReader b)
+        private static Pos ReadItem(OleDbDataReader reader)
         {
             return new Pos()
             {
-                ID = (int)b["ID"],
-                Name = b["Name"].ToString(),
-                MethodID = (int)b["Method"],
-                Terminal = b["Terminal"].ToString(),
-                Com = b["Com"].ToString(),
-                IP = b["IP"].ToString(),
-                ConType = (int)b["ConType"],
-                DeviceID = (int)b["DeviceID"],
-                PSPID = (int)b["PSPID"],
-                BankID = (int)b["Bank"],
-                Default = (int)b["Default"],
-                Status = (bool)b["Status"]
+                ID = (int)reader["ID"],
+                Name = reader["Name"].ToString(),
+                MethodID = (int)reader["Method"],
+                Terminal = reader["Terminal"].ToString(),
+                Com = reader["Com"].ToString(),
+                IP = reader["IP"].ToString(),
+                ConType = (int)reader["ConType"],
+                DeviceID = (int)reader["DeviceID"],
+                PSPID = (int)reader["PSPID"],
+                BankID = (int)reader["Bank"],
+                Default = (int)reader["Default"],
+                Status = (bool)reader["Status"]
             };
         }
 
@@ -1086,26 +1086,26 @@ namespace ValdaLor.Classes
         /// true) leaves out Default and Status, so they change only through SetDefault and
         /// SetStatus. Insert writes them.
         /// </summary>
-        private static List<DBQueryField> GetFieldList(Pos a, bool showAll)
+        private static List<DBQueryField> GetFieldList(Pos pos, bool showAll)
         {
             var fl = new List<DBQueryField>()
             {
-                new DBQueryField("ID", a.ID, DBDataType.Integer),
-                new DBQueryField("Name", a.Name.Trim(), DBDataType.String),
-                new DBQueryField("Method", a.MethodID, DBDataType.Integer),
-                new DBQueryField("PSPID", a.PSPID, DBDataType.Integer),
-                new DBQueryField("DeviceID", a.DeviceID, DBDataType.Integer),
-                new DBQueryField("ConType", a.ConType, DBDataType.Integer),
-                new DBQueryField("Com", a.Com.Trim(), DBDataType.String),
-                new DBQueryField("IP", a.IP.Trim(), DBDataType.String),
-                new DBQueryField("Bank", a.BankID, DBDataType.Integer),
-                new DBQueryField("Terminal", a.Terminal.Trim(), DBDataType.String)
+                new DBQueryField("ID", pos.ID, DBDataType.Integer),
+                new DBQueryField("Name", pos.Name.Trim(), DBDataType.String),
+                new DBQueryField("Method", pos.MethodID, DBDataType.Integer),
+                new DBQueryField("PSPID", pos.PSPID, DBDataType.Integer),
+                new DBQueryField("DeviceID", pos.DeviceID, DBDataType.Integer),
+                new DBQueryField("ConType", pos.ConType, DBDataType.Integer),
+                new DBQueryField("Com", pos.Com.Trim(), DBDataType.String),
+                new DBQueryField("IP", pos.IP.Trim(), DBDataType.String),
+                new DBQueryField("Bank", pos.BankID, DBDataType.Integer),
+                new DBQueryField("Terminal", pos.Terminal.Trim(), DBDataType.String)
             };
 
             if(!showAll)
             {
-                fl.Add(new DBQueryField("Default", a.Default, DBDataType.Integer));
-                fl.Add(new DBQueryField("Status", a.Status, DBDataType.Boolean));
+                fl.Add(new DBQueryField("Default", pos.Default, DBDataType.Integer));
+                fl.Add(new DBQueryField("Status", pos.Status, DBDataType.Boolean));
             }
 
             return fl;
