@@ -185,7 +185,7 @@ namespace EasyGameClub
             bool HasReminder = Reminder.HasReminder();
             bool ShowSoftwareHistory = ValdaLor.Classes.User.CurrentUser.ShowSoftwareHistoryPriv();
             int CheckBackup = ValdaLor.Classes.User.CurrentUser.CheckBackupPriv();
-            bool HasSetting = toolStripMenuItem40.Available && Factor.HasTempFactor();
+            bool HasTempFactor = toolStripMenuItem40.Available && Factor.HasTempFactor();
 
             // Only public builds check for updates. A failed check is ignored so that startup
             // continues.
@@ -206,7 +206,7 @@ namespace EasyGameClub
             // open it again.
             Utils.Connection.Close();
 
-            OpenStartupForms(HasReminder, HasSetting);
+            OpenStartupForms(HasReminder, HasTempFactor);
 
             if (ShowSoftwareHistory)
             {
@@ -240,10 +240,10 @@ namespace EasyGameClub
         
         public void SetToolbarImageSize()
         {
-            Image[] images2 = {Properties.Resources.Person_48, Properties.Resources.Product_48, Properties.Resources.Panel_48,
+            Image[] largeImages = {Properties.Resources.Person_48, Properties.Resources.Product_48, Properties.Resources.Panel_48,
                    Properties.Resources.Bill_48, Properties.Resources.Report_48, Properties.Resources.Database_48, Properties.Resources.Pay_48};
 
-            Image[] images1 = {Properties.Resources.Person_16, Properties.Resources.Product_16, Properties.Resources.Panel_16,
+            Image[] smallImages = {Properties.Resources.Person_16, Properties.Resources.Product_16, Properties.Resources.Panel_16,
                    Properties.Resources.Bill_16, Properties.Resources.Report_16, Properties.Resources.Database_16, Properties.Resources.Pay_16};
 
             // The item at position i takes image i from a seven-entry array. A toolbar with more
@@ -255,12 +255,12 @@ namespace EasyGameClub
                 if (Utils.DisplayData.MainToolbarImageSize == 1)
                 {
                     ToolStrip.Items[i].TextImageRelation = TextImageRelation.ImageBeforeText;
-                    ToolStrip.Items[i].Image = images1[i];
+                    ToolStrip.Items[i].Image = smallImages[i];
                 }
                 else
                 {
                     ToolStrip.Items[i].TextImageRelation = TextImageRelation.ImageAboveText;
-                    ToolStrip.Items[i].Image = images2[i];
+                    ToolStrip.Items[i].Image = largeImages[i];
                 }
             }
             
@@ -364,21 +364,21 @@ namespace EasyGameClub
             // The last six top-level menus are never tagged and never restricted. Adding a top
             // menu before them shifts every key after it, and stored ArzeshID values would then
             // match different items.
-            int c = menuStrip1.Items.Count - 6;
-            for (int i = 0; i < c; i++)
+            int menuCount = menuStrip1.Items.Count - 6;
+            for (int i = 0; i < menuCount; i++)
             {
-                ToolStripMenuItem item1 = (ToolStripMenuItem)menuStrip1.Items[i];
+                ToolStripMenuItem menu = (ToolStripMenuItem)menuStrip1.Items[i];
 
-                for (int j = 0; j < item1.DropDownItems.Count; j++)
+                for (int j = 0; j < menu.DropDownItems.Count; j++)
                 {
-                    ToolStripMenuItem item2 = (ToolStripMenuItem)item1.DropDownItems[j];
+                    ToolStripMenuItem menuItem = (ToolStripMenuItem)menu.DropDownItems[j];
                     // Each enabled item gets a permission key of the form "menu item", both
                     // counted from 1. For example, the third drop-down entry of the second top
                     // menu gets "2 3". Every non-separator drop-down entry must be a
                     // ToolStripMenuItem, or the cast throws.
-                    if (item2.Text != "-")
+                    if (menuItem.Text != "-")
                     {
-                        item2.Tag = (i + 1).ToString() + " " + (j + 1).ToString();
+                        menuItem.Tag = (i + 1).ToString() + " " + (j + 1).ToString();
                     }
                 }
             }
@@ -396,20 +396,20 @@ namespace EasyGameClub
                 OleDbDataReader reader = permissionCommand.ExecuteReader();
                 while (reader.Read())
                 {
-                    for (int i = 0; i < c; i++)
+                    for (int i = 0; i < menuCount; i++)
                     {
-                        ToolStripMenuItem item1 = (ToolStripMenuItem)menuStrip1.Items[i];
+                        ToolStripMenuItem menu = (ToolStripMenuItem)menuStrip1.Items[i];
 
-                        for (int j = 0; j < item1.DropDownItems.Count; j++)
+                        for (int j = 0; j < menu.DropDownItems.Count; j++)
                         {
-                            ToolStripMenuItem item2 = (ToolStripMenuItem)item1.DropDownItems[j];
+                            ToolStripMenuItem menuItem = (ToolStripMenuItem)menu.DropDownItems[j];
                             // A blocked ArzeshID is compared against the "menu item" tag built
                             // above. The break leaves only the inner loop, so every top menu is
                             // still scanned for that key.
-                            if (item2.Text != "-" && item2.Tag.ToString() == reader["ArzeshID"].ToString())
+                            if (menuItem.Text != "-" && menuItem.Tag.ToString() == reader["ArzeshID"].ToString())
                             {
-                                item2.Visible = false;
-                                item2.Enabled = false;
+                                menuItem.Visible = false;
+                                menuItem.Enabled = false;
                                 break;
                             }
                         }
@@ -444,25 +444,25 @@ namespace EasyGameClub
                 }
                 reader.Close();
 
-                for (int i = 0; i < c; i++)
+                for (int i = 0; i < menuCount; i++)
                 {
-                    ToolStripMenuItem item1 = (ToolStripMenuItem)menuStrip1.Items[i];
+                    ToolStripMenuItem menu = (ToolStripMenuItem)menuStrip1.Items[i];
 
                     // Enabled is checked rather than Visible, because drop-down items report not
                     // visible while their menu is closed. A top menu with no enabled entries is
                     // hidden entirely.
-                    bool Has = false;
-                    for (int j = 0; j < item1.DropDownItems.Count; j++)
+                    bool hasEnabledItem = false;
+                    for (int j = 0; j < menu.DropDownItems.Count; j++)
                     {
-                        ToolStripMenuItem item2 = (ToolStripMenuItem)item1.DropDownItems[j];
-                        if (item2.Text != "-" && item2.Enabled)
+                        ToolStripMenuItem menuItem = (ToolStripMenuItem)menu.DropDownItems[j];
+                        if (menuItem.Text != "-" && menuItem.Enabled)
                         {
-                            Has = true;
+                            hasEnabledItem = true;
                         }
                     }
-                    if (!Has)
+                    if (!hasEnabledItem)
                     {
-                        item1.Visible = false;
+                        menu.Visible = false;
                     }
                 }
 
@@ -472,9 +472,9 @@ namespace EasyGameClub
             }
         }
 
-        private void OpenStartupForms(bool HasReminder, bool HasSetting)
+        private void OpenStartupForms(bool HasReminder, bool HasTempFactor)
         {
-            if (HasSetting)
+            if (HasTempFactor)
             {
                 MessageBoxFa.Show("فاکتور های  موقت وجود دارند", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 FactorListForm _FactorListForm = new FactorListForm(ExtLanguage.Factor) { MdiParent = this };
@@ -501,7 +501,7 @@ namespace EasyGameClub
 
                 // The game panel opens its list by itself only when no other startup form needs attention
                 // (attached before Show, as Mono raises Shown inside Show).
-                if (!HasSetting && !HasReminder)
+                if (!HasTempFactor && !HasReminder)
                 {
                     _GamePanelForm.Shown += new EventHandler(delegate
                     {
