@@ -75,14 +75,14 @@ namespace EasyGameClub.Management
             // the same rule to choose Insert or Update.
             if (_Id != 0)
             {
-                Reserve d = Reserve.Get(_Id);
+                Reserve reserve = Reserve.Get(_Id);
                 // If the stored person or game is missing from the current list, the index comes
                 // from PositionOf unchecked.
-                CboPerson.SelectedIndex = Function.PositionOf(d.PersonInfo.ID, _PersonList.ToArray());
-                CboGame.SelectedIndex = Function.PositionOf(d.GameInfo.ID, _GameList.ToArray());
-                EntDate.Value = d.Date;
-                EntTime.SetTime(d.Time);
-                TxtDesc.Text = d.Desc;
+                CboPerson.SelectedIndex = Function.PositionOf(reserve.PersonInfo.ID, _PersonList.ToArray());
+                CboGame.SelectedIndex = Function.PositionOf(reserve.GameInfo.ID, _GameList.ToArray());
+                EntDate.Value = reserve.Date;
+                EntTime.SetTime(reserve.Time);
+                TxtDesc.Text = reserve.Desc;
                 // The game cannot be changed when editing. The refresh after saving targets this
                 // same game.
                 CboGame.Enabled = false;
@@ -100,19 +100,19 @@ namespace EasyGameClub.Management
             if (!bizLogc.Validate()) return;
 
             // The warning lists the chosen table's other bookings within half an hour of this one.
-            List<Reserve> nList = Reserve.GetNearTimes(_GameList[CboGame.SelectedIndex].ID, EntDate.Value.Value, EntTime.GetTime()).FindAll(r => r.ID != _Id);
-            if (nList != null && nList.Count > 0)
+            List<Reserve> nearReserves = Reserve.GetNearTimes(_GameList[CboGame.SelectedIndex].ID, EntDate.Value.Value, EntTime.GetTime()).FindAll(r => r.ID != _Id);
+            if (nearReserves != null && nearReserves.Count > 0)
             {
-                string str = "رزروهای قبل و بعد از موعد مورد نظر وجود دارند:\n\n";
-                foreach (Reserve item in nList)
+                string message = "رزروهای قبل و بعد از موعد مورد نظر وجود دارند:\n\n";
+                foreach (Reserve item in nearReserves)
                 {
-                    str += "  -  " + item.Time.TimeOfDayToStringHM() + " " + item.PersonInfo.Name + "\n";
+                    message += "  -  " + item.Time.TimeOfDayToStringHM() + " " + item.PersonInfo.Name + "\n";
                 }
                 // The last entry's "\n" is cut before the question.
-                str = str.Substring(0, str.Length - 1) +
+                message = message.Substring(0, message.Length - 1) +
                       "\n\nآیا مطمئن هستید که می خواهید رزرو زمان مشابه را ثبت نمائید؟";
 
-                if (MessageBoxFa.Show(str, "اخطار", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question)
+                if (MessageBoxFa.Show(message, "اخطار", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question)
                     != MBFDialogResult.Yes)
                     return;
             }
@@ -121,7 +121,7 @@ namespace EasyGameClub.Management
             // The Person and Game are rebuilt from the loaded lists by the selected index. This
             // depends on each combo's items staying in the same order as _PersonList and
             // _GameList.
-            Reserve item2 = new Reserve(0, "")
+            Reserve reserve = new Reserve(0, "")
             {
                 PersonInfo = new Person(_PersonList[CboPerson.SelectedIndex].ID, _PersonList[CboPerson.SelectedIndex].Name),
                 GameInfo = new Game(_GameList[CboGame.SelectedIndex].ID, _GameList[CboGame.SelectedIndex].Name),
@@ -129,11 +129,11 @@ namespace EasyGameClub.Management
                 Time = EntTime.GetTime(),
                 Desc = TxtDesc.Text
             };
-            if (_Id == 0) Reserve.Insert(item2);
+            if (_Id == 0) Reserve.Insert(reserve);
             else
             {
-                item2.ID = _Id;
-                Reserve.Update(item2);
+                reserve.ID = _Id;
+                Reserve.Update(reserve);
             }
 
             DialogResult = DialogResult.OK;
@@ -193,11 +193,11 @@ namespace EasyGameClub.Management
 
         private void BtnAddPerson_Click(object sender, EventArgs e)
         {
-            string g = Spec.SoftwareGroup == Constants.SoftwareGroups.Club
+            string personType = Spec.SoftwareGroup == Constants.SoftwareGroups.Club
                 ? "اعضا"
                 : "";
 
-            if (new PersonAddForm(0, g).ShowDialog() == DialogResult.OK)
+            if (new PersonAddForm(0, personType).ShowDialog() == DialogResult.OK)
             {
                 _PersonList = Person.GetList();
                 Function.BindPersonCombo(ref CboPerson, _PersonList);
