@@ -97,21 +97,21 @@ namespace EasyGameClub.Management {
 				// widens to 8 so the row still totals 2+8 = 10.
 				if (di.FactorNumber == 2 || di.FactorDate == 2) {
 					data.Add(new List<DisplayData>());
-					int width1 = 2;
-					int width2 = 3;
+					int labelWidth = 2;
+					int valueWidth = 3;
 					if (di.FactorDate != 2) {
-						width2 = 8;
+						valueWidth = 8;
 					}
 					if (di.FactorNumber != 2) {
-						width2 = 8;
+						valueWidth = 8;
 					}
 					if (di.FactorNumber == 2) {
-						data[i].Add(new DisplayData(BaseLang.FactorNumber, DisplayFont.Normal, width1));
-						data[i].Add(new DisplayData(factor.Number, DisplayFont.Normal, width2));
+						data[i].Add(new DisplayData(BaseLang.FactorNumber, DisplayFont.Normal, labelWidth));
+						data[i].Add(new DisplayData(factor.Number, DisplayFont.Normal, valueWidth));
 					}
 					if (di.FactorDate == 2) {
-						data[i].Add(new DisplayData(BaseLang.Date, DisplayFont.Normal, width1));
-						data[i].Add(new DisplayData(Persian.GetDate(factor.Date), DisplayFont.Normal, width2));
+						data[i].Add(new DisplayData(BaseLang.Date, DisplayFont.Normal, labelWidth));
+						data[i].Add(new DisplayData(Persian.GetDate(factor.Date), DisplayFont.Normal, valueWidth));
 					}
 					i++;
 				}
@@ -489,16 +489,16 @@ namespace EasyGameClub.Management {
 				// The person's own entry of the balance list. A bill with no person has none, and
 				// then prints no balance, as a zero balance does.
 				DebtorCreditor dc = DebtorCreditor.GetList(new int?(factor.PersonInfo.ID), 0).FirstOrDefault() ?? new DebtorCreditor();
-				string num1;
-				string num11;
+				string balanceText;
+				string balanceWords;
 				// A negative sum is printed as its absolute value. A positive sum is printed with
 				// the "received" wording, and on thermal paper with a trailing " -".
 				if (dc.SumAll < 0) {
-					num1 = Utils.ToNumberString(dc.SumAll * -1, true);
-					num11 = Persian.NumToString(dc.SumAll * -1) + " " + BaseLang.Or + " " + CurrencyLabel.Currency;
+					balanceText = Utils.ToNumberString(dc.SumAll * -1, true);
+					balanceWords = Persian.NumToString(dc.SumAll * -1) + " " + BaseLang.Or + " " + CurrencyLabel.Currency;
 				} else {
-					num1 = Utils.ToNumberString(dc.SumAll, true) + (paper == PrintTypes.Thermal ? " -" : "");
-					num11 = Persian.NumToString(dc.SumAll) + " " + BaseLang.Or + " " + CurrencyLabel.Currency + " " + BaseLang.Received;
+					balanceText = Utils.ToNumberString(dc.SumAll, true) + (paper == PrintTypes.Thermal ? " -" : "");
+					balanceWords = Persian.NumToString(dc.SumAll) + " " + BaseLang.Or + " " + CurrencyLabel.Currency + " " + BaseLang.Received;
 				}
 
 				// A zero balance prints no balance rows at all.
@@ -506,12 +506,12 @@ namespace EasyGameClub.Management {
 					if (di.FactorDebtor == 2) {
 						data.Add(new List<DisplayData>());
 						data[i].Add(new DisplayData(BaseLang.RemaningAccount + " " + CurrencyLabel.Currency + " :  ", DisplayFont.LargeTitle, 8));
-						data[i++].Add(new DisplayData(num1, DisplayFont.Large, 2));
+						data[i++].Add(new DisplayData(balanceText, DisplayFont.Large, 2));
 					}
 
 					if (di.FactorDebtorLetter == 2) {
 						data.Add(new List<DisplayData>());
-						data[i++].Add(new DisplayData((paper == PrintTypes.Thermal ? "" : BaseLang.Word + " : ") + num11, DisplayFont.Large, 10));
+						data[i++].Add(new DisplayData((paper == PrintTypes.Thermal ? "" : BaseLang.Word + " : ") + balanceWords, DisplayFont.Large, 10));
 					}
 				}
 			}
