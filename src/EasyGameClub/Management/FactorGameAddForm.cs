@@ -343,16 +343,16 @@ namespace EasyGameClub.Management
         /// Tests whether value lies between the two bounds inclusive, whichever bound is larger;
         /// for example InRange(5, 10, 2) is true.
         /// </summary>
-        bool InRange(int value, int i1, int i2)
+        bool InRange(int value, int bound1, int bound2)
         {
-            if (i1 < i2)
+            if (bound1 < bound2)
             {
-                if (value >= i1 && value <= i2)
+                if (value >= bound1 && value <= bound2)
                     return true;
             }
             else
             {
-                if (value <= i1 && value >= i2)
+                if (value <= bound1 && value >= bound2)
                     return true;
             }
             return false;
@@ -441,12 +441,12 @@ namespace EasyGameClub.Management
             // the game price; for example 6 players with a minimum of 4, 10 percent and a game
             // price of 50000 gives 2 * 10 * 50000 / 100 = 10000. Fewer players than the minimum
             // give a negative value, which is clamped to zero below.
-            double price = (txtPlayerCount.GetValue() - gs.GameTypeInfo.MinPlayerCount) * txtIncPercent.GetValue() * gamePrice / 100;
-            if (price < 0)
-                price = 0;
+            double increasePrice = (txtPlayerCount.GetValue() - gs.GameTypeInfo.MinPlayerCount) * txtIncPercent.GetValue() * gamePrice / 100;
+            if (increasePrice < 0)
+                increasePrice = 0;
 
-            txtIncPrice.Text = Utils.ToNumberString(price, true);
-            txtPrice.Text = Utils.ToNumberString(gamePrice + price, true);
+            txtIncPrice.Text = Utils.ToNumberString(increasePrice, true);
+            txtPrice.Text = Utils.ToNumberString(gamePrice + increasePrice, true);
         }
 
         private void txtIncPrice_Leave(object sender, EventArgs e)
