@@ -28,12 +28,12 @@ namespace ValdaLor.Code
         /// </summary>
         public static string GetResetString(int id)
         {
-            string[] s = { "Never", "_1", "_2", "First of year", "First of month", "First of week", "First of day", "Always" };
-            return s[id];
+            string[] resetNames = { "Never", "_1", "_2", "First of year", "First of month", "First of week", "First of day", "Always" };
+            return resetNames[id];
         }
-        public static int GetResetID(string str)
+        public static int GetResetID(string resetName)
         {
-            switch (str)
+            switch (resetName)
             {
                 case "Never":
                     return 0;
@@ -66,31 +66,31 @@ namespace ValdaLor.Code
             dr.Close(); Utils.Connection.Close();
             // Each row is "id sep code sep reset [sep start [sep max sep date]]", the layout
             // SaveDB writes.
-            string[] s = pts.Split(Utils.SepRows, StringSplitOptions.RemoveEmptyEntries);
+            string[] rows = pts.Split(Utils.SepRows, StringSplitOptions.RemoveEmptyEntries);
             // ARCFIX : if the id does not match we should not write anything
-            foreach (string l in s)
+            foreach (string row in rows)
             {
-                string[] n = l.Split(Utils.SepCols, StringSplitOptions.None);
+                string[] columns = row.Split(Utils.SepCols, StringSplitOptions.None);
                 // Rows whose id matches no pattern in the list are skipped.
-                int id = int.Parse(n[0]);
+                int id = int.Parse(columns[0]);
                 foreach (Pattern pat in Spec.FactorPatternsList)
                     if (pat.ID == id)
                     {
-                        pat.PatternCode = n[1];
-                        pat.ResetCode = n[2];
+                        pat.PatternCode = columns[1];
+                        pat.ResetCode = columns[2];
                         // Fields missing from a row fall back to start 1, max -1 and 1/1/2010.
                         pat.Start = 1;
-                        if (n.Length > 3)
-                            pat.Start = int.Parse(n[3]);
+                        if (columns.Length > 3)
+                            pat.Start = int.Parse(columns[3]);
                         pat.MaxNumber = -1;
                         pat.MaxDate = new DateTime(2010, 1, 1);
-                        if (n.Length == 6)
+                        if (columns.Length == 6)
                         {
-                            pat.MaxNumber = int.Parse(n[4]);
+                            pat.MaxNumber = int.Parse(columns[4]);
                             try
                             {
                                 // An unparsable date leaves the default 1/1/2010 in place.
-                                pat.MaxDate = DateTime.ParseExact(n[5], @"d/M/yyyy", CultureInfo.CurrentCulture);
+                                pat.MaxDate = DateTime.ParseExact(columns[5], @"d/M/yyyy", CultureInfo.CurrentCulture);
                             }
                             catch { }
                         }
@@ -107,21 +107,21 @@ namespace ValdaLor.Code
             const string sep = " /-/ ";
             Utils.OpenConnection();
 
-            string l = "";
+            string patternsText = "";
             foreach (Pattern pat in Spec.FactorPatternsList)
             {
-                if (l != "")
-                    l += Utils.SepRows[0];
-                l += pat.ID.ToString() + sep;
-                l += pat.PatternCode + sep;
-                l += pat.ResetCode + sep;
-                l += pat.Start.ToString() + sep;
-                l += pat.MaxNumber.ToString() + sep;
+                if (patternsText != "")
+                    patternsText += Utils.SepRows[0];
+                patternsText += pat.ID.ToString() + sep;
+                patternsText += pat.PatternCode + sep;
+                patternsText += pat.ResetCode + sep;
+                patternsText += pat.Start.ToString() + sep;
+                patternsText += pat.MaxNumber.ToString() + sep;
                 // ReadDB reads this back with the same format under the current culture.
-                l += pat.MaxDate.ToString(@"d/M/yyyy");
+                patternsText += pat.MaxDate.ToString(@"d/M/yyyy");
             }
             OleDbCommand cmd = new OleDbCommand("UPDATE Users Set txtPatterns = @l Where txtUsername = 'wali'", Utils.Connection);
-            cmd.Parameters.AddWithValue("@l", l);
+            cmd.Parameters.AddWithValue("@l", patternsText);
             cmd.ExecuteNonQuery();
             Utils.Connection.Close();
         }
