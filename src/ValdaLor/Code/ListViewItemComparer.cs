@@ -10,7 +10,7 @@ namespace ValdaLor.Code
     public class ListViewItemComparer : IComparer
     {
         int col;
-        bool sort = true;	//this is true for ascending, false for descending.
+        bool ascending = true;	//this is true for ascending, false for descending.
 
         public ListViewItemComparer()
         {
@@ -19,7 +19,7 @@ namespace ValdaLor.Code
 
         public ListViewItemComparer(int column)
         {
-            sort = true;
+            ascending = true;
             col = column;
         }
 
@@ -30,9 +30,9 @@ namespace ValdaLor.Code
         public void UpdateComparer(int column)
         {
             if (col == column)
-                sort = !sort;
+                ascending = !ascending;
             else
-                sort = true;
+                ascending = true;
 
             col = column;
         }
@@ -43,10 +43,10 @@ namespace ValdaLor.Code
                 return 0;
 
             if (x == null)
-                return sort ? -1 : 1;
+                return ascending ? -1 : 1;
             
             if (y == null)
-                return sort ? 1 : -1;
+                return ascending ? 1 : -1;
             
             //this is important if the values are stored in the Text property.
             string left = ((ListViewItem)x).SubItems[col].Text;
@@ -57,27 +57,27 @@ namespace ValdaLor.Code
             if (right.Length > 0 && right[right.Length - 1] == '-')
                 right = "-" + right.Remove(right.Length - 1);
 
-            double x2, y2;
+            double leftNumber, rightNumber;
             // Both cells must parse; if either fails, the pair falls back to text order, so "10"
             // against "abc" compares as strings.
-            if (double.TryParse(left, out x2) && double.TryParse(right, out y2))
+            if (double.TryParse(left, out leftNumber) && double.TryParse(right, out rightNumber))
             {
-                int val = -1;
-                if(x2==y2)
-                    val=0;
-                else if(x2>y2)
-                    val=1;
+                int comparison = -1;
+                if(leftNumber==rightNumber)
+                    comparison=0;
+                else if(leftNumber>rightNumber)
+                    comparison=1;
 
                 // Descending just negates the ascending result, e.g. 5 against 3 gives 1 ascending
                 // and -1 descending.
-                return sort ? val : val * -1;
+                return ascending ? comparison : comparison * -1;
 
             }
 
             // Uses the raw cell text, not the adjusted strings, so a trailing minus still matters
             // in text order.
             int result = string.Compare(((ListViewItem)x).SubItems[col].Text, ((ListViewItem)y).SubItems[col].Text);
-            return sort ? result : result * -1;
+            return ascending ? result : result * -1;
             
         }
     }
