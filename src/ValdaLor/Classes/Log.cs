@@ -33,11 +33,11 @@ namespace ValdaLor.Classes
             get { return _type; }
             set { _type = value; }
         }
-        DateTime _dt;
+        DateTime _dateAndTime;
         public DateTime DateAndTime
         {
-            get { return _dt; }
-            set { _dt = value; }
+            get { return _dateAndTime; }
+            set { _dateAndTime = value; }
         }
         string _desc;
         public string Desc
