@@ -62,46 +62,46 @@ namespace EasyGameClub.Framework
             }
         }
 
-        private void Bind(GameType a)
+        private void Bind(GameType info)
         {
-            this.txtName.Text = a.Name;
+            this.txtName.Text = info.Name;
             // ComputeType is stored as the combo's display text, so only the exact second item
             // string selects index 1. Any other value, including null, falls back to half-hour
             // billing.
-            this.cbPriceType.SelectedIndex = a.ComputeType == "包小时计费" ? 1 : 0;
-            this.chkComputeByPlayer.Checked = a.ComputeByPlayer;
-            this.txtBasePrice.Text = a.BasePrice.ToString();
-            this.txtMinTime.Text = a.MinTime.ToString();
-            this.txtMinPlayerCount.Text = a.MinPlayerCount.ToString();
-            this.txtIncreasePercent.Text = a.IncreasePercent.ToString();
+            this.cbPriceType.SelectedIndex = info.ComputeType == "包小时计费" ? 1 : 0;
+            this.chkComputeByPlayer.Checked = info.ComputeByPlayer;
+            this.txtBasePrice.Text = info.BasePrice.ToString();
+            this.txtMinTime.Text = info.MinTime.ToString();
+            this.txtMinPlayerCount.Text = info.MinPlayerCount.ToString();
+            this.txtIncreasePercent.Text = info.IncreasePercent.ToString();
             // -1 marks a price or time as switched off, which is the value btnOK_Click writes when
             // the matching checkbox is clear. Anything above -1, including 0, counts as set and
             // ticks the checkbox.
-            if (a.SpecPrice > -1)
+            if (info.SpecPrice > -1)
             {
                 this.chkSpec.Checked = true;
-                this.txtSpecPrice.Text = a.SpecPrice.ToString();
-                this.dtpSpecFrom.SetTime(a.SpecFrom);
-                this.dtpSpecTo.SetTime(a.SpecTo);
+                this.txtSpecPrice.Text = info.SpecPrice.ToString();
+                this.dtpSpecFrom.SetTime(info.SpecFrom);
+                this.dtpSpecTo.SetTime(info.SpecTo);
             }
 
-            if (a.HolidayPrice > -1)
+            if (info.HolidayPrice > -1)
             {
                 this.chkHoliday.Checked = true;
-                this.txtHolidayPrice.Text = a.HolidayPrice.ToString();
+                this.txtHolidayPrice.Text = info.HolidayPrice.ToString();
                 // The holiday special price is only shown when the holiday price is set. This
                 // mirrors saving, where it is written only if both chkHoliday and chkHolidaySpec
                 // are ticked.
-                if (a.HolidaySpecPrice > -1)
+                if (info.HolidaySpecPrice > -1)
                 {
                     this.chkHolidaySpec.Checked = true;
-                    this.txtHolidaySpecPrice.Text = a.HolidaySpecPrice.ToString();
-                    this.dtpHolidaySpecFrom.SetTime(a.HolidaySpecFrom);
-                    this.dtpHolidaySpecTo.SetTime(a.HolidaySpecTo);
+                    this.txtHolidaySpecPrice.Text = info.HolidaySpecPrice.ToString();
+                    this.dtpHolidaySpecFrom.SetTime(info.HolidaySpecFrom);
+                    this.dtpHolidaySpecTo.SetTime(info.HolidaySpecTo);
                 }
             }
 
-            this.txtRemark.Text = a.Desc;
+            this.txtRemark.Text = info.Desc;
             // The image file is named "<id>.jpg" under UPLOAD_PATH. With _id = 0, for a new or
             // copied category, this looks for 0.jpg.
             if (File.Exists(Spec.CurrentDirectory + UPLOAD_PATH + _id.ToString() + ".jpg"))
