@@ -39,21 +39,21 @@ namespace EasyGameClub.Management
                 txtOrder.Text = (Game.GetList((bool?)null).Count == 0 ? 1 : Game.GetMaxOrder() + 1).ToString();
                 return;
             }
-            Game g = Game.Get(_Id);
-            txtName.Text = g.Name;
-            cmbGameType.SelectedIndex = _Types.FindIndex(t => t.ID == g.GameTypeInfo.ID);
-            txtGameName.Text = g.GameName;
-            txtMaxPlayerCount.Text = g.MaxPlayerCount.ToString();
-            txtUseType.Text = g.UseType;
-            txtOrder.Text = g.Order.ToString();
-            txtDesc.Text = g.Desc;
+            Game game = Game.Get(_Id);
+            txtName.Text = game.Name;
+            cmbGameType.SelectedIndex = _Types.FindIndex(t => t.ID == game.GameTypeInfo.ID);
+            txtGameName.Text = game.GameName;
+            txtMaxPlayerCount.Text = game.MaxPlayerCount.ToString();
+            txtUseType.Text = game.UseType;
+            txtOrder.Text = game.Order.ToString();
+            txtDesc.Text = game.Desc;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (!validator.Validate()) return;
 
-            Game g = new Game(_Id, txtName.Text.Trim())
+            Game game = new Game(_Id, txtName.Text.Trim())
             {
                 GameTypeInfo = (GameType)cmbGameType.SelectedItem,
                 GameName = txtGameName.Text,
@@ -62,8 +62,8 @@ namespace EasyGameClub.Management
                 Order = (int)txtOrder.GetValue(),
                 Desc = txtDesc.Text
             };
-            if (_Id == 0) Game.Insert(g);
-            else Game.Update(g);
+            if (_Id == 0) Game.Insert(game);
+            else Game.Update(game);
 
             DialogResult = DialogResult.OK;
             Close();
