@@ -57,8 +57,8 @@ namespace EasyGameClub.Management
                 {
                     // Tag carries the product ID so saving can rebuild the Product without a name
                     // lookup; the last column is unit price times count, e.g. 3 × 2500 shows 7500.
-                    ListViewItem i = new ListViewItem(new string[] { fp.ProductInfo.Name, fp.Count.ToString(), Utils.ToNumberStringList((double)fp.UnitPrice, true), Utils.ToNumberStringList((double)(fp.UnitPrice * fp.Count), true) }) { Tag = fp.ProductInfo.ID };
-                    _fpsListView.Items.Add(i);
+                    ListViewItem listItem = new ListViewItem(new string[] { fp.ProductInfo.Name, fp.Count.ToString(), Utils.ToNumberStringList(fp.UnitPrice, true), Utils.ToNumberStringList(fp.UnitPrice * fp.Count, true) }) { Tag = fp.ProductInfo.ID };
+                    _fpsListView.Items.Add(listItem);
                 }
             }
         }
@@ -163,8 +163,8 @@ namespace EasyGameClub.Management
         {
             if (!_validatorExtender1.Validate())
                 return;
-            ListViewItem i = new ListViewItem(new string[] { _pList[_productNameComboB.SelectedIndex].Name, _countTextBox.Text, Utils.ToNumberStringList(_final.GetValue(), true), Utils.ToNumberStringList(_countTextBox.GetValue() * _final.GetValue(), true) }) { Tag = _pList[_productNameComboB.SelectedIndex].ID };
-            _fpsListView.Items.Add(i);
+            ListViewItem listItem = new ListViewItem(new string[] { _pList[_productNameComboB.SelectedIndex].Name, _countTextBox.Text, Utils.ToNumberStringList(_final.GetValue(), true), Utils.ToNumberStringList(_countTextBox.GetValue() * _final.GetValue(), true) }) { Tag = _pList[_productNameComboB.SelectedIndex].ID };
+            _fpsListView.Items.Add(listItem);
             // The fields reset to a count of 1 and no product so the next line can be typed
             // straight away.
             _countTextBox.Text = "1";
