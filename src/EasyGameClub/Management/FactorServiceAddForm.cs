@@ -65,15 +65,15 @@ namespace EasyGameClub.Management
 
                 foreach (FactorService item in list)
                 {
-                    ListViewItem l = new ListViewItem(new string[]{ 
+                    ListViewItem listItem = new ListViewItem(new string[]{ 
                         item.ServiceInfo.Name,
                         item.Count.ToString(),
                         Utils.ToNumberStringList(item.UnitPrice, true),
                         Utils.ToNumberStringList(item.UnitPrice * item.Count, true)
                     });
                     // Tag holds the service ID, read back as an int when saving.
-                    l.Tag = item.ServiceInfo.ID;
-                    ListSerivce.Items.Add(l);
+                    listItem.Tag = item.ServiceInfo.ID;
+                    ListSerivce.Items.Add(listItem);
                 }
             }
         }
@@ -204,15 +204,15 @@ namespace EasyGameClub.Management
 
             // Row layout must match the one built on load: name, count text, formatted unit price,
             // formatted total. Example: count 2 and price 15,000 give a total of 30,000.
-            ListViewItem l = new ListViewItem(new string[]{ 
+            ListViewItem listItem = new ListViewItem(new string[]{ 
                 this._ServiceGames[this.ComboService.SelectedIndex].Name,
                 this.TextCount.Text,
                 Utils.ToNumberStringList(this.TextPrice.GetValue(), true),
                 Utils.ToNumberStringList(this.TextCount.GetValue() * this.TextPrice.GetValue(), true)
             });
             // The service ID goes in Tag so saving does not need to look the name up again.
-            l.Tag = this._ServiceGames[this.ComboService.SelectedIndex].ID;
-            ListSerivce.Items.Add(l);
+            listItem.Tag = this._ServiceGames[this.ComboService.SelectedIndex].ID;
+            ListSerivce.Items.Add(listItem);
 
             // Fields reset for the next line; count goes back to 1, as in the designer.
             TextCount.Text = "1";
