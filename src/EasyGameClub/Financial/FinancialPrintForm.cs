@@ -450,7 +450,7 @@ namespace EasyGameClub.Financial
 
             // The amount is spelled out in words here. Coin prints the words bare, while other
             // software types append the currency label below.
-            string des = Converters.NumberToWords(double.Parse(dr[_valuePrefix + "Amount"].ToString()));
+            string amountWords = Converters.NumberToWords(double.Parse(dr[_valuePrefix + "Amount"].ToString()));
 
             // Content order mirrors the header slots: description, date, account, two party slots,
             // amount, amount in words, fee, and then the cheque extras.
@@ -497,12 +497,12 @@ namespace EasyGameClub.Financial
             {
                 // The Coin amount is followed by a CurrencyName column.
                 _conten.Add(Utils.ToNumberString((double)dr[_valuePrefix + "Amount"], true) + " " + dr["CurrencyName"]?.ToString());
-                _conten.Add(des);
+                _conten.Add(amountWords);
             }
             else
             {
                 _conten.Add(Utils.ToNumberString((double)dr[_valuePrefix + "Amount"], true));
-                _conten.Add(des + " " + CurrencyLabel.Currency);
+                _conten.Add(amountWords + " " + CurrencyLabel.Currency);
             }
             // The fee slot is always present. It is empty unless the fee check box is ticked.
             _conten.Add(bsPayCost.Checked ? dr[_valuePrefix + "Fee"].ToString() : "");
