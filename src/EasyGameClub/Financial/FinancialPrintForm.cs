@@ -238,16 +238,16 @@ namespace EasyGameClub.Financial
             chPageSize.SelectedIndexChanged += BrowserList_SelectedIndexChanged;
             // Keyboard shortcuts are handled on the browser control because it holds focus over
             // the page: Esc closes, Ctrl+P prints, Ctrl+Q previews and Ctrl+T exports.
-            Webview_chpa.PreviewKeyDown += (s, a) =>
+            Webview_chpa.PreviewKeyDown += (keySender, keyArgs) =>
             {
-                if (a.KeyCode == Keys.Escape)
+                if (keyArgs.KeyCode == Keys.Escape)
                     Close();
-                else if (a.Control && a.KeyCode == Keys.P)
+                else if (keyArgs.Control && keyArgs.KeyCode == Keys.P)
                     Webview_chpa.ShowPrintDialog();
-                else if (a.Control && a.KeyCode == Keys.Q)
+                else if (keyArgs.Control && keyArgs.KeyCode == Keys.Q)
                     Webview_chpa.ShowPrintPreviewDialog();
-                else if (a.Control && a.KeyCode == Keys.T)
-                    BsExportPdf_ToolClick(s, a);
+                else if (keyArgs.Control && keyArgs.KeyCode == Keys.T)
+                    BsExportPdf_ToolClick(keySender, keyArgs);
             };
 
             // This is the first render. Any later change to page size or a check box rebuilds the
