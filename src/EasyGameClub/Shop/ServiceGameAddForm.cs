@@ -46,11 +46,11 @@ namespace EasyGameClub.Shop
                 SetInfo(info);
             }
         }
-        private void SetInfo(ServiceGame v)
+        private void SetInfo(ServiceGame info)
         {
-            txtName.Text = v.Name;
-            txtPrice.Text = v.Price.ToString();
-            txtDesc.Text = v.Desc;
+            txtName.Text = info.Name;
+            txtPrice.Text = info.Price.ToString();
+            txtDesc.Text = info.Desc;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
