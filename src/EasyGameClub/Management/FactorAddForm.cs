@@ -40,7 +40,7 @@ namespace EasyGameClub.Management
         {
             InitializeComponent();
             // Date language 1 turns off the Persian calendar format for the date picker.
-            if (Utils.DisplayData.DateLanguage == 1)
+            if (Utils.DisplayData.DateLanguage == DateLanguages.English)
                 this.dtpDate.UsePersianFormat = false;
             _ID = id;
 
@@ -636,8 +636,8 @@ namespace EasyGameClub.Management
 
         private void btnPos1_Click(object sender, EventArgs e)
         {
-            var pos = new System.Drawing.Point(this.btnPos1.Width / 2, this.btnPos1.Height / 2);
-            this.easyToolTip.Show("لطفا منتظر بمانید", this.btnPos1, pos, 5000);
+            var tipLocation = new System.Drawing.Point(this.btnPos1.Width / 2, this.btnPos1.Height / 2);
+            this.easyToolTip.Show("لطفا منتظر بمانید", this.btnPos1, tipLocation, 5000);
             // The button stays disabled until the terminal reports back. A copy of the device is
             // used per request so that each handler is attached to its own instance.
             this.btnPos1.Enabled = false;
@@ -654,8 +654,8 @@ namespace EasyGameClub.Management
 
         private void btnPos2_Click(object sender, EventArgs e)
         {
-            var pos = new System.Drawing.Point(this.btnPos2.Width / 2, this.btnPos2.Height / 2);
-            this.easyToolTip.Show("لطفا منتظر بمانید", this.btnPos2, pos, 5000);
+            var tipLocation = new System.Drawing.Point(this.btnPos2.Width / 2, this.btnPos2.Height / 2);
+            this.easyToolTip.Show("لطفا منتظر بمانید", this.btnPos2, tipLocation, 5000);
             this.btnPos2.Enabled = false;
             Pos payDevice = Pos.CreateCopy(_Pos[1]);
             payDevice.ResultReceived += POS_ResultReceived2;
