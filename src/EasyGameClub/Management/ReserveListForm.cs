@@ -55,22 +55,22 @@ namespace EasyGameClub.Management
         protected override void btnDelete_Click(object sender, EventArgs e)
         {
             if (!btnDelete.Enabled) return;
-            List<int> games = new List<int>();
-            foreach (Reserve r in listView1.SelectedObjects) games.Add(r.GameInfo.ID);
+            List<int> gameIds = new List<int>();
+            foreach (Reserve reserve in listView1.SelectedObjects) gameIds.Add(reserve.GameInfo.ID);
             if (DeleteF(listView1.SelectedObjects, null, id => Reserve.Delete(id)))
             {
                 FillMethod();
-                foreach (int id in games) GamePanelForm.RefreshTable(id, ActionType.ReserveChange);
+                foreach (int id in gameIds) GamePanelForm.RefreshTable(id, ActionType.ReserveChange);
             }
         }
 
         private void btnChangeStatus_Click(object sender, EventArgs e)
         {
             if (!btnChangeStatus.Enabled) return;
-            Reserve r = (Reserve)listView1.SelectedObjects[0];
-            Reserve.ChangeStatus(r.ID);
+            Reserve reserve = (Reserve)listView1.SelectedObjects[0];
+            Reserve.ChangeStatus(reserve.ID);
             FillMethod();
-            GamePanelForm.RefreshTable(r.GameInfo.ID, ActionType.ReserveChange);
+            GamePanelForm.RefreshTable(reserve.GameInfo.ID, ActionType.ReserveChange);
         }
 
         private void ReserveListForm_KeyDown(object sender, KeyEventArgs e)
