@@ -107,10 +107,10 @@ namespace EasyGameClub.Tools
         {
             if (!btnDelete.Enabled)
                 return;
-            var ids = new List<Reminder>();
+            var reminders = new List<Reminder>();
             foreach (Row row in listView1.SelectedObjects)
-                ids.Add(row.Item);
-            if (DeleteF(ids, id => "", Delete))
+                reminders.Add(row.Item);
+            if (DeleteF(reminders, id => "", Delete))
                 FillMethod();
         }
 
