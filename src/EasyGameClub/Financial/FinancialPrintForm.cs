@@ -238,16 +238,16 @@ namespace EasyGameClub.Financial
             chPageSize.SelectedIndexChanged += BrowserList_SelectedIndexChanged;
             // Keyboard shortcuts are handled on the browser control because it holds focus over
             // the page: Esc closes, Ctrl+P prints, Ctrl+Q previews and Ctrl+T exports.
-            Webview_chpa.PreviewKeyDown += (s, a) =>
+            Webview_chpa.PreviewKeyDown += (keySender, keyArgs) =>
             {
-                if (a.KeyCode == Keys.Escape)
+                if (keyArgs.KeyCode == Keys.Escape)
                     Close();
-                else if (a.Control && a.KeyCode == Keys.P)
+                else if (keyArgs.Control && keyArgs.KeyCode == Keys.P)
                     Webview_chpa.ShowPrintDialog();
-                else if (a.Control && a.KeyCode == Keys.Q)
+                else if (keyArgs.Control && keyArgs.KeyCode == Keys.Q)
                     Webview_chpa.ShowPrintPreviewDialog();
-                else if (a.Control && a.KeyCode == Keys.T)
-                    BsExportPdf_ToolClick(s, a);
+                else if (keyArgs.Control && keyArgs.KeyCode == Keys.T)
+                    BsExportPdf_ToolClick(keySender, keyArgs);
             };
 
             // This is the first render. Any later change to page size or a check box rebuilds the
@@ -450,7 +450,7 @@ namespace EasyGameClub.Financial
 
             // The amount is spelled out in words here. Coin prints the words bare, while other
             // software types append the currency label below.
-            string des = Converters.NumberToWords(double.Parse(dr[_valuePrefix + "Amount"].ToString()));
+            string amountWords = Converters.NumberToWords(double.Parse(dr[_valuePrefix + "Amount"].ToString()));
 
             // Content order mirrors the header slots: description, date, account, two party slots,
             // amount, amount in words, fee, and then the cheque extras.
@@ -497,12 +497,12 @@ namespace EasyGameClub.Financial
             {
                 // The Coin amount is followed by a CurrencyName column.
                 _conten.Add(Utils.ToNumberString((double)dr[_valuePrefix + "Amount"], true) + " " + dr["CurrencyName"]?.ToString());
-                _conten.Add(des);
+                _conten.Add(amountWords);
             }
             else
             {
                 _conten.Add(Utils.ToNumberString((double)dr[_valuePrefix + "Amount"], true));
-                _conten.Add(des + " " + CurrencyLabel.Currency);
+                _conten.Add(amountWords + " " + CurrencyLabel.Currency);
             }
             // The fee slot is always present. It is empty unless the fee check box is ticked.
             _conten.Add(bsPayCost.Checked ? dr[_valuePrefix + "Fee"].ToString() : "");
