@@ -90,7 +90,7 @@ namespace EasyGameClub
                 "FROM ct_Cost c, ct_CostType t WHERE c.CostTypeID = t.ID" +
                 (sf.CostTypeID.HasValue ? string.Format(" AND c.CostTypeID = {0}", sf.CostTypeID) : "") +
                 " GROUP BY c.CostTypeID, t.Name" +
-                ValdaLor.Code.Utils.BuildOrderClause("ID", true, sf),
+                ValdaLor.Code.Utils.BuildOrderClause("CostTypeID", true, sf),
                 "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rd.Read())
                 list.Add(new CostType((int)rd["CostTypeID"], rd["Name"].ToString()) { SumPrice = (double)rd["PayPriceSum"] });

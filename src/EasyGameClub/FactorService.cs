@@ -183,7 +183,7 @@ namespace EasyGameClub
                     (!sf.PersonID.HasValue ? "" : String.Format(" AND PersonID={0}", sf.PersonID)) +
                     (!sf.ServiceID.HasValue ? "" : String.Format(" AND ServiceID={0}", sf.ServiceID)) +
                     Reports.Utils.GetCondition(" AND (Factor.Date BETWEEN {0} AND {1})", false, sf) + " ORDER BY ID DESC",
-                    "Factor.Date", sf.DateFrom, sf.DateTo).ExecuteReader();
+                    "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             // Each row must carry the joined columns ReadInfo reads (FactorName, Date, PersonName,
             // ServiceName), not just this table's own.
             while (dr.Read())

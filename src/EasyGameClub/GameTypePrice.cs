@@ -314,7 +314,7 @@ namespace EasyGameClub
         }
 
         /// <summary>
-        /// regTime is always set to the current time and userID to the current user, for inserts
+        /// editTime is always set to the current time and userID to the current user, for inserts
         /// and updates alike.
         /// </summary>
         private static List<DBQueryField> GetFieldInfo(GameTypePrice item, bool update)
@@ -325,7 +325,7 @@ namespace EasyGameClub
                 , new DBQueryField("personCount", item.PersonCount, ValdaLor.Code.DBDataType.Integer)
                 , new DBQueryField("price", item.Price, ValdaLor.Code.DBDataType.Double)
                 , new DBQueryField("desc", item.Desc, ValdaLor.Code.DBDataType.String)
-                , new DBQueryField("regTime", DateTime.Now, ValdaLor.Code.DBDataType.DateTime)
+                , new DBQueryField("editTime", DateTime.Now, ValdaLor.Code.DBDataType.DateTime)
                 , new DBQueryField("userID", ValdaLor.Classes.User.CurrentUser.ID, ValdaLor.Code.DBDataType.Integer)
             };
         }

@@ -331,16 +331,16 @@ namespace EasyGameClub
         }
 
         /// <summary>
-        /// Keys are passed unchanged into GetList's ORDER BY; the r. prefix avoids clashing with
-        /// Games and Persons columns of the same name.
+        /// Keys are passed into GetList's ORDER BY, which puts the r. prefix before them, so they
+        /// don't clash with Games and Persons columns of the same name.
         /// </summary>
         public static SortItem[] SortItems = new SortItem[]
         {
             new SortItem("ID", "#", false),
             new SortItem("Date", "تاریخ", true),
             new SortItem("Time", "ساعت", true),
-            new SortItem("r.RegDate", "ثبت", true),
-            new SortItem("r.EditDate", "ویرایش", true)
+            new SortItem("RegDate", "ثبت", true),
+            new SortItem("EditDate", "ویرایش", true)
         };
     }
 }

@@ -53,6 +53,18 @@ namespace EasyGameClub.Tests
             Assert.False(DataAccess.IsDuplicate("Units", "Name", "b", null, null, "ID", 2));
             Assert.True(DataAccess.IsDuplicate("Units", "Name", "b", null, null, "ID", 1));
             Assert.False(DataAccess.Exists("Units", "Name", "z", "ID", -1));
+            // Another row than the given one that meets the condition.
+            Assert.True(DataAccess.IsDuplicateValue("Units", "ID", 1, " And Name = 'b'"));
+            Assert.False(DataAccess.IsDuplicateValue("Units", "ID", 2, " And Name = 'b'"));
+        }
+
+        [Fact]
+        public void UpdateAll_SetsTheFieldsOfEveryRow()
+        {
+            AddUnit("a");
+            AddUnit("b");
+            Assert.Equal(2, DataAccess.UpdateAll("Units", new List<DBQueryField> { new DBQueryField("EditUserID", 7, DBDataType.Integer) }));
+            Assert.Equal(2, (int)Scalar("Select Count(*) From Units Where EditUserID = 7"));
         }
 
         [Fact]

@@ -145,6 +145,12 @@ namespace EasyGameClub.Tests
             Assert.Equal(900, gt.HolidayPrice);
             var price = GameTypePrice.Insert(new GameTypePrice(0, "دو نفره") { GameTypeInfo = gt, PersonCount = 2, Price = 800 });
             Assert.Equal(800, GameTypePrice.GetList(type).Single(p => p.PersonCount == 2).Price);
+            // An edit keeps the price's registration time and notes its own (times are kept to the second).
+            var registered = GameTypePrice.Get(price).RegTime;
+            System.Threading.Thread.Sleep(1100);
+            GameTypePrice.Update(GameTypePrice.Get(price));
+            Assert.Equal(registered, GameTypePrice.Get(price).RegTime);
+            Assert.True(GameTypePrice.Get(price).EditTime > registered);
             var game = Game.Insert(new Game(0, "میز 1") { GameTypeInfo = gt, MaxPlayerCount = 4, UseType = UseTypes.Public, Order = Game.GetMaxOrder() + 1 });
             Assert.Equal("بیلیارد", Game.Get(game).GameTypeInfo.Name);
             Assert.Equal(GameTypeDeleteState.GameError, GameType.Delete(type, true));
@@ -170,6 +176,8 @@ namespace EasyGameClub.Tests
             r.Time = 630;
             Reserve.Update(r);
             Assert.Equal(630, Reserve.GetList(null, game, null).Single().Time);
+            // The list sorts by each of its sort items.
+            Assert.All(Reserve.SortItems, s => Assert.Single(Reserve.GetList(s.DBName, false, null, null, null, null, null)));
             Assert.Equal(PersonDeleteState.QueueError, Person.CanDelete(person));
             Reserve.ChangeStatus(id);
             Assert.False(Reserve.Get(id).Status);

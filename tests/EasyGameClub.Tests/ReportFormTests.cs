@@ -300,6 +300,8 @@ namespace EasyGameClub.Tests
             string[] row = Rows(Run(new UserLogReportForm(), Today, Today)).Single();
             Assert.Equal(new[] { "admin", "ورود به نرم افزار" }, new[] { row[2], row[3] });
             Assert.Empty(Rows(Run(new UserLogReportForm(), Today.AddDays(1), null)));
+            // One entry by its ID, with its user.
+            Assert.Equal("admin", Log.Get(Log.GetList().Single().ID).UserName);
         }
 
         [Fact]

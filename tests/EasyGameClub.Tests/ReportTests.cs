@@ -190,6 +190,13 @@ namespace EasyGameClub.Tests
             Assert.All(rows, r => Assert.Contains("شارژ دسته", r));
             Assert.Contains("جمع کل", Totals(page));
             Assert.Contains("۸۵,۰۰۰", Totals(page));
+            // The lines of a period: the bill's date.
+            using (var form = new FactorReportForm())
+            {
+                form.Show();
+                Assert.Equal(2, Rows(Report(form, DateTime.Today, ("cmbReports", 3))).Count);
+                Assert.Empty(Rows(Report(form, DateTime.Today.AddDays(1), ("cmbReports", 3))));
+            }
         }
 
         private static string Fa(double number) => number.ToNumberString(true).ToPersianNumbers();

@@ -128,8 +128,7 @@ namespace EasyGameClub.Backup
 
         /// <summary>
         /// Returns true only when the newest version recorded in the backup equals this assembly's
-        /// version. Unlike CheckOnConnect, an error from Open is not caught here and reaches the
-        /// caller.
+        /// version. A backup that can't be opened is refused with the same message as an old one.
         /// </summary>
         private Boolean CheckVersion(String dbPath)
         {
@@ -139,9 +138,9 @@ namespace EasyGameClub.Backup
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbPath + ";Jet OLEDB:Database Password=" + ValdaLor.Code.Spec.DBPassClient;
             }
             OleDbConnection connection = new OleDbConnection(connectionString);
-            connection.Open();
             try
             {
+                connection.Open();
                 // Ordering by ID descending makes ExecuteScalar return the most recently added
                 // version row.
                 OleDbCommand command = new OleDbCommand("Select `Version` From `Software_Version` Order By `ID` DESC", connection);
@@ -216,17 +215,13 @@ namespace EasyGameClub.Backup
                     try
                     {
                         ValdaLor.Code.Utils.OpenConnection();
-                        OleDbDataReader reader = new OleDbCommand("Select `UserName` From `Config` Where `ID`=1", ValdaLor.Code.Utils.ConnectionDB).ExecuteReader();
+                        OleDbDataReader reader = new OleDbCommand("Select * From `Config` Where `ID`=1", ValdaLor.Code.Utils.ConnectionDB).ExecuteReader();
                         reader.Read();
                         String userName = reader["UserName"].ToString();
-                        reader.Read();
                         String password = reader["Password"].ToString();
-                        reader.Read();
                         String url = reader["URL"].ToString();
-                        reader.Read();
                         String company = reader["Company"].ToString();
                         String companySlogan = reader["CompanySlogan"].ToString();
-                        reader.Read();
                         String picture = reader["Picture"].ToString();
                         reader.Close();
                         ValdaLor.Code.Utils.ConnectionDB.Close();
@@ -350,7 +345,7 @@ namespace EasyGameClub.Backup
                         ValdaLor.Code.Utils.ConnectionDB.Close();
                         // The connection is closed first so the live database file is not held
                         // open while it is overwritten.
-                        File.Copy(safetyCopy, Path.Combine(ValdaLor.Code.Spec.CurrentDirectory, ValdaLor.Code.Spec.DBName + ".mdb"), true);
+                        File.Copy(safetyCopy, Path.Combine(ValdaLor.Code.Spec.CurrentDirectory, ValdaLor.Code.Utils.DBFileName), true);
                         ValdaLor.Controls.MessageBoxFa.Show("بازیابی اطلاعات انجام نشد دوباره تلاش کنید", "بازیابی");
                     }
                 }

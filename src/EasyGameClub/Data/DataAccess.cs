@@ -282,7 +282,7 @@ namespace EasyGameClub.Data
             var assignments = "";
             foreach (var field in fields)
                 assignments = assignments + ", " + field.Name + "= @" + field.Name;
-            var sql = "UPDATE " + table + " SET " + assignments.Substring(4);
+            var sql = "UPDATE " + table + " SET " + assignments.Substring(2);
             Utils.OpenConnection();
             var oleDbCommand = new OleDbCommand(sql, Connection);
             foreach (var field in fields)
@@ -429,7 +429,7 @@ namespace EasyGameClub.Data
         public static bool IsDuplicateValue(string table, string idColumn, int id, string condition)
         {
             Utils.OpenConnection();
-            var sql = "Select Count(*) From " + table + " Where " + table + " = ?" + idColumn + " <> " + id;
+            var sql = "Select Count(*) From " + table + " Where " + idColumn + " <> " + id;
             var count = (int)ExecuteScalar(sql + condition);
             Connection.Close();
             return count > 0;

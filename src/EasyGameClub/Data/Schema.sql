@@ -98,7 +98,7 @@ CREATE TABLE GameType (ID INTEGER PRIMARY KEY, Name TEXT, ComputeType TEXT, Comp
   SpecTo INTEGER, HolidayPrice DOUBLE, HolidaySpecPrice DOUBLE, HolidaySpecFrom INTEGER, HolidaySpecTo INTEGER, [Desc] TEXT,
   EditTime DATETIME, UserID INTEGER, Status BIT DEFAULT 1, RegTime DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE gameTypePrice (id INTEGER PRIMARY KEY, gameTypeID INTEGER, personCount INTEGER, price DOUBLE, name TEXT, [desc] TEXT,
-  regTime DATETIME, editTime DATETIME DEFAULT (datetime('now','localtime')), userID INTEGER);
+  regTime DATETIME DEFAULT (datetime('now','localtime')), editTime DATETIME, userID INTEGER);
 CREATE TABLE games (ID INTEGER PRIMARY KEY, Name TEXT, GameTypeID INTEGER, GameName TEXT, MaxPlayerCount INTEGER, PlayerCount INTEGER,
   UseType TEXT, [order] INTEGER, [Desc] TEXT, EditTime DATETIME, UserID INTEGER, FactorID INTEGER, IsPlaying BIT DEFAULT 0,
   DeActive BIT DEFAULT 0, Status BIT DEFAULT 1, Deleted BIT DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')),

@@ -126,7 +126,7 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
 
             // The id fills placeholder {2}. Returns null when no row matches.
-            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT [Log].*, [User].UserName FROM [Log], [User] AND [Log].ID = {2}", "[Log]", "[User]", id), Utils.Connection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT [Log].*, [User].UserName FROM [Log], [User] WHERE [Log].UserID = [User].ID AND [Log].ID = {2}", "[Log]", "[User]", id), Utils.Connection).ExecuteReader();
 
             if (dr.Read())
             {
