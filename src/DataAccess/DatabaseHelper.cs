@@ -249,7 +249,7 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 				ExecuteNonQuery("");
 				ExecuteNonQuery("");
 
-				var sql = "UPDATE PersonSessions SET AdvancedHostingExpense = {0} WHERE ID = {1}";
+				var sql = "UPDATE PersonSessions SET AdvancedHostingExpense = {1} WHERE ID = {0}";
 
 				object[,] rows =
 				{
@@ -305,7 +305,8 @@ public static string BuildOrderBy(string defaultSort, bool defaultAsc, EasyGameC
 				};
 
 				// OleDb uses positional placeholders. string.Format uses only {0} (the 1-based row
-				// number) and {1} (column 0 of the row). The other arguments are ignored.
+				// number, the row's ID) and {1} (column 0 of the row, its expense). The other
+				// arguments are ignored.
 				for (int i = 0; i < rows.GetLength(0); i++)
 				{
 					ExecuteNonQuery(string.Format(sql, i + 1, rows[i, 0], rows[i, 1], rows[i, 2], rows[i, 3], rows[i, 4], false, 1));

@@ -158,8 +158,8 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
             var list = new List<Bank>();
             Utils.OpenConnection();
             OleDbDataReader rdr = Utils.GetDateCmd(@"SELECT ID, Name " + (!sf.BankID.HasValue ? "" : String.Format("AND ID = {0}", sf.BankID)) + 
-                ", (SELECT SUM(Pay) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + @" AND ID = BankID " +
-                " ) - (SELECT SUM(Receive) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + @" AND ID = BankID " +
+                ", (SELECT SUM(Pay) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + @" AND c.ID = BankID " +
+                " ) - (SELECT SUM(Receive) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + @" AND c.ID = BankID " +
                 @" ) PaySum" + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rdr.Read())
             {
@@ -178,8 +178,8 @@ IIF(b.Factor, a.Factor, 0)) FROM PaymentDetails a INNER JOIN Payments b ON a.Pay
             var list = new List<Bank>();
             Utils.OpenConnection();
             OleDbDataReader rdr = Utils.GetDateCmd(@"SELECT ID, Name " + (!sf.BankID.HasValue ? "" : String.Format("AND ID = {0}", sf.BankID)) +
-                ", (SELECT SUM(Receive) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + " AND ID = BankID " +
-                " ) - (SELECT SUM(Pay) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + @" AND ID = BankID " +
+                ", (SELECT SUM(Receive) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + " AND c.ID = BankID " +
+                " ) - (SELECT SUM(Pay) FROM Payments WHERE TransType = " + (int)ValdaLor.Classes.Constants.TransTypes.BankTransfer + @" AND c.ID = BankID " +
                 @" ) RecieveSum" + ValdaLor.Code.SqlHelper.SortExpression("Default", true, sf), @" FROM Banks c ", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (rdr.Read())
             {

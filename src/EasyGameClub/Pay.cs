@@ -538,8 +538,9 @@ namespace EasyGameClub
                     string bankName = row.Values[4].ToString().Trim();
                     string methodEntry = row.Values[3].ToString().Trim();
                     // Only the listed payment-method words are accepted. Cash stores type 1 with
-                    // bank id 0 and no bank name. The other accepted word stores type 2 and needs
-                    // a bank whose name matches column 4 exactly. Any other text fails the row.
+                    // bank id 0 and no bank name. The others (the template's card-to-card, POS and
+                    // slip, and وجه) store type 2 and need a bank whose name matches column 4
+                    // exactly. Any other text fails the row.
                     switch (methodEntry)
                     {
                         case "نقدی":
@@ -547,6 +548,9 @@ namespace EasyGameClub
                             bankId = 0;
                             bankName = "";
                             break;
+                        case "کارت به کارت":
+                        case "پوز":
+                        case "فیش":
                         case "وجه":
                             payType = 2;
                             int bankIndex = banks.FindIndex(b => b.Name == bankName);

@@ -46,7 +46,9 @@ namespace EasyGameClub.Tests
         public void ExistsAndIsDuplicate_LeaveOutTheEditedRow()
         {
             AddUnit("a");
+            Assert.False(DataAccess.HasOtherRecords("ID", "Units", 1));
             AddUnit("b");
+            Assert.True(DataAccess.HasOtherRecords("ID", "Units", 1));
             Assert.False(DataAccess.Exists("Units", "Name", "a", "ID", 1));
             Assert.True(DataAccess.Exists("Units", "Name", "a", "ID", 2));
             Assert.True(DataAccess.Exists("Units", "Name", "a", "ID", -1));

@@ -305,6 +305,18 @@ namespace EasyGameClub.Tests
         }
 
         [Fact]
+        public void PayImport_TakesEachPaymentMethodThatItsTemplateOffers()
+        {
+            Person.Insert(new Person(0, "علی رضایی") { Code = "0100" });
+            var rows = new[] { "نقدی", "کارت به کارت", "پوز", "فیش", "چک" }
+                .Select((method, i) => new ExcelRow { Number = i + 2, Values = new object[] { "0100", DateTime.Today, 100d, method, "ملت", "" } }).ToList();
+            typeof(Pay).GetMethod("Code_ImportPayFromExcel", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { rows, false });
+            Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Fail }, rows.Select(r => r.AddResult).ToArray());
+            Assert.Equal(-300, Bank.GetWithAmount(bank).Amount);
+            Assert.Equal(-100, Bank.GetWithAmount(0).Amount);
+        }
+
+        [Fact]
         public void Voucher_OfAPayment_NamesThePersonAndTheBank()
         {
             int person = Person.Insert(new Person(0, "علی رضایی") { Code = "1" });

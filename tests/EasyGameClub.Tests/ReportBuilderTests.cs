@@ -36,6 +36,8 @@ namespace EasyGameClub.Tests
             Assert.Contains("جمع کل", html);
             Assert.Contains("۱۵۰۰", html);
             Assert.True(html.IndexOf("رضا") < html.IndexOf("جمع کل"));
+            // The page head's title bar is in the title colour, not headed by its value.
+            Assert.DoesNotContain(">" + Utils.DisplayData.BackColorTitle + "<", html);
         }
 
         [Fact]

@@ -262,6 +262,13 @@ namespace EasyGameClub.Tests
                         bill.Show();
                         Assert.Equal("G-0001", Controls(bill).Single(c => c.Name == "txtNumber").Text);
                     }
+                    // Two bills are now counted, so the next number tried is G-0003; one typed by hand has it.
+                    Factor.Insert(new Factor(0, "G-0003") { PersonInfo = new Person(0, ""), Date = DateTime.Today, Type = "فاکتور فروش", BankInfo = new Bank(0, "") });
+                    using (var bill = new Management.FactorAddForm(0))
+                    {
+                        bill.Show();
+                        Assert.Equal("G-0004", Controls(bill).Single(c => c.Name == "txtNumber").Text);
+                    }
                 }
             }
             finally

@@ -364,7 +364,7 @@ namespace EasyGameClub.Data
             // used number is 0.
             if (pattern.MaxNumber < 0)
             {
-                var dateCmd = Utils.GetDateCmd("Select Count(*) from " + table + " Where " + condition + " = ?", dateColumn, dateFrom, dateTo);
+                var dateCmd = Utils.GetDateCmd("Select Count(*) from " + table + " Where " + condition, dateColumn, dateFrom, dateTo);
                 try
                 {
                     counter = (int)dateCmd.ExecuteScalar();
@@ -689,12 +689,12 @@ namespace EasyGameClub.Data
 
         /// <summary>
         /// Opens the connection only if it was closed and restores that state afterwards. The
-        /// scalar is the first matching row's value, not a count.
+        /// scalar is the first matching row's value, not a count; no other row reads as 0.
         /// </summary>
         public static bool HasOtherRecords(string column, string table, int id)
         {
             var opened = OpenIfClosed();
-            var firstValue = (int)ExecuteScalar(string.Format("Select {0} from {1} Where {0} <> {2}", column, table, id));
+            var firstValue = (int)(ExecuteScalar(string.Format("Select {0} from {1} Where {0} <> {2}", column, table, id)) ?? 0);
             CloseIfOpened(opened);
             return firstValue > 0;
         }

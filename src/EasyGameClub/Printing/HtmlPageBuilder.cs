@@ -329,7 +329,7 @@ namespace EasyGameClub.Printing
 			stringBuilder.Append("<tr bgcolor=\"" + displayData.BackColorHeader + "\">");
 			stringBuilder.Append("<th bgcolor=\"" + displayData.BackColorHeader + "\">&nbsp;</th>");
 			stringBuilder.Append("<th colspan=\"12\" bgcolor=\"" + displayData.BackColorTitle + "\">");
-			stringBuilder.Append("<font size=\"6\">" + displayData.BackColorTitle + "</font>");
+			stringBuilder.Append("<font size=\"6\">&nbsp;</font>");
 			stringBuilder.Append("</th>");
 			stringBuilder.Append("<th bgcolor=\"" + displayData.BackColorHeader + "\">&nbsp;</th>");
 			stringBuilder.Append("<th bgcolor=\"" + displayData.BackColorTitle + "\">");
@@ -402,7 +402,7 @@ namespace EasyGameClub.Printing
 			stringBuilder.Append("<tr bgcolor=\"" + displayData.BackColorHeader + "\">");
 			stringBuilder.Append("<th bgcolor=\"" + displayData.BackColorHeader + "\">");
 			stringBuilder.Append("<th colspan=\"10\" bgcolor=\"" + displayData.BackColorTitle + "\">");
-			stringBuilder.Append("<font size=\"6\">" + displayData.BackColorTitle + "</font>");
+			stringBuilder.Append("<font size=\"6\">&nbsp;</font>");
 			stringBuilder.Append("</th>");
 			stringBuilder.Append("<th bgcolor=\"" + displayData.BackColorHeader + "\">");
 			stringBuilder.Append("<th bgcolor=\"" + displayData.BackColorTitle + "\">");
